@@ -1,0 +1,9 @@
+namespace PelveVo.Util
+{
+    public class FromXml
+    {
+        public FromXml()
+        {
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System.Windows.Forms;
+
+namespace FentaRel
+{
+  public class RichTextBoxExtended : RichTextBox
+  {
+    public int FindAndReplace(string findText, string replaceText, int start, RichTextBoxFinds options)
+    {
+      int num = Find(findText, start, options);
+
+      if (num >= 0)
+      {
+        SelectedText = replaceText;
+      }
+
+      return num;
+    }
+
+    public int FindAndReplaceAll(string findText, string replaceText, int start, RichTextBoxFinds options)
+    {
+      int num1 = 0;
+      int num2;
+
+      do
+      {
+        num2 = FindAndReplace(findText, replaceText, start, options);
+
+        if (!(num2 <= 0))
+        {
+          start += (replaceText.Length + 1);
+          ++num1;
+        }
+      } while ((num2 > 0) || num2 >= TextLength);
+
+      return num1;
+    }
+  }
+}

@@ -1,0 +1,6 @@
+namespace FentaRel.Common.EventPublishing
+{
+    public class CancellationProcessPerformed
+    {
+    }
+}

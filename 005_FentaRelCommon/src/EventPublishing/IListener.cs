@@ -1,0 +1,7 @@
+namespace FentaRel.Common.EventPublishing
+{
+    public interface IListener<T>
+    {
+        void Handle(T subject);
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Garvidor.Soltarex.Contracts.DataContracts.Central
+{
+    [Serializable]
+    [DataContract]
+    public class GetAssessmentImageDetailResponse
+    {
+        #region Data Members
+
+        [DataMember(Order = 0)]
+        public string ResultCode { get; set; }
+        [DataMember(Order = 1)]
+        public string ErrorDescription { get; set; }
+        [DataMember(Order = 2)]
+        public AssessmentsImageDetail AssessmentImageDetail { get; set; }
+
+        #endregion
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Garvidor.Soltarex.Contracts.DataContracts.Central
+{
+    [Serializable]
+    [DataContract]
+    public class GetDistributionResponse
+    {
+        #region Data Members
+
+        [DataMember(Order = 0)]
+        public string ResultCode;
+        [DataMember(Order = 1)]
+        public string ErrorDescription;
+        [DataMember(Order = 2)]
+        public DistributionHeader[] DistributionHeaders;
+
+        #endregion
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.ObjectModel;
+using System.Runtime.Serialization;
+
+namespace Garvidor.Soltarex.Contracts.V2.DataContracts
+{
+    [CollectionDataContract(Namespace = "http://garvidor.example/soltarex/services/2010/09")]
+    public class PiezasDesmontadas : Collection<PiezaDesmontada>
+    {
+    }
+}

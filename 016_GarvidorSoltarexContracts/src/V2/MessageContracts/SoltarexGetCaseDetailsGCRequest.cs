@@ -1,0 +1,21 @@
+using System.ServiceModel;
+
+namespace Garvidor.Soltarex.Contracts.V2.MessageContracts
+{
+    [MessageContract(WrapperName = "SoltarexGetCaseDetailsGCRequest"
+            , WrapperNamespace = "http://claims.example/casesvcMS/services/2010/09")]
+    public class SoltaRexGetCaseDetailsGCRequest
+    {
+        private string wan;
+
+        #region Properties
+
+        [MessageBodyMember(Name = "Wan", Namespace = "http://claims.example/casesvcMS/services/2010/09")]
+        public string Wan
+        {
+            get { return this.wan; }
+            set { this.wan = value; }
+        }
+        #endregion
+    }
+}

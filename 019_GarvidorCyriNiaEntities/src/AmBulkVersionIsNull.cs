@@ -1,0 +1,45 @@
+namespace Garvidor.CyriNia.Entities
+{
+	using System;
+	using Garvidor.Common.BaseEntities;
+
+	[Serializable]
+	public class AmBulkVersionIsNull : IsNullHelper
+	{		
+		public AmBulkVersionIsNull(AttributeHashtable attributes)
+			: base(attributes)
+		{
+		}
+
+		public bool Country
+		{
+			get { return m_Attributes["Country"].Value == null; }
+		}
+
+		public bool DateCreated
+		{
+			get { return m_Attributes["DateCreated"].Value == null; }
+		}
+
+		public bool DateUpdated
+		{
+			get { return m_Attributes["DateUpdated"].Value == null; }
+		}
+
+		public bool Description
+		{
+			get { return m_Attributes["Description"].Value == null; }
+		}
+
+		public bool Status
+		{
+			get { return m_Attributes["Status"].Value == null; }
+		}
+
+		public bool VersionCode
+		{
+			get { return m_Attributes["VersionCode"].Value == null; }
+		}
+		
+	}
+}

@@ -1,0 +1,40 @@
+namespace Garvidor.CyriNia.Entities
+{
+	using System;
+	using Garvidor.Common.BaseEntities;
+
+	[Serializable]
+	public class AmEqGroupIsNull : IsNullHelper
+	{		
+		public AmEqGroupIsNull(AttributeHashtable attributes)
+			: base(attributes)
+		{
+		}
+
+		public bool Country
+		{
+			get { return m_Attributes["Country"].Value == null; }
+		}
+
+		public bool DateCreated
+		{
+			get { return m_Attributes["DateCreated"].Value == null; }
+		}
+
+		public bool DateUpdated
+		{
+			get { return m_Attributes["DateUpdated"].Value == null; }
+		}
+
+		public bool Description
+		{
+			get { return m_Attributes["Description"].Value == null; }
+		}
+
+		public bool GroupCode
+		{
+			get { return m_Attributes["GroupCode"].Value == null; }
+		}
+		
+	}
+}

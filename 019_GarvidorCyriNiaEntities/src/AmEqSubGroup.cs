@@ -1,0 +1,120 @@
+namespace Garvidor.CyriNia.Entities
+{
+    using Garvidor.Common.BaseEntities;
+
+    [System.Serializable]
+    [PersistenceInfo("OBID", "ASBGRP", "CYRINIA")]
+    [Association("AmEqSubGroup", "AmEqGroup", 1, Garvidor.Common.BaseEntities.AggregationType.None, false)]
+    public class AmEqSubGroup : Garvidor.Common.BaseEntities.DocumentEntity
+    {
+        private AmEqSubGroupIsNull m_IsNull;
+        public AmEqSubGroupIsNull IsNull { get { return m_IsNull; } } 
+
+        private void InitialiseAttributes()
+        {
+            base.AddAttributeInfo(Attribute.Country, (int)2, typeof(string));
+            base.AddAttributeInfo(Attribute.DateCreated, (int)0, typeof(System.DateTime));
+            base.AddAttributeInfo(Attribute.DateUpdated, (int)0, typeof(System.DateTime));
+            base.AddAttributeInfo(Attribute.Description, (int)60, typeof(string));
+            base.AddAttributeInfo(Attribute.SubgroupCode, (int)2, typeof(string));
+        }
+
+        public AmEqSubGroup() : base() 
+        {
+            InitialiseAttributes();
+            m_IsNull = new AmEqSubGroupIsNull(base.Attributes);
+        }
+
+
+        public string Country
+        {
+	        get 
+	        { 
+                return base.Attributes[Attribute.Country].Value as string;
+	        }
+	        set 
+	        { 
+                base.Attributes[Attribute.Country].Value = value;
+	        }
+        }
+
+
+        public System.DateTime DateCreated
+        {
+	        get 
+	        { 
+                return (System.DateTime)base.Attributes[Attribute.DateCreated].Value;
+	        }
+	        set 
+	        { 
+                base.Attributes[Attribute.DateCreated].Value = value;
+	        }
+        }
+
+
+        public System.DateTime DateUpdated
+        {
+	        get 
+	        { 
+                return (System.DateTime)base.Attributes[Attribute.DateUpdated].Value;
+	        }
+	        set 
+	        { 
+                base.Attributes[Attribute.DateUpdated].Value = value;
+	        }
+        }
+
+
+        public string Description
+        {
+	        get 
+	        { 
+                return base.Attributes[Attribute.Description].Value as string;
+	        }
+	        set 
+	        { 
+                base.Attributes[Attribute.Description].Value = value;
+	        }
+        }
+
+
+        public string SubgroupCode
+        {
+	        get 
+	        { 
+                return base.Attributes[Attribute.SubgroupCode].Value as string;
+	        }
+	        set 
+	        { 
+                base.Attributes[Attribute.SubgroupCode].Value = value;
+	        }
+        }
+
+
+
+        #region Helper classes for attribute IDs
+        /// <summary>
+        /// Provides public access for the attribute IDs.
+        /// </summary>
+        public static class Attribute
+        {
+            /// <summary>Repesents the Country attribute</summary>
+            public const string Country = "Country";
+
+            /// <summary>Repesents the DateCreated attribute</summary>
+            public const string DateCreated = "DateCreated";
+
+            /// <summary>Repesents the DateUpdated attribute</summary>
+            public const string DateUpdated = "DateUpdated";
+
+            /// <summary>Repesents the Description attribute</summary>
+            public const string Description = "Description";
+
+            /// <summary>Repesents the SubgroupCode attribute</summary>
+            public const string SubgroupCode = "SubgroupCode";
+
+        }
+
+        #endregion //Helper classes for attribute IDs
+    }
+}

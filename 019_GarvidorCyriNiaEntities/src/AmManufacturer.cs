@@ -1,0 +1,154 @@
+namespace Garvidor.CyriNia.Entities
+{
+    using Garvidor.Common.BaseEntities;
+
+    [System.Serializable]
+    [PersistenceInfo("OBID", "MNFACT", "CYRINIA")]
+    [Association("AmManufacturer", "AmModel", 1, Garvidor.Common.BaseEntities.AggregationType.Composite, false)]
+    public class AmManufacturer : Garvidor.Common.BaseEntities.DocumentEntity
+    {
+        private AmManufacturerIsNull m_IsNull;
+        public AmManufacturerIsNull IsNull { get { return m_IsNull; } } 
+
+        private void InitialiseAttributes()
+        {
+            base.AddAttributeInfo(Attribute.CodeText, (int)2, typeof(string));
+            base.AddAttributeInfo(Attribute.Country, (int)2, typeof(string));
+            base.AddAttributeInfo(Attribute.DateCreated, (int)0, typeof(System.DateTime));
+            base.AddAttributeInfo(Attribute.DateUpdated, (int)0, typeof(System.DateTime));
+            base.AddAttributeInfo(Attribute.Description, (int)50, typeof(string));
+            base.AddAttributeInfo(Attribute.ManufacturerCode, (int)2, typeof(string));
+            base.AddAttributeInfo(Attribute.Status, (int)0, typeof(bool));
+        }
+
+        public AmManufacturer() : base() 
+        {
+            InitialiseAttributes();
+            m_IsNull = new AmManufacturerIsNull(base.Attributes);
+        }
+
+
+        public string CodeText
+        {
+	        get 
+	        { 
+                return base.Attributes[Attribute.CodeText].Value as string;
+	        }
+	        set 
+	        { 
+                base.Attributes[Attribute.CodeText].Value = value;
+	        }
+        }
+
+
+        public string Country
+        {
+	        get 
+	        { 
+                return base.Attributes[Attribute.Country].Value as string;
+	        }
+	        set 
+	        { 
+                base.Attributes[Attribute.Country].Value = value;
+	        }
+        }
+
+
+        public System.DateTime DateCreated
+        {
+	        get 
+	        { 
+                return (System.DateTime)base.Attributes[Attribute.DateCreated].Value;
+	        }
+	        set 
+	        { 
+                base.Attributes[Attribute.DateCreated].Value = value;
+	        }
+        }
+
+
+        public System.DateTime DateUpdated
+        {
+	        get 
+	        { 
+                return (System.DateTime)base.Attributes[Attribute.DateUpdated].Value;
+	        }
+	        set 
+	        { 
+                base.Attributes[Attribute.DateUpdated].Value = value;
+	        }
+        }
+
+
+        public string Description
+        {
+	        get 
+	        { 
+                return base.Attributes[Attribute.Description].Value as string;
+	        }
+	        set 
+	        { 
+                base.Attributes[Attribute.Description].Value = value;
+	        }
+        }
+
+
+        public string ManufacturerCode
+        {
+	        get 
+	        { 
+                return base.Attributes[Attribute.ManufacturerCode].Value as string;
+	        }
+	        set 
+	        { 
+                base.Attributes[Attribute.ManufacturerCode].Value = value;
+	        }
+        }
+
+
+        public bool Status
+        {
+	        get 
+	        { 
+                return (bool)base.Attributes[Attribute.Status].Value;
+	        }
+	        set 
+	        { 
+                base.Attributes[Attribute.Status].Value = value;
+	        }
+        }
+
+
+
+        #region Helper classes for attribute IDs
+        /// <summary>
+        /// Provides public access for the attribute IDs.
+        /// </summary>
+        public static class Attribute
+        {
+            /// <summary>Repesents the CodeText attribute</summary>
+            public const string CodeText = "CodeText";
+
+            /// <summary>Repesents the Country attribute</summary>
+            public const string Country = "Country";
+
+            /// <summary>Repesents the DateCreated attribute</summary>
+            public const string DateCreated = "DateCreated";
+
+            /// <summary>Repesents the DateUpdated attribute</summary>
+            public const string DateUpdated = "DateUpdated";
+
+            /// <summary>Repesents the Description attribute</summary>
+            public const string Description = "Description";
+
+            /// <summary>Repesents the ManufacturerCode attribute</summary>
+            public const string ManufacturerCode = "ManufacturerCode";
+
+            /// <summary>Repesents the Status attribute</summary>
+            public const string Status = "Status";
+
+        }
+
+        #endregion //Helper classes for attribute IDs
+    }
+}

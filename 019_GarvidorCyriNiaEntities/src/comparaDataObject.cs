@@ -1,0 +1,222 @@
+using System;
+using Garvidor.Common.BaseEntities;
+
+namespace Garvidor.CyriNia.Entities
+{
+[Serializable()]
+	public class comparaDataObject
+	{
+        #region Public Properties
+
+        public Guid OBID
+        {
+            get { return m_OBID; }
+            set { m_OBID = value; }
+        }
+
+        #endregion
+
+        #region Private Fields
+
+        private Guid m_OBID = System.Guid.Empty;
+        private string m_a;
+        private string m_b;
+        private string m_c;
+        private string m_criterio;
+        private string m_d;
+        private string m_e;
+        private string m_f;
+        private string m_g;
+        private string m_h;
+        private string m_i;
+        private string m_j;
+        private string m_k;
+        private string m_l;
+        private string m_longitud;
+        private string m_m;
+        private string m_n;
+        private string m_o;
+        private string m_p;
+        private string m_q;
+
+        #endregion
+
+        #region Constructors
+
+        public comparaDataObject(global::Garvidor.CyriNia.Entities.compara copyFrom)
+        {
+			m_OBID = copyFrom.OBID; 
+            if(!copyFrom.IsNull.longitud) m_longitud = copyFrom.longitud;
+            if(!copyFrom.IsNull.criterio) m_criterio = copyFrom.criterio;
+            if(!copyFrom.IsNull.a) m_a = copyFrom.a;
+            if(!copyFrom.IsNull.b) m_b = copyFrom.b;
+            if(!copyFrom.IsNull.c) m_c = copyFrom.c;
+            if(!copyFrom.IsNull.d) m_d = copyFrom.d;
+            if(!copyFrom.IsNull.e) m_e = copyFrom.e;
+            if(!copyFrom.IsNull.f) m_f = copyFrom.f;
+            if(!copyFrom.IsNull.g) m_g = copyFrom.g;
+            if(!copyFrom.IsNull.h) m_h = copyFrom.h;
+            if(!copyFrom.IsNull.i) m_i = copyFrom.i;
+            if(!copyFrom.IsNull.j) m_j = copyFrom.j;
+            if(!copyFrom.IsNull.k) m_k = copyFrom.k;
+            if(!copyFrom.IsNull.l) m_l = copyFrom.l;
+            if(!copyFrom.IsNull.m) m_m = copyFrom.m;
+            if(!copyFrom.IsNull.n) m_n = copyFrom.n;
+            if(!copyFrom.IsNull.o) m_o = copyFrom.o;
+            if(!copyFrom.IsNull.p) m_p = copyFrom.p;
+            if(!copyFrom.IsNull.q) m_q = copyFrom.q;
+
+        }
+		public comparaDataObject()  
+		{ }
+
+        #endregion
+
+        #region Methods
+
+        public void CopyBack(global::Garvidor.CyriNia.Entities.compara copyTo)
+        {
+            copyTo.OID.OBID = m_OBID;
+            copyTo.longitud = m_longitud;
+            copyTo.criterio = m_criterio;
+            copyTo.a = m_a;
+            copyTo.b = m_b;
+            copyTo.c = m_c;
+            copyTo.d = m_d;
+            copyTo.e = m_e;
+            copyTo.f = m_f;
+            copyTo.g = m_g;
+            copyTo.h = m_h;
+            copyTo.i = m_i;
+            copyTo.j = m_j;
+            copyTo.k = m_k;
+            copyTo.l = m_l;
+            copyTo.m = m_m;
+            copyTo.n = m_n;
+            copyTo.o = m_o;
+            copyTo.p = m_p;
+            copyTo.q = m_q;
+        }
+
+        #endregion
+
+        #region Public Properties
+
+        public string a
+        {
+            get { return m_a; }
+            set { m_a = value; }
+        }
+
+        public string b
+        {
+            get { return m_b; }
+            set { m_b = value; }
+        }
+
+        public string c
+        {
+            get { return m_c; }
+            set { m_c = value; }
+        }
+
+        public string criterio
+        {
+            get { return m_criterio; }
+            set { m_criterio = value; }
+        }
+
+        public string d
+        {
+            get { return m_d; }
+            set { m_d = value; }
+        }
+
+        public string e
+        {
+            get { return m_e; }
+            set { m_e = value; }
+        }
+
+        public string f
+        {
+            get { return m_f; }
+            set { m_f = value; }
+        }
+
+        public string g
+        {
+            get { return m_g; }
+            set { m_g = value; }
+        }
+
+        public string h
+        {
+            get { return m_h; }
+            set { m_h = value; }
+        }
+
+        public string i
+        {
+            get { return m_i; }
+            set { m_i = value; }
+        }
+
+        public string j
+        {
+            get { return m_j; }
+            set { m_j = value; }
+        }
+
+        public string k
+        {
+            get { return m_k; }
+            set { m_k = value; }
+        }
+
+        public string l
+        {
+            get { return m_l; }
+            set { m_l = value; }
+        }
+
+        public string longitud
+        {
+            get { return m_longitud; }
+            set { m_longitud = value; }
+        }
+
+        public string m
+        {
+            get { return m_m; }
+            set { m_m = value; }
+        }
+
+        public string n
+        {
+            get { return m_n; }
+            set { m_n = value; }
+        }
+
+        public string o
+        {
+            get { return m_o; }
+            set { m_o = value; }
+        }
+
+        public string p
+        {
+            get { return m_p; }
+            set { m_p = value; }
+        }
+
+        public string q
+        {
+            get { return m_q; }
+            set { m_q = value; }
+        }
+
+
+        #endregion
+	}
+}

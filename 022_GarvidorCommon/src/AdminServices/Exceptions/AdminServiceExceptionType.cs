@@ -1,0 +1,9 @@
+namespace Garvidor.Common.AdminServices.Exceptions
+{
+    public enum AdminServiceExceptionType : int
+    {
+        General,
+        UnableToFindEmailTemplate,
+        NoEmailAddressFound,
+    }
+}

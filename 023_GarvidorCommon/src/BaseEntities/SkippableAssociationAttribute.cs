@@ -1,0 +1,39 @@
+using System;
+
+namespace Garvidor.Common.BaseEntities
+{
+    /// <summary>
+    /// Attribute to use when defining whether associations are skippable for a particular DTO
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class, Inherited = true, AllowMultiple = true)]
+    public class SkippableAssociationAttribute : Attribute
+    {
+
+        private Type m_DTOType;
+        private string m_AssociationName;
+
+        public SkippableAssociationAttribute(Type DTOType, string AssociationName)
+        {
+            m_DTOType = DTOType;
+            m_AssociationName = AssociationName;
+
+        }
+
+        public Type DTOType
+        {
+            get
+            {
+                return this.m_DTOType;
+            }
+        }
+
+        public string AssociationName
+        {
+            get
+            {
+                return this.m_AssociationName;
+            }
+        }
+
+    }
+}

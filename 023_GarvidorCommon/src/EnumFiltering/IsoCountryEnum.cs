@@ -1,0 +1,26 @@
+using System;
+
+namespace Garvidor.Common.EnumFiltering
+{
+    [Flags]
+    public enum IsoCountryEnum
+    {
+        None = 0,
+        AU = 36,
+        IN = 356,
+        IE = 372,
+        ZA = 710,
+        PT = 620,
+        ES = 724,
+        BR = 76,
+        MX = 484,
+        AE = 784,
+        CR = 188,
+        AR = 32,
+        CO = 170,
+        VE = 862,
+        SG = 702,
+        PE = 604,
+        EC = 218
+    }
+}

@@ -1,0 +1,169 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using Garvidor.Common;
+
+namespace Garvidor.Common.BaseEntities
+{
+	/// <summary>
+	/// ER Associations wrapper
+	/// </summary>
+	[Serializable]
+	public class AssociationList
+	{
+
+		private ArrayList m_Associations;
+		private string m_ParentEntity;
+		//Type conversion cache for associatedEntityNameEnum  and associatedEntityIdEnum members of associationAttribute
+		private static Hashtable m_associationAttributesCache = new Hashtable();
+
+		//Synchronization object to serialize access to the m_associationAttributesCache
+		private static object m_associationAttributesCacheLock = new object();
+
+		/// <summary>
+		/// Ctor. Fill-in all association within given parent object (Entity or EntityCollection).
+		/// </summary>
+		/// <param name="Parent"></param>
+		public AssociationList(DocumentEntity Parent)
+		{
+			m_Associations = new ArrayList();
+			AssociationAttribute[] attribs =  GetAssociationAttributes(Parent.GetType());
+			m_ParentEntity = Parent.GetType().ToString();
+
+			foreach (AssociationAttribute attrib in attribs)
+			{
+                bool itemAdded = false;
+                OID oid;
+
+                //if attribute is a source attribute then the key is a copy of the parent's OID
+                if (attrib.IsSource)
+                { oid = new OID(Parent.OID ); }
+                    //if attribute is a target then the key is empty (only the branch is kept), so that it has to be found
+                else
+                { oid = new OID(Guid.Empty,Parent.OID .BranchID); }
+
+                for (int i = 0; i < m_Associations.Count; i++)
+                {
+                    if (attrib.Name.CompareTo(((Association)m_Associations[i]).Name) < 0)
+                    {
+                        m_Associations.Insert(i, new Association(attrib, oid,
+                                                Parent.FindTypeWhereAssociationIntroduced(attrib.Name).Name,
+                                                new Garvidor.Common.BaseEntities.Association.AssociationChanged(Parent.OnAfterAssociationChanged),
+                                                new Garvidor.Common.BaseEntities.Association.AssociatedEntityChanged(Parent.OnAssociatedEntityChanged)
+                                                ));
+                        itemAdded = true;
+                        break;
+                    }
+                }
+                if (!itemAdded)
+                    m_Associations.Add(
+                        new Association(attrib, oid,
+                                                Parent.FindTypeWhereAssociationIntroduced(attrib.Name).Name,
+                                               new Garvidor.Common.BaseEntities.Association.AssociationChanged(Parent.OnAfterAssociationChanged),
+                                               new Garvidor.Common.BaseEntities.Association.AssociatedEntityChanged(Parent.OnAssociatedEntityChanged))
+  
+                        );
+			}
+		}
+
+		private static AssociationAttribute[] GetAssociationAttributes(Type type)
+		{
+			lock (m_associationAttributesCacheLock)
+			{
+				AssociationAttribute[] entityAttributes = (AssociationAttribute[]) m_associationAttributesCache[type];
+				if (entityAttributes == null)
+				{
+                    entityAttributes = (AssociationAttribute[])type.GetCustomAttributes(typeof(AssociationAttribute),
+						true);
+					m_associationAttributesCache[type] = entityAttributes;
+				}
+				return entityAttributes;
+			}
+		}
+
+        /// <summary>
+        /// Parent for whom function is called must have OID.
+        /// If you want to use this method, you must be sure that OID is already not empty.
+        /// </summary>
+        /// <param name="Parent"></param>
+		public void RefreshAssociations(DocumentEntity Parent)
+		{
+			Garvidor.Common.AxTrace.TraceMessage("Refreshing Association for entity: " + Parent.ToString());
+			foreach (Association a in m_Associations)
+			{
+				if (a.IsSource)
+				{
+					if (a.Aggregation != AggregationType.Shared)
+					{
+						Garvidor.Common.AxTrace.TraceMessage(a.ClassName + " : OLD = " + a.AssociationKey.ToString() + " NEW: " + Parent.OID.ToString());
+						a.AssociationKey.CopyFrom(Parent.OID);
+						EntityList associatedASList = Parent.Associated[a.Name].AsList;
+						if (associatedASList != null && associatedASList.Count > 0)
+						{
+							foreach (DocumentEntity de in associatedASList)
+								de.Associated[a.Name, false].AssociationKey.CopyFrom(Parent.OID);
+						}
+					}
+
+				}
+			}
+		}
+
+		/// <summary>
+		/// assuming IsSource = true.
+		/// </summary>
+		/// <param name="Name"></param>
+		public Association this[string Name]
+		{
+			get { return this[Name, true]; }
+		}
+
+		public Association this[string Name, bool IsSource]
+		{
+			get
+			{
+				foreach (Association a in m_Associations)
+					if (a.Name == Name && a.IsSource == IsSource)
+						return a;
+
+                string errorMessage = "Association '" + Name + "' is uknown from entity '" + m_ParentEntity + "'";
+
+				throw new Garvidor.Common.BaseEntities.BaseEntityException(errorMessage);
+			}
+		}
+
+        /// <summary>
+        /// Returns the association with the given name if it is declared, otherwise null.
+        /// </summary>
+        /// <param name="Name"></param>
+        /// <returns></returns>
+        public Association CheckAssociation(string Name)
+        {
+            foreach (Association a in m_Associations)
+                if (a.Name == Name)
+                    return a;
+            return null;
+        }
+
+        public Association this[string Name, bool IsSource, string otherClass]
+        {
+            get
+            {
+                foreach (Association a in m_Associations)
+                    if (a.Name == Name && a.IsSource == IsSource && a.ClassName == otherClass)
+                        return a;
+
+                return null;
+            }
+        }
+
+		/// <summary>
+		/// Foreach support...
+		/// </summary>
+		/// <returns></returns>
+		public IEnumerator GetEnumerator()
+		{
+			return m_Associations.GetEnumerator();
+		}
+	}
+}

@@ -1,0 +1,35 @@
+/*
+ * Bit flags for attribute XML output and deep copies, combined with bitwise OR.
+ * DeepCopyFlags.Default is RetainKeys alone, not zero, so it keeps that bit set.
+ */
+using System;
+
+namespace Garvidor.Common.BaseEntities
+{
+	#region XmlOutputFlags
+	[Flags]
+	public enum AttributeToXmlFlags
+	{
+		Default = 0x0,
+		EnumerationsAsInteger = 0x01,
+		DelphiCompatableTypeNames = 0x02,
+		IncludeCurrencyAttribute = 0x04,
+		IncludeNullElements = 0x08
+	}
+	#endregion
+
+	#region DeepCopyFlags
+	/// <summary>
+	/// Description of DeepCopyFlags.
+	/// </summary>
+	[Flags]
+	public enum DeepCopyFlags
+	{
+		RetainKeys = 0x01,
+		CheckSkippableAssociations = 0x02,
+		SetStateToNew = 0x04,
+		SkipDeleted = 0x08,
+		Default = RetainKeys
+	}
+	#endregion
+}

@@ -1,0 +1,7 @@
+namespace Garvidor.Common.RulesEngine
+{
+    interface IOperator
+    {
+        IOperand Eval(IOperand lhs, IOperand rhs);
+    }
+}

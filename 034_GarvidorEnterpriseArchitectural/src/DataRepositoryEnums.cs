@@ -1,0 +1,49 @@
+/*
+ * Lists the tags for outgoing and incoming data: payload kind, carrying route and request type.
+ */
+using Garvidor.Common;
+
+namespace Garvidor.Enterprise.Architectural
+{
+    public enum SendDataType
+    {
+        aws_xml_send,
+        aws_mail_send,
+        aws_image_send
+    }
+
+    public enum ReceiveDataType
+    {
+        mq_data
+    }
+
+    public enum SendTransport
+    {
+        Hub,
+        MessageQueue,
+        InternalSend
+    }
+
+    /// <summary>
+    /// No member sets a number, so values run from zero in declaration order; inserting one shifts
+    /// all later values.
+    /// </summary>
+    public enum SendRequestDataType 
+    { 
+        TTSAssessment,
+        Image, 
+        Mail, 
+        Assessment, 
+        Attachment, 
+        PNETExport, 
+        PNETUpdateRepairNECD,
+        PNETUpdateRepairTRAC,
+        PNETUpdateRepairCOMP,
+        PNETUpdateRepairPICK,
+        PNETExportInvoice,
+        CofreWebSendData,
+        TicketSendData,
+        NewCofreSendData
+    }
+
+}

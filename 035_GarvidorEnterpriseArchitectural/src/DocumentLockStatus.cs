@@ -1,0 +1,13 @@
+/*
+ * Declares one enum of lock outcomes, each pinned to an explicit integer.
+ */
+namespace Garvidor.Enterprise.Architectural
+{
+    public enum DocumentLockStatus : int
+    {
+        DocumentDoesNotExist = 0,
+        LockAcquired = 1,
+        LockResumed = 2,
+        LockedByOther = 3,
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using Garvidor.Common.BaseEntities;
+
+namespace Garvidor.Enterprise.Architectural {
+    public enum DocumentSaverMode {
+        SaveNewAssessment,
+        UsePoorMansVersioning,
+        UseRichMansVersioning
+    }
+
+    public enum DocumentSaverSources {
+        None,
+        BackOfficeInstruction,
+        HubReceive,
+        OnlineUpload,
+        OfflineUpload,
+        HistoricalUpload,
+        ArchiveRestore,
+        Create,
+        Copy,
+        Import,
+        Migration,
+        CopyToExistingAssessment,
+    }
+
+    /// <summary>
+    /// Enumerates the available versioning actions
+    /// </summary>
+    public enum VersionAction {
+        Normal = 0,
+        Snapshot = 1,
+        SnapshotNew = 2,
+        Branch = 3,
+        BranchNew = 4,
+        Except = 5,
+        Special = 6
+    }
+
+    public enum DocumentSaverResult {
+        Ok,
+        AssessmentAlreadyExists,
+    }
+
+    public struct DocumentSaverParameters {
+        public EntityDocument DocumentToSave;
+        public string TerminalId;
+        public DocumentSaverSources Source;
+        public string SaverDescription;
+        public Guid LockingSession;
+        public Guid PreviousSnapshotId;
+    }
+
+
+}

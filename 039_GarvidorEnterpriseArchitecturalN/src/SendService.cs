@@ -1,0 +1,24 @@
+using Garvidor.Architectural.EventLogging;
+using Garvidor.Common;
+using Garvidor.Common.BaseEntities;
+using Garvidor.Common.Persistence;
+using Garvidor.Common.Services.EventLogging.Entities;
+using Garvidor.Enterprise.Entities;
+using Garvidor.Enterprise.Database;
+using Garvidor.Enterprise.DocumentCommands;
+using Garvidor.Enterprise.Architectural.Networking.Properties;
+using Garvidor.Persistence.OraclePersistence.Queries;
+using Garvidor.Persistence.OraclePersistence.Expressions;
+
+namespace Garvidor.Enterprise.Architectural.Networking
+{
+	/// <summary>
+	/// Summary description for SendService.
+	/// </summary>
+	public class SendService 
+	{
+		public SendService()
+		{
+		}
+	}
+}

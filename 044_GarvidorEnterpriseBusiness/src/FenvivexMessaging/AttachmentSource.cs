@@ -1,0 +1,9 @@
+namespace Garvidor.Enterprise.Business.FenvivexMessaging
+{
+    public enum AttachmentSource
+    {
+        Uninitialised,
+        GetFromServer,
+        SuppliedByClient
+    }
+}

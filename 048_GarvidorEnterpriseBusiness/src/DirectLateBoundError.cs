@@ -1,0 +1,43 @@
+namespace Garvidor.Enterprise.Business
+{	
+	public enum DirectLateBoundError
+	{
+		DirectCloseErrorOutputFile=-217,
+		DirectDataExpired=101,
+		DirectDataUpdateRequired=1,
+		DirectDecompressionFailed=-202,
+		DirectDllNotLoaded=-203,
+		DirectFunctionNotDefined=-998,
+		DirectInputFileEmpty=-201,
+		DirectInputOverflow=-2,
+		DirectInternalError=-999,
+		DirectMfextmapNotFound=-212,
+		DirectModelNotFound=-211,
+		DirectNoCDRomDrive=-102,
+		DirectNoCountryTable=-1,
+		DirectNoDataPath=-101,
+		DirectNoIniFile=-100,
+		DirectNoInputFile=-200,
+		DirectNoOutput90=-3,
+		DirectNotNumeric=-214,
+		DirectOpenErrorCountryTable=-4,
+		DirectOpenErrorInputFile=-206,
+		DirectOpenErrorOutputFile=-205,
+		DirectProtectionViolation=104,
+		DirectReadErrorCountryTable=-5,
+		DirectReadErrorInputFile=-207,
+		DirectSaveInvoiceFileByZendarexMail=202,
+		DirectSaveInvoiceFileByDiskette=201,
+		DirectSecurityUpdateFailed=-210,
+		DirectSecurityViolation=102,
+		DirectSinglePartsError=-204,
+		DirectSuccess=0,
+		DirectSystemLocked=103,
+		DirectTableEmpty=-215,
+		DirectTableError=-216,
+		DirectWriteErrorOutputFile=-208,
+		DirectWrongFileExtension=-209,
+		DirectXceedZipNotFound=-213,
+		DirectTooBusy=274
+	}
+}

@@ -1,0 +1,8 @@
+using Garvidor.Enterprise.Entities;
+
+namespace Garvidor.Enterprise.Business
+{
+    public class SplitRepairItem : Repair
+    {
+    }
+}

@@ -1,0 +1,213 @@
+using System;
+
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Serialization;
+using Garvidor.Architectural.Caching.CacheProviders;
+using Garvidor.Architectural.Caching.CacheProviders.Contracts;
+using Garvidor.Common;
+
+using Garvidor.Common.BaseContracts;
+using Garvidor.Common.BaseEntities;
+using Garvidor.Common.RulesEngine;
+using Garvidor.Enterprise.Business.Import.DataWizardPlugins;
+using Garvidor.Enterprise.Common;
+using Garvidor.Enterprise.Common.Reporting;
+using Garvidor.Enterprise.Common.Reporting.FENSALIX;
+using Garvidor.Enterprise.Common.Reporting.UK;
+using Garvidor.Enterprise.Contracts;
+
+using Garvidor.Enterprise.Entities;
+using Garvidor.Enterprise.Features.Audit;
+using Garvidor.Enterprise.Features.RoleService;
+using Garvidor.Enterprise.Features.UserService;
+using Garvidor.Enterprise.Mappers.Output90Mapper;
+using Garvidor.Enterprise.Mappers.SplitCalcMapper;
+using Garvidor.Enterprise.Mappers.XMLDXFile;
+
+using Garvidor.Enterprise.Mappers.XRecordMapper;
+using Garvidor.Enterprise.Persistence;
+using Garvidor.Enterprise.Common.Helpers;
+using Garvidor.Enterprise.Mappers.XMLDXFile.DXAcknowledgement;
+using Garvidor.Enterprise.Common.Reporting.GarvidorClaimManage;
+using Garvidor.Enterprise.Common.Reporting.Specification;
+using Garvidor.Enterprise.Common.Reporting.Nabs;
+using Garvidor.Enterprise.Common.Enums.FENSALIX;
+using Garvidor.Enterprise.Architectural.DocumentCommands;
+using FENSALIX.CalculationServiceExtender;
+using FENSALIX.CalculationServiceExtender.Sharing;
+using CoverTypeEntity = Garvidor.Enterprise.Entities.CoverType;
+using CoverTypeEnum = Garvidor.Enterprise.Entities.CoverTypeEnum;
+using CurrentDocumentSorceEnum = Garvidor.Enterprise.Entities.CurrentDocumentSorceEnum;
+using Garvidor.Enterprise.Entities.Extensions;
+using Garvidor.Enterprise.Common.Reporting.Interfaces;
+using Garvidor.Enterprise.Common.Reporting.ZendarexPhoto;
+using XmlUtil = FENSALIX.CalculationServiceExtender.Sharing.XmlUtil;
+using MathUtil = FENSALIX.CalculationServiceExtender.Sharing.MathUtil;
+using System.IO.Compression;
+using Garvidor.Enterprise.Common.Reporting.Enterprise;
+using Garvidor.Enterprise.Architectural.EventLogger;
+using Garvidor.Enterprise.Business.UserServices;
+using Newtonsoft.Json;
+using Garvidor.Enterprise.Architectural.WorkFlowNet;
+using Garvidor.Enterprise.Common.Tools.Configuration;
+using Garvidor.Enterprise.Architectural.WorkFlowNet.Entities;
+
+namespace Garvidor.Enterprise.Business
+{
+    public partial class ServerCalculationService : CalculationService
+    {
+        #region SeparateRepairMO
+        protected bool SeparateRepairMO(AssessmentDocument document)
+        {
+
+            bool ret = false;
+            if (document != null)
+            {
+                Assessment assessment = document.Root as Assessment;
+                ret = (assessment.DamageEstimate != null && assessment.DamageEstimate.Calculation != null 
+                && assessment.DamageEstimate.Calculation.Count > 0);
+
+                double ManualWH = 0;
+                if (ret)
+                {
+                    Currency DRCPAmount = assessment.DamageEstimate.Calculation[0].GeneralCosts.TotalLabourAmt;
+                    Currency totalAmount = 0;
+                    double totalHour = 0;
+                    double hour = 0;
+                    Currency time = 0;
+                    Currency amount = 0;
+
+                    IEnumerable<CalculationItem> calculationItemsL1 = assessment.DamageEstimate.Calculation[0].CalculationItem.Where(x => x is Labour && !x.IsNull.RepairMethod && (!(x.RepairMethod != RepairMethodEnum.R && x.RepairMethod != RepairMethodEnum.M && x.RepairMethod != RepairMethodEnum.L && x.RepairMethod != RepairMethodEnum.T
+                            && x.RepairMethod != RepairMethodEnum.A && x.RepairMethod != RepairMethodEnum.P && x.RepairMethod != RepairMethodEnum.V) || x.RepairMethod == RepairMethodEnum.U));
+
+                    if (calculationItemsL1 != null && !assessment.DamageEstimate.Calculation[0].IsNull.NonPaintTimeBasis && assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis > 0)
+                    {
+                        Currency labourRateL6 = !assessment.DamageEstimate.Rate.IsNull.LabourRate6 ? assessment.DamageEstimate.Rate.LabourRate6 : 0;
+                        foreach (Labour item in calculationItemsL1)
+                        {
+                            if (item.WUCount > 0)
+                            {
+                                hour = item.WUCount / assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis;
+                                time = hour * labourRateL6;
+                            }
+                            else
+                            {
+                                if (item.Amount != null && item.Amount >= 0 && item.AmountIndicator.Equals("*"))
+                                {
+                                    time = item.Amount;
+                                    item.WUCount = (double)(time / labourRateL6 * assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis);
+                                }
+
+                            }
+                            item.Amount = time;
+                            item.WUCount = item.WUCount;
+                            totalHour += item.WUCount;
+                        }
+                        hour = totalHour / assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis;
+                        time = hour * labourRateL6;
+                        assessment.DamageEstimate.Calculation[0].LabourClass6WU = totalHour;
+                        assessment.DamageEstimate.Calculation[0].LabourClass6WH = hour;
+                        assessment.DamageEstimate.Calculation[0].GeneralCosts.LabourAmt6 = time;
+                        totalAmount += time;
+                    }
+
+                    IEnumerable<CalculationItem> calculationItems6 = assessment.DamageEstimate.Calculation[0].CalculationItem.Where(x => x is Labour && !x.IsNull.RepairMethod && (x.RepairMethod != RepairMethodEnum.R && x.RepairMethod != RepairMethodEnum.M && x.RepairMethod != RepairMethodEnum.L && x.RepairMethod != RepairMethodEnum.T
+                            && x.RepairMethod != RepairMethodEnum.A && x.RepairMethod != RepairMethodEnum.P && x.RepairMethod != RepairMethodEnum.V && x.RepairMethod != RepairMethodEnum.U));
+                    IEnumerable<CalculationItem> calculationItems2 = assessment.DamageEstimate.Calculation[0].CalculationItem.Where(x => x is Labour && x.IsNull.RepairMethod && !x.IsNull.AmountIndicator
+                            && x.AmountIndicator.Equals("*"));
+
+                    if (calculationItems6 != null || calculationItems2 != null)
+                    {
+                        totalHour = 0;
+                        Currency labourRateL1 = !assessment.DamageEstimate.Rate.IsNull.LabourRate ? assessment.DamageEstimate.Rate.LabourRate : 0;
+
+                        foreach (Labour item in calculationItems6)
+                        {
+                            if (item.WUCount > 0)
+                            {
+                                totalHour += item.WUCount;
+                            }
+                            else
+                            {
+                                if (item.Amount != null && item.Amount >= 0 && item.AmountIndicator.Equals("*"))
+                                {
+                                    if (labourRateL1 > 0)
+                                    {
+                                        int nonPaintTimeBasis = !assessment.DamageEstimate.Calculation[0].IsNull.NonPaintTimeBasis
+                                        && assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis > 0 ?
+                                        assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis : 0;
+
+                                        Currency timeValue = item.Amount / labourRateL1;
+                                        totalHour = (double)(totalHour + timeValue * nonPaintTimeBasis);
+
+                                    }
+                                }
+
+                            }
+                        }
+                        foreach (Labour item in calculationItems2)
+                        {
+                            if (item.Amount != null && item.Amount >= 0 && item.AmountIndicator.Equals("*"))
+                            {
+                                if (labourRateL1 > 0)
+                                {
+                                    int nonPaintTimeBasis = !assessment.DamageEstimate.Calculation[0].IsNull.NonPaintTimeBasis
+                                    && assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis > 0 ?
+                                    assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis : 0;
+
+                                    Currency timeValue = item.Amount / labourRateL1;
+                                    totalHour = (double)(totalHour + timeValue * nonPaintTimeBasis);
+                                    item.WUCount = (double)(timeValue * nonPaintTimeBasis);
+                                }
+
+                            }
+                        }
+                        if (!assessment.DamageEstimate.Calculation[0].IsNull.NonPaintTimeBasis && assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis > 0)
+                        {
+                            ManualWH = totalHour / assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis;
+                        }
+                        amount = ManualWH * labourRateL1;
+
+                        assessment.DamageEstimate.Calculation[0].LabourClass1WU = totalHour;
+                        assessment.DamageEstimate.Calculation[0].LabourClass1WH = ManualWH;
+                        assessment.DamageEstimate.Calculation[0].GeneralCosts.LabourPanelMechAmt = amount;
+                        totalAmount += amount;
+                    }
+
+                    // update total amount and total amount ex CP
+                    assessment.DamageEstimate.Calculation[0].GeneralCosts.TotalLabourAmt = totalAmount;
+                    assessment.DamageEstimate.Calculation[0].GeneralCosts.TotalLabourAmtExCP = DRCPAmount;
+
+                    assessment.DamageEstimate.Calculation[0].GeneralCosts.RepairCostAmt -= DRCPAmount;
+                    assessment.DamageEstimate.Calculation[0].GeneralCosts.RepairCostAmt += totalAmount;
+
+                    assessment.DamageEstimate.Calculation[0].GeneralCosts.RepairCostIncVatBefDed -= DRCPAmount;
+                    assessment.DamageEstimate.Calculation[0].GeneralCosts.RepairCostIncVatBefDed -= DRCPAmount * (Currency)(assessment.DamageEstimate.Calculation[0].VATPcnt/100);
+                    assessment.DamageEstimate.Calculation[0].GeneralCosts.RepairCostIncVatBefDed += totalAmount;
+                    assessment.DamageEstimate.Calculation[0].GeneralCosts.RepairCostIncVatBefDed += totalAmount * (Currency)(assessment.DamageEstimate.Calculation[0].VATPcnt / 100);
+
+                    assessment.DamageEstimate.Calculation[0].GeneralCosts.VatAmtBefDed -= DRCPAmount * (Currency)(assessment.DamageEstimate.Calculation[0].VATPcnt / 100);
+                    assessment.DamageEstimate.Calculation[0].GeneralCosts.VatAmtBefDed += totalAmount * (Currency)(assessment.DamageEstimate.Calculation[0].VATPcnt / 100);
+
+                    assessment.DamageEstimate.Calculation[0].VATAmt -= DRCPAmount * (Currency)(assessment.DamageEstimate.Calculation[0].VATPcnt / 100);
+                    assessment.DamageEstimate.Calculation[0].VATAmt += totalAmount * (Currency)(assessment.DamageEstimate.Calculation[0].VATPcnt / 100);
+
+                    assessment.DamageEstimate.Calculation[0].GrandTotalExcludingVAT -= DRCPAmount;
+                    assessment.DamageEstimate.Calculation[0].GrandTotalExcludingVAT += totalAmount;
+
+                    assessment.DamageEstimate.Calculation[0].GrandTotalIncludingVAT -= DRCPAmount;
+                    assessment.DamageEstimate.Calculation[0].GrandTotalIncludingVAT -= DRCPAmount * (Currency)(assessment.DamageEstimate.Calculation[0].VATPcnt / 100);
+                    assessment.DamageEstimate.Calculation[0].GrandTotalIncludingVAT += totalAmount;
+                    assessment.DamageEstimate.Calculation[0].GrandTotalIncludingVAT += totalAmount * (Currency)(assessment.DamageEstimate.Calculation[0].VATPcnt / 100);
+
+                }
+            }
+
+            return true;
+
+        }
+        #endregion
+    }
+}

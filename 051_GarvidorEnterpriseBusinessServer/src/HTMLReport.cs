@@ -1,0 +1,20 @@
+namespace Garvidor.Enterprise.Business.ServerReports
+{
+    /// <summary>
+    /// encapsulates the body marked up expected by Garvidor.Common.Reporting.HTML2PDF.RunHTML2PDF
+    /// </summary>
+    public struct HTMLReport
+    {
+        public string Stylesheet;
+        public string Body;
+        public string Header;
+        public string Footer;
+        public HTMLReport(string Stylesheet, string Body, string Header, string Footer)
+        {
+            this.Stylesheet = Stylesheet;
+            this.Body = Body;
+            this.Header = Header;
+            this.Footer = Footer; 
+        }
+    }
+}

@@ -1,0 +1,10 @@
+/*
+ * Lists country codes; VINService sends the member name to the service.
+ */
+namespace Garvidor.Enterprise.Business
+{
+    public enum VINCountryCode
+    {
+        GB  
+    }
+}

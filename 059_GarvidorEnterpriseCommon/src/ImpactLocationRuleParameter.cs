@@ -1,0 +1,246 @@
+using System;
+using System.IO;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using Garvidor.Common.BaseEntities;
+using Garvidor.Common.RulesEngine;
+using Garvidor.Enterprise.Entities;
+using Garvidor.Common;
+
+namespace Garvidor.Enterprise.Common
+{
+	public class ImpactLocationRuleParameter : RuleParameter
+	{
+		#region Fields
+
+		protected string				FImpactLocation;
+		protected EntityDocument		FAssessmentDocument;
+
+		#endregion
+
+		#region Constructor
+
+		public ImpactLocationRuleParameter(string sImpactLocation, EntityDocument AssessmentDocument) : base(sImpactLocation, "Impact Location Graphic")
+		{
+			FImpactLocation			= sImpactLocation;
+			FAssessmentDocument		= AssessmentDocument;
+		}
+
+		#endregion
+
+		#region Methoden
+	
+		public override string Substitute(string sParameter, string sVarType, ref string outError)
+		{
+			DocumentEntity rootEntity;
+			Bitmap genImage		= null;
+			MemoryStream memStream = new MemoryStream();
+
+			rootEntity			= FAssessmentDocument.Root;
+
+			Graphics	g;
+
+			genImage		= new Bitmap(this.GetType(), "Images24.CarFromAboveSm.bmp");
+			g				= Graphics.FromImage((Image)genImage);
+			g.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
+
+			Vehicle vehicle	= (Vehicle)((Vehicle)rootEntity.Associated["Vehicle"].AsObject);
+			if (vehicle != null)
+			{
+				if (vehicle.ImpactArea.Count > 0)
+				{
+					Pen border = new Pen(Color.Black, 1);
+					Brush green = new SolidBrush(Color.FromArgb(160,Color.SeaGreen));
+
+					foreach(ImpactArea area in vehicle.ImpactArea)
+					{
+						if (area != null)
+						{
+							switch (area.Area)
+							{
+								case ImpactAreaEnum.Area1 :
+									g.DrawRectangle(border, 0, 33, 77, 33);
+									g.FillRectangle(green, 0, 33, 77, 33);
+									break;
+								case ImpactAreaEnum.Area2 :
+									g.DrawRectangle(border, 0, 0, 77, 33);
+									g.FillRectangle(green, 0, 0, 77, 33);
+									break;
+								case ImpactAreaEnum.Area3 :
+									g.DrawRectangle(border, 77, 0, 77, 33);
+									g.FillRectangle(green, 77, 0, 77, 33);
+									break;
+								case ImpactAreaEnum.Area4 :
+									g.DrawRectangle(border, 154, 0, 77, 33);
+									g.FillRectangle(green, 154, 0, 77, 33);
+									break;
+								case ImpactAreaEnum.Area5 :
+									g.DrawRectangle(border, 154, 33, 77, 33);
+									g.FillRectangle(green, 154, 33, 77, 33);
+									break;
+								case ImpactAreaEnum.Area6 :
+									g.DrawRectangle(border, 154, 66, 77, 32);
+									g.FillRectangle(green, 154, 66, 77, 32);
+									break;
+								case ImpactAreaEnum.Area7 :
+									g.DrawRectangle(border, 77, 66, 77, 32);
+									g.FillRectangle(green, 77, 66, 77, 32);
+									break;
+								case ImpactAreaEnum.Area8 :
+									g.DrawRectangle(border, 0, 66, 77, 32);
+									g.FillRectangle(green, 0, 66, 77, 32);
+									break;
+								case ImpactAreaEnum.Area9 :
+									g.DrawRectangle(border, 77, 33, 77, 33);
+									g.FillRectangle(green, 77, 33, 77, 33);
+									break;
+							}
+						}
+					}
+				}
+			}
+
+			g.DrawImage((Image)genImage, 0, 0);
+
+			genImage.Save(memStream, System.Drawing.Imaging.ImageFormat.Bmp);
+
+			return sParameter.Replace(FImpactLocation, Convert.ToBase64String(memStream.ToArray()));				
+		}
+
+		#endregion
+	}
+
+	public class DirectionalImpactLocationImageParameter : RuleParameter	
+	{
+		protected string				FDirectionalImpactLocation;
+		protected EntityDocument		FAssessmentDocument;
+
+		#region Constructor
+
+		public DirectionalImpactLocationImageParameter(string sDirectionalImpactLocation, EntityDocument AssessmentDocument) : base(sDirectionalImpactLocation, "Directional Impact Location Graphic")
+		{
+			FDirectionalImpactLocation = sDirectionalImpactLocation;
+			FAssessmentDocument		= AssessmentDocument;
+		}
+
+		#endregion
+
+		#region Methods
+
+		public override string Substitute(string sParameter, string sVarType, ref string outError)
+		{
+			DocumentEntity rootEntity;
+			rootEntity = FAssessmentDocument.Root;
+
+			Vehicle dirVehicle = (Vehicle)((Vehicle)rootEntity.Associated["Vehicle"].AsObject);
+
+			Bitmap				genImage		= null;
+			MemoryStream		memStream		= new MemoryStream();
+
+			AdjustableArrowCap	arrowCap		= new AdjustableArrowCap(3, 5, true);
+			
+			Graphics			g;
+			Pen					border			= new Pen(Color.Red, 6);
+			border.CustomEndCap = arrowCap;
+			genImage							= new Bitmap(this.GetType(), "Images24.CarFromAboveSm.bmp");
+			g									= Graphics.FromImage((Image)genImage);
+			g.CompositingMode					= System.Drawing.Drawing2D.CompositingMode.SourceOver;
+
+			Point arrowStart					= new Point(0, 0);
+			Point arrowEnd						= new Point(0, 0);
+			
+			if (dirVehicle != null)
+			{
+				foreach (ImpactDirection direction in dirVehicle.ImpactDirection)
+				{
+					try 
+					{
+						if ((direction.Source != ImpactAreaEnum.Unknown))
+						{
+							if (direction.Destination != ImpactAreaEnum.Unknown)
+							{
+								switch (direction.Source)
+								{
+									case ImpactAreaEnum.Area1 :
+										arrowStart.X = 9;
+										arrowStart.Y = 49;
+										break;
+									case ImpactAreaEnum.Area2 :
+										arrowStart.X = 9;
+										arrowStart.Y = 9;
+										break;
+									case ImpactAreaEnum.Area3 :
+										arrowStart.X = 116;
+										arrowStart.Y = 9;
+										break;
+									case ImpactAreaEnum.Area4 :
+										arrowStart.X = 225;
+										arrowStart.Y = 9;
+										break;
+									case ImpactAreaEnum.Area5 :
+										arrowStart.X = 225;
+										arrowStart.Y = 49;
+										break;
+									case ImpactAreaEnum.Area6 :
+										arrowStart.X = 225;
+										arrowStart.Y = 90;
+										break;
+									case ImpactAreaEnum.Area7 :
+										arrowStart.X = 116;
+										arrowStart.Y = 90;
+										break;
+									case ImpactAreaEnum.Area8 :
+										arrowStart.X = 9;
+										arrowStart.Y = 90;
+										break;
+								}
+
+								switch (direction.Destination)
+								{
+									case ImpactAreaEnum.Area1 :
+										arrowEnd.X = 9;
+										arrowEnd.Y = 49;
+										break;
+									case ImpactAreaEnum.Area2 :
+										arrowEnd.X = 9;
+										arrowEnd.Y = 9;
+										break;
+									case ImpactAreaEnum.Area3 :
+										arrowEnd.X = 116;
+										arrowEnd.Y = 9;
+										break;
+									case ImpactAreaEnum.Area4 :
+										arrowEnd.X = 225;
+										arrowEnd.Y = 9;
+										break;
+									case ImpactAreaEnum.Area5 :
+										arrowEnd.X = 225;
+										arrowEnd.Y = 49;
+										break;
+									case ImpactAreaEnum.Area6 :
+										arrowEnd.X = 225;
+										arrowEnd.Y = 90;
+										break;
+									case ImpactAreaEnum.Area7 :
+										arrowEnd.X = 116;
+										arrowEnd.Y = 90;
+										break;
+									case ImpactAreaEnum.Area8 :
+										arrowEnd.X = 9;
+										arrowEnd.Y = 90;
+										break;
+								}
+							}
+						}
+					}
+					catch {}
+					g.DrawLine(border, arrowStart, arrowEnd);
+				}
+			}
+			genImage.Save(memStream, System.Drawing.Imaging.ImageFormat.Bmp);
+			return sParameter.Replace(FDirectionalImpactLocation, Convert.ToBase64String(memStream.ToArray()));				
+		}
+
+		#endregion
+	}
+}

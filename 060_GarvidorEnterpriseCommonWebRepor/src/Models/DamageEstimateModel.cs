@@ -1,0 +1,9 @@
+using System;
+
+namespace Garvidor.Enterprise.Common.WebReports.Models
+{
+    [Obsolete]
+    public class DamageEstimateModel
+    {
+    }
+}

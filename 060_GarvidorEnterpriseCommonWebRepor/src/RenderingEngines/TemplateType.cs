@@ -1,0 +1,9 @@
+namespace Garvidor.Enterprise.Common.WebReports.RenderingEngines
+{
+	public enum TemplateType
+	{
+		Body,
+		Header,
+		Footer
+	}
+}

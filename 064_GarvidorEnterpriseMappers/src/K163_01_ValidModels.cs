@@ -1,0 +1,95 @@
+using System;
+using Garvidor.Enterprise.Entities;
+using Garvidor.Common.BaseContracts;
+using Garvidor.Common.Configuration;
+using Garvidor.Common.Extensions;
+using Garvidor.Enterprise.Common.Entities;
+using Garvidor.Enterprise.Common.Strings;
+
+namespace Garvidor.Enterprise.Mappers
+{
+    class K163_01_ValidModels : BaseOutput90Record, IOutput90Handler
+    {
+        internal class ModelOptions
+        {
+            internal string moCode;
+            internal string moDescription;
+            internal string moEntered;
+            internal string moPrintCode;
+            internal string moFunctionCode1;
+            internal string moFunctionCode2;
+            internal string moGroupCode;
+            internal string moTextMutation;
+            internal string filler;
+        }
+
+        private ModelOptions[] modelOptions = new ModelOptions[3];
+
+        #region IBaseOutput90Handler Members
+
+        public int SupportedBlockType
+        {
+            get { return 163; }
+        }
+
+        public int SupportedLineType
+        {
+            get { return 1; }
+        }
+
+        public void Read(string data)
+        {
+            modelOptions[0] = ReadModelOptions(data.Substring(18, 36));
+            modelOptions[1] = ReadModelOptions(data.Substring(54, 36));
+            modelOptions[2] = ReadModelOptions(data.Substring(90, 36));
+        }
+
+        public string[] Write()
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
+        public void DoMapping(Output90Mapper.MapDirection direction, AssessmentDocument assessment)
+        {
+            if ((MapFlags & Output90Mapper.MapFlags.Full) == Output90Mapper.MapFlags.Full)
+            {
+                Calculation calculation = GetOrCreateCalculation(assessment);
+
+                foreach (ModelOptions mo in modelOptions)
+                {
+                    if (!String.IsNullOrEmpty(mo.moCode.Trim()))
+                    {
+                        Garvidor.Enterprise.Entities.ModelOption moEnt = (Garvidor.Enterprise.Entities.ModelOption)calculation.AddAssociated("ModelOption");
+                        moEnt.Code = mo.moCode;
+                        moEnt.Text = mo.moDescription;
+                        moEnt.Ind = mo.moTextMutation;
+                    }
+                }
+            }
+        }
+
+        public BaseOutput90Record HandlerInstance
+        {
+            get { return this; }
+        }
+        #endregion
+        #region Private methods
+
+        private ModelOptions ReadModelOptions(string subData)
+        {
+            ModelOptions modelOption = new ModelOptions();
+            modelOption.moCode = subData.Substring(0, 2);
+            modelOption.moDescription = subData.Substring(2, 20);
+            modelOption.moEntered = subData.Substring(22, 1);
+            modelOption.moPrintCode = subData.Substring(23, 1);
+            modelOption.moFunctionCode1 = subData.Substring(24, 1);
+            modelOption.moFunctionCode2 = subData.Substring(25, 1);
+            modelOption.moGroupCode = subData.Substring(26, 3);
+            modelOption.moTextMutation = subData.Substring(29, 1);
+            modelOption.filler = subData.Substring(30, 6);
+            return modelOption;
+        }
+
+        #endregion
+    }
+}

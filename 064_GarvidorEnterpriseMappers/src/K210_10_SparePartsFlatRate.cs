@@ -1,0 +1,64 @@
+using System;
+using Garvidor.Common.BaseContracts;
+using Garvidor.Enterprise.Entities;
+using Garvidor.Common.Configuration;
+using Garvidor.Common.Extensions;
+using Garvidor.Common.BaseEntities;
+using Garvidor.Enterprise.Common.Entities;
+using Garvidor.Enterprise.Common.Strings;
+
+namespace Garvidor.Enterprise.Mappers
+{
+    class K210_10_SparePartsFlatRate : BaseOutput90Record, IOutput90Handler
+    {
+        #region Internal data
+
+        internal Currency sparePartsFlatRate;
+        internal Currency totalAmountSpareParts;
+
+        #endregion
+
+        #region IBaseOutput90Handler Members
+
+        public int SupportedBlockType
+        {
+            get { return 210; }
+        }
+
+        public int SupportedLineType
+        {
+            get { return 10; }
+        }
+
+        public void Read(string data)
+        {
+            int numberOfDecimals = 2;
+            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimals);
+
+            sparePartsFlatRate = (Currency)ParseSignedNumber(data.Substring(18, 10), numberOfDecimals);
+            totalAmountSpareParts = (Currency)ParseSignedNumber(data.Substring(28, 10), numberOfDecimals);
+        }
+
+        public string[] Write()
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
+        public void DoMapping(Output90Mapper.MapDirection direction, AssessmentDocument assessment)
+        {
+            if ((MapFlags & Output90Mapper.MapFlags.Full) == Output90Mapper.MapFlags.Full)
+            {
+                Calculation calculation = GetOrCreateCalculation(assessment);
+                GeneralCosts generalCosts = calculation.GeneralCosts;
+                generalCosts.PartsAmt = this.sparePartsFlatRate;
+            }
+
+        }
+
+        public BaseOutput90Record HandlerInstance
+        {
+            get { return this; }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,32 @@
+using Garvidor.Enterprise.Entities;
+using Garvidor.Common.Configuration;
+using Garvidor.Common.BaseEntities;
+
+namespace Garvidor.Enterprise.Mappers
+{
+    /// <summary>
+    /// Reads the first line of Output90 block 580
+    /// </summary>
+    class K580_01_H_Position : K5n1_01_Position, IOutput90Handler
+    {
+        public override int SupportedBlockType { get { return 580; } }
+    }
+
+    /// <summary>
+    /// Reads the second line of Output90 block 580
+    /// </summary>
+    class K580_02_H_Position : K5n1_02_Position
+    {
+        public override int SupportedBlockType { get { return 580; } }
+        public override int SupportedLineType { get { return 2; } }
+    }
+
+    /// <summary>
+    /// Reads the third line of Output90 block 580
+    /// </summary>
+    class K580_03_H_Position : K5n1_03_Position
+    {
+        public override int SupportedBlockType { get { return 580; } }
+        public override int SupportedLineType { get { return 3; } }
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+using Garvidor.Common.BaseEntities;
+using Garvidor.Enterprise.Common;
+using Garvidor.Enterprise.Entities;
+using Garvidor.Common.Configuration;
+using Garvidor.Common;
+
+namespace Garvidor.Enterprise.Mappers
+{
+    class K700_04_PaintPosition_Non_Standard : BaseOutput90Record, IOutput90Handler
+    {
+        public int SupportedBlockType
+        {
+            get { return 700; }
+        }
+
+        public int SupportedLineType
+        {
+            get { return 4; }
+        }
+
+        internal string repairMethod;
+        internal string guideNumber;
+        internal string paintPartDescription;
+        internal string paintRepairMethodDescription;
+        internal string paintMaterialFlag;
+        internal string paintLabourFlag;
+        internal string paintLabourClassification;
+        internal string wuPaintFlag;
+        internal decimal paintMaterialAmount;
+        internal decimal paintLabourAmount;
+        internal decimal amountWU;
+        internal decimal NFO_PercenteDeduction;
+        internal decimal NFO_Amount;
+
+        public void Read(string data)
+        {
+            int decimalPlaces = 2;
+            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out decimalPlaces);
+
+            repairMethod = data.Substring(18, 3);
+            guideNumber = data.Substring(21, 4);
+            paintPartDescription = FormatHelper.FixEncoding(data.Substring(25, 20));
+            paintRepairMethodDescription = data.Substring(45, 20);
+            paintMaterialAmount = ParseSignedNumber(data.Substring(65, 10), decimalPlaces);
+            paintMaterialFlag = data.Substring(75, 1);
+            paintLabourFlag = data.Substring(87, 1);
+            paintLabourAmount = ParseSignedNumber(data.Substring(77, 10), decimalPlaces);
+            paintLabourClassification = data.Substring(88, 1);
+            wuPaintFlag = data.Substring(95, 1);
+            amountWU = ParseSignedNumber(data.Substring(89, 6), 1);
+            NFO_PercenteDeduction = ParseSignedNumber(data.Substring(103, 5), decimalPlaces);
+            NFO_Amount = ParseSignedNumber(data.Substring(108, 10), decimalPlaces);
+        }
+
+        public string[] Write()
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
+        public void DoMapping(Output90Mapper.MapDirection direction, AssessmentDocument assessment)
+        {
+            if ((this.MapFlags & Output90Mapper.MapFlags.Full) == Output90Mapper.MapFlags.Full)
+            {
+                Calculation panelCalculation = GetOrCreateCalculation(assessment);
+
+                Currency rate = 1;
+                Assessment assessRoot = assessment.Root as Assessment;
+                if (assessRoot != null && assessRoot.DamageEstimate != null && assessRoot.DamageEstimate.Rate != null && !assessRoot.DamageEstimate.Rate.IsNull.PaintRate)
+                {
+                    rate = assessRoot.DamageEstimate.Rate.PaintRate;
+                }
+
+                Paint paint = new Paint();
+                paint.RepairMethod = GetRepairMethod(repairMethod);
+
+                int tempNumber = 0;
+                Int32.TryParse(guideNumber, out tempNumber);
+                paint.GuideNumber = tempNumber;
+                paint.DescriptionText = paintPartDescription + " " + paintRepairMethodDescription;
+                paint.AmountIndicator = paintMaterialFlag;
+                paint.Amount = (Currency)paintMaterialAmount;
+                paint.WUCount = amountWU > 0 ? (double)amountWU : (double)((Currency)paintMaterialAmount / rate * 10);
+                paint.WUIndicator = wuPaintFlag;
+                paint.WHCount = System.Math.Round(paint.WUCount / 10, 2, MidpointRounding.AwayFromZero);
+
+                panelCalculation.CalculationItem.Add(paint);
+            }
+        }
+
+        #region IOutput90Handler Members
+
+
+        public BaseOutput90Record HandlerInstance
+        {
+            get { return this; }
+        }
+
+        #endregion
+    }
+}

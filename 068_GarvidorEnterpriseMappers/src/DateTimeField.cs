@@ -1,0 +1,127 @@
+/*
+ * Wraps a nullable DateTime for a fixed-format record field that holds both a date and a time.
+ * Parsing runs the base Parse step first and then FieldParser. Writing uses the attribute's format
+ * string when it is non-empty; otherwise it writes twelve digits: day, month, four-digit year,
+ * then 24-hour hours and minutes. Two fields compare by the whole DateTime they hold.
+ */
+using System;
+
+namespace Garvidor.Enterprise.Mappers
+{
+    public class DateTimeField : DateTimeFieldBase
+    {
+        public DateTimeField()
+        {
+        }
+
+        internal DateTimeField(DateTime value)
+            : base(value)
+        {
+
+        }
+
+        public override void Parse(FieldFormatAttribute attribute, string stringToParse)
+        {
+            base.Parse(attribute, stringToParse);
+
+            FieldParser.Parse(this, stringToParse);
+        }
+
+        public override string ToString()
+        {
+            return ToString(null);
+        }
+
+        public override string ToString(FieldFormatAttribute formatter)
+        {
+            if (IsNull)
+            {
+                return String.Empty;
+            }
+
+            // An empty FormatString falls back to the default pattern, the same as having no
+            // formatter.
+            if (formatter != null && !String.IsNullOrEmpty(formatter.FormatString))
+            {
+                return Value.Value.ToString(formatter.FormatString);
+            }
+
+            // Every part is zero-padded, so the output is always twelve characters. Seconds and
+            // smaller units are not written.
+            return Value.Value.ToString("ddMMyyyyHHmm");
+        }
+
+        public override bool Equals(object obj)
+        {
+            if (obj != null)
+            {
+                DateTimeField d = obj as DateTimeField;
+                // A non-null argument of another type throws ArgumentException rather than
+                // comparing unequal.
+                if (d == null)
+                {
+                    throw new ArgumentException("obj should be of type DateTimeField", "obj");
+                }
+                else
+                {
+                    // Compares the whole DateTime, so values that differ only in seconds are
+                    // unequal even though they write the same text.
+                    return d.Value == this.Value;
+                }
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+        public override int GetHashCode()
+        {
+            return Value.GetHashCode();
+        }
+
+        public static implicit operator DateTimeField(DateTime value)
+        {
+            return new DateTimeField(value);
+        }
+        public static explicit operator DateTime?(DateTimeField value)
+        {
+            // A field with no value converts to null.
+            return value.Value;
+        }
+
+        public static bool operator ==(DateTimeField x, DateTimeField y)
+        {
+            // The object casts keep the null checks from recursing into this operator; two null
+            // references are equal, and exactly one null is unequal.
+            if (((object)x != null) && ((object)y != null))
+            {
+                return x.Value == y.Value;
+            }
+            else if (((object)x == null) && ((object)y == null))
+            {
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+        public static bool operator !=(DateTimeField x, DateTimeField y)
+        {
+            if (((object)x != null) && ((object)y != null))
+            {
+                return x.Value != y.Value;
+            }
+            else if (((object)x == null) && ((object)y == null))
+            {
+                return false;
+            }
+            else
+            {
+                return true;
+            }
+        }
+    }
+}

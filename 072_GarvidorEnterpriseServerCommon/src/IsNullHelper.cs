@@ -1,0 +1,22 @@
+using System;
+using Garvidor.Common.BaseEntities;
+using Garvidor.Common.BaseContracts;
+using Garvidor.Enterprise.Common.BaseContracts;
+
+
+namespace Garvidor.Enterprise.Server.Common
+{
+	/// <summary>
+	/// Encapsulate helper methods to cheaply evaluate an entity
+	/// as being null
+	/// </summary>
+	[Serializable]
+	public abstract class IsNullHelper
+	{
+		protected AttributeHashtable m_Attributes;
+		public IsNullHelper(AttributeHashtable attributes)
+		{
+			m_Attributes = attributes;
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace AlneTia.NotificationEngine.DataModels
+{
+    public class AoCaseConfigPercNotification
+    {
+        public string AoCaseConfigurationId { get; set; }
+        public AoLocationPercNotification AoLocationPercNotification { get; set; }
+    }
+}

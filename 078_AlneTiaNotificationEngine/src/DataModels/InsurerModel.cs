@@ -1,0 +1,8 @@
+namespace AlneTia.NotificationEngine.DataModels
+{
+    public class InsurerModel
+    {
+        public string Id { get; set; }
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace AlneTia.NotificationEngine
+{
+    public enum NotificationTypes
+    {
+        Status,
+        LocationInventory,
+        Appointment
+    }
+}

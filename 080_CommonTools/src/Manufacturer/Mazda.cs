@@ -1,0 +1,6 @@
+namespace CommonTools.Manufacturer
+{
+    class Mazda
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace CommonTools
+{
+    public class VinDecoder
+    {
+
+    }
+}

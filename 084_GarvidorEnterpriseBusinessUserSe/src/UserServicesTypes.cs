@@ -1,0 +1,15 @@
+namespace Garvidor.Enterprise.Business.UserServicesTypes
+{
+    public class UserServicesTypes
+    {
+        public UserServicesTypes()
+        { }
+    }
+
+    public enum BusRoleType
+    {
+        brtUser,
+        brtGroup,
+        brtStructure
+    }
+}

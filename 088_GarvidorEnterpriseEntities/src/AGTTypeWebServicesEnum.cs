@@ -1,0 +1,17 @@
+using System;
+namespace Garvidor.Enterprise.Entities
+{
+	/// <summary>
+	/// Types of Execution for Web Services pushes
+	/// </summary>
+	[Serializable()]
+	public enum AGTTypeWebServicesEnum
+	{
+		Default = 0,
+		Valdetia = 1,
+		CustomWebServices = 2,
+		Inpart = 3,
+		CentralCreateQuotation = 4,
+		CentralCancelQuotation = 5
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+namespace Garvidor.Enterprise.Entities
+{
+    [Serializable]
+	public enum AeeBusRoleRegionEnum
+	{
+		CountryState,
+		City,
+		ZIPCode, 
+		Insurer
+	}
+}

@@ -1,0 +1,23 @@
+using System;
+namespace Garvidor.Enterprise.Entities
+{
+    [Serializable]
+	public enum AeeBusRoleTypeEnum
+	{
+        User = 0,
+		Group,
+		Company,
+        BackOfficeService,
+		StandardFilterSet, // Bagde/Filter for people or companies 
+        NonSystemCompany, // Non System Office, Claim Simple, Claim Pool
+        Region,
+        InternalUser,
+        RecolectorUser,
+        BuyerUser,
+		AmcAdminUser,
+        PartSupplierUser,
+		InsuredUser,
+        SellerUser,
+        DocumentHandlerUser
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+namespace Garvidor.Enterprise.Entities
+{
+    [Serializable()]
+	public enum AeeScheduleStatusEnum
+	{
+		Processing = 0,
+		Failed,
+		Completed
+	}
+}

@@ -1,0 +1,27 @@
+using System;
+using Garvidor.Common.BaseEntities;
+
+namespace Garvidor.Enterprise.Entities
+{
+    [Serializable]
+    public class AoChkLstTypeIsNull : IsNullHelper
+    {
+        public AoChkLstTypeIsNull(AttributeHashtable attributes) : base(attributes) { }
+
+        ///<summary>
+        /// Code
+        ///</summary>
+        public bool Code
+        {
+            get { return m_Attributes["Code"].Value == null; }
+        }
+
+        ///<summary>
+        /// Description
+        ///</summary>
+        public bool Description
+        {
+            get { return m_Attributes["Description"].Value == null; }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+	/// <summary>
+	/// ao's Types of Relations
+	/// </summary>
+	[Serializable()]
+	public enum AoRelationTypeEnum
+	{
+		ResponsibleAoUser = 0,
+		ResponsibleInsurerUser = 1
+   }
+}

@@ -1,0 +1,17 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+
+	/// <summary>
+	///  The various audit details.
+	/// </summary>
+	[Serializable]
+	public enum AuditDetailsEnum
+	{
+		Uninitialised	 	= 0,
+		Successful 	    	= 1,
+		Complete        	= 2,
+		NotComplete  		= 3,
+		TBA 				= 4
+	}
+}

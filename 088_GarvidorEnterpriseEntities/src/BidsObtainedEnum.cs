@@ -1,0 +1,14 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+	/// <summary>
+	///  The various bid options. 
+	/// </summary>
+	[Serializable()]
+	public enum BidsObtainedEnum
+	{
+		Uninitialised		= 0,
+		Obtained            = 1,
+		Required            = 2
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+
+using Garvidor.Common.BaseEntities;
+
+namespace Garvidor.Enterprise.Entities
+{
+    [Serializable]
+    public class BodyShopByManufIsNull: IsNullHelper
+    {
+        public BodyShopByManufIsNull(AttributeHashtable attributes) : base(attributes) { }
+
+        public bool ClientCode
+        {
+            get { return (m_Attributes["ClientCode"].Value == null); }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+namespace Garvidor.Enterprise.Entities
+{
+    [Serializable()]
+    public enum BusCategoryEnum
+    {
+        Other = 0,
+        Insurer,
+        Repairer,
+        Independent_Surveyor
+    }
+}

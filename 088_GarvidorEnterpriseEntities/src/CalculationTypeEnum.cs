@@ -1,0 +1,12 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+
+	[Serializable()]
+	public enum CalculationTypeEnum
+	{
+		Uninitialised = 0,
+		Normal        = 1,
+		Optimised     = 2
+	}
+}

@@ -1,0 +1,18 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+	/// <summary>
+	/// The various company types.  
+	/// </summary>
+	[Serializable()]
+	public enum CompanyTypeEnum
+	{
+		Uninitialised			= 0,
+		Customised				= 1,
+		StdRepairer				= 2,
+		ThirdPartyCompany		= 3,
+		AlneTia              = 4,
+        LotHandler              = 5,
+        TPS                     = 6
+	}
+}

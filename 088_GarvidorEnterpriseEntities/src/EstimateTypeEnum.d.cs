@@ -1,0 +1,18 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+	
+	/// <summary>
+	/// 
+	/// </summary>
+	[Serializable()]
+	public enum EstimateTypeEnum
+	{
+		/// <summary>
+		/// 
+		/// </summary>
+		Uninitialised=0,
+		GarvidorManufacturerTimes=1,
+		ThatchamTimes=2
+	}
+}

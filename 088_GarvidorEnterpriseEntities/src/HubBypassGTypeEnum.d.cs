@@ -1,0 +1,11 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+
+    [Serializable()]
+    public enum HubBypassGTypeEnum 
+	{
+		Uninitialised=0,
+		GlassesRefNo = 1,
+	}
+}

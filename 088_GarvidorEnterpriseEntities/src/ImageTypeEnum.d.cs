@@ -1,0 +1,12 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+
+	[Serializable()]
+	public enum ImageTypeEnum
+	{
+		Uninitialised=0,
+		HubReceive=1,
+		AeUpload=2
+	}
+}

@@ -1,0 +1,17 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+	
+	/// <summary>
+	/// 
+	/// </summary>
+	[Serializable()]
+	public enum KeyHolderEnum
+	{
+		Uninitialised=0,
+		OnFile=1,
+		HoldingGarageOrStorageCentre=2,
+		PolicyHolder=3,
+		TBA=4
+	}
+}

@@ -1,0 +1,13 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+	
+	/// <summary>
+	/// 
+	/// </summary>
+	[Serializable()]
+	public enum MDTypeEnum
+	{
+		ManualVehicle=0
+	}
+}

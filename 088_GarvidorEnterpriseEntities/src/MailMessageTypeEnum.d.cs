@@ -1,0 +1,28 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+
+    [Serializable()]
+	public enum MailMessageTypeEnum
+	{
+		Uninitialised = 0,
+		
+		Standard = 1,
+		InterimAdvice = 2,
+		SalvageNotification = 3,
+		InstructionForm = 4,
+		CourtesyCarForm = 5,
+		AuthorisationMessage = 6,
+		AuthorityNote = 7,
+		SalvageInstruction = 8,
+		EngineersSalvageMessage = 9,
+		AdministrationMessage = 10,
+		AIDAAssignment = 11,
+		AIDARCA = 12,
+		AIDAInvoice = 13,
+		MailConfirmation = 14,
+		AgreedCostsNote=15,
+		AssessorResponse = 16,
+		SupplementaryApproval = 17,
+	}
+}

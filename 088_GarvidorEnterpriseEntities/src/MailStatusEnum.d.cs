@@ -1,0 +1,19 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+
+	/// <summary>
+	/// Source status of a Mail.
+	/// </summary>
+	[Serializable()]
+	public enum MailStatusEnum
+	{
+		Unitialised=0,
+		Partial=1,
+		Completed=2,
+		Transmitted=3,
+		Received=4,
+		Viewed=5,
+		Printed=6
+	}
+}

@@ -1,0 +1,18 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+	
+	/// <summary>
+	/// 
+	/// </summary>
+	[Serializable()]
+	public enum MatchTypeEnum
+    {
+		/// <summary>
+		/// 
+		/// </summary>
+		NoMatch = 0,
+		PartialMatch = 1,
+		FullMatch = 2,
+    }
+}

@@ -1,0 +1,31 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+	
+	[Serializable()]
+	public enum MessageTypeIdentifierEnum
+    {
+        ANY = 0,
+        ASSESSMENT = 1,
+        INSTR_CONF = 2,
+        INSTR_MAIL = 3,
+        PING = 4,
+        REVERSE_QUOTE = 5,
+        GALVOVAN = 6,
+        GALVOVAN_FILESEARCH = 7,
+        GALVOVAN_DETAILOFRECORD = 8,
+        GALVOVAN_DETAILOFATTACHMENT = 9,
+        GALVOVAN_DETAILOFINPART = 10,
+        GALVOVAN_LISTOFATTACHMENT = 11,
+        GALVOVAN_LISTOFEVENT = 12,
+        GALVOVAN_INPARTSTATUSITEMS = 13,
+        GALVOVAN_INPARTSUPPLIERSUMMARY = 14,
+        GALVOVAN_REPAIRERLIST = 15,
+        GALVOVAN_CUSTOMWS = 16,
+        SOLTAREX_CUSTOM_REPORT_DF = 17,
+        GALVOVAN_NOTIFICATIONLIST = 18,
+        GALVOVAN_SALVAGECHECKLIST = 19,
+        GALVOVAN_REPORTCONTENT = 20,
+        GALVOVAN_CUSTOMCREATION = 21
+    }
+}

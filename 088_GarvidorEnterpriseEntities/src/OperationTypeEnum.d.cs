@@ -1,0 +1,14 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+
+	/// <summary>
+	/// 
+	/// </summary>
+	[Serializable()] 
+	public enum OperationTypeEnum
+	{
+		Sync=0,
+		Correction=1
+	}
+}

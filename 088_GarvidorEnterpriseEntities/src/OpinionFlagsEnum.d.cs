@@ -1,0 +1,19 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+	
+	/// <summary>
+	/// 
+	/// </summary>
+	[Serializable()]
+	[Flags()]
+	public enum OpinionFlagsEnum
+	{
+		Corprot=1,
+		Panel=2,
+		Price=4,
+		Paint=8,
+		MET=16,
+		PanelSize=32
+	}
+}

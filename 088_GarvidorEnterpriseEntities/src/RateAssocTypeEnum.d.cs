@@ -1,0 +1,14 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+	
+	/// <summary>
+	/// 
+	/// </summary>
+	[Serializable()]
+	public enum RateAssocTypeEnum
+	{
+		Direct=0,
+		Group=1
+	}
+}

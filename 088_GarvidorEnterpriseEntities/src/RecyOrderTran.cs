@@ -1,0 +1,120 @@
+using System;
+using Garvidor.Common.BaseEntities;
+namespace Garvidor.Enterprise.Entities
+{
+	/// <summary>
+	/// Recycle Repairer Order Tran
+	/// </summary>
+	[Serializable]
+	[PersistenceInfo("OBID", "RECOTR", "Recycler")]
+	[Association("EventType", "EventType", 1, AggregationType.Association, true)]
+	[Association("AeeBusRole", "AeeBusRole", 1, AggregationType.Association, true)]
+	[Association("INP_ORDER", "INP_ORDER", 1, AggregationType.Association, true)]
+	public class RecyOrderTran : DocumentEntity
+	{
+		#region Instance members
+
+        private RecyOrderTranIsNull m_IsNull;
+        public RecyOrderTranIsNull IsNull
+        {
+            get { return m_IsNull; }
+        }
+
+		private void InitialiseAttributes()
+		{
+			this.AddAttributeInfo("RequestedBy", pMaxLength: 255, pType: typeof(string)); 
+			this.AddAttributeInfo("RequestedDate", pMaxLength: 0, pType: typeof(DateTime)); 
+		}
+		#endregion
+
+		#region Public constructors
+		/// <summary>
+		/// Constructor for the RecyOrderTran
+		/// </summary>
+		public RecyOrderTran()
+		{
+			this.InitialiseAttributes();
+            m_IsNull = new RecyOrderTranIsNull(Attributes);
+		}
+		#endregion
+
+		#region Class properties
+		/// <summary>
+		/// User who processed the transaction
+		/// </summary>
+		public string RequestedBy
+		{
+			get { return Attributes["RequestedBy"].Value as string; }
+			set { Attributes["RequestedBy"].Value = value; }
+		}
+		/// <summary>
+		/// Date of the processed transaction
+		/// </summary>
+		public DateTime RequestedDate
+		{
+			get { return (DateTime)Attributes["RequestedDate"].Value; }
+			set { Attributes["RequestedDate"].Value = value; }
+		}
+
+		/// <summary>
+		/// Association EventType
+		/// </summary>
+		public EventType EventType
+		{
+			get { return (EventType)Associated["EventType"].AsObject; }
+			set { Associated["EventType"].AsList.Replace(value); }
+		}
+		/// <summary>
+		/// Association AeeBusRole
+		/// </summary>
+		public AeeBusRole AeeBusRole
+		{
+			get { return (AeeBusRole)Associated["AeeBusRole"].AsObject; }
+			set { Associated["AeeBusRole"].AsList.Replace(value); }
+		}
+		/// <summary>
+		/// Association INP_ORDER
+		/// </summary>
+		public INP_ORDER INP_ORDER
+		{
+			get { return (INP_ORDER)Associated["INP_ORDER"].AsObject; }
+			set { Associated["INP_ORDER"].AsList.Replace(value); }
+		}
+		#endregion
+
+		#region Class static constants for all attributes
+		/// <summary>
+		/// Defining the Attributes for the RecyOrderTran
+		/// </summary>
+		public new static class Attribute
+		{
+			/// <summary>
+			/// Attribute RequestedBy
+			/// </summary>
+			public const string RequestedBy = "RequestedBy";
+			/// <summary>
+			/// Attribute RequestedDate
+			/// </summary>
+			public const string RequestedDate = "RequestedDate";
+		}
+		/// <summary>
+		/// Defining the Associations for the RecyOrderTran
+		/// </summary>
+		public new static class Association
+		{
+			/// <summary>
+			/// Association Table EventType
+			/// </summary>
+			public const string EventType = "EventType";
+			/// <summary>
+			/// Association Table AeeBusRole
+			/// </summary>
+			public const string AeeBusRole = "AeeBusRole";
+			/// <summary>
+			/// Association Table INP_ORDER
+			/// </summary>
+			public const string INP_ORDER = "INP_ORDER";
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,62 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+	
+	/// <summary>
+	/// 
+	/// </summary>
+	[Serializable()]
+	public enum RepairMethodEnum
+	{
+		Uninitialised = 0,
+		Renew_E = 1,
+		Renew_ET = 2,
+		Repair_I = 3,
+		Repair_IT = 4,
+		Repair_IE = 5,
+		Repair_N = 6,
+		Repair_NE = 7,
+		Check_P = 8,
+		Check_PE = 9,
+		SurfacePaint_L = 10,
+		RepairPaint_LI = 11,
+		RepairPaint_LI1 = 12,
+		NewPartPaint_LE = 13,
+		CorrosionProtection_U = 14,
+		CorrosionProtection_UE = 15,
+		CorrosionProtection_H = 16,
+		CorrosionProtection_HE = 17,
+		PossibleDamage_R = 18,
+		Specialist_S = 19,
+		Alignment_V = 20,
+		NewPartPaint_LE1 = 21,
+		NewPartPaint_LE2 = 22,
+		NewPartPaint_LE3 = 23,
+		RenewPartialPart_TE = 24,
+		NewPartPaint_LE4 = 25,
+		SpotRepair_LS = 26,
+		Dent_D = 27,
+		Renew_EG = 28,
+		Paint_LEE = 29,
+		Specialist_SE = 30,
+		Notation_LV = 31,
+		Notation_EV = 32,
+		Notation_EVI = 33,
+		Renew_EO = 34,                  //  			'New Part included in Old Part Price
+		Repair_IO = 35,                 //  			'Body Repair Charged at Old Part Rate
+		Repair_NO = 36,                 //  			'Paint Repair Charged at Old Part Rate
+		Check_PO = 37,                  //  			'Function Test Charged at Old Part Price
+		Paint_LEO = 38,                 //  			'Paint New Part Charged at Old Part Price
+		Paint_LIO = 39,                 //  			'Paint Repair Charged at Old Part Price
+		Paint_LO = 40,                  //   		    'Surface Paint, Charged at Old Part Price
+		NumberDents_DM = 41,            //   		  'Dent Repair Charged at Dents / Time Product Price
+		Watermark_HM = 42,              //   		    'FBB Removal Charged at Time Product Price (NOT USED)
+		Paint_LC = 43,                  //   		    'New Part Paint, included in Fixed Centre Paint Charge
+		Repair_I1 = 44,                 //	         'Body Repair Charged £1
+		Repair_I2 = 45,                 //	         'Body Repair Charged £2
+		Repair_I3 = 46,                 //	         'Body Repair Charged £3
+		Paint_NL = 47,                  //	         'New Panel, no paint Surcharge
+		Repair_IRE = 48,                //	         'Replacement New Joint Part damaged
+		Maintenance_M = 49,				//	         'Maintenance
+	}
+}

@@ -1,0 +1,26 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+
+	/// <summary>
+	/// 
+	/// </summary>
+	[Serializable()]
+	public enum ReportTypeEnum
+	{
+		Assessment = 0,
+		Mail = 1,
+		VersionCompare = 2,
+		Image = 3,
+		PrintInstruction = 4,
+		CyriTorCalculation = 5,
+		VersionedAssessment = 6,
+		VersionedMail = 7,
+		FinalCosting = 8,
+		LocalExport = 9,
+		CalmeZa = 10,
+		GalvoVanPull = 11,
+		Salvage = 12,
+		Damage = 13,
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Garvidor.Enterprise.Entities
+{
+    [Serializable]
+    public enum RowValueTypeEnum
+    {
+        Text = 1,
+        Image = 2
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace Garvidor.Enterprise.Entities
+{
+	[Serializable]
+	public enum StatusOcraEnum
+	{
+		Default				= 0
+	}
+}

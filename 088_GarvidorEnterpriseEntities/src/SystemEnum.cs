@@ -1,0 +1,27 @@
+using System;
+
+namespace Garvidor.Enterprise.Entities
+{
+	[Serializable]
+	public enum SystemEnum
+	{
+        ZendarexEnterprise   = 0,
+        ZendarexFNOL         = 4,
+        InpartRecycler   = 10,
+        ZendarexMobile       = 11,
+        ACGW             = 12,
+        EvteRa       = 13,
+        Inpart           = 14,
+        AlneTia       = 15,
+        Amc              = 16,
+        SoltarexManager   = 19,
+        ZendarexMonitor      = 17,
+        ValdeTia        = 18,
+        GalvoVan         = 21,
+        SSO              = 20,
+        ACGWVisualizer   = 22,
+        Solaris          = 23,
+		Billing			 = 24
+
+    }
+}

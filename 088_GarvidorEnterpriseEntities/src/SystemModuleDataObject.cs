@@ -1,0 +1,90 @@
+/*
+ * Carries a SystemModule record's identity, Code and Description. The constructor copies each
+ * string only when the entity does not mark it null and leaves it null otherwise, and CopyBack
+ * writes both and the OBID back.
+ */
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+	using System.Xml.Schema;
+	using System.Xml.Serialization;
+	using Garvidor.Common.BaseEntities;
+	using Garvidor.Common.BaseContracts.Serialization;
+
+	/// <summary>
+	/// Summary of SystemModuleDataObject.
+	/// </summary>
+	[Serializable]
+	public class SystemModuleDataObject
+	{
+		private System.Guid m_OBID = System.Guid.Empty;
+
+		public System.Guid OBID
+		{
+			get
+			{
+				return this.m_OBID;
+			}
+			set
+			{
+				this.m_OBID = value;
+			}
+		}
+
+
+		private string m_Code;
+		private string m_Description;
+
+		/// <summary>
+		/// A null copyFrom throws NullReferenceException before any value is read.
+		/// </summary>
+		public SystemModuleDataObject (SystemModule copyFrom)
+		{
+			this.m_OBID = ((Garvidor.Common.BaseEntities.Entity)copyFrom).OBID;
+			if (!copyFrom.IsNull.Code) this.m_Code = copyFrom.Code;
+			if (!copyFrom.IsNull.Description) this.m_Description = copyFrom.Description;
+		}
+
+		public SystemModuleDataObject ()
+		{
+		}
+
+		/// <summary>
+		/// A null string here is written to the target as null, so it replaces the target's
+		/// previous Code or Description.
+		/// </summary>
+		public void CopyBack(SystemModule copyTo)
+		{
+			((Garvidor.Common.BaseEntities.Entity)copyTo).OID.OBID = this.m_OBID;
+			copyTo.Code = this.m_Code;
+			copyTo.Description = this.m_Description;
+		}
+
+
+		public string Code
+		{
+			get
+			{
+				return this.m_Code;
+			}
+			set
+			{
+				this.m_Code = value;
+			}
+		}
+
+		public string Description
+		{
+			get
+			{
+				return this.m_Description;
+			}
+			set
+			{
+				this.m_Description = value;
+			}
+		}
+
+
+	}
+}

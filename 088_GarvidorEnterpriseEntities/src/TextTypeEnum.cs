@@ -1,0 +1,18 @@
+using System;
+
+namespace Garvidor.Enterprise.Entities
+{
+	[Serializable]
+	public enum TextTypeEnum
+	{
+		Uninitialised		= 0,
+		Comment				= 1,
+		Assessment			= 2,
+		Itinerary			= 3,
+		DamageDescription	= 4,
+		PreAccidentDamage	= 5,
+		InsurerNote			= 6,
+		InternalNote		= 7,
+        General				= 8
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace Garvidor.Enterprise.Entities
+{
+	[Serializable]
+	public enum TyrePositionEnum
+	{
+		LeftHandOuter	= 0,
+		LeftHandInner	= 1,
+		RightHandInner	= 2,
+		RightHandOuter	= 3,
+		Spare01			= 4,
+		Spare02			= 5
+	}
+}

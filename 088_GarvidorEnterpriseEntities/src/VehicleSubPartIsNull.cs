@@ -1,0 +1,54 @@
+using System;
+using Garvidor.Common.BaseEntities;
+
+namespace Garvidor.Enterprise.Entities
+{
+	/// <summary>
+	/// IsNull Class Object
+	/// </summary>
+	[Serializable]
+	public class VehicleSubPartIsNull: IsNullHelper
+	{
+
+		/// <summary>
+		/// ObjectName property definition, returns if PanelRef is null
+		/// </summary>
+		public bool PanelRef
+		{
+			get{return m_Attributes["PanelRef"].Value==null;} 
+		}	
+		
+		/// <summary>
+		/// ObjectName property definition, returns if ParentRef is null
+		/// </summary>
+		public bool ParentRef
+		{
+			get{return m_Attributes["ParentRef"].Value==null;} 
+		}	
+		
+		/// <summary>
+		/// ObjectName property definition, returns if PartRef is null
+		/// </summary>
+		public bool PartRef
+		{
+			get{return m_Attributes["PartRef"].Value==null;} 
+		}	
+		
+		/// <summary>
+		/// ObjectName property definition, returns if WrkRef is null
+		/// </summary>
+		public bool WrkRef
+		{
+			get{return m_Attributes["WrkRef"].Value==null;} 
+		}	
+		
+
+		/// <summary>
+		/// Default Class Constructor
+		/// </summary>
+		public VehicleSubPartIsNull (AttributeHashtable attributes):base(attributes)
+		{
+		}
+		
+	}
+}

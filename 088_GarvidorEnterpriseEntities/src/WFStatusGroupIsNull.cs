@@ -1,0 +1,20 @@
+using Garvidor.Common.BaseEntities;
+using System;
+
+namespace Garvidor.Enterprise.Entities
+{
+	[Serializable()]
+	public class WFStatusGroupIsNull : IsNullHelper
+	{
+		public WFStatusGroupIsNull(AttributeHashtable attributes) : base(attributes) {}
+		public Boolean Code {
+			get { return (m_Attributes["Code"].Value == null);}
+		}
+		public Boolean Description {
+			get { return (m_Attributes["Description"].Value == null);}
+		}
+		public Boolean HtmlColor {
+			get { return (m_Attributes["HtmlColor"].Value == null);}
+		}
+	}
+}

@@ -1,0 +1,46 @@
+using System;
+using Garvidor.Common.BaseEntities;
+
+namespace Garvidor.Enterprise.Entities
+{
+	/// <summary>
+	/// IsNull Class Object
+	/// </summary>
+	[Serializable]
+	public class WarrantyIsNull: IsNullHelper
+	{
+
+		/// <summary>
+		/// ObjectName property definition, returns if AvasCode is null
+		/// </summary>
+		public bool AvasCode
+		{
+			get{return m_Attributes["AvasCode"].Value==null;} 
+		}	
+		
+		/// <summary>
+		/// ObjectName property definition, returns if Code is null
+		/// </summary>
+		public bool Code
+		{
+			get{return m_Attributes["Code"].Value==null;} 
+		}	
+		
+		/// <summary>
+		/// ObjectName property definition, returns if Description is null
+		/// </summary>
+		public bool Description
+		{
+			get{return m_Attributes["Description"].Value==null;} 
+		}	
+		
+
+		/// <summary>
+		/// Default Class Constructor
+		/// </summary>
+		public WarrantyIsNull (AttributeHashtable attributes):base(attributes)
+		{
+		}
+		
+	}
+}

@@ -1,0 +1,14 @@
+namespace Garvidor.Enterprise.Entities
+{
+	using System;
+   
+	[Serializable]
+	public enum ZendarexSourceFilterResultEnum
+	{
+		Uninitialised = 0,
+		Substitute,
+		ExportOnly,
+		DontSubstitute,
+		DontUseZendarexSource
+	}
+}
