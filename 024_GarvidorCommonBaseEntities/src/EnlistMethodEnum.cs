@@ -8,6 +8,13 @@ namespace Garvidor.Common.BaseEntities
 		CreateOrEnlist,
 		SupportsExisting,
 		RequiresExisting,
-		RequiresNew
+		RequiresNew,
+		// The names the persistence parts give the same ways.
+		EnlistOrRequire = CreateOrEnlist,
+		SupportsTransaction = CreateOrEnlist,
+		RequireExisting = RequiresExisting,
+		Required = RequiresNew,
+		Suppress,
+		Not_Supported = Suppress
 	}
 }

@@ -16,7 +16,13 @@ namespace Garvidor.Common.BaseEntities
 			New,
 			Browse,
 			Dirty,
-			Deleted
+			Deleted,
+			// The names the persistence parts give the same states.
+			PERSISTSTATE_NEW = New,
+			PERSISTSTATE_EXISTING = Dirty,
+			PERSISTSTATE_DELETED = Deleted,
+			PERSISTSTATE_UNCHANGED = Browse,
+			Loaded = Browse
 		}
 
 		/// <summary>

@@ -135,7 +135,20 @@ namespace Garvidor.Enterprise.Common
         /// <summary>
         /// Billing database password
         /// </summary>
-        dbBillingPassword
+        dbBillingPassword,
+        // The database settings that the persistence parts read.
+        DatabaseUserProduction,
+        DatabasePasswordProduction,
+        DatabaseDataSourceProduction,
+        DBUserName,
+        DBPassword,
+        UserDatabase,
+        cyriNiaUserName,
+        cyriNiaPassword,
+        cyriNiaServer,
+        E2DatabaseUser,
+        E2DatabasePassword,
+        E2DatabaseSource
     }
 
     /// <summary>

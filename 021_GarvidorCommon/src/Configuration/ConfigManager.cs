@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace Garvidor.Common.Configuration
 {
-    public static class ConfigManager
+    public static partial class ConfigManager
     {
         private static readonly object m_lock = new object();
 

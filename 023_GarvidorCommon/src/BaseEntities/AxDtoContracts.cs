@@ -61,6 +61,8 @@ namespace Garvidor.Common.BaseEntities
         /// .Shared association restoration
         /// </summary>
         [EnumMember]
-        CommonObjectAndSharedAssociationFix = 1
+        CommonObjectAndSharedAssociationFix = 1,
+        // The name the persistence parts give Original.
+        OriginalFunctionality = Original
     }
 }

@@ -1,0 +1,135 @@
+// Part of the ODP.NET stand-in: turns the Oracle SQL that the code writes into PostgreSQL SQL.
+// Bind variables ":name" become Npgsql parameters; ROWNUM limits become LIMIT; SYSDATE, subqueries
+// without an alias, one-call PL/SQL blocks and ALTER SESSION SET CURRENT_SCHEMA get their
+// PostgreSQL form. Tables, views (such as DUAL) and functions come from database/.
+using System.Collections.Generic;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace Oracle.DataAccess.Client
+{
+    internal static class OracleSql
+    {
+        private const RegexOptions Opt = RegexOptions.IgnoreCase | RegexOptions.Singleline;
+
+        /// <summary>
+        /// Returns the PostgreSQL text; names gets the bind variables in order of first use, the
+        /// n-th one written as @pn.
+        /// </summary>
+        public static string Translate(string sql, List<string> names)
+        {
+            string s = sql.Trim();
+            Match block = Regex.Match(s, @"^begin\s+([^;]*?)\s*;\s*end\s*;?$", Opt);
+            if (block.Success)
+                s = "SELECT " + block.Groups[1].Value;
+            Match schema = Regex.Match(s, @"^alter\s+session\s+set\s+current_schema\s*=\s*(\w+)$", Opt);
+            if (schema.Success)
+                return "SET search_path TO " + schema.Groups[1].Value + ", public";
+            s = s.TrimEnd(';');
+
+            s = BindVariables(s, names);
+            s = Regex.Replace(s, @"\bSYSDATE\b", "LOCALTIMESTAMP", Opt);
+            s = Regex.Replace(s, @"\bSYSTIMESTAMP\b", "CURRENT_TIMESTAMP", Opt);
+            s = RownumLimits(s);
+            s = Regex.Replace(s, @"\bROWNUM\b", "row_number() over ()", Opt);
+            return AliasSubqueries(s);
+        }
+
+        private static string BindVariables(string s, List<string> names)
+        {
+            StringBuilder sb = new StringBuilder();
+            int i = 0;
+            while (i < s.Length)
+            {
+                char c = s[i];
+                if (c == '\'' || c == '"')
+                {
+                    int end = s.IndexOf(c, i + 1);
+                    while (end > 0 && end + 1 < s.Length && s[end + 1] == c)
+                        end = s.IndexOf(c, end + 2);
+                    if (end < 0) end = s.Length - 1;
+                    sb.Append(s, i, end - i + 1);
+                    i = end + 1;
+                }
+                else if (c == ':' && i + 1 < s.Length && (s[i + 1] == ':' || s[i + 1] == '='))
+                {
+                    sb.Append(s, i, 2);
+                    i += 2;
+                }
+                else if (c == ':' && i + 1 < s.Length && (char.IsLetterOrDigit(s[i + 1]) || s[i + 1] == '_'))
+                {
+                    int j = i + 1;
+                    while (j < s.Length && (char.IsLetterOrDigit(s[j]) || s[j] == '_' || s[j] == '$' || s[j] == '#'))
+                        j++;
+                    string name = s.Substring(i + 1, j - i - 1);
+                    int n = names.FindIndex(x => string.Equals(x, name, System.StringComparison.OrdinalIgnoreCase));
+                    if (n < 0)
+                    {
+                        names.Add(name);
+                        n = names.Count - 1;
+                    }
+                    sb.Append("@p").Append(n);
+                    i = j;
+                }
+                else
+                {
+                    sb.Append(c);
+                    i++;
+                }
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// "ROWNUM = 1", "ROWNUM &lt;= n" and "ROWNUM &lt; n" become TRUE, and the query they stand in
+        /// (up to the parenthesis that closes it) gets the matching LIMIT.
+        /// </summary>
+        private static string RownumLimits(string s)
+        {
+            Regex cond = new Regex(@"\bROWNUM\s*(<=|<|=)\s*(@p\d+|\d+)", Opt);
+            Match m;
+            while ((m = cond.Match(s)).Success)
+            {
+                string limit = m.Groups[2].Value;
+                if (m.Groups[1].Value == "<")
+                    limit = "(" + limit + " - 1)";
+                else if (m.Groups[1].Value == "=")
+                    limit = "1";
+                s = s.Substring(0, m.Index) + "TRUE" + s.Substring(m.Index + m.Length);
+                int depth = 0, k = m.Index;
+                for (; k < s.Length; k++)
+                {
+                    if (s[k] == '(') depth++;
+                    else if (s[k] == ')' && --depth < 0) break;
+                }
+                s = s.Substring(0, k) + " LIMIT " + limit + s.Substring(k);
+            }
+            return s;
+        }
+
+        /// <summary>PostgreSQL wants an alias on every subquery in FROM.</summary>
+        private static string AliasSubqueries(string s)
+        {
+            Regex open = new Regex(@"\bFROM\s*\(\s*SELECT\b", Opt);
+            int start = 0, n = 0;
+            Match m;
+            while ((m = open.Match(s, start)).Success)
+            {
+                int k = s.IndexOf('(', m.Index), depth = 0;
+                for (; k < s.Length; k++)
+                {
+                    if (s[k] == '(') depth++;
+                    else if (s[k] == ')' && --depth == 0) break;
+                }
+                if (k >= s.Length) break;
+                string rest = s.Substring(k + 1);
+                Match next = Regex.Match(rest, @"^\s*(\w*)");
+                string word = next.Groups[1].Value.ToUpperInvariant();
+                if (word == "" || Regex.IsMatch(word, "^(WHERE|ORDER|GROUP|HAVING|UNION|MINUS|EXCEPT|INTERSECT|FOR|LIMIT|LEFT|RIGHT|INNER|JOIN|CROSS|FULL|ON)$"))
+                    s = s.Substring(0, k + 1) + " sq" + (n++) + s.Substring(k + 1);
+                start = m.Index + m.Length;
+            }
+            return s;
+        }
+    }
+}
