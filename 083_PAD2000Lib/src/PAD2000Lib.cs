@@ -97,7 +97,7 @@ namespace PAD2000Lib {
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("PAD2000Lib._DPad2000Events\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("72B4EB5E-31C6-11D1-80C7-0000C00F1DAA")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class Pad2000Class : _DPad2000, Pad2000, _DPad2000Events_Event {
+    public partial class Pad2000Class : _DPad2000, Pad2000, _DPad2000Events_Event {
         
         [System.Runtime.InteropServices.DispIdAttribute(76)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -168,7 +168,7 @@ namespace PAD2000Lib {
     [System.Runtime.InteropServices.GuidAttribute("72B4EB5C-31C6-11D1-80C7-0000C00F1DAA")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    public interface _DPad2000 {
+    public partial interface _DPad2000 {
         
         [System.Runtime.InteropServices.DispIdAttribute(76)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

@@ -9,7 +9,7 @@ namespace AxPAD2000Lib
 	/// </summary>
 	[DefaultEvent("PadDestroyed"), DesignTimeVisible(true),
 		AxHost.Clsid("{72b4eb5e-31c6-11d1-80c7-0000c00f1daa}")]
-	public class AxPad2000 : AxHost
+	public partial class AxPad2000 : AxHost
 	{
 		private PAD2000Lib._DPad2000 ocx = null;
 		private AxPad2000EventMulticaster eventMulticaster = null;
