@@ -30,7 +30,7 @@ namespace Garvidor.Common.MessageQueue {
         private bool m_bConnected = false;
         private bool m_bOpen = false;
         private MQQueueManager m_QueueMgr = null;
-        private MQQueue m_Queue = null;
+        private IBM.WMQ.MQQueue m_Queue = null;
         #endregion
 
         #region Properties
@@ -207,7 +207,7 @@ namespace Garvidor.Common.MessageQueue {
         /// <summary>
         /// Corresponds to Queue property in MQ API
         /// </summary>
-        public MQQueue Queue {
+        public IBM.WMQ.MQQueue Queue {
             get {
                 return m_Queue;
             }
