@@ -160,9 +160,9 @@ namespace Garvidor.Architectural.Services.AllaTia.Client
 
         private static bool IsWithin(string BasePath, string Candidate)
         {
-            string root = Path.GetFullPath(BasePath + "\\");
-            if(!root.EndsWith("\\"))
-                root += "\\";
+            string root = Path.GetFullPath(BasePath + Path.DirectorySeparatorChar);
+            if(!root.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                root += Path.DirectorySeparatorChar;
             string full = Path.GetFullPath(Candidate);
             return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }

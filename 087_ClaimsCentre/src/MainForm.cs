@@ -47,7 +47,7 @@ namespace ClaimsCentre {
 		private System.Windows.Forms.LinkLabel contactLinkLabel;
 		private System.Windows.Forms.TabControl tabControl1;
 		private System.ComponentModel.IContainer components;
-		private TitleBarControl titleBarControl1;
+		private TitleBarControl.TitleBarControl titleBarControl1;
 		private System.Timers.Timer animateTimer;
 		private System.Windows.Forms.Timer restoreTimer;
 		private System.Windows.Forms.Panel launchPanel;

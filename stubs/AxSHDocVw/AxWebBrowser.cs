@@ -1,0 +1,87 @@
+// Stand-in for the IE WebBrowser ActiveX control (AxSHDocVw.AxWebBrowser), which has no Linux
+// build. It renders nothing: it keeps the address it is sent to and the back/forward history,
+// and raises NavigateComplete2 for each navigation, as the control does once a page has loaded.
+// It has no document (Document is null) and is never busy.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace AxSHDocVw
+{
+    public class DWebBrowserEvents2_NavigateComplete2Event
+    {
+        public object pDisp;
+        public object uRL;
+
+        public DWebBrowserEvents2_NavigateComplete2Event(object pDisp, object uRL)
+        {
+            this.pDisp = pDisp;
+            this.uRL = uRL;
+        }
+    }
+
+    public delegate void DWebBrowserEvents2_NavigateComplete2EventHandler(object sender, DWebBrowserEvents2_NavigateComplete2Event e);
+
+    public class AxWebBrowser : Control
+    {
+        private readonly List<string> history = new List<string>();
+        private int current = -1;
+
+        public event DWebBrowserEvents2_NavigateComplete2EventHandler NavigateComplete2;
+
+        public bool Silent { get; set; }
+
+        public bool Busy { get { return false; } }
+
+        public object Document { get { return null; } }
+
+        public string LocationURL { get { return current < 0 ? string.Empty : history[current]; } }
+
+        public void Navigate(string URL, ref object Flags, ref object TargetFrameName, ref object PostData, ref object Headers)
+        {
+            history.RemoveRange(current + 1, history.Count - current - 1);
+            history.Add(URL);
+            current = history.Count - 1;
+            Loaded();
+        }
+
+        public virtual void GoBack()
+        {
+            if (current <= 0) throw new InvalidOperationException("No page to go back to");
+            current--;
+            Loaded();
+        }
+
+        public virtual void GoForward()
+        {
+            if (current >= history.Count - 1) throw new InvalidOperationException("No page to go forward to");
+            current++;
+            Loaded();
+        }
+
+        public void Refresh2(ref object Level)
+        {
+            if (current >= 0) Loaded();
+        }
+
+        public void Stop()
+        {
+        }
+
+        public void Quit()
+        {
+        }
+
+        public void DoVerb(int verb)
+        {
+        }
+
+        private void Loaded()
+        {
+            Text = LocationURL;
+            DWebBrowserEvents2_NavigateComplete2EventHandler handler = NavigateComplete2;
+            if (handler != null)
+                handler(this, new DWebBrowserEvents2_NavigateComplete2Event(this, LocationURL));
+        }
+    }
+}
