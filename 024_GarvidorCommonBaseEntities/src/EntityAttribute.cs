@@ -28,7 +28,8 @@ namespace Garvidor.Common.BaseEntities
 		{
 			Null = 0,
 			Browse,
-			Dirty
+			Dirty,
+			Original
 		};
 
 		/// <summary>

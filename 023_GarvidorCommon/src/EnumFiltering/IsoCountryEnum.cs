@@ -21,6 +21,20 @@ namespace Garvidor.Common.EnumFiltering
         VE = 862,
         SG = 702,
         PE = 604,
-        EC = 218
+        EC = 218,
+        // The names that the callers use for the codes above.
+        SouthAfrica = ZA,
+        India = IN,
+        Australia = AU,
+        Portugal = PT,
+        Spain = ES,
+        SpainEN = ES,
+        Brazil = BR,
+        Mexico = MX,
+        UAE = AE,
+        Ireland = IE,
+        ColombiaSP = CO,
+        ArgentinaSP = AR,
+        ArgentinaEN = AR
     }
 }
