@@ -1,3 +1,4 @@
+using Garvidor.Soltarex.Contracts.V2.MessageContracts.GalvoVanPush;
 namespace Garvidor.Soltarex.Contracts.MessageContracts {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
@@ -1421,28 +1422,28 @@ namespace Garvidor.Soltarex.Contracts.MessageContracts {
                 [System.SerializableAttribute()]
                 [System.Diagnostics.DebuggerStepThroughAttribute()]
                 [System.Runtime.Serialization.CollectionDataContractAttribute(Name="GalvoVanMessage.InputType.BodyType.CodigosOpcionalesType", Namespace="", ItemName="CodigoOpcional")]
-                public class CodigosOpcionalesType : System.Collections.Generic.List<CodigoOpcional> {
+                public class CodigosOpcionalesType : System.Collections.Generic.List<OutputType.BodyType.DetalleExpedienteType.CodigosOpcionalesType.CodigoOpcionalType> {
                 }
                 
                 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
                 [System.SerializableAttribute()]
                 [System.Diagnostics.DebuggerStepThroughAttribute()]
                 [System.Runtime.Serialization.CollectionDataContractAttribute(Name="GalvoVanMessage.InputType.BodyType.DireccionesType", Namespace="", ItemName="Direccion")]
-                public class DireccionesType : System.Collections.Generic.List<Direccion> {
+                public class DireccionesType : System.Collections.Generic.List<OutputType.BodyType.DetalleExpedienteType.DireccionesType.DireccionType> {
                 }
                 
                 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
                 [System.SerializableAttribute()]
                 [System.Diagnostics.DebuggerStepThroughAttribute()]
                 [System.Runtime.Serialization.CollectionDataContractAttribute(Name="GalvoVanMessage.InputType.BodyType.TextosType", Namespace="", ItemName="Texto")]
-                public class TextosType : System.Collections.Generic.List<Texto> {
+                public class TextosType : System.Collections.Generic.List<OutputType.BodyType.DetalleExpedienteType.TextosType.TextoType> {
                 }
                 
                 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
                 [System.SerializableAttribute()]
                 [System.Diagnostics.DebuggerStepThroughAttribute()]
                 [System.Runtime.Serialization.CollectionDataContractAttribute(Name="GalvoVanMessage.InputType.BodyType.CamposDinamicosType", Namespace="", ItemName="CampoDinamico")]
-                public class CamposDinamicosType : System.Collections.Generic.List<CampoDinamico> {
+                public class CamposDinamicosType : System.Collections.Generic.List<OutputType.BodyType.DetalleExpedienteType.CamposDinamicosType.CampoDinamicoType> {
                 }
             }
         }
@@ -1997,7 +1998,7 @@ namespace Garvidor.Soltarex.Contracts.MessageContracts {
                     [System.SerializableAttribute()]
                     [System.Diagnostics.DebuggerStepThroughAttribute()]
                     [System.Runtime.Serialization.CollectionDataContractAttribute(Name="GalvoVanMessage.OutputType.BodyType.BusquedaExpedienteType.ExpedientesType", Namespace="", ItemName="Expediente")]
-                    public class ExpedientesType : System.Collections.Generic.List<Expediente> {
+                    public class ExpedientesType : System.Collections.Generic.List<ListadoEventosType.ExpedientesType.ExpedienteType> {
                     }
                 }
                 
@@ -4743,7 +4744,7 @@ namespace Garvidor.Soltarex.Contracts.MessageContracts {
                     [System.Diagnostics.DebuggerStepThroughAttribute()]
                     [System.Runtime.Serialization.CollectionDataContractAttribute(Name="GalvoVanMessage.OutputType.BodyType.DetalleExpedienteType.CamposD" +
                         "inamicosType", Namespace="", ItemName="CampoDinamico")]
-                    public class CamposDinamicosType : System.Collections.Generic.List<CampoDinamico> {
+                    public class CamposDinamicosType : System.Collections.Generic.List<CamposDinamicosType.CampoDinamicoType> {
                         
                         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
                         [System.SerializableAttribute()]
@@ -4881,7 +4882,7 @@ namespace Garvidor.Soltarex.Contracts.MessageContracts {
                     [System.Diagnostics.DebuggerStepThroughAttribute()]
                     [System.Runtime.Serialization.CollectionDataContractAttribute(Name="GalvoVanMessage.OutputType.BodyType.ListadoAttachmentType.Imagene" +
                         "sType", Namespace="", ItemName="Imagen")]
-                    public class ImagenesType : System.Collections.Generic.List<Imagen> {
+                    public class ImagenesType : System.Collections.Generic.List<InputType.BodyType.ImagenType> {
                     }
                     
                     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
@@ -4889,7 +4890,7 @@ namespace Garvidor.Soltarex.Contracts.MessageContracts {
                     [System.Diagnostics.DebuggerStepThroughAttribute()]
                     [System.Runtime.Serialization.CollectionDataContractAttribute(Name="GalvoVanMessage.OutputType.BodyType.ListadoAttachmentType.Attach" +
                         "mentsType", Namespace="", ItemName="Attachment")]
-                    public class AttachmentsType : System.Collections.Generic.List<Attachment> {
+                    public class AttachmentsType : System.Collections.Generic.List<DetalleAttachmentType> {
                     }
                 }
                 

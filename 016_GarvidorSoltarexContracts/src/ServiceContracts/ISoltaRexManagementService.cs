@@ -2,8 +2,23 @@
 
 using System.Net.Security;
 using System.ServiceModel;
-using Garvidor.Soltarex.Contracts.FaultContracts;
+using Garvidor.Soltarex.Contracts.FaultContracts.V1;
 using Garvidor.Soltarex.Contracts.MessageContracts;
+// These messages stand only under V2.
+using SoltarexRequestSupplementRequest = Garvidor.Soltarex.Contracts.V2.MessageContracts.SoltarexRequestSupplementRequest;
+using SoltarexRequestSupplementResponse = Garvidor.Soltarex.Contracts.V2.MessageContracts.SoltarexRequestSupplementResponse;
+using SoltarexReassignCaseRequest = Garvidor.Soltarex.Contracts.V2.MessageContracts.SoltarexReassignCaseRequest;
+using SoltarexReassignCaseResponse = Garvidor.Soltarex.Contracts.V2.MessageContracts.SoltarexReassignCaseResponse;
+using SoltarexUpdateCaseRequest = Garvidor.Soltarex.Contracts.V2.MessageContracts.SoltarexUpdateCaseRequest;
+using SoltarexUpdateCaseResponse = Garvidor.Soltarex.Contracts.V2.MessageContracts.SoltarexUpdateCaseResponse;
+using SoltarexUpdatePreAssessmentRequest = Garvidor.Soltarex.Contracts.V2.MessageContracts.SoltarexUpdatePreAssessmentRequest;
+using SoltarexUpdatePreAssessmentResponse = Garvidor.Soltarex.Contracts.V2.MessageContracts.SoltarexUpdatePreAssessmentResponse;
+using SoltarexSearchAssessmentRequest = Garvidor.Soltarex.Contracts.V2.MessageContracts.SoltarexSearchAssessmentRequest;
+using SoltarexSearchAssessmentResponse = Garvidor.Soltarex.Contracts.V2.MessageContracts.SoltarexSearchAssessmentResponse;
+using DeleteCaseRequest = Garvidor.Soltarex.Contracts.V2.MessageContracts.DeleteCaseRequest;
+using DeleteCaseResponse = Garvidor.Soltarex.Contracts.V2.MessageContracts.DeleteCaseResponse;
+using DeleteCasebyKeyRequest = Garvidor.Soltarex.Contracts.V2.MessageContracts.DeleteCasebyKeyRequest;
+using DeleteCaseByKeyResponse = Garvidor.Soltarex.Contracts.V2.MessageContracts.DeleteCaseByKeyResponse;
 
 #endregion
 

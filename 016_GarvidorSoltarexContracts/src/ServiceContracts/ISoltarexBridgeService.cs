@@ -3,7 +3,7 @@
 using System.ServiceModel;
 using Garvidor.Soltarex.Contracts.DataContracts.BridgeLibrary;
 using Garvidor.Soltarex.Contracts.DataContracts.BridgeLibrary.EvteRas;
-using Garvidor.Soltarex.Contracts.FaultContracts;
+using Garvidor.Soltarex.Contracts.FaultContracts.V1;
 using Garvidor.Soltarex.Contracts.MessageContracts;
 
 #endregion

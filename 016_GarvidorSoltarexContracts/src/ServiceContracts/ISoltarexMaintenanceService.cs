@@ -1,7 +1,7 @@
 using System;
 using System.ServiceModel;
-using Garvidor.Soltarex.Contracts.FaultContracts;
-using Garvidor.Soltarex.Contracts.MessageContracts;
+using Garvidor.Soltarex.Contracts.FaultContracts.V1;
+using Garvidor.Soltarex.Contracts.V2.MessageContracts;
 using System.Net.Security;
 
 namespace Garvidor.Soltarex.Contracts.ServiceContracts

@@ -3,7 +3,7 @@ namespace Garvidor.Soltarex.Contracts.ServiceContracts.V1
     using System.Net.Security;
     using System.ServiceModel;
     using Garvidor.Soltarex.Contracts.FaultContracts.V1;
-    using Garvidor.Soltarex.Contracts.MessageContracts.V1;
+    using Garvidor.Soltarex.Contracts.V2.MessageContracts;
 
     /// <summary>
     /// Defines the activities that a provider must implement to expose to consumers the ClaimsManagementService.

@@ -1,6 +1,6 @@
 using System.ServiceModel;
 using Garvidor.Soltarex.Contracts.FaultContracts.V1;
-using Garvidor.Soltarex.Contracts.MessageContracts.V1;
+using Garvidor.Soltarex.Contracts.V2.MessageContracts;
 using System.Net.Security;
 
 namespace Garvidor.Soltarex.Contracts.ServiceContracts.V1

@@ -11,6 +11,7 @@ using System;
 using System.Runtime.Serialization;
 
 using Garvidor.Enterprise.Entities;
+using Garvidor.Soltarex.Contracts.DataContracts.V1;
 
 namespace Garvidor.Soltarex.Contracts.V2.DataContracts
 {

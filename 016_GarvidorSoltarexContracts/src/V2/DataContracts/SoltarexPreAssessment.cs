@@ -9,6 +9,7 @@
  */
 using System.Runtime.Serialization;
 using Garvidor.Enterprise.Entities;
+using Garvidor.Soltarex.Contracts.DataContracts.V1;
 using System;
 
 

@@ -1,4 +1,5 @@
 using Garvidor.Soltarex.Contracts.V2.DataContracts;
+using Garvidor.Soltarex.Contracts.DataContracts.V1;
 using System.ServiceModel;
 
 namespace Garvidor.Soltarex.Contracts.V2.MessageContracts

@@ -6,7 +6,7 @@ namespace Garvidor.Soltarex.Contracts.V2.ServiceContracts
 	using System.ServiceModel;
 
 	using Garvidor.Soltarex.Contracts.V2.DataContracts;
-	using Garvidor.Soltarex.Contracts.V2.FaultContracts;
+	using Garvidor.Soltarex.Contracts.FaultContracts.V1;
 	using Garvidor.Soltarex.Contracts.V2.MessageContracts;
 	
     #endregion

@@ -1,5 +1,5 @@
 using System.ServiceModel;
-using Garvidor.Soltarex.Contracts.MessageContracts.GalvoVanMessage;
+using static Garvidor.Soltarex.Contracts.MessageContracts.GalvoVanMessage;
 
 namespace Garvidor.Soltarex.Contracts.V2.ServiceContracts
 {

@@ -1,5 +1,5 @@
 using System.ServiceModel;
-using Garvidor.Soltarex.Contracts.V2.FaultContracts;
+using Garvidor.Soltarex.Contracts.FaultContracts.V1;
 using Garvidor.Soltarex.Contracts.V2.MessageContracts;
 
 namespace Garvidor.Soltarex.Contracts.V2.ServiceContracts

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using Garvidor.Soltarex.Contracts.V2.DataContracts;
 
 namespace Garvidor.Soltarex.Contracts.V2.MessageContracts.GalvoVanPush
 {
