@@ -72,6 +72,31 @@ namespace Garvidor.Common
 		}
 
 		/// <summary>
+		/// Validates the password against the configured strength policy.
+		/// </summary>
+		public static bool IsPasswordFormatValid(String password)
+		{
+			return IsPasswordFormatValid(password, new PasswordStrength());
+		}
+
+		/// <summary>
+		/// The number of positions at which the two passwords differ (the shorter one padded).
+		/// </summary>
+		public static int CalcPasswordDifferences(string pw1, string pw2)
+		{
+			int maxStrLength = Math.Max(pw1.Length, pw2.Length);
+			string pass1Scaled = pw1 + new String('#', maxStrLength - pw1.Length);
+			string pass2Scaled = pw2 + new String('#', maxStrLength - pw2.Length);
+			int diffCount = 0;
+			for (int i = 0; i < maxStrLength; i++)
+			{
+				if (pass1Scaled[i] != pass2Scaled[i])
+					diffCount++;
+			}
+			return diffCount;
+		}
+
+		/// <summary>
 		/// Class contains the strength policy for passwords, and associated logic for
 		/// validating a password against that strength policy.
 		/// </summary>
@@ -524,6 +549,14 @@ namespace Garvidor.Common
 					sb.AppendFormat("Certain commonly used words and sequences are prohibited and will be rejected.\n");
 
 				return sb.ToString();
+			}
+
+			/// <summary>
+			/// The strength rules as text for a culture; the instructions exist in English only.
+			/// </summary>
+			public string GenerateStrengthInstructions(System.Globalization.CultureInfo culture)
+			{
+				return GenerateStrengthInstructions();
 			}
 
 			/// <summary>
