@@ -289,7 +289,7 @@ namespace ClaimsCentre
                 // The domain is recorded before the plugin loads, so the catch block can unload it
                 // if loading or initialisation fails.
                 AppDomain newDomain = AppDomain.CreateDomain(appDefinition.ApplicationName, null, domainSetup);
-                object o = newDomain.CreateInstanceAndUnwrap("Garvidor.ClaimsCentre.Integration", t.FullName);
+                object o = newDomain.CreateInstanceAndUnwrap(t.Assembly.FullName, t.FullName);
 
                 AssemblyLoader loader = (AssemblyLoader)o;
                 runningAppDomains.Add(appDefinition.ApplicationName, newDomain);

@@ -31,8 +31,14 @@ namespace Garvidor.Common.Services.Authentication.Entities
         /// <summary>
         /// Built in WELMELIO application
         /// </summary>
-        WELMELIOIntegralWebSite
+        WELMELIOIntegralWebSite,
 
+        // The names the ClaimsCentre desktop client uses for the same kinds
+        WebApplication = EmbeddedWebSite,
+        WindowsApplication = DesktopApplication,
+        EmbeddedControl = EmbeddedUserControl,
+        ClaimsCentrePlugin = EmbeddedUserControl,
+        Loader = WELMELIOIntegralWebSite
     }
     #endregion Application Type Enum
 }

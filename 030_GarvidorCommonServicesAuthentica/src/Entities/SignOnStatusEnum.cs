@@ -19,6 +19,9 @@ namespace Garvidor.Common.Services.Authentication.Entities
         InvalidNewPassword = 8,
         AccountSuspended = 9,
         InvalidEmailAddress = 10,
-        EmailAddressNotRegistered = 11
+        EmailAddressNotRegistered = 11,
+        // Statuses the ClaimsCentre desktop client tells apart
+        SubscriptionExpired = 12,
+        NoChangesRequired = 13
     }
 }
