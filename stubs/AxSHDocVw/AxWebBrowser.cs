@@ -1,9 +1,13 @@
 // Stand-in for the IE WebBrowser ActiveX control (AxSHDocVw.AxWebBrowser), which has no Linux
 // build. It renders nothing: it keeps the address it is sent to and the back/forward history,
-// and raises NavigateComplete2 for each navigation, as the control does once a page has loaded.
-// It has no document (Document is null) and is never busy.
+// fetches an http(s) page with the cookies set for its site in the cookie jar that the wininet
+// stand-in writes (WININET_COOKIES, default $HOME/.wininet-cookies), keeps the page's text in
+// DocumentText, and raises NavigateComplete2 for each navigation, as the control does once a page
+// has loaded. It has no document object (Document is null) and is never busy.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Net;
 using System.Windows.Forms;
 
 namespace AxSHDocVw
@@ -36,6 +40,8 @@ namespace AxSHDocVw
         public object Document { get { return null; } }
 
         public string LocationURL { get { return current < 0 ? string.Empty : history[current]; } }
+
+        public string DocumentText { get; private set; }
 
         public void Navigate(string URL, ref object Flags, ref object TargetFrameName, ref object PostData, ref object Headers)
         {
@@ -79,9 +85,41 @@ namespace AxSHDocVw
         private void Loaded()
         {
             Text = LocationURL;
+            DocumentText = Fetch(LocationURL);
             DWebBrowserEvents2_NavigateComplete2EventHandler handler = NavigateComplete2;
             if (handler != null)
                 handler(this, new DWebBrowserEvents2_NavigateComplete2Event(this, LocationURL));
+        }
+
+        private static string Fetch(string url)
+        {
+            Uri uri;
+            if (!Uri.TryCreate(url, UriKind.Absolute, out uri) || (uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps))
+                return string.Empty;
+            try
+            {
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri);
+                List<string> cookies = new List<string>();
+                string jar = Environment.GetEnvironmentVariable("WININET_COOKIES");
+                if (string.IsNullOrEmpty(jar))
+                    jar = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".wininet-cookies");
+                if (File.Exists(jar))
+                    foreach (string line in File.ReadAllLines(jar))
+                    {
+                        string[] parts = line.Split('\t');
+                        if (parts.Length == 2 && url.StartsWith(parts[0], StringComparison.OrdinalIgnoreCase))
+                            cookies.Add(parts[1]);
+                    }
+                if (cookies.Count > 0)
+                    request.Headers[HttpRequestHeader.Cookie] = string.Join("; ", cookies);
+                using (WebResponse response = request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                    return reader.ReadToEnd();
+            }
+            catch (WebException ex)
+            {
+                return ex.Message;
+            }
         }
     }
 }
