@@ -174,7 +174,7 @@ namespace Garvidor.Common.BaseEntities
         static ResourceManager CreateEnumResourceManager()
         {
             // CodeBase is a file URI, and LocalPath converts it to a directory path.
-            Uri dir = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase));
+            Uri dir = new Uri(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath));
             return ResourceManager.CreateFileBasedResourceManager(RESOURCEPREFIX_ENUMS, dir.LocalPath, null);
         }
 	}

@@ -81,6 +81,32 @@ namespace Garvidor.Common.Persistence
 			return entity;
 		}
 
+		public static string SerialiseListToString(EntityList list)
+		{
+			return list.ToXml(DocumentFlags | XmlOutputFlags.ForceXMLNSDef);
+		}
+
+		/// <summary>
+		/// Reads a list that SerialiseListToString wrote into an EntityList of the entity type
+		/// (the generic EntityList&lt;T&gt; of that type), one entity a child element.
+		/// </summary>
+		public static object DeserialiseListFromString(string xml, Type entityType)
+		{
+			object list = Activator.CreateInstance(typeof(EntityList<>).MakeGenericType(entityType), 0);
+			System.Reflection.MethodInfo add = list.GetType().GetMethod("Add", new Type[] { entityType });
+			System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+			document.LoadXml(xml);
+			foreach (System.Xml.XmlNode node in document.DocumentElement.ChildNodes)
+			{
+				if (node.NodeType != System.Xml.XmlNodeType.Element)
+					continue;
+				DocumentEntity entity = (DocumentEntity)Activator.CreateInstance(entityType);
+				entity.LoadFromXml(node.OuterXml);
+				add.Invoke(list, new object[] { entity });
+			}
+			return list;
+		}
+
 		public void Dispose()
 		{
 		}
