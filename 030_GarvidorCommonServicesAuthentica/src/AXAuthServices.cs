@@ -561,7 +561,7 @@ Email    : {2}".Replace("\r\n", "\n");
             AuthResult result = AuthResult.Uninitialised;
             try
             {
-                if (Password.CalcPasswordDifferences(OldPassword, NewPassword) < 3)
+                if (!Password.CheckPasswordDifferences(OldPassword, NewPassword, 3))
                     result = AuthResult.PasswordNotDifferentEnough;
                 else
                 {

@@ -9,7 +9,7 @@ using Garvidor.Common.BaseEntities;
 using Garvidor.Common.Services;
 using Garvidor.Common.Services.Authentication.Entities;
 using System.Web.Security;
-using Garvidor.Common.Services.Authentication.Password;
+using PasswordStrength = Garvidor.Common.Password.PasswordStrength;
 using Garvidor.Common.Configuration;
 using Garvidor.Common.Services.Authentication.Resources;
 using System.Globalization;
@@ -108,7 +108,7 @@ namespace Garvidor.Common.Services.Authentication
 
             // correct old password entered and password expiration doesn't matter, check new password strength
 
-            if (Password.IsPasswordFormatValid(NewPassword))
+            if (Password.IsPasswordFormatValid(NewPassword, new PasswordStrength()))
                 return (SetPassword(CompanyCode, UserName, NewPassword, false, false));
             else
                 return AuthResult.InvalidNewPassword;
@@ -716,6 +716,56 @@ namespace Garvidor.Common.Services.Authentication
             }
         }
 
+        /// <summary>
+        /// The groups of the AuthDB are the application groups (role definitions without a company);
+        /// the parent is the application they belong to.
+        /// </summary>
+        public GroupDefinition[] GetGroups(string Parent)
+        {
+            return GetAllGroups(Parent);
+        }
+
+        /// <summary>
+        /// Finds users by company name (the company description), company code, login name and full name,
+        /// each a LIKE pattern where '*' stands for any text, and by an application they have access to.
+        /// Empty criteria are ignored; the AuthDB keeps no site ids, so SiteID cannot narrow the search.
+        /// </summary>
+        public BusinessRole[] FindBusinessRoles(string CompanyName, string SiteID, string CompanyCode, string UserName, string FullName, string ApplicationName)
+        {
+            List<String> where = new List<String>();
+            List<String> names = new List<String>();
+            List<Object> values = new List<Object>();
+            AddLikeCriterion(where, names, values, "UPPER(CompanyCode) LIKE UPPER(:companyCode)", "companyCode", CompanyCode);
+            AddLikeCriterion(where, names, values, "UPPER(LoginName) LIKE UPPER(:userName)", "userName", UserName);
+            AddLikeCriterion(where, names, values, "UPPER(FirstName || ' ' || LastName) LIKE UPPER(:fullName)", "fullName", FullName);
+            AddLikeCriterion(where, names, values, "UPPER(CompanyCode) IN (SELECT UPPER(CompanyCode) FROM CompanyDefinition WHERE UPPER(Description) LIKE UPPER(:companyName))", "companyName", CompanyName);
+
+            List<BusinessRole> busRoles = new List<BusinessRole>();
+            using (AuthServicePersistence ps = new AuthServicePersistence())
+            {
+                EntityList<UserDefinition> users = (EntityList<UserDefinition>)ps.Search(where.Count == 0 ? null : String.Join(" AND ", where.ToArray()), "CompanyCode,LoginName", typeof(UserDefinition),
+                    null, names.Count == 0 ? null : names.ToArray(), values.Count == 0 ? null : values.ToArray(), 0);
+                foreach (UserDefinition user in users)
+                {
+                    if (user.Status == AccessStatusEnum.Deleted)
+                        continue;
+                    if (!String.IsNullOrEmpty(ApplicationName) && !IsUserInApplicationRole(user.CompanyCode, user.OBID, ApplicationName))
+                        continue;
+                    busRoles.Add(BusinessRoleFromUserDef(user));
+                }
+            }
+            return busRoles.ToArray();
+        }
+
+        private static void AddLikeCriterion(List<String> where, List<String> names, List<Object> values, String criterion, String name, String pattern)
+        {
+            if (String.IsNullOrEmpty(pattern))
+                return;
+            where.Add(criterion);
+            names.Add(name);
+            values.Add(pattern.Replace('*', '%'));
+        }
+
         public Boolean IsMemberOfGroup(BusinessRole user, String Application, String GroupName)
         {
             using (AuthServicePersistence ps = new AuthServicePersistence())
@@ -957,7 +1007,7 @@ namespace Garvidor.Common.Services.Authentication
             sb = sb.Replace("#fName#", fName)
                    .Replace("#lName#", lName)
                    .Replace("#newPassword#", newPassword)
-                   .Replace("#GenerateStrengthInstructions#", new PasswordStrength().GenerateStrengthInstructions(cultureInfo))
+                   .Replace("#GenerateStrengthInstructions#", new PasswordStrength().GenerateStrengthInstructions())
                    .Replace("#supportPhone#", supportPhoneNumber)
                    .Replace("#supportEmail#", supportEmail);
 

@@ -141,6 +141,11 @@ namespace Garvidor.Common.Services.Authentication
         /// <summary>
         /// The password specified is not different enough to previous passwords.
         /// </summary>
-        PasswordNotDifferentEnough
+        PasswordNotDifferentEnough,
+
+        /// <summary>
+        /// The user name and password do not match.
+        /// </summary>
+        InvalidCredentials
     }
 }

@@ -451,6 +451,28 @@ namespace Garvidor.Common.Services.Authentication
         }
 
         /// <summary>
+        /// Removes an application from a group and saves the change to the database.
+        /// </summary>
+        /// <param name="groupName">The application group name e.g. Painters</param>
+        /// <param name="appName">The application name e.g. PartsOrdering</param>
+        public bool RemoveApplicationFromGroup(string groupName, string appName)
+        {
+            using (AuthServicePersistence persistence = new AuthServicePersistence())
+            {
+                AppDefinition appDef = GetApplicationDefinition(appName);
+                AppGroup appGroup = GetApplicationGroup(groupName);
+                if (appDef == null || appGroup == null)
+                    return false;
+                foreach (AppGroupMembership agm in appGroup.AppGroupMembership.Where(m => m.Associated["AppDefinition"].AssociationKey.OBID == appDef.OBID).ToList())
+                {
+                    agm.Delete();
+                    persistence.SaveEntity(agm);
+                }
+                return true;
+            }
+        }
+
+        /// <summary>
         /// Returns an AppGroup object with the given name
         /// </summary>
         private AppGroup GetApplicationGroup(string groupName)

@@ -8,7 +8,7 @@ namespace Garvidor.Common.Services.Messaging
    /// </summary>
     public enum MessageType
    {
-      PlainTextEmail, HTMLEmail, SMS
+      PlainTextEmail, HTMLEmail, SMS, Email = PlainTextEmail
    }
 
     public static class MessagingService

@@ -8,8 +8,8 @@ namespace Garvidor.Enterprise.Business.UserServicesTypes
 
     public enum BusRoleType
     {
-        brtUser,
-        brtGroup,
-        brtStructure
+        User,
+        Group,
+        Structure
     }
 }
