@@ -14,6 +14,7 @@ using FentaRel.Model;
 using FentaRel.SyncService.Proxies;
 using Garvidor.Common.Configuration;
 using FentaRel.Properties;
+using RunModes = FentaRel.DataContracts.RunModes;
 using System.Threading;
 
 namespace FentaRel.Activities
@@ -506,7 +507,7 @@ namespace FentaRel.Activities
             get
             {
                 Object value;
-                SessionSettings.TryGetValue("OP", out value);
+                SessionSettings.TryGetValue("UI", out value);
 
                 if (value == null)
                 {

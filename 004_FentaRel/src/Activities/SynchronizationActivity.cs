@@ -82,11 +82,11 @@ namespace FentaRel.Activities
                 // Maneja el caso en que el modelo en el server no tiene archivos.
                 if (response.MessageCode == MessageCodes.NoFilesFound || response.FilesToDownload == null || response.FilesToDownload.Length == 0)
                 {
-                    string messageText = string.Format(Properties.Resources.ConnectionActivity_ExecuteProcess_The_selected_MODEL_has_no_files_, ModelNumber);
-                    Logger.Warn(messageText);
+                    string noFilesMessageText = string.Format(Properties.Resources.ConnectionActivity_ExecuteProcess_The_selected_MODEL_has_no_files_, ModelNumber);
+                    Logger.Warn(noFilesMessageText);
                     Logger.WarnFormat("El servidor de descargas reporta: {0}", response.MessageText);
-                    OnProcessCompleted(new ProcessCompletedEventArgs(messageText));
-                    return new ProcessResult(false, messageText);
+                    OnProcessCompleted(new ProcessCompletedEventArgs(noFilesMessageText));
+                    return new ProcessResult(false, noFilesMessageText);
                 }
 
                 List<WorkItem> filesToDownload = new List<WorkItem>();

@@ -40,7 +40,7 @@ namespace FentaRel.Activities
 					System.Threading.Thread.CurrentThread.CurrentUICulture = threadInfo.UICulture;
 
 					//Estado reset
-					threadInfo.WorkItem.CurrentState = new ProcessState(1, 0, JobStatuses.Downloading, Resources.MainForm_Downloading); OnWorkItemProgressChanged(new WorkItemProgressChangedEventArgs(threadInfo.WorkItem, threadInfo.WorkItem.CurrentState.PctCompleted));
+					threadInfo.WorkItem.CurrentState = new ProcessState(1, 0, JobStatuses.Downloading, Resources.MainForm_Downloading); OnWorkItemProgressChanged(new WorkItemProgressChangedEventArgs(threadInfo.WorkItem, threadInfo.WorkItem.CurrentState.PctCompleted, null));
 
 					var fileName = (string)threadInfo.WorkItem.FileName.Clone();
 					var fileNameComplete = Path.Combine(Path.GetTempPath(), fileName);
@@ -95,7 +95,7 @@ namespace FentaRel.Activities
 								pos += bytesRead;
 								var pct = (int)((pos * 100L) / chunkNum);
 								threadInfo.WorkItem.DownloadedBytes = pos;
-								threadInfo.WorkItem.CurrentState = new ProcessState(100, pct, JobStatuses.Downloading, Resources.MainForm_Downloading); OnWorkItemProgressChanged(new WorkItemProgressChangedEventArgs(threadInfo.WorkItem, threadInfo.WorkItem.CurrentState.PctCompleted));
+								threadInfo.WorkItem.CurrentState = new ProcessState(100, pct, JobStatuses.Downloading, Resources.MainForm_Downloading); OnWorkItemProgressChanged(new WorkItemProgressChangedEventArgs(threadInfo.WorkItem, threadInfo.WorkItem.CurrentState.PctCompleted, null));
 							}
 
 							var pctChunk = (int)((pos * 100L) / chunkNum);
@@ -123,7 +123,7 @@ namespace FentaRel.Activities
 					Logger.DebugFormat("Duration: {0} ms", threadInfo.WorkItem.TransferDuration.ToString("N", numberFormat));
 
 					Logger.DebugFormat("Termina descarga del archivo: {0}", fileNameComplete);
-					threadInfo.WorkItem.CurrentState = new ProcessState(1, 1, JobStatuses.Downloaded, Resources.MainForm_Downloaded); OnWorkItemProgressChanged(new WorkItemProgressChangedEventArgs(threadInfo.WorkItem, threadInfo.WorkItem.CurrentState.PctCompleted));
+					threadInfo.WorkItem.CurrentState = new ProcessState(1, 1, JobStatuses.Downloaded, Resources.MainForm_Downloaded); OnWorkItemProgressChanged(new WorkItemProgressChangedEventArgs(threadInfo.WorkItem, threadInfo.WorkItem.CurrentState.PctCompleted, null));
 				}
 				finally
 				{
@@ -145,7 +145,7 @@ namespace FentaRel.Activities
 				}
 
 				threadInfo.WorkItem.CurrentState = new ProcessState(1, 0, JobStatuses.Failed, Resources.SynchronizationProcessor_CalculateCheckSum_Failed, ex, detail);
-				OnWorkItemProgressChanged(new WorkItemProgressChangedEventArgs(threadInfo.WorkItem, threadInfo.WorkItem.CurrentState.PctCompleted));
+				OnWorkItemProgressChanged(new WorkItemProgressChangedEventArgs(threadInfo.WorkItem, threadInfo.WorkItem.CurrentState.PctCompleted, null));
 			}
 
 			Logger.Debug("Termina");

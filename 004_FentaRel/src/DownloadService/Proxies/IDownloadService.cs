@@ -24,7 +24,6 @@ namespace FentaRel.DownloadService.Proxies {
         /// <summary>
         /// Downloads a part of a file.
         /// </summary>
-        [XmlSerializerFormat(SupportFaults = true)]
         [OperationContract(Action = "http://tempuri.org/IDownloadService/DownloadChunk", ReplyAction = "http://tempuri.org/IDownloadService/DownloadChunkResponse")]
         DownloadFileResponse DownloadChunk(DownloadChunkRequest request);
 
