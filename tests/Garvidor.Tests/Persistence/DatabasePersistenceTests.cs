@@ -11,8 +11,14 @@ namespace Garvidor.Tests.Persistence
     /// The persistence classes of the other databases connect through the connection strings of the
     /// configuration (tests/Garvidor.Tests/App.config) when EnterpriseConfig has no values for them.
     /// </summary>
+    [Collection("Database")]
     public class DatabasePersistenceTests
     {
+        public DatabasePersistenceTests()
+        {
+            ProgramConfiguration.Restore();
+        }
+
         [Fact]
         public void CentralPersistance_OpensItsDatabase()
         {

@@ -9,8 +9,14 @@ using Xunit;
 namespace Garvidor.Tests.Persistence
 {
     /// <summary>011 EventLogger writes events and their details to the database.</summary>
+    [Collection("Database")]
     public class EventLoggerTests
     {
+        public EventLoggerTests()
+        {
+            ProgramConfiguration.Restore();
+        }
+
         private static EntityList Read(Type type, string where, object value)
         {
             using (OraclePersistence p = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))

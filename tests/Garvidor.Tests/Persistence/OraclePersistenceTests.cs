@@ -11,8 +11,14 @@ using Xunit;
 namespace Garvidor.Tests.Persistence
 {
     /// <summary>075 OraclePersistence against the local PostgreSQL (database/, through the Oracle stand-in).</summary>
+    [Collection("Database")]
     public class OraclePersistenceTests
     {
+        public OraclePersistenceTests()
+        {
+            ProgramConfiguration.Restore();
+        }
+
         internal const string ConnectionString = "Data Source=AE;User Id=app;Password=pw";
 
         private static OraclePersistence NewPersistence()

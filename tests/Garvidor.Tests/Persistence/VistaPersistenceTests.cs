@@ -12,8 +12,14 @@ namespace Garvidor.Tests.Persistence
     /// 074 BaseDBPersistence/BaseDBEntity through 076 VistaPersistence, and 081 VistaDBHelper, on a
     /// local database file (the VistaDB stand-in keeps it in SQLite).
     /// </summary>
+    [Collection("Database")]
     public class VistaPersistenceTests
     {
+        public VistaPersistenceTests()
+        {
+            ProgramConfiguration.Restore();
+        }
+
         private static string NewDatabase()
         {
             string file = Path.Combine(Path.GetTempPath(), "vista-" + Guid.NewGuid().ToString("N") + ".vdb");
