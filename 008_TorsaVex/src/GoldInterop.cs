@@ -560,7 +560,7 @@ namespace TorsaVex
         {
             if (OnClose != null)
             {
-                OnClose(string.Format("http://localhost:1732/integracao/ResponseHandler.ashx?val={0}", PublicData));
+                OnClose(string.Format(ConfigManager.Get("ResponseHandlerUrl", "http://localhost:1732/integracao/ResponseHandler.ashx?val={0}"), PublicData));
             }
             else
             {

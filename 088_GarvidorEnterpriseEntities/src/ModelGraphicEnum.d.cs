@@ -8,9 +8,9 @@ namespace Garvidor.Enterprise.Entities
 	[Serializable()]
 	public enum ModelGraphicEnum
 	{
-		G2D=1,
-		G3D=2,
-		G2DIRE=3,
-		G3DIRE=4
+		Photo2D=1,
+		Graphic3D=2,
+		Graphic2DIRE=3,
+		Graphic3DIRE=4
 	}
 }
