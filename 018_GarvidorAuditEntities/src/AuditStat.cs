@@ -4,7 +4,7 @@ using Garvidor.Enterprise.Entities;
 
 namespace Garvidor.AuditEntities
 {
-	[PersistenceInfoAttribute("OBID", "AUDSTA", "DSL_AUDIT")]
+	[PersistenceInfo("OBID", "AUDSTA", "DSL_AUDIT")]
 	[Association(Garvidor.AuditEntities.AuditStat.Association.AeeBusRole,typeof(Garvidor.Enterprise.Entities.AeeBusRole), 1, AggregationType.Aggregation, true)]
 	[Association(Garvidor.AuditEntities.AuditStat.Association.AuditStatRule, "AuditStatRule", 0, AggregationType.Composition, true)]
 	[Association(Garvidor.AuditEntities.AuditStat.Association.AuditStatPredAuth, "AuditStatPredAuth", 1, AggregationType.Composition, true)]

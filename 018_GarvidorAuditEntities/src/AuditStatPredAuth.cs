@@ -3,7 +3,7 @@ using Garvidor.Common.BaseEntities;
 
 namespace Garvidor.AuditEntities
 {
-	[PersistenceInfoAttribute("OBID", "AUDPAR", "DSL_AUDIT")]
+	[PersistenceInfo("OBID", "AUDPAR", "DSL_AUDIT")]
 	[Association("AuditStatPredAuth", "AuditStat", 1, AggregationType.Composition, false)]
 	[Serializable()]
 	public class AuditStatPredAuth : DocumentEntity

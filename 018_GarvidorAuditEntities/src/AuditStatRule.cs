@@ -3,7 +3,7 @@ using Garvidor.Common.BaseEntities;
 
 namespace Garvidor.AuditEntities
 {
-	[PersistenceInfoAttribute("OBID", "ASTATR", "DSL_AUDIT")]
+	[PersistenceInfo("OBID", "ASTATR", "DSL_AUDIT")]
 	[Association("AuditStatRule", "AuditStat", 1, AggregationType.Composition, false)]
 	[Serializable()]
 	public class AuditStatRule : DocumentEntity

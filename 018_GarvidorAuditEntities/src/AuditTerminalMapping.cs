@@ -3,7 +3,7 @@ using Garvidor.Common.BaseEntities;
 
 namespace Garvidor.AuditEntities
 {
-	[PersistenceInfoAttribute("OBID", "AUTMAP", "DSL_AUDIT")]
+	[PersistenceInfo("OBID", "AUTMAP", "DSL_AUDIT")]
 	[Serializable()]
 	public class AuditTerminalMapping : DocumentEntity
 	{				

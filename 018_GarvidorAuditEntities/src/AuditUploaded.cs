@@ -3,7 +3,7 @@ using Garvidor.Common.BaseEntities;
 
 namespace Garvidor.AuditEntities
 {
-	[PersistenceInfoAttribute("OBID", "AUSLAD", "DSL_AUDIT")]
+	[PersistenceInfo("OBID", "AUSLAD", "DSL_AUDIT")]
 	[Serializable()]
 	public class AuditUploaded : DocumentEntity
 	{				

@@ -52,6 +52,59 @@ namespace Garvidor.Common.BaseEntities
         }
 
         /// <summary>
+        /// The shorter forms some entities use: IsSource defaults to false, Aggregation to
+        /// Composite and Multiplicity to 1.
+        /// </summary>
+        public AssociationAttribute(string AssociationName, string ClassName, int Multiplicity, AggregationType Agg)
+            : this(AssociationName, ClassName, Multiplicity, Agg, false)
+        {
+        }
+
+        public AssociationAttribute(string AssociationName, string ClassName, int Multiplicity)
+            : this(AssociationName, ClassName, Multiplicity, AggregationType.Composite, false)
+        {
+        }
+
+        public AssociationAttribute(string AssociationName, string ClassName)
+            : this(AssociationName, ClassName, 1, AggregationType.Composite, false)
+        {
+        }
+
+        public AssociationAttribute(string AssociationName, string ClassName, Cardinality Cardinality, AggregationType Agg, bool IsSource)
+            : this(AssociationName, ClassName, (int)Cardinality, Agg, IsSource)
+        {
+        }
+
+        /// <summary>
+        /// For the named form: Name, Entity, MinCardinality, MaxCardinality ("1" or "n"),
+        /// Aggregation and ForwardNavigation.
+        /// </summary>
+        public AssociationAttribute()
+        {
+            this.m_Multiplicity = 1;
+        }
+
+        public string Entity
+        {
+            get { return m_ClassName; }
+            set { m_ClassName = value; }
+        }
+
+        public int MinCardinality { get; set; }
+
+        public string MaxCardinality
+        {
+            get { return m_Multiplicity == 1 ? "1" : "n"; }
+            set { m_Multiplicity = value == "1" ? 1 : 0; }
+        }
+
+        public bool ForwardNavigation
+        {
+            get { return m_IsSource; }
+            set { m_IsSource = value; }
+        }
+
+        /// <summary>
         /// Chains to the Type overload below, so passing typeof(Order) sets ClassName to Order's
         /// full name and RemoteClassType to that type.
         /// </summary>

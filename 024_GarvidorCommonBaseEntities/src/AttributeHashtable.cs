@@ -11,7 +11,7 @@ namespace Garvidor.Common.BaseEntities
 	/// EntityAttributes
 	/// </summary>
 	[Serializable]
-	public class AttributeHashtable
+	public class AttributeHashtable : IAttributeCollection
 	{
 		//
 		//  data members

@@ -314,6 +314,14 @@ namespace Garvidor.Common.BaseEntities
 		}
 		
 		/// <summary>
+		/// The form some entities use, giving persistence flags in place of a maximum length.
+		/// </summary>
+		public void AddAttributeInfo(string Name, PersistenceAttributes Flags, Type AttributeType)
+		{
+			AddAttributeInfo(Name, 0, AttributeType);
+		}
+
+		/// <summary>
 		/// A protected OnAttributeAdded method that can be used by inheriting classes for post add operations
 		/// after a call to AddAttributeInfo
 		/// </summary>

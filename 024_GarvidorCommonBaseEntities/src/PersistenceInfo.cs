@@ -23,6 +23,10 @@ namespace Garvidor.Common.BaseEntities
 		#endregion
 		
 		#region Constructor
+
+		public PersistenceInfo()
+		{
+		}
         
 		public PersistenceInfo(string PrimaryKeyName)
 		{
@@ -66,6 +70,14 @@ namespace Garvidor.Common.BaseEntities
 		{
 			get { return m_PackageName; }
 		}
+
+		// The named forms some entities give the same three settings.
+		public string Keycode { get { return m_PrimaryKeyName; } set { m_PrimaryKeyName = value; } }
+		public string TableName { get { return m_TableAliasName; } set { m_TableAliasName = value; } }
+		public string GroupName { get { return m_PackageName; } set { m_PackageName = value; } }
+		public string Column { get { return m_PrimaryKeyName; } set { m_PrimaryKeyName = value; } }
+		public string Table { get { return m_TableAliasName; } set { m_TableAliasName = value; } }
+		public string ConnectionName { get { return m_PackageName; } set { m_PackageName = value; } }
 
 		#endregion 
 		

@@ -6,7 +6,6 @@
  * parameterless constructor and the public properties let a serializer or caller build and fill an
  * instance without a record.
  */
-using Garvidor.Common.BaseEntities.Type;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.BaseEntities.Xml;
 using Garvidor.Common.BaseContracts;

@@ -2,7 +2,6 @@
  * Carries only the identifier of a cross-charge detail. The copying constructor reads it from the
  * record's OBID, and CopyBack writes it into the target's OID.OBID, changing nothing else.
  */
-using Garvidor.Common.BaseEntities.Type;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.BaseEntities.Xml;
 using Garvidor.Common.BaseContracts;

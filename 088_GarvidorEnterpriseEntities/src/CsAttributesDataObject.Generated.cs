@@ -3,7 +3,6 @@
  * Condition. The constructor copies only fields whose IsNull flag is false, and CopyBack writes
  * them back.
  */
-using Garvidor.Common.BaseEntities.Type;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.BaseEntities.Xml;
 using Garvidor.Common.BaseContracts;

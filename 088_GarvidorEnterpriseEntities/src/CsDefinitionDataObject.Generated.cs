@@ -3,7 +3,6 @@
  * constructor copies set fields only, and CopyBack writes all of them, plus the identifier, into a
  * target record.
  */
-using Garvidor.Common.BaseEntities.Type;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.BaseEntities.Xml;
 using Garvidor.Common.BaseContracts;

@@ -4,7 +4,6 @@
  * strings and zero-valued enums. CopyBack writes every field and the identifier into a target
  * record.
  */
-using Garvidor.Common.BaseEntities.Type;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.BaseEntities.Xml;
 using Garvidor.Common.BaseContracts;

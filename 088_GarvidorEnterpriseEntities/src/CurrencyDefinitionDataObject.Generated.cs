@@ -4,7 +4,6 @@
  * IsNull flag is false, and CopyBack writes all eight fields and the identifier into a target
  * record. Values are carried as they are, with no range checks or parsing.
  */
-using Garvidor.Common.BaseEntities.Type;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.BaseEntities.Xml;
 using Garvidor.Common.BaseContracts;

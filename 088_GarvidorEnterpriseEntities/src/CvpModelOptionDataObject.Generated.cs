@@ -5,7 +5,6 @@
  * twenty-five strings into a target record, nulls included. The parameterless constructor and the
  * properties let a serializer rebuild an instance field by field.
  */
-using Garvidor.Common.BaseEntities.Type;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.BaseEntities.Xml;
 using Garvidor.Common.BaseContracts;

@@ -4,7 +4,6 @@
  * record marks it non-null, otherwise leaving DateTime.MinValue, 0.0, false or null. CopyBack
  * writes all ten fields and the identifier into a target record.
  */
-using Garvidor.Common.BaseEntities.Type;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.BaseEntities.Xml;
 using Garvidor.Common.BaseContracts;

@@ -3,7 +3,6 @@
  * sequence, value and two flags. The constructor copies only the fields the record marks non-null,
  * and CopyBack writes all eight, plus the identifier, into a target record.
  */
-using Garvidor.Common.BaseEntities.Type;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.BaseEntities.Xml;
 using Garvidor.Common.BaseContracts;

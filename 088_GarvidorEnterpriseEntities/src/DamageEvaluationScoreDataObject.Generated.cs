@@ -3,7 +3,6 @@
  * The constructor copies the flag when the record marks it non-null, and CopyBack writes both
  * back, the identifier into OID.OBID.
  */
-using Garvidor.Common.BaseEntities.Type;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.BaseEntities.Xml;
 using Garvidor.Common.BaseContracts;

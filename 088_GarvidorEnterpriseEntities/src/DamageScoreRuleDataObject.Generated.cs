@@ -3,7 +3,6 @@
  * constructor copies in the fields that are set, and CopyBack writes both, plus the identifier,
  * into a target record.
  */
-using Garvidor.Common.BaseEntities.Type;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.BaseEntities.Xml;
 using Garvidor.Common.BaseContracts;

@@ -1,7 +1,5 @@
 namespace Garvidor.Enterprise.Entities
 {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("DMKSoftware.CodeGenerators.Tools.StronglyTypedResourceBuilderEx", "2.1.0.0")]
-    [System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public partial class EnumStrings
     {
         public static string Garvidor_Enterprise_Entities_AeeEventTypeEnum_MarkCompletedFormat()

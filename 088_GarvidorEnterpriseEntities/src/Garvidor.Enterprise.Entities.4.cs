@@ -17,6 +17,7 @@ namespace Garvidor.Enterprise.Entities {
         private static object _syncObject;
 
         private static global::System.Globalization.CultureInfo resourceCulture;
+        private static global::System.Globalization.CultureInfo _resourceCulture { get { return resourceCulture; } }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal EnumStrings()

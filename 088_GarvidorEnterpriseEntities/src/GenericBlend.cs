@@ -16,7 +16,7 @@ namespace Garvidor.Enterprise.Entities
   /// For use by beActive.
   /// </summary>
   [Serializable]
-  [PersistenceInfoAttribute("OBID", "GENBLN")]
+  [PersistenceInfo("OBID", "GENBLN")]
   public class GenericBlend : DocumentEntity
   {
     #region Property Warehouse

@@ -14,7 +14,7 @@ namespace Garvidor.Enterprise.Entities
   /// A group of similar panels for use by beActive.
   /// </summary>
   [Serializable]
-  [PersistenceInfoAttribute("OBID", "ATGENC")]
+  [PersistenceInfo("OBID", "ATGENC")]
   public class GenericCategory : DocumentEntity
   {
     #region Property Warehouse

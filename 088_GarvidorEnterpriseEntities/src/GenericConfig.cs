@@ -13,7 +13,7 @@ namespace Garvidor.Enterprise.Entities
   /// A configuration setting for an EE destination.
   /// </summary>
   [Serializable]
-  [PersistenceInfoAttribute("OBID", "ATGENF", "ADMIN_NET")]
+  [PersistenceInfo("OBID", "ATGENF", "ADMIN_NET")]
   public class GenericConfig : DocumentEntity
   {
     #region Property Warehouse

@@ -15,7 +15,7 @@ namespace Garvidor.Enterprise.Entities
   /// A panel, or section of panel, that exists on a vehicle for use by beActive.
   /// </summary>
   [Serializable]
-  [PersistenceInfoAttribute("OBID", "ATGENP")]
+  [PersistenceInfo("OBID", "ATGENP")]
   public class GenericPanel : DocumentEntity
   {
     #region Property Warehouse

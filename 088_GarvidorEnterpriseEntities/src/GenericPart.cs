@@ -14,7 +14,7 @@ namespace Garvidor.Enterprise.Entities
   /// A part that exists on a vehicle for use by beActive.
   /// </summary>
   [Serializable]
-  [PersistenceInfoAttribute("OBID", "ATGENT")]
+  [PersistenceInfo("OBID", "ATGENT")]
   public class GenericPart : DocumentEntity
   {
     #region Property Warehouse

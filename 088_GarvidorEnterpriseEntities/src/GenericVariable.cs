@@ -14,7 +14,7 @@ namespace Garvidor.Enterprise.Entities
   /// A global variable used within IA.
   /// </summary>
   [Serializable]
-  [PersistenceInfoAttribute("OBID", "ATGENV", "ADMIN_NET")]
+  [PersistenceInfo("OBID", "ATGENV", "ADMIN_NET")]
   public class GenericVariable : DocumentEntity
   {
     #region Property Warehouse

@@ -16,7 +16,7 @@ namespace Garvidor.Enterprise.Entities
   /// A record of a change made to a repair estimate after it has been sent to a destination, for use by beActive.
   /// </summary>
   [Serializable]
-  [PersistenceInfoAttribute("OBID", "GLBCHN")]
+  [PersistenceInfo("OBID", "GLBCHN")]
   [ AssociationAttribute("ExternalServices", "ExternalServices", 1, AggregationType.Composition, true)]
   [ AssociationAttribute("IntServiceLog", "IntServiceLog", 0, AggregationType.None, true)]
   [ AssociationAttribute("Assessment", "Assessment", 1, AggregationType.Composition, true)]

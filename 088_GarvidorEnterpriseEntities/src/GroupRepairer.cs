@@ -14,7 +14,7 @@ namespace Garvidor.Enterprise.Entities
   /// network for use by beActive.
   /// </summary>
   [Serializable]
-  [PersistenceInfoAttribute("OBID", "GRPREP", "WORKFLOWPACKAGE")]
+  [PersistenceInfo("OBID", "GRPREP", "WORKFLOWPACKAGE")]
   [ AssociationAttribute("Repairer", "AeeBusRole", 1, AggregationType.Composition, true)]
   [ AssociationAttribute("Group", "AeeBusRole", 1, AggregationType.Composition, true)]
   [ AssociationAttribute("Insurer", "AeeBusRole", 1, AggregationType.Composition, true)]

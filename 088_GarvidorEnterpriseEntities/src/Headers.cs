@@ -15,8 +15,8 @@ namespace Garvidor.Enterprise.Entities
   /// Holds header information for VER output.
   /// </summary>
   [Serializable]
-  [PersistenceInfoAttribute("OBID", "HEADRS")]
-  [VersionedAttribute]
+  [PersistenceInfo("OBID", "HEADRS")]
+  [Versioned]
   [ AssociationAttribute("Headers", "DamageEstimate", 1, AggregationType.None, false)]
   public class Headers : DocumentEntity
   {

@@ -16,7 +16,7 @@ namespace Garvidor.Enterprise.Entities
   /// Data Contract for the History Check data.
   /// </summary>
   [Serializable]
-  [PersistenceInfoAttribute("OBID", "HCHKDT", "LEGACY_NET")]
+  [PersistenceInfo("OBID", "HCHKDT", "LEGACY_NET")]
   public class HistoryCheckData : DocumentEntity
   {
     #region Property Warehouse

@@ -15,7 +15,7 @@ namespace Garvidor.Enterprise.Entities
   /// Hub Bypass mechanism, Direct Access ONLY.
   /// </summary>
   [Serializable]
-  [PersistenceInfoAttribute("OBID", "HBYPSS", "LEGACY_NET")]
+  [PersistenceInfo("OBID", "HBYPSS", "LEGACY_NET")]
   public class HubBypass : DocumentEntity
   {
     #region Property Warehouse

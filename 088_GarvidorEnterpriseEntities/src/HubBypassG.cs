@@ -14,7 +14,7 @@ namespace Garvidor.Enterprise.Entities
   /// A generic data record.  Used where a specific structured data record does not already exist.
   /// </summary>
   [Serializable]
-  [PersistenceInfoAttribute("OBID", "HUBBPG", "LEGACY_NET")]
+  [PersistenceInfo("OBID", "HUBBPG", "LEGACY_NET")]
   public class HubBypassG : DocumentEntity
   {
     #region Property Warehouse

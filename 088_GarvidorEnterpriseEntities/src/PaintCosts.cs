@@ -4,8 +4,8 @@ using Garvidor.Common.BaseEntities;
 namespace Garvidor.Enterprise.Entities
 {
     [Serializable()]
-    [PersistenceInfoAttribute("OBID", "PNTCST")]
-    [VersionedAttribute]
+    [PersistenceInfo("OBID", "PNTCST")]
+    [Versioned]
     
     
     [AssociationAttribute("PaintCosts", "Calculation", 1, AggregationType.FalseNoDefault, false)]

@@ -1,0 +1,11 @@
+/*
+ * Upper limit of an association, given as its multiplicity: 1 for a single object, 0 for a list.
+ */
+namespace Garvidor.Common.BaseEntities
+{
+	public enum AggregationUpperLimit
+	{
+		Many = 0,
+		ZeroOrOne = 1
+	}
+}
