@@ -5,6 +5,7 @@
 using System;
 using Garvidor.Common;
 using Garvidor.Common.BaseEntities;
+using AttributeValue = Garvidor.Common.BaseEntities.EntityAttribute;
 
 namespace Garvidor.AuditEntities
  {

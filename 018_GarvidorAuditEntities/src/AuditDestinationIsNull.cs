@@ -6,6 +6,7 @@
 using System;
 using Garvidor.Common;
 using Garvidor.Common.BaseEntities;
+using AttributeValue = Garvidor.Common.BaseEntities.EntityAttribute;
 
 namespace Garvidor.AuditEntities
  {

@@ -1,6 +1,7 @@
 using System;
 
 using Garvidor.Common.BaseEntities;
+using AttributeOptions = Garvidor.Common.BaseEntities.PersistenceAttributes;
 
 namespace Garvidor.AuditEntities
 {

@@ -10,6 +10,8 @@ using System;
 using System.Text;
 using Garvidor.Common;
 using Garvidor.Common.BaseEntities;
+using AttributeValue = Garvidor.Common.BaseEntities.EntityAttribute;
+using AssociationValue = Garvidor.Common.BaseEntities.Association;
 using Garvidor.Enterprise.Entities;
 
 namespace Garvidor.AuditEntities

@@ -35,12 +35,12 @@ namespace Garvidor.Enterprise.Entities
 		public MasterList_TerminalIdDataObject(MasterList_TerminalId copyFrom)
 		{
 			m_OBID = copyFrom.OBID;
-			if (!copyFrom.IsNull.AudamailName) m_AudamailName = copyFrom.AudamailName;
+			if (!copyFrom.IsNull.AudamailName) m_AudamailName = copyFrom.PelrilorName;
 			// A null DateAdded leaves m_DateAdded at DateTime.MinValue, and a null
 			// IsZendarexMailAddress leaves false. CopyBack then writes those defaults, not nulls.
 			if (!copyFrom.IsNull.DateAdded) m_DateAdded = copyFrom.DateAdded;
 			if (!copyFrom.IsNull.HexId) m_HexId = copyFrom.HexId;
-			if (!copyFrom.IsNull.IsZendarexMailAddress) m_IsZendarexMailAddress = copyFrom.IsZendarexMailAddress;
+			if (!copyFrom.IsNull.IsZendarexMailAddress) m_IsZendarexMailAddress = copyFrom.IsPelriLorAddress;
 			if (!copyFrom.IsNull.TerminalId) m_TerminalId = copyFrom.TerminalId;
 			// A null TerminalIdStatus leaves the enum's zero member in m_TerminalIdStatus.
 			if (!copyFrom.IsNull.TerminalIdStatus) m_TerminalIdStatus = copyFrom.TerminalIdStatus;
@@ -57,10 +57,10 @@ namespace Garvidor.Enterprise.Entities
 		public void CopyBack(MasterList_TerminalId copyTo)
 		{
 			copyTo.OID.OBID = m_OBID;
-			copyTo.AudamailName = m_AudamailName;
+			copyTo.PelrilorName = m_AudamailName;
 			copyTo.DateAdded = m_DateAdded;
 			copyTo.HexId = m_HexId;
-			copyTo.IsZendarexMailAddress = m_IsZendarexMailAddress;
+			copyTo.IsPelriLorAddress = m_IsZendarexMailAddress;
 			copyTo.TerminalId = m_TerminalId;
 			copyTo.TerminalIdStatus = m_TerminalIdStatus;
 		}

@@ -13,7 +13,7 @@ namespace Garvidor.Enterprise.Entities
 
 		public bool AudamailName
         {
-            get { return m_Attributes["AudamailName"].Value == null; }
+            get { return m_Attributes["PelrilorName"].Value == null; }
         }
 		public bool DateAdded
         {
@@ -25,7 +25,7 @@ namespace Garvidor.Enterprise.Entities
         }
 		public bool IsZendarexMailAddress
         {
-            get { return m_Attributes["IsZendarexMailAddress"].Value == null; }
+            get { return m_Attributes["IsPelriLorAddress"].Value == null; }
         }
 		public bool TerminalId
         {

@@ -22,8 +22,8 @@ namespace Garvidor.Enterprise.Entities
 
 		private void InitialiseAttributes()
 		{
-			this.AddAttributeInfo("RequestedBy", pMaxLength: 255, pType: typeof(string)); 
-			this.AddAttributeInfo("RequestedDate", pMaxLength: 0, pType: typeof(DateTime)); 
+			this.AddAttributeInfo("RequestedBy", 255, typeof(string)); 
+			this.AddAttributeInfo("RequestedDate", 0, typeof(DateTime)); 
 		}
 		#endregion
 

@@ -18,7 +18,7 @@ namespace Garvidor.Enterprise.Entities
 
 		private void InitialiseAttributes()
 		{
-			this.AddAttributeInfo("Description", pMaxLength: 50, pType: typeof(string)); 
+			this.AddAttributeInfo("Description", 50, typeof(string)); 
 		}
 		#endregion
 

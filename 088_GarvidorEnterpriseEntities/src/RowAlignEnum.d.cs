@@ -10,6 +10,7 @@ namespace Garvidor.Enterprise.Entities
 	{
 		Left = 1,
 		Center = 2,
-		Right = 3
+		Right = 3,
+		Centered = Center
 	}
 }

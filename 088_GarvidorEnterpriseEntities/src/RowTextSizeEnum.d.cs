@@ -14,6 +14,7 @@ namespace Garvidor.Enterprise.Entities
 		Size13 = 13,
 		Size14 = 14,
 		Size15 = 15,
-		Size16 = 16
+		Size16 = 16,
+		Normal = Size10
 	}
 }

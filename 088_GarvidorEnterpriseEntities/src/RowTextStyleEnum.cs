@@ -8,6 +8,7 @@ namespace Garvidor.Enterprise.Entities
         Normal = 1,
         Italic = 2,
         Bold = 3,
-        ItalicBold = 4
+        ItalicBold = 4,
+        Regular = Normal
     }
 }

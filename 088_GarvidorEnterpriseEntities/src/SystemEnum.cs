@@ -7,6 +7,7 @@ namespace Garvidor.Enterprise.Entities
 	{
         ZendarexEnterprise   = 0,
         ZendarexFNOL         = 4,
+        ZendarexFnol         = ZendarexFNOL,
         InpartRecycler   = 10,
         ZendarexMobile       = 11,
         ACGW             = 12,

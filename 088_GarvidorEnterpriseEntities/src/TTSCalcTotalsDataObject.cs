@@ -26,17 +26,17 @@ namespace Garvidor.Enterprise.Entities
 		/// set.
 		/// </summary>
 		private Guid m_OBID = Guid.Empty;
-		private Common.BaseEntities.Currency m_BLineDisc;
-		private Common.BaseEntities.Currency m_CustResp;
-		private Common.BaseEntities.Currency m_GrandIncVAT;
-		private Common.BaseEntities.Currency m_JobSubTotal;
-		private Common.BaseEntities.Currency m_JobVAT;
-		private Common.BaseEntities.Currency m_LabDisc;
-		private Common.BaseEntities.Currency m_LabDiscd;
-		private Common.BaseEntities.Currency m_MiscDisc;
-		private Common.BaseEntities.Currency m_MiscDiscd;
-		private Common.BaseEntities.Currency m_PartDisc;
-		private Common.BaseEntities.Currency m_PartDiscd;
+		private Garvidor.Common.BaseEntities.Currency m_BLineDisc;
+		private Garvidor.Common.BaseEntities.Currency m_CustResp;
+		private Garvidor.Common.BaseEntities.Currency m_GrandIncVAT;
+		private Garvidor.Common.BaseEntities.Currency m_JobSubTotal;
+		private Garvidor.Common.BaseEntities.Currency m_JobVAT;
+		private Garvidor.Common.BaseEntities.Currency m_LabDisc;
+		private Garvidor.Common.BaseEntities.Currency m_LabDiscd;
+		private Garvidor.Common.BaseEntities.Currency m_MiscDisc;
+		private Garvidor.Common.BaseEntities.Currency m_MiscDiscd;
+		private Garvidor.Common.BaseEntities.Currency m_PartDisc;
+		private Garvidor.Common.BaseEntities.Currency m_PartDiscd;
 
 
 		/// <summary>
@@ -82,17 +82,17 @@ namespace Garvidor.Enterprise.Entities
 			copyTo.PartDiscd = this.m_PartDiscd;
 		}
 
-		public Common.BaseEntities.Currency BLineDisc { get { return m_BLineDisc; } set { m_BLineDisc = value; } }
-		public Common.BaseEntities.Currency CustResp { get { return m_CustResp; } set { m_CustResp = value; } }
-		public Common.BaseEntities.Currency GrandIncVAT { get { return m_GrandIncVAT; } set { m_GrandIncVAT = value; } }
-		public Common.BaseEntities.Currency JobSubTotal { get { return m_JobSubTotal; } set { m_JobSubTotal = value; } }
-		public Common.BaseEntities.Currency JobVAT { get { return m_JobVAT; } set { m_JobVAT = value; } }
-		public Common.BaseEntities.Currency LabDisc { get { return m_LabDisc; } set { m_LabDisc = value; } }
-		public Common.BaseEntities.Currency LabDiscd { get { return m_LabDiscd; } set { m_LabDiscd = value; } }
-		public Common.BaseEntities.Currency MiscDisc { get { return m_MiscDisc; } set { m_MiscDisc = value; } }
-		public Common.BaseEntities.Currency MiscDiscd { get { return m_MiscDiscd; } set { m_MiscDiscd = value; } }
-		public Common.BaseEntities.Currency PartDisc { get { return m_PartDisc; } set { m_PartDisc = value; } }
-		public Common.BaseEntities.Currency PartDiscd { get { return m_PartDiscd; } set { m_PartDiscd = value; } }
+		public Garvidor.Common.BaseEntities.Currency BLineDisc { get { return m_BLineDisc; } set { m_BLineDisc = value; } }
+		public Garvidor.Common.BaseEntities.Currency CustResp { get { return m_CustResp; } set { m_CustResp = value; } }
+		public Garvidor.Common.BaseEntities.Currency GrandIncVAT { get { return m_GrandIncVAT; } set { m_GrandIncVAT = value; } }
+		public Garvidor.Common.BaseEntities.Currency JobSubTotal { get { return m_JobSubTotal; } set { m_JobSubTotal = value; } }
+		public Garvidor.Common.BaseEntities.Currency JobVAT { get { return m_JobVAT; } set { m_JobVAT = value; } }
+		public Garvidor.Common.BaseEntities.Currency LabDisc { get { return m_LabDisc; } set { m_LabDisc = value; } }
+		public Garvidor.Common.BaseEntities.Currency LabDiscd { get { return m_LabDiscd; } set { m_LabDiscd = value; } }
+		public Garvidor.Common.BaseEntities.Currency MiscDisc { get { return m_MiscDisc; } set { m_MiscDisc = value; } }
+		public Garvidor.Common.BaseEntities.Currency MiscDiscd { get { return m_MiscDiscd; } set { m_MiscDiscd = value; } }
+		public Garvidor.Common.BaseEntities.Currency PartDisc { get { return m_PartDisc; } set { m_PartDisc = value; } }
+		public Garvidor.Common.BaseEntities.Currency PartDiscd { get { return m_PartDiscd; } set { m_PartDiscd = value; } }
 
 	}
 }

@@ -21,7 +21,7 @@ namespace Garvidor.Enterprise.Entities
 		private string m_AssessmentNumber;
 		private string m_ClaimNumber;
 		private DateTime m_CreatedDate;
-		private Common.BaseEntities.Currency m_Excess;
+		private Garvidor.Common.BaseEntities.Currency m_Excess;
 		private DateTime m_LastUpdated;
 		private string m_Originator;
 		private string m_PolicyNumber;
@@ -81,7 +81,7 @@ namespace Garvidor.Enterprise.Entities
 		public string AssessmentNumber { get { return m_AssessmentNumber; } set { m_AssessmentNumber = value; } }
 		public string ClaimNumber { get { return m_ClaimNumber; } set { m_ClaimNumber = value; } }
 		public DateTime CreatedDate { get { return m_CreatedDate; } set { m_CreatedDate = value; } }
-		public Common.BaseEntities.Currency Excess { get { return m_Excess; } set { m_Excess = value; } }
+		public Garvidor.Common.BaseEntities.Currency Excess { get { return m_Excess; } set { m_Excess = value; } }
 		public DateTime LastUpdated { get { return m_LastUpdated; } set { m_LastUpdated = value; } }
 		public string Originator { get { return m_Originator; } set { m_Originator = value; } }
 		public string PolicyNumber { get { return m_PolicyNumber; } set { m_PolicyNumber = value; } }

@@ -18,7 +18,7 @@ namespace Garvidor.Enterprise.Entities
 		private Guid m_OBID = Guid.Empty;
 		private double m_Authorised;
 		private double m_Calculated;
-		private Common.BaseEntities.Currency m_Cost;
+		private Garvidor.Common.BaseEntities.Currency m_Cost;
 		private bool m_IsOpinion;
 		private double m_Opinion;
 		private double m_Overlap;
@@ -62,7 +62,7 @@ namespace Garvidor.Enterprise.Entities
 
 		public double Authorised { get { return m_Authorised; } set { m_Authorised = value; } }
 		public double Calculated { get { return m_Calculated; } set { m_Calculated = value; } }
-		public Common.BaseEntities.Currency Cost { get { return m_Cost; } set { m_Cost = value; } }
+		public Garvidor.Common.BaseEntities.Currency Cost { get { return m_Cost; } set { m_Cost = value; } }
 		public bool IsOpinion { get { return m_IsOpinion; } set { m_IsOpinion = value; } }
 		public double Opinion { get { return m_Opinion; } set { m_Opinion = value; } }
 		public double Overlap { get { return m_Overlap; } set { m_Overlap = value; } }

@@ -19,7 +19,7 @@ namespace Garvidor.Enterprise.Entities
 		private bool m_IsGenerated;
 		private bool m_IsOpinion;
 		private string m_PartNumber;
-		private Common.BaseEntities.Currency m_Price;
+		private Garvidor.Common.BaseEntities.Currency m_Price;
 
 
 		public TTSMiscTotalsDataObject(TTSMiscTotals copyFrom)
@@ -47,7 +47,7 @@ namespace Garvidor.Enterprise.Entities
 		public bool IsGenerated { get { return m_IsGenerated; } set { m_IsGenerated = value; } }
 		public bool IsOpinion { get { return m_IsOpinion; } set { m_IsOpinion = value; } }
 		public string PartNumber { get { return m_PartNumber; } set { m_PartNumber = value; } }
-		public Common.BaseEntities.Currency Price { get { return m_Price; } set { m_Price = value; } }
+		public Garvidor.Common.BaseEntities.Currency Price { get { return m_Price; } set { m_Price = value; } }
 
 	}
 }

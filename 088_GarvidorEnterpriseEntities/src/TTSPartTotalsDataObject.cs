@@ -17,11 +17,11 @@ namespace Garvidor.Enterprise.Entities
 			set { m_OBID = value; }
 		}
 		private Guid m_OBID = Guid.Empty;
-		private Common.BaseEntities.Currency m_Calculated;
-		private Common.BaseEntities.Currency m_Discount;
-		private Common.BaseEntities.Currency m_FinalCost;
+		private Garvidor.Common.BaseEntities.Currency m_Calculated;
+		private Garvidor.Common.BaseEntities.Currency m_Discount;
+		private Garvidor.Common.BaseEntities.Currency m_FinalCost;
 		private bool m_IsOpinion;
-		private Common.BaseEntities.Currency m_Opinion;
+		private Garvidor.Common.BaseEntities.Currency m_Opinion;
 		/// <summary>
 		/// A plain int copied unchanged; a null PartType on the record leaves 0 here, the same as a
 		/// stored 0.
@@ -57,11 +57,11 @@ namespace Garvidor.Enterprise.Entities
 			copyTo.PartType = this.m_PartType;
 		}
 
-		public Common.BaseEntities.Currency Calculated { get { return m_Calculated; } set { m_Calculated = value; } }
-		public Common.BaseEntities.Currency Discount { get { return m_Discount; } set { m_Discount = value; } }
-		public Common.BaseEntities.Currency FinalCost { get { return m_FinalCost; } set { m_FinalCost = value; } }
+		public Garvidor.Common.BaseEntities.Currency Calculated { get { return m_Calculated; } set { m_Calculated = value; } }
+		public Garvidor.Common.BaseEntities.Currency Discount { get { return m_Discount; } set { m_Discount = value; } }
+		public Garvidor.Common.BaseEntities.Currency FinalCost { get { return m_FinalCost; } set { m_FinalCost = value; } }
 		public bool IsOpinion { get { return m_IsOpinion; } set { m_IsOpinion = value; } }
-		public Common.BaseEntities.Currency Opinion { get { return m_Opinion; } set { m_Opinion = value; } }
+		public Garvidor.Common.BaseEntities.Currency Opinion { get { return m_Opinion; } set { m_Opinion = value; } }
 		public int PartType { get { return m_PartType; } set { m_PartType = value; } }
 
 	}

@@ -31,16 +31,16 @@ namespace Garvidor.Enterprise.Entities
 		private void InitialiseAttributes()
 		{
 			{
-				AttributeInfo attributeInfo1 = AddAttributeInfo("CodeText", 12, typeof (string));
+				AddAttributeInfo("CodeText", 12, typeof (string));
 			}
 			{
-				AttributeInfo attributeInfo1 = AddAttributeInfo("WHCount", 0, typeof (double));
+				AddAttributeInfo("WHCount", 0, typeof (double));
 			}
 			{
-				AttributeInfo attributeInfo1 = AddAttributeInfo("WUCount", 0, typeof (double));
+				AddAttributeInfo("WUCount", 0, typeof (double));
 			}
 			{
-				AttributeInfo attributeInfo1 = AddAttributeInfo("WUIndicator", 1, typeof (string));
+				AddAttributeInfo("WUIndicator", 1, typeof (string));
 			}
 			// Ties this entity type to CalculationItem as its root type.
 			SetRootEntityType(typeof(CalculationItem));

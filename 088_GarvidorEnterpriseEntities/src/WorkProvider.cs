@@ -61,10 +61,10 @@ namespace Garvidor.Enterprise.Entities
 			{
 				// Registered under the same key the Code property and Attribute.Code use; the
 				// three must stay identical.
-				AttributeInfo attributeInfo1 = AddAttributeInfo("Code", 0, typeof (int));
+				AddAttributeInfo("Code", 0, typeof (int));
 			}
 			{
-				AttributeInfo attributeInfo1 = AddAttributeInfo("Description", 30, typeof (string));
+				AddAttributeInfo("Description", 30, typeof (string));
 			}
 		}
 

@@ -53,6 +53,12 @@ namespace Garvidor.Common.EnumFiltering
         Ireland = IE,
         ColombiaSP = CO,
         ArgentinaSP = AR,
-        Global = All
+        Global = All,
+        ESP_eu = ES,
+        PRT_eu = PT,
+        CONST_BRAZIL = BR,
+        CONST_LATAM = BR | MX | CR | AR | CO | VE | CL,
+        CONST_TRAMADA = All & ~CONST_LATAM,
+        CONST_INTL = All
     }
 }
