@@ -16,7 +16,13 @@ namespace Garvidor.Common.BaseEntities
 			New,
 			Browse,
 			Dirty,
-			Deleted
+			Deleted,
+			// The names the persistence parts give the same states.
+			PERSISTSTATE_NEW = New,
+			PERSISTSTATE_EXISTING = Dirty,
+			PERSISTSTATE_DELETED = Deleted,
+			PERSISTSTATE_UNCHANGED = Browse,
+			Loaded = Browse
 		}
 
 		/// <summary>
@@ -313,6 +319,14 @@ namespace Garvidor.Common.BaseEntities
 			OnAttributeAdded(attr);
 		}
 		
+		/// <summary>
+		/// The form some entities use, giving persistence flags in place of a maximum length.
+		/// </summary>
+		public void AddAttributeInfo(string Name, PersistenceAttributes Flags, Type AttributeType)
+		{
+			AddAttributeInfo(Name, 0, AttributeType);
+		}
+
 		/// <summary>
 		/// A protected OnAttributeAdded method that can be used by inheriting classes for post add operations
 		/// after a call to AddAttributeInfo
