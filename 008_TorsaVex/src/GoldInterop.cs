@@ -764,7 +764,7 @@ namespace TorsaVex
             AssessmentTypeEnum assessmentTypeEnum = (AssessmentTypeEnum)this.AssessmentType;
             switch (assessmentTypeEnum)
             {
-                case AssessmentTypeEnum.MaintenanceRepairerIV:
+                case AssessmentTypeEnum.ServiceMaintenanceRepair:
                     if (this.HasSMR == "1")
                         pasteLicFilePath = System.IO.Path.Combine(pasteLicFilePath, "Pad2000m.lic");
                     else

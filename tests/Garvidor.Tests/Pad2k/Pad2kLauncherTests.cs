@@ -31,11 +31,12 @@ namespace Garvidor.Tests.Pad2k
         {
             AssessmentDocument document = new AssessmentDocument();
             DamageEstimate estimate = (DamageEstimate)((Assessment)document.Root).AddAssociated("DamageEstimate");
-            ((Model)estimate.AddAssociated("Model")).ManufDatCode = "1234";
+            ((Model)estimate.AddAssociated("Model", typeof(FullModel))).ManufDatCode = "1234";
             Calculation calculation = (Calculation)estimate.AddAssociated("Calculation");
             ((ModelOption)calculation.AddAssociated("ModelOption")).Code = "AB";
             Repair repair = (Repair)estimate.AddAssociated("Repair");
             repair.GuideNumber = 7;
+            repair.RepairMethod = RepairMethodEnum.Repair_I;
             repair.Description = "Bumper";
             ((SalvagePart)repair.AddAssociated("SalvagePart")).PartNumber = "P-1";
             ((SalvagePart)repair.AddAssociated("SalvagePart")).PartNumber = "P-2";
