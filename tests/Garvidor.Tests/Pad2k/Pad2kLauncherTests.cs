@@ -27,7 +27,7 @@ namespace Garvidor.Tests.Pad2k
             Directory.Delete(temp, true);
         }
 
-        private static AssessmentDocument SmallAssessment()
+        internal static AssessmentDocument SmallAssessment()
         {
             AssessmentDocument document = new AssessmentDocument();
             DamageEstimate estimate = (DamageEstimate)((Assessment)document.Root).AddAssociated("DamageEstimate");
@@ -43,12 +43,12 @@ namespace Garvidor.Tests.Pad2k
             return document;
         }
 
-        private static string AssessmentJson(AssessmentDocument document)
+        internal static string AssessmentJson(AssessmentDocument document)
         {
             return JsonConvert.SerializeObject(Program.SerialiseAndCompressDocument(document)).Trim('"');
         }
 
-        private static Assessment ReadAssessment(string output)
+        internal static Assessment ReadAssessment(string output)
         {
             string xml = (string)Garvidor.Common.Compression.UncompressAndDeserialise(JsonConvert.DeserializeObject<byte[]>(output));
             AssessmentDocument document = new AssessmentDocument();
@@ -117,7 +117,18 @@ namespace Garvidor.Tests.Pad2k
             SalvagePartDataObject[] parts = synchroniser.StoredSalvageParts.Single();
             Assert.Equal(new[] { "P-1", "P-2" }, parts.Select(p => p.PartNumber));
         }
+    }
 
+    [CollectionDefinition("ConfigManager", DisableParallelization = true)]
+    public class ConfigManagerCollection
+    {
+    }
+
+    // GoldInterop points ConfigManager at its own settings: it runs alone, and the settings are
+    // loaded afresh after it.
+    [Collection("ConfigManager")]
+    public class GoldInteropTests
+    {
         [Fact]
         public void GoldInterop_RunsTheLauncherAndRaisesOnClose()
         {
@@ -125,14 +136,21 @@ namespace Garvidor.Tests.Pad2k
             settings["ResponseHandlerUrl"] = "http://localhost:1/ResponseHandler.ashx?val={0}";
             ConfigManager.Reset(settings);
             GoldInterop interop = new GoldInterop();
-            interop.AssessmentBytesJson = AssessmentJson(SmallAssessment());
+            interop.AssessmentBytesJson = Pad2kLauncherTests.AssessmentJson(Pad2kLauncherTests.SmallAssessment());
             string url = null;
             interop.OnClose += delegate(string redirectUrl) { url = redirectUrl; };
+            try
+            {
+                interop.LaunchIdBlockCodeDialog();
+                interop.Close();
+            }
+            finally
+            {
+                ConfigManager.AppConfigFilePathOverride = null;
+                ConfigManager.Reset(null);
+            }
 
-            interop.LaunchIdBlockCodeDialog();
-            interop.Close();
-
-            Assert.Equal("1234", ReadAssessment(interop.PublicData).DamageEstimate.Model.ManufDatCode);
+            Assert.Equal("1234", Pad2kLauncherTests.ReadAssessment(interop.PublicData).DamageEstimate.Model.ManufDatCode);
             Assert.Equal("http://localhost:1/ResponseHandler.ashx?val=" + interop.PublicData, url);
         }
     }
