@@ -111,6 +111,22 @@ namespace Garvidor.Tests.FentaRel
         }
 
         [Fact]
+        public void UnknownModel_ShowsTheErrorAndEndsWithExitCode4()
+        {
+            StartServer();
+            string[] args = Arguments("Normal");
+            args[4] = "9999";
+            Process client = RunClient(args);
+
+            Assert.True(X11Windows.WaitForWindow("Error", TimeSpan.FromSeconds(60), MainTitle) > 0);
+            X11Windows.Close("Error", MainTitle);
+            Assert.True(X11Windows.WaitForWindow("Close", TimeSpan.FromSeconds(10), MainTitle) > 0);
+            X11Windows.Close(MainTitle);
+            Assert.Equal(4, WaitForExit(client, 30));
+            Assert.Contains("The selected MODEL has no files", LastLog());
+        }
+
+        [Fact]
         public void TransferTest_DownloadsTheTestFiles()
         {
             StartServer();
@@ -122,7 +138,7 @@ namespace Garvidor.Tests.FentaRel
             string small = Md5(Path.Combine(files, "Testing", "small.bin"));
             Func<string, bool> downloaded = name => Md5(Path.Combine(tmp, name)) == small;
             // The testing mode never closes on its own: the cancel button becomes Close at the end.
-            Assert.True(X11Windows.WaitForWindow("Close", TimeSpan.FromSeconds(60)) > 0);
+            Assert.True(X11Windows.WaitForWindow("Close", TimeSpan.FromSeconds(60), "SoltaRex Downloader (transfer test)") > 0);
             Assert.True(downloaded("TestFile-1") && downloaded("TestFile-2"));
             X11Windows.PressEscape("SoltaRex Downloader (transfer test)");
             Assert.Equal(0, WaitForExit(client, 30));
@@ -141,7 +157,7 @@ namespace Garvidor.Tests.FentaRel
                 .Replace("\"DisplayDetails\" serializeAs=\"String\">\n    <value>False", "\"DisplayDetails\" serializeAs=\"String\">\n    <value>True"));
 
             Process client = RunClient(Arguments("Normal"));
-            Assert.True(X11Windows.WaitForWindow("Close", TimeSpan.FromSeconds(60)) > 0);
+            Assert.True(X11Windows.WaitForWindow("Close", TimeSpan.FromSeconds(60), MainTitle) > 0);
             Thread.Sleep(4000);
             Assert.False(client.HasExited);
             // The details panel opens the window to its maximum height (342), not its minimum (166).

@@ -5,7 +5,9 @@ using System.Threading;
 namespace Garvidor.Tests.FentaRel
 {
     // Finds a program's window on the X display (Xvfb) by its title, reads its height, presses Escape
-    // in it, or asks it to close as a window manager's close button does.
+    // in it, or asks it to close as a window manager's close button does. With an owner title, only the
+    // windows of the X client (the process) that shows the owner window count: X gives each client's
+    // window ids the same high bits.
     internal static class X11Windows
     {
         [StructLayout(LayoutKind.Sequential, Size = 192)]
@@ -55,12 +57,12 @@ namespace Garvidor.Tests.FentaRel
         /// Waits up to the timeout for a window whose title starts with the text; returns its height,
         /// or -1 if none appeared.
         /// </summary>
-        public static int WaitForWindow(string titleStart, TimeSpan timeout)
+        public static int WaitForWindow(string titleStart, TimeSpan timeout, string ownerTitle = null)
         {
             DateTime end = DateTime.Now + timeout;
             do
             {
-                int height = Use(titleStart, (display, window) =>
+                int height = Use(titleStart, ownerTitle, (display, window) =>
                 {
                     IntPtr root;
                     int x, y;
@@ -77,9 +79,9 @@ namespace Garvidor.Tests.FentaRel
         /// <summary>
         /// Sends WM_DELETE_WINDOW to the window whose title starts with the text.
         /// </summary>
-        public static bool Close(string titleStart)
+        public static bool Close(string titleStart, string ownerTitle = null)
         {
-            return Use(titleStart, (display, window) =>
+            return Use(titleStart, ownerTitle, (display, window) =>
             {
                 var e = new XClientMessageEvent
                             {
@@ -98,7 +100,7 @@ namespace Garvidor.Tests.FentaRel
         /// </summary>
         public static bool PressEscape(string titleStart)
         {
-            return Use(titleStart, (display, window) =>
+            return Use(titleStart, null, (display, window) =>
             {
                 var e = new XKeyEvent
                             {
@@ -113,13 +115,21 @@ namespace Garvidor.Tests.FentaRel
             }) == 0;
         }
 
-        private static int Use(string titleStart, Func<IntPtr, IntPtr, int> action)
+        private static int Use(string titleStart, string ownerTitle, Func<IntPtr, IntPtr, int> action)
         {
             IntPtr display = XOpenDisplay(IntPtr.Zero);
             if (display == IntPtr.Zero) throw new InvalidOperationException("No X display: run the tests under xvfb-run.");
             try
             {
-                IntPtr window = Find(display, XDefaultRootWindow(display), titleStart);
+                IntPtr root = XDefaultRootWindow(display);
+                long client = -1;
+                if (ownerTitle != null)
+                {
+                    IntPtr owner = Find(display, root, ownerTitle, -1);
+                    if (owner == IntPtr.Zero) return -1;
+                    client = ClientOf(owner);
+                }
+                IntPtr window = Find(display, root, titleStart, client);
                 return window == IntPtr.Zero ? -1 : action(display, window);
             }
             finally
@@ -128,14 +138,19 @@ namespace Garvidor.Tests.FentaRel
             }
         }
 
-        private static IntPtr Find(IntPtr display, IntPtr window, string titleStart)
+        private static long ClientOf(IntPtr window)
+        {
+            return window.ToInt64() & ~0x1FFFFFL;
+        }
+
+        private static IntPtr Find(IntPtr display, IntPtr window, string titleStart, long client)
         {
             IntPtr name;
             if (XFetchName(display, window, out name) != 0 && name != IntPtr.Zero)
             {
                 string title = Marshal.PtrToStringAnsi(name);
                 XFree(name);
-                if (title.StartsWith(titleStart)) return window;
+                if (title.StartsWith(titleStart) && (client == -1 || ClientOf(window) == client)) return window;
             }
             IntPtr root, parent, children;
             int count;
@@ -144,7 +159,7 @@ namespace Garvidor.Tests.FentaRel
             {
                 for (int i = 0; i < count; i++)
                 {
-                    IntPtr found = Find(display, Marshal.ReadIntPtr(children, i * IntPtr.Size), titleStart);
+                    IntPtr found = Find(display, Marshal.ReadIntPtr(children, i * IntPtr.Size), titleStart, client);
                     if (found != IntPtr.Zero) return found;
                 }
             }
