@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Garvidor.Common.Configuration;
 using Garvidor.Enterprise.Entities;
 using Newtonsoft.Json;
@@ -141,7 +142,10 @@ namespace Garvidor.Tests.Pad2k
             interop.OnClose += delegate(string redirectUrl) { url = redirectUrl; };
             try
             {
-                interop.LaunchIdBlockCodeDialog();
+                // On an error GoldInterop shows a message box, which nobody closes here.
+                Thread launch = new Thread(interop.LaunchIdBlockCodeDialog) { IsBackground = true };
+                launch.Start();
+                Assert.True(launch.Join(TimeSpan.FromMinutes(1)), "GoldInterop is showing an error");
                 interop.Close();
             }
             finally
