@@ -40,7 +40,7 @@ namespace Garvidor.Common.Persistence
                     }
                 }
 
-                BindVariables.Add(sqlVar.ParameterName, tempValue);
+                BindVariables[sqlVar.ParameterName] = tempValue;
             }
 
             ExecutionTime = executionTime;

@@ -184,8 +184,10 @@ namespace Oracle.DataAccess.Client
         /// <summary>Calls the function, fills the output parameters and returns the rows it gave back.</summary>
         private List<DataTable> CallProcedure()
         {
+            // A name bound twice is passed once, with its first value.
             List<OracleParameter> inputs = parameters.Cast<OracleParameter>()
-                .Where(p => p.Direction == ParameterDirection.Input || p.Direction == ParameterDirection.InputOutput).ToList();
+                .Where(p => p.Direction == ParameterDirection.Input || p.Direction == ParameterDirection.InputOutput)
+                .GroupBy(p => BindByName ? p.BareName.ToLowerInvariant() : (object)p).Select(g => g.First()).ToList();
             StringBuilder sql = new StringBuilder("SELECT * FROM ").Append(CommandText.Trim()).Append("(");
             for (int i = 0; i < inputs.Count; i++)
             {

@@ -1,6 +1,6 @@
 // Part of the ODP.NET stand-in: turns the Oracle SQL that the code writes into PostgreSQL SQL.
-// Bind variables ":name" become Npgsql parameters; ROWNUM limits become LIMIT; SYSDATE, subqueries
-// without an alias, one-call PL/SQL blocks and ALTER SESSION SET CURRENT_SCHEMA get their
+// Bind variables ":name" become Npgsql parameters; ROWNUM limits become LIMIT; SYSDATE, a table in parentheses,
+// subqueries without an alias, one-call PL/SQL blocks and ALTER SESSION SET CURRENT_SCHEMA get their
 // PostgreSQL form. Tables, views (such as DUAL) and functions come from database/.
 using System.Collections.Generic;
 using System.Text;
@@ -32,6 +32,7 @@ namespace Oracle.DataAccess.Client
             s = Regex.Replace(s, @"\bSYSTIMESTAMP\b", "CURRENT_TIMESTAMP", Opt);
             s = RownumLimits(s);
             s = Regex.Replace(s, @"\bROWNUM\b", "row_number() over ()", Opt);
+            s = Regex.Replace(s, @"\bFROM\s*\(\s*(\w+)\s*\)", "FROM $1", Opt);
             return AliasSubqueries(s);
         }
 
