@@ -1,0 +1,30 @@
+/*
+ * Declares the serializable documents rooted at Assessment that the mail importers, savers and
+ * senders load, copy and save: the assessment as it travels in a mail, and the blank shell
+ * assessment that a mail saver keeps beside it.
+ */
+using System;
+using Garvidor.Common.BaseEntities;
+
+namespace Garvidor.Enterprise.Entities
+{
+	[DocumentRoot(typeof(Assessment))]
+	[Serializable]
+	public class MailDocument : EntityDocument
+	{
+		public MailDocument()
+			: base()
+		{
+		}
+	}
+
+	[DocumentRoot(typeof(Assessment))]
+	[Serializable]
+	public class ShellAssessment_MailDocument : EntityDocument
+	{
+		public ShellAssessment_MailDocument()
+			: base()
+		{
+		}
+	}
+}
