@@ -76,7 +76,7 @@ namespace Garvidor.Enterprise.Architectural
 
                 cmd.ExecuteNonQuery();
 
-                Guid assessmentOBID = outAssessmentOBIDParam.Value.IsNull ? Guid.Empty : new Guid(((Oracle.DataAccess.Types.OracleBinary)outAssessmentOBIDParam.Value).Value);
+                Guid assessmentOBID = ((Oracle.DataAccess.Types.INullable)outAssessmentOBIDParam.Value).IsNull ? Guid.Empty : new Guid(((Oracle.DataAccess.Types.OracleBinary)outAssessmentOBIDParam.Value).Value);
                 int branchID = Convert.ToInt32(outAssessmentBranchIDParam.Value.ToString());
                 string dvc = outAssessmentDVCParam.Value.ToString();
 
@@ -128,7 +128,7 @@ namespace Garvidor.Enterprise.Architectural
 
                 cmd.ExecuteNonQuery();
 
-                Guid assessmentOBID = outAssessmentOBIDParam.Value.IsNull ? Guid.Empty : new Guid(((Oracle.DataAccess.Types.OracleBinary)outAssessmentOBIDParam.Value).Value);
+                Guid assessmentOBID = ((Oracle.DataAccess.Types.INullable)outAssessmentOBIDParam.Value).IsNull ? Guid.Empty : new Guid(((Oracle.DataAccess.Types.OracleBinary)outAssessmentOBIDParam.Value).Value);
                 int branchID = Convert.ToInt32(outAssessmentBranchIDParam.Value.ToString());
                 string dvc = outAssessmentDVCParam.Value.ToString();
 
@@ -180,7 +180,7 @@ namespace Garvidor.Enterprise.Architectural
 
                 cmd.ExecuteNonQuery();
 
-                Guid assessmentOBID = outAssessmentOBIDParam.Value.IsNull ? Guid.Empty : new Guid(((Oracle.DataAccess.Types.OracleBinary)outAssessmentOBIDParam.Value).Value);
+                Guid assessmentOBID = ((Oracle.DataAccess.Types.INullable)outAssessmentOBIDParam.Value).IsNull ? Guid.Empty : new Guid(((Oracle.DataAccess.Types.OracleBinary)outAssessmentOBIDParam.Value).Value);
                 int branchID = Convert.ToInt32(outAssessmentBranchIDParam.Value.ToString());
                 string dvc = outAssessmentDVCParam.Value.ToString();
 
@@ -282,7 +282,7 @@ namespace Garvidor.Enterprise.Architectural
         /// <param name="inSnapshotId">The Snapshot OBID to retrieve the type for.</param> 
         public static DocumentTypeEnum GetDocumentTypeOfSnapshot(Guid inSnapshotId, OraclePersistence inPersistence)
         {
-            DocumentTypeEnum retType = DocumentTypeEnum.Unknown;
+            DocumentTypeEnum retType = DocumentTypeEnum.Uninitialised;
 
             inPersistence.OpenConnection();
 
@@ -496,7 +496,7 @@ namespace Garvidor.Enterprise.Architectural
 
                 cmd.ExecuteNonQuery();
 
-                retVal = latestSnapshotObidParam.Value.IsNull ? Guid.Empty : new Guid(((Oracle.DataAccess.Types.OracleBinary)latestSnapshotObidParam.Value).Value);
+                retVal = ((Oracle.DataAccess.Types.INullable)latestSnapshotObidParam.Value).IsNull ? Guid.Empty : new Guid(((Oracle.DataAccess.Types.OracleBinary)latestSnapshotObidParam.Value).Value);
             }
             catch (Exception e)
             {
@@ -534,7 +534,7 @@ namespace Garvidor.Enterprise.Architectural
 
                 cmd.ExecuteNonQuery();
 
-                retVal = latestSnapshotObidParam.Value.IsNull ? Guid.Empty : new Guid(((Oracle.DataAccess.Types.OracleBinary)latestSnapshotObidParam.Value).Value);
+                retVal = ((Oracle.DataAccess.Types.INullable)latestSnapshotObidParam.Value).IsNull ? Guid.Empty : new Guid(((Oracle.DataAccess.Types.OracleBinary)latestSnapshotObidParam.Value).Value);
             }
             catch (Exception e)
             {
@@ -663,12 +663,12 @@ namespace Garvidor.Enterprise.Architectural
 
                 cmd.ExecuteNonQuery();
 
-                outUserLockId = outUserLockIdParam.Value.IsNull ? Guid.Empty : new Guid(((Oracle.DataAccess.Types.OracleBinary)outUserLockIdParam.Value).Value);
-                outAeeBusRole = outAeeBusRoleParam.Value.IsNull ? Guid.Empty : new Guid(((Oracle.DataAccess.Types.OracleBinary)outAeeBusRoleParam.Value).Value);
+                outUserLockId = ((Oracle.DataAccess.Types.INullable)outUserLockIdParam.Value).IsNull ? Guid.Empty : new Guid(((Oracle.DataAccess.Types.OracleBinary)outUserLockIdParam.Value).Value);
+                outAeeBusRole = ((Oracle.DataAccess.Types.INullable)outAeeBusRoleParam.Value).IsNull ? Guid.Empty : new Guid(((Oracle.DataAccess.Types.OracleBinary)outAeeBusRoleParam.Value).Value);
                 outBusRoleDescription = outBusRoleDescriptionParam.Value.ToString();
-                outLockTime = outLockTimeParam.Value.IsNull ? DateTime.MinValue : DataConversions.OracleTimestampStringToDateTime(outLockTimeParam.Value.ToString());
-                outBusRoleType = outBusRoleTypeParam.Value.IsNull ? AeeBusRoleTypeEnum.Unknown : (AeeBusRoleTypeEnum)Enum.Parse(typeof(AeeBusRoleTypeEnum), outBusRoleTypeParam.Value.ToString());
-                outIsCheckedOut = outIsCheckedOutParam.Value.IsNull || outIsCheckedOutParam.Value.ToString() == "0" ? false : true;
+                outLockTime = ((Oracle.DataAccess.Types.INullable)outLockTimeParam.Value).IsNull ? DateTime.MinValue : DataConversions.OracleTimestampStringToDateTime(outLockTimeParam.Value.ToString());
+                outBusRoleType = ((Oracle.DataAccess.Types.INullable)outBusRoleTypeParam.Value).IsNull ? AeeBusRoleTypeEnum.Unknown : (AeeBusRoleTypeEnum)Enum.Parse(typeof(AeeBusRoleTypeEnum), outBusRoleTypeParam.Value.ToString());
+                outIsCheckedOut = ((Oracle.DataAccess.Types.INullable)outIsCheckedOutParam.Value).IsNull || outIsCheckedOutParam.Value.ToString() == "0" ? false : true;
             }
             catch (Exception e)
             {

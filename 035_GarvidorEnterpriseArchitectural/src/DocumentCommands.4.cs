@@ -11,7 +11,7 @@ namespace Garvidor.Enterprise.Architectural
 	
 	#endregion
 
-	public class DocumentCommands
+	public partial class DocumentCommands
 	{
 		#region public commands and functions
 

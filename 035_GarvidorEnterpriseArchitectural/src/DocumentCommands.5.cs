@@ -174,7 +174,7 @@ namespace Garvidor.Enterprise.Architectural
 				OracleParameter inQueueType = command.Parameters.Add(new OracleParameter("INQUEUETYPE",
                     OracleDbType.Int32));
                 inQueueType.Size = 22;
-                inQueueType.Value = MessageQueueTypeEnum.MQF_None;
+                inQueueType.Value = MessageQueueTypeEnum.EXPORT;
 
                 OracleParameter outputConnection = command.Parameters.Add(new OracleParameter("OUTCONNECTION",
                     OracleDbType.Varchar2));
@@ -424,7 +424,7 @@ namespace Garvidor.Enterprise.Architectural
                 OracleParameter inQueueType = command.Parameters.Add(new OracleParameter("INQUEUETYPE",
                     OracleDbType.Int32));
                 inQueueType.Size = 22;
-                inQueueType.Value = MessageQueueTypeEnum.MQF_Import;
+                inQueueType.Value = MessageQueueTypeEnum.IMPORT;
 
                 OracleParameter outputConnection = command.Parameters.Add(new OracleParameter("OUTCONNECTION",
                     OracleDbType.Varchar2));

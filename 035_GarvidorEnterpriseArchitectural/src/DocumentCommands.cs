@@ -391,7 +391,7 @@ namespace Garvidor.Enterprise.Architectural
 
             if (assessment != null && assessment.DamageEstimate != null)
             {
-                Calculation calculation = assessment.DamageEstimate.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Repair);
+                Calculation calculation = assessment.DamageEstimate.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Normal);
                 Currency excess = new Currency();
 
                 if (calculation != null)

@@ -18,6 +18,7 @@ namespace Garvidor.Enterprise.Entities
         PartSupplierUser,
 		InsuredUser,
         SellerUser,
-        DocumentHandlerUser
+        DocumentHandlerUser,
+        Unknown
 	}
 }

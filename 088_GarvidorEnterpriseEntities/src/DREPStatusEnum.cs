@@ -16,6 +16,8 @@ namespace Garvidor.Enterprise.Entities
 		DataTypeIgnored			= 6,
 		SomeRecipientsFailed	= 7,
 		InvalidRecipientAddress	= 8,
-		InvalidSourceDataKey	= 9
+		InvalidSourceDataKey	= 9,
+		RetryLater				= 10,
+		InProgress				= Processing
 	}
 }

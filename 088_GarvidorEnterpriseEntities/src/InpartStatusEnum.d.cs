@@ -31,6 +31,8 @@ namespace Garvidor.Enterprise.Entities
 		QuotationWaitingExpertApproval = 21,
 		WaitingRelease = 22,
 		ReturnedWithoutInvoice = 23,
-		Pending = 24
+		Pending = 24,
+		// the English names InpartNet.GetInpartStatus gives
+		Waiting, Negotiated, Faxed, InProcess, Paid, Claim, Error, Cancelled, NoStatusAvailable, Undefined
 	}
 }

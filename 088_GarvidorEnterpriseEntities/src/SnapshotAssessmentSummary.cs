@@ -13,6 +13,7 @@ namespace Garvidor.Enterprise.Entities
 	[Association("AuthReason", "AuthReason", 1, AggregationType.Single, true)]
 	[Association("InspectionType", "InspectionType", 1, AggregationType.None, true)]
 	[Association("Warranty", "Warranty", 1, AggregationType.Composition, true)]
+	[Association("WFStatus", "WFStatus", 1, AggregationType.None, true)]
 	public class SnapshotAssessmentSummary : DocumentEntity
 	{
 		private SnapshotAssessmentSummaryIsNull m_IsNull;
@@ -547,5 +548,11 @@ namespace Garvidor.Enterprise.Entities
 			get { return (Warranty)Associated["Warranty"].AsObject; }
 			set { Associated["Warranty"].AsList.Replace(value); }
 		}
-	}
+	
+		public WFStatus WFStatus
+		{
+			get { return (WFStatus)Associated["WFStatus"].AsObject; }
+			set { Associated["WFStatus"].AsList.Replace(value); }
+		}
+}
 }

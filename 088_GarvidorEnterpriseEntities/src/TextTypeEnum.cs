@@ -13,6 +13,7 @@ namespace Garvidor.Enterprise.Entities
 		PreAccidentDamage	= 5,
 		InsurerNote			= 6,
 		InternalNote		= 7,
-        General				= 8
+        General				= 8,
+		AccidentNotes		= 9
 	}
 }
