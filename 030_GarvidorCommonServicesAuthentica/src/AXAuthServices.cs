@@ -238,7 +238,7 @@ Email    : {2}".Replace("\r\n", "\n");
                     if (result == AuthResult.Success)
                     {
                         if (IsAuthDBProvider)
-                            AuthDBServices.WriteCompanyAuditAction(changingUserId, (string) newCompany.OID.OBID
+                            AuthDBServices.WriteCompanyAuditAction(changingUserId, newCompany.OID.OBID
                                 , AuditActionEnum.CreateCompany, null);
                         else
                             AuthDBServices.CreateCompanyDefinition(changingUserId, newCompany);
@@ -561,7 +561,7 @@ Email    : {2}".Replace("\r\n", "\n");
             AuthResult result = AuthResult.Uninitialised;
             try
             {
-                if (!Password.CheckPasswordDifferences(OldPassword, NewPassword, 3))
+                if (Password.CalcPasswordDifferences(OldPassword, NewPassword) < 3)
                     result = AuthResult.PasswordNotDifferentEnough;
                 else
                 {

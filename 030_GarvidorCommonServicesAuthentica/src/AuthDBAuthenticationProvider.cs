@@ -108,7 +108,7 @@ namespace Garvidor.Common.Services.Authentication
 
             // correct old password entered and password expiration doesn't matter, check new password strength
 
-            if (Password.IsPasswordFormatValid(NewPassword, new PasswordStrength()))
+            if (Password.IsPasswordFormatValid(NewPassword))
                 return (SetPassword(CompanyCode, UserName, NewPassword, false, false));
             else
                 return AuthResult.InvalidNewPassword;
@@ -1007,7 +1007,7 @@ namespace Garvidor.Common.Services.Authentication
             sb = sb.Replace("#fName#", fName)
                    .Replace("#lName#", lName)
                    .Replace("#newPassword#", newPassword)
-                   .Replace("#GenerateStrengthInstructions#", new PasswordStrength().GenerateStrengthInstructions())
+                   .Replace("#GenerateStrengthInstructions#", new PasswordStrength().GenerateStrengthInstructions(cultureInfo))
                    .Replace("#supportPhone#", supportPhoneNumber)
                    .Replace("#supportEmail#", supportEmail);
 
@@ -1018,7 +1018,7 @@ namespace Garvidor.Common.Services.Authentication
 
         public IEnumerable<BusinessRole> GetBusinessRolesByEmail(string emailAddress)
         {
-            EntityList<BusinessRole> busRoleList = new EntityList<BusinessRole>();
+            EntityList<BusinessRole> busRoleList = new EntityList<BusinessRole>(0);
 
             foreach (UserDefinition userDef in GetUsersByEmail(emailAddress))
             {

@@ -111,7 +111,7 @@ namespace Garvidor.Common.Services.Authentication
             using (AuthServicePersistence persistence = new AuthServicePersistence())
             {
                 EntityQuery query = new EntityQuery(typeof(AppGroupMembership), "AppGroup_Fk=:appID", new string[] { "appID" }, new object[] { appGroupId.ToByteArray() });
-                query.AddAssociation(new QueryAssociation(typeof(AppGroupMembership), "AppDefinition", "GM"));
+                query.AddAssociation(new QueryAssociation(typeof(AppGroupMembership), null, "AppDefinition", "GM"));
                 query.OrderBy = sortOrder;
                 EntityList appGroupMemberships = query.Execute(persistence);
 
@@ -257,7 +257,7 @@ namespace Garvidor.Common.Services.Authentication
                 AppDescription appDesc = appDef.AppDescription.Where(ad => ad.LanguageID == languageId).SingleOrDefault();
                 if (appDesc == null)
                 {
-                    appDesc = appDef.AddAssociated<AppDescription>("AppDescription");
+                    appDesc = (AppDescription)appDef.AddAssociated("AppDescription");
                     appDesc.LanguageID = languageId;
                     persistence.SaveEntityGroup(appDef);
                 }
@@ -297,7 +297,7 @@ namespace Garvidor.Common.Services.Authentication
                 AppDescription appDesc = appDef.AppDescription.Where(ad => ad.LanguageID == languageId).SingleOrDefault();
                 
                 if (appDesc == null)
-                    appDesc = appDef.AddAssociated<AppDescription>("AppDescription");
+                    appDesc = (AppDescription)appDef.AddAssociated("AppDescription");
                 
                 appDesc.ContentsBoxHtml = contentsBoxHtml;
                 appDesc.Label = label;
@@ -440,7 +440,7 @@ namespace Garvidor.Common.Services.Authentication
                         return false;
                     if (!appGroup.AppGroupMembership.Any(agm => agm.Associated["AppDefinition"].AssociationKey.OBID == appDef.OBID))
                     {
-                        AppGroupMembership agm = appGroup.AddAssociated<AppGroupMembership>("AppGroupMembership");
+                        AppGroupMembership agm = (AppGroupMembership)appGroup.AddAssociated("AppGroupMembership");
                         agm.AddAssociated("AppDefinition", appDef);
                         persistence.SaveEntity(agm);
                     }

@@ -8,7 +8,7 @@ namespace Garvidor.Common.Services.Authentication.Entities
 	/// </summary>
 	/// <pattern>Data Transfer Object</pattern>
 	[Serializable]
-	public class AppDefinitionDataObject
+	public class AppDefinitionDataObject : IAppDefinition
 	{
 		#region Constructors
 		

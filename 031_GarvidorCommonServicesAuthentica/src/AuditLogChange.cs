@@ -13,7 +13,7 @@ namespace Garvidor.Common.Services.Authentication.Entities
 {
 	[Serializable]
     [PersistenceInfo("OBID", "ALOCHA")]
-[AssociationAttribute("AuditLogChange", "AuditLog", 1, AggregationType.None, false)]
+[AssociationAttribute("AuditLogChange", "AuditLog", 1, AggregationType.Composite, false)]
 public class AuditLogChange: DocumentEntity 
 	{
 		private AuditLogChangeIsNull m_IsNull;

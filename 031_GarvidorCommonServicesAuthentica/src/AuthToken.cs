@@ -46,6 +46,27 @@ public class AuthToken: DocumentEntity
 		
 		}
 
+		/// <summary>
+		/// The token of a login made now: who logged in, to which company and application.
+		/// </summary>
+		public AuthToken(string companyCode, string loginName, string application) : this()
+		{
+			CompanyCode = companyCode;
+			LoginName = loginName;
+			Application = application;
+			LoginDate = DateTime.Now;
+		}
+
+		/// <summary>
+		/// The security code handed to each application: the token's values encrypted under the
+		/// company and login name (Garvidor.Common.Encryption).
+		/// </summary>
+		public string Encrypt()
+		{
+			string text = string.Join("|", CompanyCode, LoginName, Application, LoginDate.ToString("o"));
+			return Garvidor.Common.Encryption.EncryptString(text, (CompanyCode + "\\" + LoginName).ToUpperInvariant());
+		}
+
 		public string Application
 		{
 			get

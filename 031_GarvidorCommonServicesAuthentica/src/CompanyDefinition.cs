@@ -7,7 +7,7 @@ namespace Garvidor.Common.Services.Authentication.Entities
 	[PersistenceInfo("OBID", "COMDEF")]
 	[AssociationAttribute("CompanyDefinition", "SessionHistory", 0, AggregationType.Composition, false)]
 	[AssociationAttribute("ChangedCompany", "AuditLog", 1, AggregationType.Composition, false)]
-	[AssociationAttribute("CompanyLicense", "CompanyLicense", 0, AggregationType.Association, true)]
+	[AssociationAttribute("CompanyLicense", "CompanyLicense", 0, AggregationType.Composite, true)]
 	[AssociationAttribute("CompanyDefinition", "SessionHistoryExtended", 0, AggregationType.Composition, false)]
 	public class CompanyDefinition : DocumentEntity
 	{

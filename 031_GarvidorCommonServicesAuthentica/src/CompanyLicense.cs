@@ -4,7 +4,7 @@ using Garvidor.Common.BaseEntities;
 namespace Garvidor.Common.Services.Authentication.Entities
 {
 	[Serializable]
-	[AssociationAttribute("CompanyLicense", "CompanyDefinition", 1, AggregationType.Association, false)]
+	[AssociationAttribute("CompanyLicense", "CompanyDefinition", 1, AggregationType.Composite, false)]
 	[PersistenceInfo("OBID", "COMLIC")]
 	public class CompanyLicense : DocumentEntity
 	{

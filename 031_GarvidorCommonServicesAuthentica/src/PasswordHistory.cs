@@ -5,7 +5,7 @@ namespace Garvidor.Common.Services.Authentication.Entities
 {
 	[Serializable]
 	[PersistenceInfo("OBID", "PWDHST")]
-	[AssociationAttribute("PasswordHistory", "UserDefinition", 1, AggregationType.Association, false)]
+	[AssociationAttribute("PasswordHistory", "UserDefinition", 1, AggregationType.Composite, false)]
 	public class PasswordHistory : DocumentEntity
 	{
 		private PasswordHistoryIsNull m_IsNull;

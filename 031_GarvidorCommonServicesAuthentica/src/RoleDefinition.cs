@@ -15,7 +15,7 @@ namespace Garvidor.Common.Services.Authentication.Entities
 	/// Entity class for Authentication.RoleDefinition
 	/// </summary>
 	[Serializable]
-	[Garvidor.Common.BaseEntities.AssociationAttribute("RoleMembership", "RoleMembership", 0, Garvidor.Common.BaseEntities.AggregationType.None, true ) ]
+	[Garvidor.Common.BaseEntities.AssociationAttribute("RoleMembership", "RoleMembership", 0, Garvidor.Common.BaseEntities.AggregationType.Composite, true ) ]
 	[Garvidor.Common.BaseEntities.PersistenceInfo( "OBID", "ROLDEF" )]
 	public class RoleDefinition : Garvidor.Common.BaseEntities.DocumentEntity
 	{

@@ -15,7 +15,7 @@ namespace Garvidor.Common.Services.Authentication.Entities
 	/// </summary>
 	[Serializable]
 	[Garvidor.Common.BaseEntities.AssociationAttribute("UserDefinition", "UserDefinition", 1, Garvidor.Common.BaseEntities.AggregationType.Aggregate, true ) ]
-	[Garvidor.Common.BaseEntities.AssociationAttribute("RoleMembership", "RoleDefinition", 1, Garvidor.Common.BaseEntities.AggregationType.None, false ) ]
+	[Garvidor.Common.BaseEntities.AssociationAttribute("RoleMembership", "RoleDefinition", 1, Garvidor.Common.BaseEntities.AggregationType.Composite, false ) ]
 	[Garvidor.Common.BaseEntities.PersistenceInfo( "OBID", "ROLMEM" )]
 	public class RoleMembership : Garvidor.Common.BaseEntities.DocumentEntity
 	{

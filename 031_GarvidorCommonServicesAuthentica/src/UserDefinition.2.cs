@@ -18,8 +18,8 @@ namespace Garvidor.Common.Services.Authentication.Entities
 	/// </summary>
 	[Serializable]
 	[Garvidor.Common.BaseEntities.AssociationAttribute("UserDefinition", "SessionHistory", 0, Garvidor.Common.BaseEntities.AggregationType.Aggregate, false ) ]
-	[Garvidor.Common.BaseEntities.AssociationAttribute("PasswordHistory", "PasswordHistory", 0, Garvidor.Common.BaseEntities.AggregationType.None, true ) ]
-	[Garvidor.Common.BaseEntities.AssociationAttribute("UserGroupMembership", "UserGroupMembership", 0, Garvidor.Common.BaseEntities.AggregationType.None, true ) ]
+	[Garvidor.Common.BaseEntities.AssociationAttribute("PasswordHistory", "PasswordHistory", 0, Garvidor.Common.BaseEntities.AggregationType.Composite, true ) ]
+	[Garvidor.Common.BaseEntities.AssociationAttribute("UserGroupMembership", "UserGroupMembership", 0, Garvidor.Common.BaseEntities.AggregationType.Composite, true ) ]
 	[Garvidor.Common.BaseEntities.AssociationAttribute("ChangedBy", "AuditLog", 1, Garvidor.Common.BaseEntities.AggregationType.Aggregate, false ) ]
 	[Garvidor.Common.BaseEntities.AssociationAttribute("ChangedUser", "AuditLog", 1, Garvidor.Common.BaseEntities.AggregationType.Aggregate, false ) ]
 	[Garvidor.Common.BaseEntities.AssociationAttribute("UserDefinition", "GroupRoleMembership", 0, Garvidor.Common.BaseEntities.AggregationType.Aggregate, false ) ]

@@ -7,7 +7,7 @@ namespace Garvidor.Common.Services.Authentication.Entities
 	[PersistenceInfo("OBID", "USRGRP")]
 	[Association("AppGroup", "AppGroup", 1, AggregationType.Aggregate, true)]
 	[Association("UserGroupMembership", "UserDefinition", 1,
-		AggregationType.Associate, false)]
+		AggregationType.Composite, false)]
 	public class UserGroupMembership : DocumentEntity
 	{
 		#region members
