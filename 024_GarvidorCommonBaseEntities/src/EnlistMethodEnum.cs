@@ -14,6 +14,8 @@ namespace Garvidor.Common.BaseEntities
 		SupportsTransaction = CreateOrEnlist,
 		RequireExisting = RequiresExisting,
 		Required = RequiresNew,
+		NewTransaction = RequiresNew,
+		BEGIN_TRANSACTION = RequiresNew,
 		Suppress,
 		Not_Supported = Suppress
 	}

@@ -22,7 +22,8 @@ namespace Garvidor.Common.BaseEntities
 			PERSISTSTATE_EXISTING = Dirty,
 			PERSISTSTATE_DELETED = Deleted,
 			PERSISTSTATE_UNCHANGED = Browse,
-			Loaded = Browse
+			Loaded = Browse,
+			Add = New
 		}
 
 		/// <summary>

@@ -801,6 +801,7 @@ namespace Garvidor.Common.Services.Authentication
                 RoleMembership roleMembership = (RoleMembership)roleDefinition.AddAssociated("RoleMembership");
 
                 roleMembership.Associated["UserDefinition"].AssociationKey.OBID = user.OBID;
+                roleMembership.PersistenceHelper.RestoreState(Entity.EntityState.Add, true);
                 using (AuthServicePersistence ps = new AuthServicePersistence())
                 {
                     ps.SaveEntity(roleMembership);
@@ -823,6 +824,7 @@ namespace Garvidor.Common.Services.Authentication
                 RoleMembership roleMembership = (RoleMembership)roleDefinition.AddAssociated("RoleMembership");
 
                 roleMembership.Associated["UserDefinition"].AssociationKey.OBID = user.OBID;
+                roleMembership.PersistenceHelper.RestoreState(Entity.EntityState.Add, true);
                 using (AuthServicePersistence ps = new AuthServicePersistence())
                 {
                     ps.SaveEntity(roleMembership);

@@ -28,6 +28,7 @@ namespace Oracle.DataAccess.Client
             s = s.TrimEnd(';');
 
             s = BindVariables(s, names);
+            s = Regex.Replace(s, @"\bFROM\s*\(\s*(\w+)\s*\)", "FROM $1", Opt);
             s = Regex.Replace(s, @"\bSYSDATE\b", "LOCALTIMESTAMP", Opt);
             s = Regex.Replace(s, @"\bSYSTIMESTAMP\b", "CURRENT_TIMESTAMP", Opt);
             s = RownumLimits(s);
