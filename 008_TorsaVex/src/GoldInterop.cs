@@ -560,7 +560,7 @@ namespace TorsaVex
         {
             if (OnClose != null)
             {
-                OnClose(string.Format("http://localhost:1732/integracao/ResponseHandler.ashx?val={0}", PublicData));
+                OnClose(string.Format(ConfigManager.Get("ResponseHandlerUrl", "http://localhost:1732/integracao/ResponseHandler.ashx?val={0}"), PublicData));
             }
             else
             {
@@ -764,7 +764,7 @@ namespace TorsaVex
             AssessmentTypeEnum assessmentTypeEnum = (AssessmentTypeEnum)this.AssessmentType;
             switch (assessmentTypeEnum)
             {
-                case AssessmentTypeEnum.MaintenanceRepairerIV:
+                case AssessmentTypeEnum.ServiceMaintenanceRepair:
                     if (this.HasSMR == "1")
                         pasteLicFilePath = System.IO.Path.Combine(pasteLicFilePath, "Pad2000m.lic");
                     else
