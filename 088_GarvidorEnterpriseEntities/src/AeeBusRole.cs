@@ -10,9 +10,9 @@ namespace Garvidor.Enterprise.Entities
 {
 	[Serializable]
 	[PersistenceInfo("OBID", "AEBROL", "ADMIN_NET")]
-	[Association("AeeBusRolePermission", "AeeBusRolePermission", 1, AggregationType.Composition, true)]
-	[Association("TerminalId", "TerminalId", 1, AggregationType.Document, true)]
-	[Association("Company", "AeeBusRole", 1, AggregationType.Shared, true)]
+	[Association("AeeBusRolePermission", "AeeBusRolePermission", 1, AggregationType.None, true)]
+	[Association("TerminalId", "TerminalId", 1, AggregationType.None, true)]
+	[Association("Company", "AeeBusRole", 1, AggregationType.Composition, true)]
 	public class AeeBusRole : DocumentEntity
 	{
 		private AeeBusRoleIsNull m_IsNull;

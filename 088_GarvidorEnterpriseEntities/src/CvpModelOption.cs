@@ -10,6 +10,7 @@ namespace Garvidor.Enterprise.Entities
 {
 	[Serializable]
 	[PersistenceInfo("OBID", "CVPMOD", "LEGACY_NET")]
+	[Association("CvpModelOption", "Vehicle", 1, AggregationType.Composition, false)]
 	public class CvpModelOption : DocumentEntity
 	{
 		private CvpModelOptionIsNull m_IsNull;
@@ -55,6 +56,7 @@ namespace Garvidor.Enterprise.Entities
 
 		public static class Association
 		{
+			public const string CvpModelOption = "CvpModelOption";
 		}
 
 		public static class Attribute

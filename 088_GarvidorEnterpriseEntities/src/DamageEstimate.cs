@@ -14,15 +14,15 @@ namespace Garvidor.Enterprise.Entities
 	[Association("TTSCalc", "TTSCalc", 1, AggregationType.None, true)]
 	[Association("SalvagePart", "SalvagePart", 0, AggregationType.None, true)]
 	[Association("Headers", "Headers", 1, AggregationType.None, true)]
-	[Association("RepairLabourKeys", "RepairLabourKeys", 1, AggregationType.Association, true)]
-	[Association("IRECalcInfo", "IRECalcInfo", 1, AggregationType.Association, true)]
+	[Association("RepairLabourKeys", "RepairLabourKeys", 1, AggregationType.None, true)]
+	[Association("IRECalcInfo", "IRECalcInfo", 1, AggregationType.None, true)]
 	[Association("Calculation", "Calculation", 0, AggregationType.None, true)]
 	[Association("Rate", "Rate", 1, AggregationType.None, true)]
 	[Association("Model", "Model", 1, AggregationType.None, true)]
-	[Association("ItemDepreciation", "ItemDepreciation", 1, AggregationType.Association, true)]
+	[Association("ItemDepreciation", "ItemDepreciation", 1, AggregationType.None, true)]
 	[Association("DamageEstimate", "Assessment", 1, AggregationType.Composition, false)]
-	[Association("Repair", "Repair", 0, AggregationType.Composition, true)]
-	[Association("DamageType", "DamageType", 1, AggregationType.Shared, true)]
+	[Association("Repair", "Repair", 0, AggregationType.None, true)]
+	[Association("DamageType", "DamageType", 1, AggregationType.Composition, true)]
 	public class DamageEstimate : DocumentEntity
 	{
 		private DamageEstimateIsNull m_IsNull;

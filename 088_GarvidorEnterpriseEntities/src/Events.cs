@@ -10,8 +10,8 @@ namespace Garvidor.Enterprise.Entities
 {
 	[Serializable]
 	[PersistenceInfo("OBID", "EVENTS", "LEGACY_NET")]
-	[Association("EventType", "EventType", 1, AggregationType.Shared, true)]
-	[Association("AeeBusRole", "AeeBusRole", 1, AggregationType.Shared, true)]
+	[Association("EventType", "EventType", 1, AggregationType.Composition, true)]
+	[Association("AeeBusRole", "AeeBusRole", 1, AggregationType.Composition, true)]
 	[Association("Events", "Assessment", 1, AggregationType.Composition, false)]
 	public class Events : DocumentEntity
 	{

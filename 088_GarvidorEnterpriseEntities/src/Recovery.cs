@@ -10,6 +10,7 @@ namespace Garvidor.Enterprise.Entities
 {
 	[Serializable]
 	[PersistenceInfo("OBID", "RECOVE", "LEGACY_NET")]
+	[Association("Recovery", "Salvage", 1, AggregationType.Composition, false)]
 	public class Recovery : DocumentEntity
 	{
 		private RecoveryIsNull m_IsNull;
@@ -36,6 +37,7 @@ namespace Garvidor.Enterprise.Entities
 
 		public static class Association
 		{
+			public const string Recovery = "Recovery";
 		}
 
 		public static class Attribute

@@ -11,6 +11,7 @@ namespace Garvidor.Enterprise.Entities
 	[Serializable]
 	[PersistenceInfo("OBID", "REPAIR", "LEGACY_NET")]
 	[Association("SalvagePart", "SalvagePart", 0, AggregationType.None, true)]
+	[Association("Repair", "DamageEstimate", 1, AggregationType.Composition, false)]
 	public class Repair : DocumentEntity
 	{
 		private RepairIsNull m_IsNull;
@@ -68,6 +69,7 @@ namespace Garvidor.Enterprise.Entities
 		public static class Association
 		{
 			public const string SalvagePart = "SalvagePart";
+			public const string Repair = "Repair";
 		}
 
 		public static class Attribute

@@ -10,9 +10,9 @@ namespace Garvidor.Enterprise.Entities
 {
 	[Serializable]
 	[PersistenceInfo("OBID", "SNPASM", "LEGACY_NET")]
-	[Association("AuthReason", "AuthReason", 1, AggregationType.Single, true)]
+	[Association("AuthReason", "AuthReason", 1, AggregationType.None, true)]
 	[Association("InspectionType", "InspectionType", 1, AggregationType.None, true)]
-	[Association("Warranty", "Warranty", 1, AggregationType.Composition, true)]
+	[Association("Warranty", "Warranty", 1, AggregationType.None, true)]
 	public class SnapshotAssessmentSummary : DocumentEntity
 	{
 		private SnapshotAssessmentSummaryIsNull m_IsNull;
