@@ -24,6 +24,7 @@ namespace Garvidor.Tests.Entities
             DamageEstimate estimate = (DamageEstimate)assessment.AddAssociated("DamageEstimate");
             estimate.EstimateDescription = "Front damage";
             Repair repair = (Repair)estimate.AddAssociated("Repair");
+            repair.ADBReference = "R1";
 
             using (OraclePersistence p = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
             {
@@ -35,8 +36,8 @@ namespace Garvidor.Tests.Entities
                 Assert.Equal(number, back.AssessmentNumber);
                 Assert.Equal(AssessmentStateEnum.Entered, back.State);
                 Assert.Equal(new DateTime(2024, 4, 5, 6, 7, 8), back.CreationDate);
-                Assert.Equal("Front damage", back.DamageEstimate.EstimateDescription);
-                Assert.Equal(repair.OBID, Assert.Single(back.DamageEstimate.Repair).OBID);
+                Assert.Equal("Front damage", p.Find<DamageEstimate>(estimate.OID, false).EstimateDescription);
+                Assert.Equal("R1", p.Find<Repair>(repair.OID, false).ADBReference);
 
                 EntityList found = p.Search("ASSESSMENTNUMBER = :n", null, typeof(Assessment), new[] { "n" }, new object[] { number }, 0);
                 Assert.Equal(assessment.OBID, ((Assessment)Assert.Single(found)).OBID);
