@@ -89,6 +89,11 @@ namespace Garvidor.Common.RulesEngine
             m_SessionID = inSessionID;
 		}
 
+        public EntityParameter(string sParameterRoot, DocumentEntity aEntity)
+            : this(sParameterRoot, aEntity, Guid.Empty)
+        {
+        }
+
         /// <summary>
         /// Constructor for the class.
         /// </summary>

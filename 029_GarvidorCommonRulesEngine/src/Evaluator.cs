@@ -52,6 +52,14 @@ namespace Garvidor.Common.RulesEngine
 		}
 
 		/// <summary>
+		/// parameters for substitution
+		/// </summary>
+		public ArrayList Parameters
+		{
+			get { return m_lstParameters; }
+		}
+
+		/// <summary>
 		/// process a string
 		/// </summary>
 		public abstract void PreProcess();

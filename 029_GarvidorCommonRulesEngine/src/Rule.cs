@@ -26,6 +26,14 @@ namespace Garvidor.Common.RulesEngine
             VarType = varType;
         }
 		
+        /// <summary>
+        /// Rule with its variable type given by the type's full name (null for strings); the name only labels the caller's rule.
+        /// </summary>
+        public Rule(int nSequenceNumber, string sExpression, string sVarType, string sName)
+            : this(sExpression, nSequenceNumber, sVarType == null ? TypeCode.String : Type.GetTypeCode(Type.GetType(sVarType)))
+        {
+        }
+
 		public int SequenceNumber
 		{
 			get{return this.m_nSequenceNumber;}

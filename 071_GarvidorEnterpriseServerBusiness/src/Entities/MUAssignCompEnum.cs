@@ -13,6 +13,11 @@ namespace Garvidor.Enterprise.Server.Business.MUAssign.Entities
         GreaterThanOrEquals,
         Contains,
         StartsWith,
-        In
+        In,
+        // names of the old rule tables' comparisons (027)
+        EqualsTo = Equals,
+        NotEqualsTo = NotEquals,
+        OneOf = In,
+        NotContains
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.BaseEntities.Collections;
-using Garvidor.Common.BaseEntities.Substitution;
+using Garvidor.Common.RulesEngine;
 using Garvidor.Common.Utilities;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Server.Business.MUAssign;
@@ -18,11 +18,11 @@ namespace Garvidor.Enterprise.Server.Business.MUAssign.Entities
             rg.Parameters.Add( ep );
 
             DocumentEntity de = new DocumentEntity();
-            de.AddAttributeInfo("TerminalID", Garvidor.Common.BaseEntities.AttributeType.Text, typeof(System.String));
+            de.AddAttributeInfo("TerminalID", Garvidor.Common.BaseEntities.PersistenceAttributes.None, typeof(System.String));
             de.Attributes["TerminalID"].Value = terminalID;
 
-            de.AddAttributeInfo("ToLocation1", Garvidor.Common.BaseEntities.AttributeType.Text, typeof(System.String));
-            de.AddAttributeInfo("ToLocation2", Garvidor.Common.BaseEntities.AttributeType.Text, typeof(System.String));
+            de.AddAttributeInfo("ToLocation1", Garvidor.Common.BaseEntities.PersistenceAttributes.None, typeof(System.String));
+            de.AddAttributeInfo("ToLocation2", Garvidor.Common.BaseEntities.PersistenceAttributes.None, typeof(System.String));
 
             Assessment assessment = document.Root as Assessment;
             if( assessment != null && assessment.NetworkDestination != null && assessment.NetworkDestination.Count > 0 )
@@ -39,7 +39,7 @@ namespace Garvidor.Enterprise.Server.Business.MUAssign.Entities
                 de.Attributes["ToLocation2"].Value = "";
             }
 
-            de.AddAttributeInfo("SalvageCategoryIndex", Garvidor.Common.BaseEntities.AttributeType.Text, typeof(Int32));
+            de.AddAttributeInfo("SalvageCategoryIndex", Garvidor.Common.BaseEntities.PersistenceAttributes.None, typeof(Int32));
             if (assessment != null && assessment.Vehicle != null &&
                 assessment.Vehicle.Salvage != null && assessment.Vehicle.Salvage.Attributes["SalvageCategory"].Value != null)
                 de.Attributes["SalvageCategoryIndex"].Value = (int)assessment.Vehicle.Salvage.SalvageCategory;
