@@ -1,2 +1,2 @@
-// A namespace that the MUAssign parts (071) name in a using directive while using no type from it.
+// Garvidor.Common.Utilities, named in using lines (033 and others) while none of its types is used.
 namespace Garvidor.Common.Utilities { }
