@@ -14,3 +14,6 @@ namespace Garvidor.Common.BaseContracts.Service { }
 namespace Garvidor.Common.BaseContracts.Types { }
 namespace Garvidor.Common.BaseContracts.UserSessions { }
 namespace Garvidor.Common.BaseContracts.Validation { }
+// The same for the Garvidor.Common.Patterns namespaces that 009's entities name.
+namespace Garvidor.Common.Patterns.Persistence { }
+namespace Garvidor.Common.Patterns.Specification { }
