@@ -1,0 +1,220 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Garvidor.Enterprise.Architectural;
+using Garvidor.Enterprise.Architectural.InpartPackage;
+using Garvidor.Enterprise.Architectural.LorsaFen;
+using Garvidor.Enterprise.Architectural.LorsaFen.Batch;
+using Garvidor.Enterprise.Architectural.LorsaFen.RepairProgress;
+using Garvidor.Enterprise.Architectural.LorsaFen.Vehicle;
+using Garvidor.Enterprise.Architectural.SylaRia;
+using Garvidor.Enterprise.Architectural.WorkFlowNet;
+using Garvidor.Enterprise.Database;
+using Garvidor.Enterprise.Entities;
+using Garvidor.Soltarex.Contracts.MessageContracts;
+using Garvidor.Tests.Persistence;
+using Npgsql;
+using Xunit;
+
+namespace Garvidor.Tests.Architectural
+{
+    /// <summary>The jobs of the architectural parts 001 and 033-040 against database/50_architectural.sql.</summary>
+    [Collection("Database")]
+    public class ArchitecturalJobsTests
+    {
+        public ArchitecturalJobsTests()
+        {
+            ProgramConfiguration.Restore();
+        }
+
+        /// <summary>Test data put straight into the database; {0}, {1}... are the arguments.</summary>
+        private static object Sql(string sql, params object[] args)
+        {
+            using (NpgsqlConnection c = new NpgsqlConnection("Host=localhost;Username=postgres;Password=postgres;Database=enterprise"))
+            {
+                c.Open();
+                using (NpgsqlCommand cmd = new NpgsqlCommand(string.Format(sql, Names(args.Length)), c))
+                {
+                    for (int i = 0; i < args.Length; i++)
+                        cmd.Parameters.AddWithValue("p" + i, args[i] is Guid ? ((Guid)args[i]).ToByteArray() : args[i]);
+                    return cmd.ExecuteScalar();
+                }
+            }
+        }
+
+        private static object[] Names(int count)
+        {
+            object[] names = new object[count];
+            for (int i = 0; i < count; i++)
+                names[i] = "@p" + i;
+            return names;
+        }
+
+        private static DataRow One(DataTable table)
+        {
+            Assert.Equal(1, table.Rows.Count);
+            return table.Rows[0];
+        }
+
+        private static string Unique()
+        {
+            return Guid.NewGuid().ToString("N").Substring(0, 12).ToUpperInvariant();
+        }
+
+        [Fact]
+        public void EventLogger_LogEvent_WritesAnEventLogRowStampedWithTheServerDate()
+        {
+            Guid snapshot = Guid.NewGuid();
+            using (AEPersistence p = new AEPersistence())
+                EventLogger.LogEvent(AeeEventTypeEnum.SendAssessment, snapshot, p, "Vehicle_Id", "V-1");
+            Assert.Equal(2, Convert.ToInt32(Sql("SELECT aeeeventtype_fk FROM aeeeventlog WHERE snapshotid = {0}", snapshot)));
+            Assert.Equal(true, Sql("SELECT eventdatetime > localtimestamp - interval '1 minute' FROM aeeeventlog WHERE snapshotid = {0}", snapshot));
+        }
+
+        [Fact]
+        public void DocumentCommands_Locks_AcquireResumeRefuseAndRelease()
+        {
+            Guid doc = Guid.NewGuid(), mine = Guid.NewGuid(), other = Guid.NewGuid();
+            Sql("INSERT INTO aeedocument (obid) VALUES ({0})", doc);
+            using (AEPersistence p = new AEPersistence())
+            {
+                Assert.Equal(DocumentLockStatus.DocumentDoesNotExist, DocumentCommands.AcquireLock(Guid.NewGuid(), mine, false, p));
+                Assert.Equal(DocumentLockStatus.LockAcquired, DocumentCommands.AcquireLock(doc, mine, true, p));
+                Assert.Equal(DocumentLockStatus.LockResumed, DocumentCommands.AcquireLock(doc, mine, true, p));
+                Assert.Equal(DocumentLockStatus.LockedByOther, DocumentCommands.AcquireLock(doc, other, false, p));
+                Assert.Throws<DocumentCommandsException>(() => DocumentCommands.ReleaseLock(doc, other, p));
+                DocumentCommands.ReleaseLock(doc, mine, p);
+                Assert.Equal(DocumentLockStatus.LockAcquired, DocumentCommands.AcquireLock(doc, other, false, p));
+            }
+        }
+
+        [Fact]
+        public void PackageWorkFlowNet_TransactionsAndCompanyAndUserModels()
+        {
+            Guid assessment = Guid.NewGuid(), user = Guid.NewGuid(), eventType = Guid.NewGuid(), company = Guid.NewGuid();
+            string login = "wf" + Unique();
+            Sql("INSERT INTO wfcompanymodel VALUES ({0}, 'EXT1', 'Insurer One', 'INSURER')", company);
+            Sql("INSERT INTO wfusermodel VALUES ({0}, {1}, 'User One', {2}, 'ASSESSOR')", user, login, company);
+            using (AEPersistence p = new AEPersistence())
+            {
+                Assert.True(PackageWorkFlowNet.SaveTransaction(assessment, eventType, user, p));
+                DataTable companyModel, userModel;
+                PackageWorkFlowNet.GetCompanyModelFromId(company, p, out companyModel);
+                PackageWorkFlowNet.GetUserModel(login, p, out userModel);
+                Assert.Equal("INSURER", One(companyModel)["model"]);
+                Assert.Equal("ASSESSOR", One(userModel)["model"]);
+            }
+            Assert.Equal(eventType.ToByteArray(), (byte[])Sql("SELECT eventtype_fk FROM wftransaction WHERE assessment_fk = {0} AND aeebusrole_fk = {1}", assessment, user));
+        }
+
+        [Fact]
+        public void InpartNet_AssessmentPartsAndCalculationQueue()
+        {
+            string wan = "W" + Unique();
+            Guid queued = Guid.NewGuid(), assessment = Guid.NewGuid();
+            Sql("INSERT INTO inp_order VALUES ({0}, {1}, 'A1', 'P-2', 'Door', 120.5, 4, NULL)", Guid.NewGuid(), wan);
+            Sql("INSERT INTO inp_order VALUES ({0}, {1}, 'A1', 'P-1', 'Hood', 80, NULL, 5)", Guid.NewGuid(), wan);
+            Sql("INSERT INTO inpqueuecalc VALUES ({0}, {1}, localtimestamp, 0, {2}, 'A1', 'C1', NULL, 2)", queued, assessment, wan);
+            using (AEPersistence p = new AEPersistence())
+            {
+                DataTable parts = InpartNet.GetInpartAssessment(wan, p);
+                Assert.Equal(2, parts.Rows.Count);
+                Assert.Equal(InpartStatusEnum.Recibido, InpartNet.GetInpartStatus(parts.Rows[0]));
+                Assert.Equal(InpartStatusEnum.Faxed, InpartNet.GetInpartStatus(parts.Rows[1]));
+                Assert.Equal(120.5, InpartNet.GetPrice(parts.Rows[1], InpartStatusEnum.Faxed));
+
+                INPQueueCalc calc = InpartNet.GetINPQueueCalcList(p).Find(q => q.OID.OBID == queued);
+                Assert.Equal(assessment, calc.Assessment_FK);
+                Assert.Equal(wan, calc.WAN);
+                Assert.Equal(2, calc.RetryCount);
+            }
+        }
+
+        [Fact]
+        public void DataRepository_QueuesAnFtpCopyJobAndHandsItOut()
+        {
+            Sql("UPDATE drep_import_data SET drep_status_fk = 2 WHERE aee_datatype = 'FTP_Copy'");
+            string terminal = Unique().Substring(0, 8);
+            FTPCopyJobDetails details = new FTPCopyJobDetails { TerminalID = terminal, SourceURL = "ftp://127.0.0.1/x.zip", User = "u", CompanyCode = "C1" };
+            DREP_Import_Data created = DataRepository.CreateFTPCopyJob(details, Guid.NewGuid());
+
+            FTPCopyJobDetails got;
+            DREP_Import_Data job = DataRepository.GetNextFTPCopyJob(out got);
+            Assert.Equal(created.OID.OBID, job.OID.OBID);
+            Assert.Equal(terminal, got.TerminalID);
+            Assert.Equal("ftp://127.0.0.1/x.zip", got.SourceURL);
+            Assert.Equal((int)DREPStatusEnum.InProgress, Convert.ToInt32(Sql("SELECT drep_status_fk FROM drep_import_data WHERE obid = {0}", created.OID.OBID)));
+            Assert.Null(DataRepository.GetNextFTPCopyJob(out got));
+        }
+
+        [Fact]
+        public void LorsaFen_BatchProcessServiceOrderAndVehicleLookups()
+        {
+            Guid batch = Guid.NewGuid(), status = Guid.NewGuid();
+            Assert.True(PackageBatch.InsertBatchProcess(batch, null, DateTime.Today, "a@b.c", null, DateTime.Today, null, null, null, new EditorialPersistence()));
+            Assert.True(PackageBatch.UpdateBatchProcess(batch, null, DateTime.Today, "x@y.z", DateTime.Today, DateTime.Today, null, status, null, new EditorialPersistence()));
+            Assert.Equal("x@y.z", Sql("SELECT emailforconfirmation FROM batchprocess WHERE obid = {0} AND procstatus_fk = {1}", batch, status));
+
+            string wan = "W" + Unique();
+            Sql("INSERT INTO serviceorder VALUES ({0}, 'SO-1', 'Repairer', 'BODY', NULL)", wan);
+            using (AEPersistence p = new AEPersistence())
+                Assert.Equal("SO-1", One(PackageRepairProgress.GetServiceOrderInfo(wan, p))["ordernumber"]);
+
+            int id = Math.Abs(Guid.NewGuid().GetHashCode());
+            string plate = "P" + Unique().Substring(0, 8);
+            Sql("INSERT INTO vehicle VALUES ({0}, {1}, 'VIN1', 'VW', 'Golf', 2019)", id, plate);
+            Sql("INSERT INTO vehicleclaim VALUES ({0}, 'A-1', 2020, 'C-1'), ({0}, 'A-2', 2021, 'C-2')", id);
+            Assert.Equal(id, One(PackageVehicle.GetVehicles(plate, null, new VehiclePersistence()))["idauto"]);
+            Assert.Equal("A-2", One(PackageVehicle.GetVehicleClaims(id, 2021, new VehiclePersistence()))["assessmentnumber"]);
+        }
+
+        [Fact]
+        public void SylaRia_SectionReadWithStandardNames()
+        {
+            Guid doc = Guid.NewGuid();
+            Sql("INSERT INTO lorberexsection VALUES ({0}, 'Vehicle', 'fieldvalue', 'Golf')", doc);
+            using (AEPersistence p = new AEPersistence())
+            {
+                PackageSylaRia sylaRia = new PackageSylaRia(p.OpenConnection().OracleConnection);
+                DataTable section = sylaRia.GetAssessmentSingleSection("Vehicle", "urn:a", "LORBEREX", "GetAssessmentSection", doc, p);
+                Assert.Equal("Golf", One(section)["Value"]);
+            }
+        }
+
+        [Fact]
+        public void SylaRia_BackOfficeLock_AcquireAndRelease()
+        {
+            Guid doc = Guid.NewGuid(), mine = Guid.NewGuid(), other = Guid.NewGuid();
+            Sql("INSERT INTO aeedocument (obid) VALUES ({0})", doc);
+            PackageSylaRia sylaRia = new PackageSylaRia();
+            using (AEPersistence p = new AEPersistence())
+            {
+                Assert.Equal(PackageSylaRia.BackOfficeLockStatus.InvalidAssessmentId, sylaRia.AquireBackOfficeLock(Guid.NewGuid(), mine, false, p));
+                Assert.Equal(PackageSylaRia.BackOfficeLockStatus.LockAquired, sylaRia.AquireBackOfficeLock(doc, mine, false, p));
+                Assert.Equal(PackageSylaRia.BackOfficeLockStatus.LockedByOther, sylaRia.AquireBackOfficeLock(doc, other, false, p));
+                Assert.Equal(PackageSylaRia.BackOfficeLockStatus.InvalidLockRelease, sylaRia.ReleaseBackOfficeLock(doc, other, true, p));
+                Assert.Equal(PackageSylaRia.BackOfficeLockStatus.LockReleased, sylaRia.ReleaseBackOfficeLock(doc, mine, true, p));
+                Assert.Equal(PackageSylaRia.BackOfficeLockStatus.LockAquired, sylaRia.AquireBackOfficeLock(doc, other, false, p));
+            }
+        }
+
+        [Fact]
+        public void SylaRia_VehicleCatalogue_ManufacturersAndModelsOfACountry()
+        {
+            Guid maker = Guid.NewGuid();
+            string country = Unique().Substring(0, 3);
+            Sql("INSERT INTO ammanufacturer VALUES ({0}, {1}, localtimestamp, NULL, 'VW', 'Volkswagen')", maker, country);
+            Sql("INSERT INTO ammodel VALUES ({0}, {1}, {2}, localtimestamp, NULL, 'GOLF', 'Golf')", Guid.NewGuid(), Garvidor.Common.DataConversions.ConvertGuidToOracleRaw(maker).ToUpper(), country);
+            using (AEPersistence p = new AEPersistence())
+            {
+                DataTable makers = new PackageSylaRia(p.OpenConnection().OracleConnection).ExtractAxManufacturer(new SoltarexGetAxManufacturerRequest { Country = country });
+                Assert.Equal("Volkswagen", One(makers)["DESCRIPTION"]);
+            }
+            using (AEPersistence p = new AEPersistence())
+            {
+                DataTable models = new PackageSylaRia(p.OpenConnection().OracleConnection).ExtractAxModels(new SoltarexGetAxModelRequest { Country = country, Manufacturer = maker });
+                Assert.Equal("GOLF", One(models)["MODELCODE"]);
+            }
+        }
+    }
+}
