@@ -16,24 +16,23 @@ namespace Garvidor.Tests.Common
         }
 
         [Fact]
-        public void Reset_WithTheRootFactoryProviders_ReadsFilesAndEmbeddedIniResourcesInPathOrder()
+        public void RootFactoryProviders_ReadFilesAndEmbeddedIniResourcesInPathOrder()
         {
-            // the call FentaRel's start makes; the settings file keeps the other tests' settings
+            // the providers FentaRel's start hands to ConfigManager.Reset (its own tests run that start)
             ISettingsProvider[] providers = ConfigRegistry.GetRootFactory().GetProviders(
                 "file:Garvidor.Tests.Settings.xml;resource:Garvidor.Tests.Settings.ini, Garvidor.Tests");
-            try
-            {
-                ConfigManager.Reset(providers);
-                Assert.Equal(2, providers.Length);
-                Assert.Equal(1344, ConfigManager.Get<int>("Scan.Port"));
-                Assert.True(ConfigManager.GetBoolean("Scan.Enabled"));
-                Assert.Equal("Garvidor", ConfigManager.Get<string>("ProductShortName"));
-                Assert.Equal(new[] { "Port", "Enabled" }, ConfigManager.GetInnerSectionNames("Scan").OrderByDescending(n => n));
-            }
-            finally
-            {
-                ConfigManager.Reset(null);
-            }
+
+            Assert.Equal(2, providers.Length);
+            string product;
+            Assert.True(providers[0].TryGetValue("ProductShortName", out product));
+            Assert.Equal("Garvidor", product);
+            int port;
+            Assert.False(providers[0].TryGetValue("Scan.Port", out port));
+            Assert.True(providers[1].TryGetValue("Scan.Port", out port));
+            Assert.Equal(1344, port);
+            bool enabled;
+            Assert.True(providers[1].TryGetValue("Scan.Enabled", out enabled) && enabled);
+            Assert.Equal(new[] { "Scan.Port", "Scan.Enabled" }, providers[1].Settings.Keys.ToArray());
         }
 
         [Fact]

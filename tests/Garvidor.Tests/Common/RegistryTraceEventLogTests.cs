@@ -69,27 +69,35 @@ namespace Garvidor.Tests.Common
         [Fact]
         public void EventLogWriter_CreatesTheSourceAndWritesTheExceptionEntry()
         {
-            // Mono keeps a local event log in this folder (its default event log writes nowhere)
+            // Mono keeps a local event log in this folder while the test runs (its default event log writes nowhere)
+            string oldType = Environment.GetEnvironmentVariable("MONO_EVENTLOG_TYPE");
             Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(Path.GetTempPath(), "garvidor-eventlog"));
-            string source = "GarvidorTests" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Guid session = Guid.NewGuid();
-            Exception logged = new ConfigException("setting missing", new InvalidOperationException("inner"));
-
-            Guid correlation = EventLogWriter.WriteToApplicationLogWithCorrelationId(session, source, logged, EventLogEntryType.Error, 17);
-
-            Assert.True(EventLog.SourceExists(source));
-            using (EventLog log = new EventLog("Application"))
+            try
             {
-                EventLogEntry entry = null;
-                foreach (EventLogEntry e in log.Entries)
-                    if (e.Source == source)
-                        entry = e;
-                Assert.NotNull(entry);
-                Assert.Equal(EventLogEntryType.Error, entry.EntryType);
-                Assert.Contains("<correlationid>" + correlation + "</correlationid>", entry.Message);
-                Assert.Contains("<sessionid>" + session + "</sessionid>", entry.Message);
-                Assert.Contains("<message>setting missing</message>", entry.Message);
-                Assert.Contains("<innerexception>System.InvalidOperationException: inner", entry.Message);
+                string source = "GarvidorTests" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                Guid session = Guid.NewGuid();
+                Exception logged = new ConfigException("setting missing", new InvalidOperationException("inner"));
+
+                Guid correlation = EventLogWriter.WriteToApplicationLogWithCorrelationId(session, source, logged, EventLogEntryType.Error, 17);
+
+                Assert.True(EventLog.SourceExists(source));
+                using (EventLog log = new EventLog("Application"))
+                {
+                    EventLogEntry entry = null;
+                    foreach (EventLogEntry e in log.Entries)
+                        if (e.Source == source)
+                            entry = e;
+                    Assert.NotNull(entry);
+                    Assert.Equal(EventLogEntryType.Error, entry.EntryType);
+                    Assert.Contains("<correlationid>" + correlation + "</correlationid>", entry.Message);
+                    Assert.Contains("<sessionid>" + session + "</sessionid>", entry.Message);
+                    Assert.Contains("<message>setting missing</message>", entry.Message);
+                    Assert.Contains("<innerexception>System.InvalidOperationException: inner", entry.Message);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", oldType);
             }
         }
     }
