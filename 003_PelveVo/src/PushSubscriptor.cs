@@ -82,6 +82,7 @@ namespace PelveVo
                 WAN = notif.Wan,
                 PushStatus = AGTPushStatusEnum.Pending
             };
+            agtPushNotification.Associated["AeeRuleGroup"].AssociationKey = ruleGroupOid;
             agtPushNotification.Associated["AeeBusRole"].AssociationKey = new OID(notif.CompanyId);
             agtPushNotification.Associated["WorkProvider"].AssociationKey = new OID(notif.WorkProviderId);
 

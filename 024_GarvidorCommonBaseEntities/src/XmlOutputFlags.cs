@@ -26,7 +26,9 @@ namespace Garvidor.Common.BaseEntities
 		EnumerationsAsIntegers = 0x20,
 		DelphiCompatableTypeNames = 0x40,
 		IncludeCurrencyAttribute = 0x80,
-		IncludeNullElements = 0x100
+		IncludeNullElements = 0x100,
+		// everything a full export (079) needs: keys and foreign keys
+		Full = IncludeOIDs | IncludeFKs
 	}
 	#endregion
 }

@@ -1551,6 +1551,16 @@ namespace Garvidor.Common.Persistence
             /// <summary>
             /// Convenience overload that asks for no associations to be joined.
             /// </summary>
+            public EntityList Search(string sWhere, string sOrderBy, Type EntityType, string[] ParamNames, object[] ParamValues)
+            {
+                return Search(sWhere, sOrderBy, EntityType, ParamNames, ParamValues, 0);
+            }
+
+            public EntityList Search(string sWhere, string sOrderBy, Type EntityType, string[] Associations, string[] ParamNames, object[] ParamValues)
+            {
+                return Search(sWhere, sOrderBy, EntityType, Associations, ParamNames, ParamValues, 0);
+            }
+
             public EntityList Search(string sWhere, string sOrderBy, Type EntityType, string[] ParamNames, object[] ParamValues, int MaxResults)
             {
                 this.ExecutionLog.Clear();

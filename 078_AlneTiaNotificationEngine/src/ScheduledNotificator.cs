@@ -54,7 +54,8 @@ namespace AlneTia.NotificationEngine
                 CompanyId = new Guid(notificationInfo.CaseDetails.CompanyId),
                 WorkProviderId = new Guid(notificationInfo.CaseDetails.WorkProviderId),
                 RequestXmlBody = xml,
-                Wan = notificationInfo.CaseDetails.Wan
+                Wan = notificationInfo.CaseDetails.Wan,
+                System = SystemEnum.AlneTia
             };
 
             return PushSubscriptor.Enqueve(pnotification);

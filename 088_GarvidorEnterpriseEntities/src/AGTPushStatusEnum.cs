@@ -22,6 +22,8 @@ namespace Garvidor.Enterprise.Entities
 		ReTry = 3,
 		Notification = 4,
         ToBeProcessed = 5,
-        Error = 6
+        Error = 6,
+		// name 003 gives a queued push
+		Pending = ToBeProcessed
 	}
 }

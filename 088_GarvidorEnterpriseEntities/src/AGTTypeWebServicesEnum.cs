@@ -12,6 +12,8 @@ namespace Garvidor.Enterprise.Entities
 		CustomWebServices = 2,
 		Inpart = 3,
 		CentralCreateQuotation = 4,
-		CentralCancelQuotation = 5
+		CentralCancelQuotation = 5,
+		// web services of this system (003)
+		INTERNAL = 6
 	}
 }

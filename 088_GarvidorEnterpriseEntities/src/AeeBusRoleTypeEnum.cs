@@ -19,6 +19,8 @@ namespace Garvidor.Enterprise.Entities
 		InsuredUser,
         SellerUser,
         DocumentHandlerUser,
-        Unknown
+        Unknown,
+		// name 078 uses
+		AeeUser = User
 	}
 }

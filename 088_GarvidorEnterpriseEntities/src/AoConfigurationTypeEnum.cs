@@ -14,6 +14,9 @@ namespace Garvidor.Enterprise.Entities
 		/// <summary>
 		/// ao is configured to a public insurer
 		/// </summary>
-		Insurer = 1
-   }
+		Insurer = 1,
+		// configuration kinds 078 reads: custom (appointments) and location (lot inventory)
+		Custom = 2,
+		Location = 3
+	}
 }

@@ -8,6 +8,9 @@ namespace Garvidor.Enterprise.Entities
 	public enum AoRelationTypeEnum
 	{
 		ResponsibleAoUser = 0,
-		ResponsibleInsurerUser = 1
-   }
+		ResponsibleInsurerUser = 1,
+		// names 078 uses
+		Expert = ResponsibleAoUser,
+		Insurer = ResponsibleInsurerUser
+	}
 }

@@ -14,6 +14,9 @@ namespace Garvidor.Enterprise.Entities
 		/// <summary>
 		/// repairer's location
 		/// </summary>
-		BodyShop = 1
-   }
+		BodyShop = 1,
+		// names 078 uses: the insurer's lot, and an office
+		Lot = Location,
+		Oficina = 2
+	}
 }

@@ -22,7 +22,8 @@ namespace Garvidor.Enterprise.Entities
         SSO              = 20,
         ACGWVisualizer   = 22,
         Solaris          = 23,
-		Billing			 = 24
-
-    }
+		Billing			 = 24,
+		// the push system 003 queues notifications for
+		ZendarexPad = 25
+	}
 }

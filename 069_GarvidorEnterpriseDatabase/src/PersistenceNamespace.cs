@@ -1,0 +1,3 @@
+// Namespaces named in using lines (003, 080) while none of their types is used.
+namespace Garvidor.Enterprise.Persistence { }
+namespace Garvidor.Enterprise.Persistence.EventSubscriptionPublication.Filters { }
