@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 
-namespace Garvidor.Enterprise.Business
+namespace Garvidor.Enterprise.Business.VersionCompareCommon
 {
-    using Common;
-    using Common.BaseEntities;
-    using Common.XmlHelper;
+    using Garvidor.Common;
+    using Garvidor.Common.BaseEntities;
+    using Garvidor.Common.XmlHelper;
     using Entities;
 
     public class VersionCompareCommon
@@ -20,9 +20,9 @@ namespace Garvidor.Enterprise.Business
 
         private Garvidor.Common.BaseEntities.DocumentEntity BuildCustomEntity()
         {
-            Garvidor.Common.BaseEntities.DocumentEntity oEntity = new Common.BaseEntities.DocumentEntity();
+            Garvidor.Common.BaseEntities.DocumentEntity oEntity = new Garvidor.Common.BaseEntities.DocumentEntity();
 
-            oEntity.PersistenceHelper.RestoreState(Entity.EntityState.Unchanged);
+            oEntity.PersistenceHelper.RestoreState(Entity.EntityState.Browse);
 
             oEntity.AddAttributeInfo("outassnumber", 255, typeof(String));
             oEntity.AddAttributeInfo("outworkstationversion", 255, typeof(String));
@@ -111,7 +111,7 @@ namespace Garvidor.Enterprise.Business
                     oEntity.Attributes["outPartsDiscPcnt"].Value = (oRate == null ? null : Convert.ToString(oRate.Attributes["PartsDiscountPcnt"].Value));
                     oEntity.Attributes["outOverallDiscPcnt"].Value = (oRate == null ? null : Convert.ToString(oRate.Attributes["OverallDiscountPcnt"].Value));
 
-                    Calculation oCalc = oDamageEstimate.Calculation.FindEntity("CalculationType", (UseOptimisedCalculation ? CalculationTypeEnum.OptimisedParts : CalculationTypeEnum.Actual));
+                    Calculation oCalc = oDamageEstimate.Calculation.FindEntity("CalculationType", (UseOptimisedCalculation ? CalculationTypeEnum.Optimised : CalculationTypeEnum.Normal));
                     oEntity.Attributes["outCalcDate"].Value = (oCalc == null ? null : Convert.ToString(oCalc.Attributes["CalculationDate"].Value));
                     oEntity.Attributes["outPartsPriceDate"].Value = (oCalc == null ? null : Convert.ToString(oCalc.Attributes["PartPriceDate"].Value));
                     oEntity.Attributes["outGTExcVat"].Value = (oCalc == null ? null : Convert.ToString(oCalc.Attributes["GrandTotalExcludingVAT"].Value));
@@ -466,21 +466,21 @@ namespace Garvidor.Enterprise.Business
                 switch(UseOptimisedCalc)
                 {
                     case 0:
-                        oCalc1 = (Damage1 == null ? null : Damage1.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Actual));
-                        oCalc2 = (Damage2 == null ? null : Damage2.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Actual));
+                        oCalc1 = (Damage1 == null ? null : Damage1.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Normal));
+                        oCalc2 = (Damage2 == null ? null : Damage2.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Normal));
                         break;
                     case 1:
-                        oCalc1 = (Damage1 == null ? null : Damage1.Calculation.FindEntity("CalculationType", CalculationTypeEnum.OptimisedParts));
-                        oCalc2 = (Damage2 == null ? null : Damage2.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Actual));
+                        oCalc1 = (Damage1 == null ? null : Damage1.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Optimised));
+                        oCalc2 = (Damage2 == null ? null : Damage2.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Normal));
                         break;
                     case 2:
-                        oCalc1 = (Damage1 == null ? null : Damage1.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Actual));
-                        oCalc2 = (Damage2 == null ? null : Damage2.Calculation.FindEntity("CalculationType", CalculationTypeEnum.OptimisedParts));
+                        oCalc1 = (Damage1 == null ? null : Damage1.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Normal));
+                        oCalc2 = (Damage2 == null ? null : Damage2.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Optimised));
                         break;
 
                     default:
-                        oCalc1 = (Damage1 == null ? null : Damage1.Calculation.FindEntity("CalculationType", CalculationTypeEnum.OptimisedParts));
-                        oCalc2 = (Damage2 == null ? null : Damage2.Calculation.FindEntity("CalculationType", CalculationTypeEnum.OptimisedParts));
+                        oCalc1 = (Damage1 == null ? null : Damage1.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Optimised));
+                        oCalc2 = (Damage2 == null ? null : Damage2.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Optimised));
                         break;
                 }
 

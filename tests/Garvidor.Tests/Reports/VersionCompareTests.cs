@@ -1,0 +1,45 @@
+using Garvidor.Common.BaseEntities;
+using Garvidor.Enterprise.Business.VersionCompareCommon;
+using Garvidor.Enterprise.Entities;
+using Xunit;
+
+namespace Garvidor.Tests.Reports
+{
+    /// <summary>055: the difference of two assessment versions, as XML and through an XSL report template.</summary>
+    public class VersionCompareTests
+    {
+        private static AssessmentDocument Version(string number, double partAmount)
+        {
+            AssessmentDocument document = new AssessmentDocument();
+            Assessment assessment = (Assessment)document.Root;
+            assessment.AssessmentNumber = number;
+            DamageEstimate estimate = (DamageEstimate)assessment.AddAssociated("DamageEstimate");
+            estimate.AddAssociated("Rate");
+            Calculation calculation = (Calculation)estimate.AddAssociated("Calculation");
+            calculation.CalculationType = CalculationTypeEnum.Normal;
+            ValidPart part = (ValidPart)calculation.AddAssociated("Part", typeof(ValidPart));
+            part.GuideNumber = 7;
+            part.DescriptionText = "BUMPER";
+            part.Amount = new Currency(partAmount);
+            return document;
+        }
+
+        [Fact]
+        public void TheReportsOfTwoVersionsShowThePartThatChanged()
+        {
+            VersionCompareCommon compare = new VersionCompareCommon();
+            EntityList<ValidBlockCode> blockCodes = new EntityList<ValidBlockCode>(0);
+
+            string xml = compare.BuildVersionCompareXmlReport(Version("A1", 100), Version("A1", 150), 0, blockCodes);
+            Assert.Contains("<Amount diff='y'>100.00", xml);
+            Assert.Contains("<Amount diff='y'>150.00", xml);
+            Assert.Contains("<DescriptionText diff='n'>BUMPER</DescriptionText>", xml);
+
+            string xsl = "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\"><xsl:output method=\"html\"/>"
+                + "<xsl:template match=\"/\"><table><xsl:for-each select=\"//parts/*\"><tr><td><xsl:value-of select=\".//DescriptionText\"/></td></tr></xsl:for-each></table></xsl:template></xsl:stylesheet>";
+            string html = compare.BuildVersionCompareFullReport(Version("A1", 100), Version("A1", 150), 0, xsl, "td { color: red; }", blockCodes);
+            Assert.StartsWith("<style type=\"text/css\">td { color: red; }</style><table>", html);
+            Assert.Contains("BUMPER", html);
+        }
+    }
+}
