@@ -43,6 +43,37 @@ BEGIN
      WHERE obid = inobid AND (lockingsession = insessionid OR inerrorondifferentsession = 0);
 END $$;
 
+-- snapshots of a document (entity AssessmentSnapshot) and the branch numbering over them
+CREATE TABLE assessmentsnapshot (vid bytea PRIMARY KEY, assessmentdata text, branchid integer, closed integer, criticalchanges integer,
+    documentid bytea, documenttype_fk integer, dvc timestamp, dvs timestamp, parked integer);
+CREATE FUNCTION documentcommands.getnextbranchid(inobid bytea, OUT outbranchid integer) LANGUAGE sql AS $$
+    SELECT coalesce(max(branchid), 0) + 1 FROM assessmentsnapshot WHERE documentid = inobid
+$$;
+CREATE FUNCTION documentcommands.getlatestsnapshotidforobid(inobid bytea, OUT outsnapshotid bytea) LANGUAGE sql AS $$
+    SELECT vid FROM assessmentsnapshot WHERE documentid = inobid ORDER BY branchid DESC, dvc DESC LIMIT 1
+$$;
+
+-- creation numbering: the terminal a user creates a work provider's assessments under, and the last number given
+CREATE TABLE wpusersequence (busroleid bytea, wpcode integer, prefix varchar(10), terminalid varchar(8), lastsequence integer NOT NULL DEFAULT 0);
+CREATE FUNCTION documentcommands_net.getnextwpusersequencenumber(inbusroleid bytea, inwpcode integer, inprefix varchar,
+    OUT outterminalid varchar, OUT outsequencenumber integer)
+LANGUAGE plpgsql AS $$
+BEGIN
+    UPDATE wpusersequence SET lastsequence = lastsequence + 1
+     WHERE busroleid = inbusroleid AND wpcode = inwpcode AND prefix IS NOT DISTINCT FROM inprefix
+    RETURNING terminalid, lastsequence INTO outterminalid, outsequencenumber;
+    IF NOT FOUND THEN
+        RAISE EXCEPTION 'No terminal for the user and work provider %', inwpcode;
+    END IF;
+END $$;
+
+-- searches: the assessment numbers of the assessments whose vehicle has the VIN, one a line (tables of the entity parts)
+CREATE FUNCTION documentcommands_net.searchbyvin(invin varchar, OUT outresponsedata text) LANGUAGE plpgsql AS $$
+BEGIN
+    SELECT string_agg(DISTINCT a.assessmentnumber, E'\n') INTO outresponsedata
+      FROM assessment a JOIN h_vehicle v ON v.assessment_fk = a.obid WHERE v.vin = invin;
+END $$;
+
 -- 037 EventLogger: AeeEventLog and its arguments (package DSL_NET, made by 011's file); the persistence layer hands
 -- each insert the key of the association that the entity's children are reached by
 CREATE TABLE aeeeventlog (obid bytea PRIMARY KEY, aeeeventtype_fk integer, eventdatetime timestamp, eventtimestamp timestamp,

@@ -7,7 +7,7 @@ using Oracle.DataAccess.Client;
 
 namespace Oracle.DataAccess.Types
 {
-    public sealed class OracleClob : IDisposable, IOracleValue
+    public sealed class OracleClob : IDisposable, IOracleValue, INullable
     {
         private StringBuilder value;
 
@@ -38,7 +38,7 @@ namespace Oracle.DataAccess.Types
         public override string ToString() { return Value ?? "null"; }
     }
 
-    public sealed class OracleBlob : IDisposable, IOracleValue
+    public sealed class OracleBlob : IDisposable, IOracleValue, INullable
     {
         private readonly byte[] value;
 

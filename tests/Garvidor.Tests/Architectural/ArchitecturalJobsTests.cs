@@ -89,6 +89,52 @@ namespace Garvidor.Tests.Architectural
         }
 
         [Fact]
+        public void DocumentCommands_Snapshots_NextBranchAndLatestSnapshot()
+        {
+            Guid doc = Guid.NewGuid(), first = Guid.NewGuid(), second = Guid.NewGuid();
+            using (AEPersistence p = new AEPersistence())
+            {
+                Assert.Equal(1, DocumentCommands.GetNextBranchId(doc, p));
+                Assert.Equal(Guid.Empty, DocumentCommands.GetLatestSnapshotIdForOBID(doc, p));
+                Sql("INSERT INTO assessmentsnapshot (vid, branchid, documentid, dvc) VALUES ({0}, 1, {1}, localtimestamp), ({2}, 2, {1}, localtimestamp)", first, doc, second);
+                Assert.Equal(3, DocumentCommands.GetNextBranchId(doc, p));
+                Assert.Equal(second, DocumentCommands.GetLatestSnapshotIdForOBID(doc, p));
+            }
+        }
+
+        [Fact]
+        public void DocumentCommands_CreationNumbering_CountsOnPerUserAndWorkProvider()
+        {
+            Guid user = Guid.NewGuid();
+            Sql("INSERT INTO wpusersequence (busroleid, wpcode, prefix, terminalid, lastsequence) VALUES ({0}, 7, 'AX', 'T0000001', 41)", user);
+            string originator;
+            int sequence;
+            using (AEPersistence p = new AEPersistence())
+            {
+                DocumentCommands.GetNextWPUserSequenceNumber(user, 7, "AX", out originator, out sequence, p);
+                Assert.Equal("T0000001", originator);
+                Assert.Equal(42, sequence);
+                DocumentCommands.GetNextWPUserSequenceNumber(user, 7, "AX", out originator, out sequence, p);
+                Assert.Equal(43, sequence);
+                Assert.Throws<DocumentCommandsException>(() => DocumentCommands.GetNextWPUserSequenceNumber(user, 8, "AX", out originator, out sequence, p));
+            }
+        }
+
+        [Fact]
+        public void DocumentCommands_SearchByVIN_GivesTheAssessmentNumbers()
+        {
+            string vin = "V" + Unique();
+            Guid a1 = Guid.NewGuid(), a2 = Guid.NewGuid();
+            Sql("INSERT INTO assessment (obid, assessmentnumber) VALUES ({0}, 'A-1'), ({1}, 'A-2')", a1, a2);
+            Sql("INSERT INTO h_vehicle (obid, vin, assessment_fk) VALUES ({0}, {1}, {2}), ({3}, {1}, {4})", Guid.NewGuid(), vin, a1, Guid.NewGuid(), a2);
+            using (AEPersistence p = new AEPersistence())
+            {
+                Assert.Equal(new List<string> { "A-1", "A-2" }, DocumentCommands.SearchByVIN(p, vin));
+                Assert.Empty(DocumentCommands.SearchByVIN(p, "NONE" + vin));
+            }
+        }
+
+        [Fact]
         public void PackageWorkFlowNet_TransactionsAndCompanyAndUserModels()
         {
             Guid assessment = Guid.NewGuid(), user = Guid.NewGuid(), eventType = Guid.NewGuid(), company = Guid.NewGuid();
