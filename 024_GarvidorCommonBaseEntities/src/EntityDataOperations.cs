@@ -29,7 +29,11 @@ namespace Garvidor.Common.BaseEntities
 		CheckSkippableAssociations = 0x02,
 		SetStateToNew = 0x04,
 		SkipDeleted = 0x08,
-		Default = RetainKeys
+		Default = RetainKeys,
+		ExcludeDocumentAttributes = 0x10,
+		ExcludeEntityState = 0x20,
+		SetClean = 0x40,
+		All = RetainKeys
 	}
 	#endregion
 }

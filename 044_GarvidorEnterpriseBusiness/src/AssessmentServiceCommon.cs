@@ -307,7 +307,7 @@ namespace Garvidor.Enterprise.Business
 
                 if (ConfigManager.GetBoolean("AdministrativeDetails", false))
                 {
-                    IndiaClaim indiaClaim = certainSource.IndiaClaim;
+                    IndiaClaim indiaClaim = certainSource.IndiaClaim.Count > 0 ? certainSource.IndiaClaim[0] : null;
                     if (indiaClaim == null)
                         indiaClaim = certainSource.AddAssociated("IndiaClaim")
                             as IndiaClaim;
@@ -328,7 +328,7 @@ namespace Garvidor.Enterprise.Business
                 if (policy.Attributes["VATStatus"].Value == null)
                     policy.VATStatus = VATStatusEnum.VATRegistered;
 
-                RepairerContact rc = certainSource.POC.FindEntity("ContactType",
+                RepairerContact rc = (DocumentEntity)certainSource.POC.FindEntity("ContactType",
                     ContactTypeEnum.Repairer) as RepairerContact;
 
                 if (rc == null)

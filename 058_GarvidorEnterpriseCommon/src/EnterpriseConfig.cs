@@ -167,7 +167,8 @@ namespace Garvidor.Enterprise.Common
         /// <summary>
         /// MACE
         /// </summary>
-        MACE
+        MACE,
+        AddOns
     }
 
 

@@ -21,6 +21,7 @@ namespace Garvidor.Enterprise.Entities
         DocumentHandlerUser,
         Unknown,
 		// name 078 uses
-		AeeUser = User
+		AeeUser = User,
+		None = -1
 	}
 }

@@ -22,6 +22,20 @@ namespace Garvidor.Enterprise.Entities
 		ApprovedLevel4 = 12,
 		ApprovedLevel5 = 13,
 		ForAuthorize   = 14,
-		ApprovedLevel6 = 15
+		ApprovedLevel6 = 15,
+		// states 044's AuthorisationStatusHandler moves between
+		Authorized = Authorised,
+		NotAuthorised = 16,
+		Open = 17,
+		Calculated = 18,
+		RatesChanged = 19,
+		AuthDeferred = 20,
+		AuthPending = 21,
+		AuthAccepted = 22,
+		AuthRejected = 23,
+		TotalLossAccepted = 24,
+		TotalLossRejected = 25,
+		AuthPendingAccepted = 26,
+		AuthPendingRejected = 27
 	}
 }

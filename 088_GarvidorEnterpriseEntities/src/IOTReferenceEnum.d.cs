@@ -8,6 +8,7 @@ namespace Garvidor.Enterprise.Entities
 		Uninitialised = 0,
 		Insured = 1,
 		Owner = 2,
-		ThirdParty = 3
+		ThirdParty = 3,
+		Initial = Uninitialised
 	}
 }

@@ -24,5 +24,6 @@ namespace Garvidor.Enterprise.Entities
 		AgreedCostsNote=15,
 		AssessorResponse = 16,
 		SupplementaryApproval = 17,
+		SeverityAdvise = 18
 	}
 }

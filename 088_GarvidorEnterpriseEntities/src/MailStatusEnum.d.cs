@@ -14,6 +14,7 @@ namespace Garvidor.Enterprise.Entities
 		Transmitted=3,
 		Received=4,
 		Viewed=5,
-		Printed=6
+		Printed=6,
+		Open = Partial
 	}
 }

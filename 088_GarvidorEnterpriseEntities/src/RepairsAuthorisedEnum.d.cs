@@ -11,6 +11,7 @@ namespace Garvidor.Enterprise.Entities
 		Uninitialised=0,
 		Yes=1,
 		No=2,
-		TBA=3
+		TBA=3,
+		NotAuthorised = No
 	}
 }

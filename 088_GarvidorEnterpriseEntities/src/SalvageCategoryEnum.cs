@@ -12,6 +12,8 @@ namespace Garvidor.Enterprise.Entities
 		RepairableConstructiveTLoss			= 4,
 		TotalLossDenotedByRepairer			= 5,
 		StolenRecovered						= 6,
-		StolenNotRecovered					= 7
+		StolenNotRecovered					= 7,
+		NoTotalLoss = 8,
+		ManuallyRepaired = 9
 	}
 }

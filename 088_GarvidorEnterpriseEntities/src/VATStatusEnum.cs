@@ -9,6 +9,7 @@ namespace Garvidor.Enterprise.Entities
 		TBA				= 1,
 		ChannelIsles	= 2,
 		NonTaxable		= 3,
-		Taxable			= 4
+		Taxable			= 4,
+		VATRegistered = Taxable
 	}
 }

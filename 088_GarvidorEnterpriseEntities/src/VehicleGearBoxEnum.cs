@@ -7,6 +7,7 @@ namespace Garvidor.Enterprise.Entities
 	{
 		Uninitialised	= 0,
 		Automatic		= 1,
-		Manual			= 2
+		Manual			= 2,
+		NA = Uninitialised
 	}
 }
