@@ -15,6 +15,7 @@ using Oracle.DataAccess.Client;
 using Garvidor.Common;
 using Garvidor.Enterprise.Business.UserServicesTypes;
 
+using Permission = Garvidor.Enterprise.Entities.Permission;
 namespace Garvidor.Enterprise.Business
 {    
     /// <summary>

@@ -16,6 +16,7 @@ using Garvidor.Enterprise.Database;
 using Garvidor.Enterprise.Entities;
 using Oracle.DataAccess.Client;
 
+using Permission = Garvidor.Enterprise.Entities.Permission;
 namespace Garvidor.Enterprise.Business
 {
     /// <summary>

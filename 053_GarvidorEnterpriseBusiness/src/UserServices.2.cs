@@ -5,7 +5,7 @@ using System.Net;
 using System.Xml;
 using System.Xml.XPath;
 using Garvidor.Common;
-using Garvidor.Common.AxTrace;
+using static Garvidor.Common.AxTrace;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.Configuration;
 using Garvidor.Common.Persistence;
@@ -21,6 +21,7 @@ using Garvidor.Persistence.OraclePersistence;
 using OracleClient = Oracle.DataAccess.Client;
 using Garvidor.Enterprise.Common.Backup;
 
+using Permission = Garvidor.Enterprise.Entities.Permission;
 namespace Garvidor.Enterprise.Business
 {
     /// <summary>

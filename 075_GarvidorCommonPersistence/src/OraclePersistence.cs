@@ -603,6 +603,14 @@ namespace Garvidor.Common.Persistence
         }
 
         /// <summary>
+        /// Joins the current transaction or starts one (EnlistMethodEnum.CreateOrEnlist).
+        /// </summary>
+        public void Enlist()
+        {
+            Enlist(EnlistMethodEnum.CreateOrEnlist);
+        }
+
+        /// <summary>
         /// Every call pushes exactly one entry, so each Enlist must be matched by exactly one
         /// Commit or Abort to keep the stack balanced. A connection must already be open, because a
         /// new transaction is started on it.

@@ -10,7 +10,7 @@ namespace Garvidor.Enterprise.Entities
 {
 	[Serializable]
 	[PersistenceInfo("OBID", "AEBROL", "ADMIN_NET")]
-	[Association("AeeBusRolePermission", "AeeBusRolePermission", 1, AggregationType.Composition, true)]
+	[Association("AeeBusRolePermission", "AeeBusRolePermission", 0, AggregationType.Composition, true)]
 	[Association("TerminalId", "TerminalId", 1, AggregationType.Document, true)]
 	[Association("Company", "AeeBusRole", 1, AggregationType.Shared, true)]
 	public class AeeBusRole : DocumentEntity
@@ -178,10 +178,9 @@ namespace Garvidor.Enterprise.Entities
 			set { Attributes["PasswordExpiry"].Value = value; }
 		}
 
-		public AeeBusRolePermission AeeBusRolePermission
+		public EntityList<AeeBusRolePermission> AeeBusRolePermission
 		{
-			get { return (AeeBusRolePermission)Associated["AeeBusRolePermission"].AsObject; }
-			set { Associated["AeeBusRolePermission"].AsList.Replace(value); }
+			get { return (EntityList<AeeBusRolePermission>)Associated["AeeBusRolePermission"].AsList; }
 		}
 
 		public TerminalId TerminalId

@@ -7,6 +7,10 @@ namespace Garvidor.Enterprise.Entities
         Active = 0,
 		Inactive,
 		Deleted,
-		Locked
+		Locked,
+		// The names 022 and 053 give the states.
+		OK = Active,
+		Suspended = Inactive,
+		LockedAuto = Locked
 	}
 }

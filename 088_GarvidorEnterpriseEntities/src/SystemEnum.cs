@@ -22,7 +22,19 @@ namespace Garvidor.Enterprise.Entities
         SSO              = 20,
         ACGWVisualizer   = 22,
         Solaris          = 23,
-		Billing			 = 24
+		Billing			 = 24,
+        // The systems that 053 UserServices names.
+        NotSet           = -1,
+        ZendarexPad      = 30,
+        AE               = 31,
+        ATP_AE           = 32,
+        Aex2             = 33,
+        ABSServer        = 34,
+        ADMWEB           = 35,
+        Ace              = 36,
+        JudgementUK      = 37,
+        Default          = 38,
+        ZendarexCapture  = 39
 
     }
 }

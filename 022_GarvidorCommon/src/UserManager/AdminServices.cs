@@ -273,7 +273,7 @@ namespace Garvidor.Common.UserManager
 					throw new AdminServiceException(null, AdminServiceExceptionType.NoEmailAddressFound, "No email address found for user");
 				}
 				string OldPassword = BusRole.Password;
-				string OutPassword = EncryptIt.GenerateNewPassword();
+				string OutPassword = EncryptIt.GenerateNewPassword(new Random());
 				BusRole.AeeBusRoleStatus = AeeBusRoleStatusEnum.OK;
 				BusRole.PasswordExpiry = DateTime.Today.AddDays(-1);
 				BusRole.IncorrectLoginCount = 0;
@@ -322,7 +322,7 @@ namespace Garvidor.Common.UserManager
 
 		public string GetNewPassword()
 		{
-			return EncryptIt.GenerateNewPassword();
+			return EncryptIt.GenerateNewPassword(new Random());
 		}
 
 		public bool IsSessionValid(Guid SessionId)
