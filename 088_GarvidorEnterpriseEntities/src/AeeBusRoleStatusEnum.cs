@@ -7,10 +7,6 @@ namespace Garvidor.Enterprise.Entities
         Active = 0,
 		Inactive,
 		Deleted,
-		Locked,
-		// The names 022 and 053 give the states.
-		OK = Active,
-		Suspended = Inactive,
-		LockedAuto = Locked
+		Locked
 	}
 }

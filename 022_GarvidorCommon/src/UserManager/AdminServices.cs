@@ -220,7 +220,7 @@ namespace Garvidor.Common.UserManager
 			{
 				m_OraclePersistence.Enlist();
 				AeeBusRole BusRole = GetBusRole(BusRoleId);
-				BusRole.AeeBusRoleStatus = AeeBusRoleStatusEnum.Suspended;
+				BusRole.AeeBusRoleStatus = AeeBusRoleStatusEnum.Inactive;
 				m_OraclePersistence.SaveEntity(BusRole);
 				AeeBusRole Effector = GetBusRoleForSession(SessionId);	//Person carrying out activity.
 				WriteAuditLog(Effector, BusRole, "Suspended user " + BusRole.Firstname + " " + BusRole.Lastname);
@@ -244,7 +244,7 @@ namespace Garvidor.Common.UserManager
 			{
 				m_OraclePersistence.Enlist();
 				AeeBusRole BusRole = GetBusRole(BusRoleId);
-				BusRole.AeeBusRoleStatus = AeeBusRoleStatusEnum.OK;
+				BusRole.AeeBusRoleStatus = AeeBusRoleStatusEnum.Active;
 				m_OraclePersistence.SaveEntity(BusRole);
 				AeeBusRole Effector = GetBusRoleForSession(SessionId);	//Person carrying out activity.
 				WriteAuditLog(Effector, BusRole, "Reactivated user " + BusRole.Firstname + " " + BusRole.Lastname);
@@ -274,7 +274,7 @@ namespace Garvidor.Common.UserManager
 				}
 				string OldPassword = BusRole.Password;
 				string OutPassword = EncryptIt.GenerateNewPassword(new Random());
-				BusRole.AeeBusRoleStatus = AeeBusRoleStatusEnum.OK;
+				BusRole.AeeBusRoleStatus = AeeBusRoleStatusEnum.Active;
 				BusRole.PasswordExpiry = DateTime.Today.AddDays(-1);
 				BusRole.IncorrectLoginCount = 0;
 				BusRole.Password = EncryptIt.Encrypt(OutPassword);
@@ -329,7 +329,7 @@ namespace Garvidor.Common.UserManager
 		{
 			AeeBusRole BusRole = GetBusRoleForSession(SessionId);
 			if (BusRole == null) return false;
-			if (BusRole.AeeBusRoleStatus != AeeBusRoleStatusEnum.OK) return false;
+			if (BusRole.AeeBusRoleStatus != AeeBusRoleStatusEnum.Active) return false;
 			return true;
 		}
 
@@ -516,7 +516,7 @@ namespace Garvidor.Common.UserManager
 					else br = null;
 				}
 				if (CompanyList.Count > 0 && br.Company.OID.OBID != FoundOptions.Company.OID.OBID) br = null;
-				if (br == null || br.Company.AeeBusRoleStatus != AeeBusRoleStatusEnum.OK) br = null;
+				if (br == null || br.Company.AeeBusRoleStatus != AeeBusRoleStatusEnum.Active) br = null;
 				if (br != null)
 				{
 					SystemLicense License = GetCompanySystemLicenseForBusRole(br.OID, ThisSystem);
@@ -525,7 +525,7 @@ namespace Garvidor.Common.UserManager
 					{
 						switch (br.AeeBusRoleStatus)
 						{
-							case AeeBusRoleStatusEnum.Suspended:
+							case AeeBusRoleStatusEnum.Inactive:
 							case AeeBusRoleStatusEnum.Deleted:
 								br = null;
 								break;
@@ -627,7 +627,7 @@ namespace Garvidor.Common.UserManager
 			int iInvalidLogins = GetMaxInvalidLogins(coOpt);
 			int passwordExpiryWarningPeriod = GetPasswordWarningPeriodExpiry(coOpt);
 
-			if (br.Company.AeeBusRoleStatus != AeeBusRoleStatusEnum.OK)
+			if (br.Company.AeeBusRoleStatus != AeeBusRoleStatusEnum.Active)
 			{
 				lr.LoginResult = LoginResultEnum.LoginCompanyNoAccess;
 				return lr;
@@ -653,7 +653,7 @@ namespace Garvidor.Common.UserManager
 				case AeeBusRoleStatusEnum.Deleted:
 					lr.LoginResult = LoginResultEnum.AccountDeleted;
 					return lr;
-				case AeeBusRoleStatusEnum.Suspended:
+				case AeeBusRoleStatusEnum.Inactive:
 					lr.LoginResult = LoginResultEnum.AccountSuspended;
 					return lr;
 				case AeeBusRoleStatusEnum.Locked:
