@@ -22,26 +22,6 @@ namespace Garvidor.Tests.Authentication
         internal const string GoodPassword = "Garage2024x";
         private static readonly Guid Admin = Guid.NewGuid();
 
-        static AXAuthServicesTests()
-        {
-            RestoreApplicationConfiguration();
-        }
-
-        /// <summary>
-        /// Under Mono, the first use of System.Web outside a web host (HttpUtility in 032, the web service
-        /// clients) makes ConfigurationManager read the machine's web configuration instead of this
-        /// assembly's .config. The tests make that switch happen now, then put the application's
-        /// configuration system back.
-        /// </summary>
-        internal static void RestoreApplicationConfiguration()
-        {
-            System.Web.HttpUtility.HtmlDecode("&amp;");
-            Type client = typeof(System.Configuration.ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem");
-            typeof(System.Configuration.ConfigurationManager)
-                .GetMethod("ChangeConfigurationSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
-                .Invoke(null, new[] { Activator.CreateInstance(client, true) });
-        }
-
         /// <summary>Creates a company with 5 seats for App, and a user with access to App and a current password.</summary>
         internal static string NewCompanyWithUser(string user, string email = null)
         {
