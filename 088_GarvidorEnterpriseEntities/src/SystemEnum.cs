@@ -23,9 +23,10 @@ namespace Garvidor.Enterprise.Entities
         ACGWVisualizer   = 22,
         Solaris          = 23,
 		Billing			 = 24,
-        // The systems that 053 UserServices names.
+		// the push system 003 queues notifications for
+		ZendarexPad = 25,
+        // The systems that 022 and 053 name.
         NotSet           = -1,
-        ZendarexPad      = 30,
         AE               = 31,
         ATP_AE           = 32,
         Aex2             = 33,
@@ -35,6 +36,5 @@ namespace Garvidor.Enterprise.Entities
         JudgementUK      = 37,
         Default          = 38,
         ZendarexCapture  = 39
-
-    }
+	}
 }
