@@ -17,7 +17,7 @@ namespace Garvidor.Enterprise.Mappers
             try
             {
                 var isEnabled = false;
-                Common.Configuration.ConfigManager.TryGet<Boolean>("Enable90MapperFixEncoding", out isEnabled);
+                ConfigManager.TryGet<Boolean>("Enable90MapperFixEncoding", out isEnabled);
                 Enable90MapperFixEncoding = isEnabled;
             }
             catch (Exception ex)
