@@ -33,9 +33,9 @@ namespace Garvidor.Enterprise.Server.Business.MUAssign.Entities
             foreach (MUAssignRuleBusRole busRole in m_BusRoles)
             {
                 int load = Convert.ToInt32(aeP.ExecuteScalar(
-                    "select count(*) from ASSESS a, AEEBUSROLE br where a.OWNER_FK = :inBusRole and br.OBID = a.OWNER_FK and br.COMPANY_FK = :inCompany",
-                    new string[] { "inBusRole", "inCompany" },
-                    new object[] { busRole.BusRoleID.ToByteArray(), companyId.ToByteArray() }));
+                    "select count(*) from ASSESSMENT where OWNER_FK = :inBusRole",
+                    new string[] { "inBusRole" },
+                    new object[] { busRole.BusRoleID.ToByteArray() }));
                 if ((busRole.MaxWorkLoad == 0 || load < busRole.MaxWorkLoad) && load < chosenLoad)
                 {
                     chosen = busRole;
