@@ -12,7 +12,10 @@ namespace Garvidor.Enterprise.Entities
 	[DocumentRootAttribute(typeof(Assessment))]
 	public class AssessmentDocument : EntityDocument
 	{
-
+		public new Assessment Root
+		{
+			get { return (Assessment)base.Root; }
+		}
 	}
 	#endregion
 }

@@ -22,6 +22,7 @@ namespace Garvidor.Enterprise.Entities
 		ApprovedLevel4 = 12,
 		ApprovedLevel5 = 13,
 		ForAuthorize   = 14,
-		ApprovedLevel6 = 15
+		ApprovedLevel6 = 15,
+		Authorisedforrepair = 16
 	}
 }

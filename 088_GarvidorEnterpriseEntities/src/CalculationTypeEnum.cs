@@ -7,6 +7,7 @@ namespace Garvidor.Enterprise.Entities
 	{
 		Uninitialised = 0,
 		Normal        = 1,
-		Optimised     = 2
+		Optimised     = 2,
+		EXT1          = 3
 	}
 }

@@ -58,5 +58,7 @@ namespace Garvidor.Enterprise.Entities
 		Paint_NL = 47,                  //	         'New Panel, no paint Surcharge
 		Repair_IRE = 48,                //	         'Replacement New Joint Part damaged
 		Maintenance_M = 49,				//	         'Maintenance
+		N_A = 50,						//	         'No repair method (051's reports)
+		RENOVATE_COMMENT = 51,			//	         'Renew, commented line (051's reports)
 	}
 }
