@@ -23,19 +23,20 @@ namespace Garvidor.Enterprise.Entities
 		ApprovedLevel5 = 13,
 		ForAuthorize   = 14,
 		ApprovedLevel6 = 15,
+		Authorisedforrepair = 16,
 		// states 044's AuthorisationStatusHandler moves between
 		Authorized = Authorised,
-		NotAuthorised = 16,
-		Open = 17,
-		Calculated = 18,
-		RatesChanged = 19,
-		AuthDeferred = 20,
-		AuthPending = 21,
-		AuthAccepted = 22,
-		AuthRejected = 23,
-		TotalLossAccepted = 24,
-		TotalLossRejected = 25,
-		AuthPendingAccepted = 26,
-		AuthPendingRejected = 27
+		NotAuthorised = 17,
+		Open = 18,
+		Calculated = 19,
+		RatesChanged = 20,
+		AuthDeferred = 21,
+		AuthPending = 22,
+		AuthAccepted = 23,
+		AuthRejected = 24,
+		TotalLossAccepted = 25,
+		TotalLossRejected = 26,
+		AuthPendingAccepted = 27,
+		AuthPendingRejected = 28
 	}
 }
