@@ -133,6 +133,14 @@ RETURNS SETOF wfcompanymodel LANGUAGE sql AS $$ SELECT * FROM wfcompanymodel WHE
 CREATE FUNCTION workflowpackage_net.getusermodel(inloginname varchar)
 RETURNS SETOF wfusermodel LANGUAGE sql AS $$ SELECT * FROM wfusermodel WHERE loginname = inloginname $$;
 
+-- a workflow status change: the target snapshot takes the status (the source's when none is given)
+ALTER TABLE assessmentsnapshot ADD COLUMN wfstatus_fk bytea;
+CREATE FUNCTION workflowpackage_net.updatewfstatus(insourcesnapshotid bytea, intargetsnapshotid bytea, inwfstatusid bytea)
+RETURNS void LANGUAGE sql AS $$
+    UPDATE assessmentsnapshot SET wfstatus_fk = coalesce(inwfstatusid, (SELECT wfstatus_fk FROM assessmentsnapshot WHERE vid = insourcesnapshotid))
+     WHERE vid = intargetsnapshotid
+$$;
+
 -- 038 InpartPackage: Inpart orders of an assessment and the calculation queue
 CREATE TABLE inp_order (obid bytea PRIMARY KEY, wan varchar(20), assessmentnumber varchar(40), partnumber varchar(40), description varchar(255),
     price double precision, idstatus integer, statusinpart integer);
@@ -200,6 +208,24 @@ BEGIN
         UPDATE aeedocument SET lockingsession = NULL, ischeckedout = 0, locktime = NULL WHERE obid = inassessmentid;
         releaselockresult := 1;
     END IF;
+END $$;
+
+-- assessment search over the assessment tables of the entity parts; an event code matches a logged workflow transaction
+CREATE FUNCTION lorberex.searchassessment(inassessmentnumber varchar, inclaimreferencenumber varchar, inregistration varchar, inwan varchar,
+    ineventcode varchar, invin varchar, invin2 varchar, ininidate timestamp, inenddate timestamp)
+RETURNS TABLE (obid bytea, assessmentnumber text, wan text, registration text, vin text, creationdate timestamp) LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT a.obid, a.assessmentnumber::text, a.wan::text, v.registration::text, v.vin::text, a.creationdate
+      FROM assessment a LEFT JOIN h_vehicle v ON v.assessment_fk = a.obid LEFT JOIN h_claim c ON c.obid = a.claim_fk
+     WHERE (inassessmentnumber IS NULL OR a.assessmentnumber = inassessmentnumber)
+       AND (inclaimreferencenumber IS NULL OR c.claimreferencenumber = inclaimreferencenumber)
+       AND (inregistration IS NULL OR v.registration = inregistration)
+       AND (inwan IS NULL OR a.wan = inwan)
+       AND (invin IS NULL OR v.vin = invin) AND (invin2 IS NULL OR v.vin2 = invin2)
+       AND (ininidate IS NULL OR a.creationdate >= ininidate) AND (inenddate IS NULL OR a.creationdate <= inenddate)
+       AND (ineventcode IS NULL OR EXISTS (SELECT 1 FROM wftransaction t JOIN eventtype e ON e.obid = t.eventtype_fk
+                                            WHERE t.assessment_fk = a.obid AND e.code = ineventcode))
+     ORDER BY a.assessmentnumber;
 END $$;
 
 CREATE TABLE lorberexsection (documentid bytea, sectionname varchar(40), fieldname varchar(40), fieldvalue varchar(4000));

@@ -154,6 +154,27 @@ namespace Garvidor.Tests.Architectural
         }
 
         [Fact]
+        public void PackageWorkFlowNet_EventsOfAStatusAndAStatusChange()
+        {
+            Guid status = Guid.NewGuid(), company = Guid.NewGuid(), approve = Guid.NewGuid(), reject = Guid.NewGuid(), other = Guid.NewGuid();
+            Sql("INSERT INTO eventtype (obid, code, eventname, description, eventtype_fk) VALUES ({0}, 'APR', 'Approve', 'Approve it', 1), " +
+                "({1}, 'REJ', 'Reject', 'Reject it', 2), ({2}, 'OTH', 'Other', 'Elsewhere', 1)", approve, reject, other);
+            Sql("INSERT INTO wfeventrule VALUES ({0}, {1}, NULL, {2}), ({0}, {1}, NULL, {3}), ({0}, {4}, NULL, {5})", status, company, approve, reject, Guid.NewGuid(), other);
+            Guid source = Guid.NewGuid(), target = Guid.NewGuid(), next = Guid.NewGuid();
+            Sql("INSERT INTO assessmentsnapshot (vid, branchid, wfstatus_fk) VALUES ({0}, 1, {1}), ({2}, 2, NULL)", source, status, target);
+            using (AEPersistence p = new AEPersistence())
+            {
+                List<EventType> events = PackageWorkFlowNet.GetAvailablesEventsForCompany(status, company, p);
+                Assert.Equal(new[] { "Approve", "Reject" }, events.ConvertAll(e => e.EventName).ToArray());
+                Assert.Equal(reject, events[1].OID.OBID);
+                Assert.Equal(EventTypeEnum.Transaction, events[1]._EventType);
+
+                PackageWorkFlowNet.UpdateWFStatus(source, target, next, p);
+            }
+            Assert.Equal(next.ToByteArray(), (byte[])Sql("SELECT wfstatus_fk FROM assessmentsnapshot WHERE vid = {0}", target));
+        }
+
+        [Fact]
         public void InpartNet_AssessmentPartsAndCalculationQueue()
         {
             string wan = "W" + Unique();
@@ -224,6 +245,26 @@ namespace Garvidor.Tests.Architectural
                 PackageSylaRia sylaRia = new PackageSylaRia(p.OpenConnection().OracleConnection);
                 DataTable section = sylaRia.GetAssessmentSingleSection("Vehicle", "urn:a", "LORBEREX", "GetAssessmentSection", doc, p);
                 Assert.Equal("Golf", One(section)["Value"]);
+            }
+        }
+
+        [Fact]
+        public void SylaRia_SearchAssessments_ByVinAndByEventCode()
+        {
+            string vin = "V" + Unique(), number = "S" + Unique();
+            Guid a1 = Guid.NewGuid(), a2 = Guid.NewGuid(), eventType = Guid.NewGuid();
+            Sql("INSERT INTO assessment (obid, assessmentnumber, wan, creationdate) VALUES ({0}, {1}, 'W1', localtimestamp), ({2}, {3}, 'W2', localtimestamp)",
+                a1, number + "1", a2, number + "2");
+            Sql("INSERT INTO h_vehicle (obid, vin, registration, assessment_fk) VALUES ({0}, {1}, 'R1', {2}), ({3}, {1}, 'R2', {4})", Guid.NewGuid(), vin, a1, Guid.NewGuid(), a2);
+            Sql("INSERT INTO eventtype (obid, code, eventname) VALUES ({0}, {1}, 'Searched')", eventType, number);
+            using (AEPersistence p = new AEPersistence())
+            {
+                PackageWorkFlowNet.SaveTransaction(a2, eventType, Guid.NewGuid(), p);
+                PackageSylaRia sylaRia = new PackageSylaRia(p.OpenConnection().OracleConnection);
+                DataTable byVin = sylaRia.ExtractAssessmentInformation(null, null, null, null, null, vin, null, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1));
+                Assert.Equal(2, byVin.Rows.Count);
+                DataTable byEvent = sylaRia.ExtractAssessmentInformation(null, null, null, null, number, vin, null, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1));
+                Assert.Equal(number + "2", One(byEvent)["assessmentnumber"]);
             }
         }
 
