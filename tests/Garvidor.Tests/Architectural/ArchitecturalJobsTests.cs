@@ -290,6 +290,8 @@ namespace Garvidor.Tests.Architectural
         {
             Guid maker = Guid.NewGuid();
             string country = Unique().Substring(0, 3);
+            Sql("DELETE FROM ammanufacturer WHERE country = {0}", country);
+            Sql("DELETE FROM ammodel WHERE country = {0}", country);
             Sql("INSERT INTO ammanufacturer VALUES ({0}, {1}, localtimestamp, NULL, 'VW', 'Volkswagen')", maker, country);
             Sql("INSERT INTO ammodel VALUES ({0}, {1}, {2}, localtimestamp, NULL, 'GOLF', 'Golf')", Guid.NewGuid(), Garvidor.Common.DataConversions.ConvertGuidToOracleRaw(maker).ToUpper(), country);
             using (AEPersistence p = new AEPersistence())
