@@ -487,7 +487,7 @@ namespace Garvidor.Enterprise.Architectural
                         this.m_TerminalId = this.m_Terminal.MasterTerminalId.TerminalId;
                 }
 
-                DocumentCommands.GetSessionDetails(this.m_SessionId, ref this.m_UserId, ref this.m_CompanyId, this.m_Persistence);
+                DocumentCommands.GetSessionDetails(this.m_SessionId, out this.m_UserId, out this.m_CompanyId, this.m_Persistence);
                 this.m_Source = DSParameters.Source;
                 this.m_PendingDocument = DSParameters.DocumentToSave;
                 this.m_SaverDescription = DSParameters.SaverDescription;
@@ -545,7 +545,7 @@ namespace Garvidor.Enterprise.Architectural
                         this.m_TerminalId = this.m_Terminal.MasterTerminalId.TerminalId;
                 }
 
-                DocumentCommands.GetSessionDetails(this.m_SessionId, ref this.m_UserId, ref this.m_CompanyId, this.m_Persistence);
+                DocumentCommands.GetSessionDetails(this.m_SessionId, out this.m_UserId, out this.m_CompanyId, this.m_Persistence);
                 this.m_Source = DSParameters.Source;
                 this.m_PendingDocument = DSParameters.DocumentToSave;
                 this.m_SaverDescription = DSParameters.SaverDescription;
