@@ -23,6 +23,20 @@ namespace Garvidor.Enterprise.Entities
 		ApprovedLevel5 = 13,
 		ForAuthorize   = 14,
 		ApprovedLevel6 = 15,
-		Authorisedforrepair = 16
+		Authorisedforrepair = 16,
+		// states 044's AuthorisationStatusHandler moves between
+		Authorized = Authorised,
+		NotAuthorised = 17,
+		Open = 18,
+		Calculated = 19,
+		RatesChanged = 20,
+		AuthDeferred = 21,
+		AuthPending = 22,
+		AuthAccepted = 23,
+		AuthRejected = 24,
+		TotalLossAccepted = 25,
+		TotalLossRejected = 26,
+		AuthPendingAccepted = 27,
+		AuthPendingRejected = 28
 	}
 }

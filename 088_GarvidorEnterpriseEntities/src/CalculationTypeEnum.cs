@@ -8,6 +8,7 @@ namespace Garvidor.Enterprise.Entities
 		Uninitialised = 0,
 		Normal        = 1,
 		Optimised     = 2,
-		EXT1          = 3
+		EXT1          = 3,
+		Estimate = Normal
 	}
 }
