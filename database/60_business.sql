@@ -10,3 +10,38 @@ RETURNS void LANGUAGE sql AS $$
     INSERT INTO agtpsh VALUES (inobid, inassessmentnumber, inclaimreferencenumber, increated, inmodified, inprocessed, inpushstatus,
         inrequestxml, inretrycount, inwan)
 $$;
+
+-- 079 CaseInfoNET: the CaseInfo database's assessment XML store, its version keys and the allocation request.
+-- V_TRANSACTIONS (the AE database's transactions of an assessment) is read for the count that goes into the key.
+CREATE TABLE v_transactions (obid bytea, assessment_fk bytea);
+CREATE SCHEMA caseinfocommands;
+CREATE SCHEMA caseinfo_allocation;
+CREATE TABLE caseinfo_assessmentdatasource (assessmentid bytea, assessmentnumber varchar(50), assessmentxml text, versionkey varchar(250),
+    exported timestamp, allocated timestamp);
+CREATE TABLE caseinfo_exception (assessmentid bytea, assessmentnumber varchar(50), message text, processid integer, logged timestamp);
+CREATE FUNCTION caseinfocommands.insertassessmentdatasource(inassessmentid bytea, inassessmentnumber varchar, inassessmentxml text,
+    inassessmentverkey varchar)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO caseinfo_assessmentdatasource (assessmentid, assessmentnumber, assessmentxml, versionkey, exported)
+    VALUES (inassessmentid, inassessmentnumber, inassessmentxml, inassessmentverkey, LOCALTIMESTAMP)
+$$;
+-- the key of the latest export; NDF when the assessment was never exported
+CREATE FUNCTION caseinfocommands.getassessmentversionkeyinfo(inassessmentid bytea, inassessmentnumber varchar, OUT outversionkeyinfo varchar)
+LANGUAGE sql AS $$
+    SELECT coalesce((SELECT versionkey FROM caseinfo_assessmentdatasource WHERE assessmentid = inassessmentid
+        AND assessmentnumber = inassessmentnumber ORDER BY exported DESC LIMIT 1), 'NDF')
+$$;
+CREATE FUNCTION caseinfocommands.logcaseinfoexception(inassessmentid bytea, inassessmentnumber varchar, inmessage text, inprocessid integer)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO caseinfo_exception VALUES (inassessmentid, inassessmentnumber, inmessage, inprocessid, LOCALTIMESTAMP)
+$$;
+CREATE FUNCTION caseinfo_allocation.allocateoverallcaseinformation(assessmentid bytea, assessmentnumber varchar)
+RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    UPDATE caseinfo_assessmentdatasource d SET allocated = LOCALTIMESTAMP
+    WHERE d.assessmentid = allocateoverallcaseinformation.assessmentid AND d.assessmentnumber = allocateoverallcaseinformation.assessmentnumber;
+    IF NOT FOUND THEN
+        RAISE EXCEPTION 'no case information exported for assessment %', allocateoverallcaseinformation.assessmentnumber;
+    END IF;
+END
+$$;

@@ -28,7 +28,9 @@ namespace Garvidor.SoltarexAPI.CaseInfoNET
         XmlExported = 0,
         AlreadyExported = 1,
         InvalidAssessment = 2,
-        XmlExportException = 3
+        XmlExportException = 3,
+        // name 036's AssessmentDocumentSaver tests
+        Success = XmlExported
     }
 
     public static class CaseInfoNet
