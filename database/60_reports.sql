@@ -9,3 +9,8 @@ CREATE TABLE systemreport (obid bytea PRIMARY KEY, bodytemplate text, descriptio
     headertemplate text, minclientversion varchar(10), reportcode varchar(24), system_fk integer, reportelement_fk bytea);
 CREATE TABLE reportstylesheet (obid bytea PRIMARY KEY, description varchar(255), sheetcode varchar(15), stylesheet text,
     reportdefinition_fk bytea);
+
+-- The block codes that the assessment reports describe, and the report sections each one prints in (051).
+CREATE TABLE validblockcode (obid bytea PRIMARY KEY, blockcode integer, description varchar(50), incompatibilitycode varchar(50),
+    isdiscount integer, valuetype varchar(20), rateblockcodes_fk bytea, vblockcode_sectrep_fk bytea);
+CREATE TABLE vblockcode_sectrep (obid bytea PRIMARY KEY, sectionreport_fk integer);

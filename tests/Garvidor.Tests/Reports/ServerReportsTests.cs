@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Garvidor.Tests.Reports
 {
-    /// <summary>051: the report definitions of a report code, against database/60_reports.sql.</summary>
+    /// <summary>051: the report definitions of a report code and an assessment made ready for a report, against database/60_reports.sql.</summary>
     [Collection("Database")]
     public class ServerReportsTests
     {
@@ -49,6 +49,32 @@ namespace Garvidor.Tests.Reports
                 Assert.Equal("<p>body</p>", ((ReportElement)zeta.ReportElement[0]).SystemReport.BodyTemplate);
                 Assert.Equal("td {}", zeta.ReportStyleSheet.StyleSheet);
             }
+        }
+    
+        [Fact]
+        public void GetAssessmentForReport_DescribesTheBlockCodesAndSetsThePaintTimeBasis()
+        {
+            int code = new Random().Next(100000, 900000);
+            Guid valid = Guid.NewGuid();
+            Sql("INSERT INTO validblockcode (obid, blockcode, description) VALUES (@p0, @p1, 'Hire car')", valid, code);
+            AssessmentDocument document = new AssessmentDocument();
+            DamageEstimate estimate = (DamageEstimate)document.Root.AddAssociated("DamageEstimate");
+            Calculation calculation = (Calculation)estimate.AddAssociated("Calculation");
+            calculation.CalculationType = CalculationTypeEnum.Normal;
+            calculation.AddAssociated("GeneralCosts").Attributes["SundryPartsPcnt"].Value = 5.0;
+            ((IDBlockCode)calculation.AddAssociated("IDBlockCode")).BlockCode = code;
+            ((IDBlockCode)calculation.AddAssociated("IDBlockCode")).BlockCode = -code;
+
+            using (AEPersistence p = new AEPersistence())
+                new ProcessAssessmentForReport().GetAssessmentForReport(document, p);
+
+            IDBlockCode known = document.Root.DamageEstimate.Calculation[0].IDBlockCode[0];
+            IDBlockCode unknown = document.Root.DamageEstimate.Calculation[0].IDBlockCode[1];
+            Assert.Equal("Hire car", known.Attributes["Description"].Value);
+            Assert.Equal("", unknown.Attributes["Description"].Value);
+            Assert.Equal("|0|", unknown.Attributes["ReportSection"].Value);
+            Assert.Equal("TRUE", document.Root.Attributes["ShowSundryParts"].Value);
+            Assert.Equal(10, document.Root.DamageEstimate.Calculation[0].PaintTimeBasis);
         }
     }
 }
