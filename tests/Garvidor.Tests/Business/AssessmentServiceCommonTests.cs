@@ -1,0 +1,36 @@
+using System;
+using Garvidor.Enterprise.Business;
+using Garvidor.Enterprise.Business.FenvivexMessaging;
+using Garvidor.Enterprise.Entities;
+using Xunit;
+
+namespace Garvidor.Tests.Business
+{
+    /// <summary>044 AssessmentServiceCommon (create with defaults) and the e-mail template filler.</summary>
+    public class AssessmentServiceCommonTests
+    {
+        [Fact]
+        public void CreateBlankAssessment_FillsTheDefaults_AndRefusesALongNumber()
+        {
+            AssessmentDocument doc = (AssessmentDocument)AssessmentServiceCommon.CreateBlankAssessment("ab12", "org1", "C1", null, null, new DateTime(2020, 1, 2));
+            Assessment assessment = (Assessment)doc.Root;
+            Assert.Equal("AB12", assessment.AssessmentNumber);
+            Assert.Equal(AuthorisationStatusEnum.Initial, assessment.Authorisation.AuthorisationStatus);
+            Assert.Equal(VATStatusEnum.VATRegistered, assessment.Policy.VATStatus);
+
+            Assert.Throws<AssessmentServiceCommonException>(() => AssessmentServiceCommon.CreateBlankAssessment("ABCDEFGHI", "org1", "C1", null, null, DateTime.Now));
+        }
+
+        public class Recipient { public string Name { get { return "Ann"; } } }
+
+        [Fact]
+        public void StringTemplateReplacer_FillsPlaceholders_AndRefusesAnUnknownOne()
+        {
+            string text = new StringTemplateReplacer().AddDataSource(new Recipient()).AddDataValue("Case", "A100")
+                .UseTemplate("Dear {Name}, case {Case}").DoReplacement();
+            Assert.Equal("Dear Ann, case A100", text);
+
+            Assert.Throws<FenvivexMessagingException>(() => new StringTemplateReplacer().UseTemplate("{Missing}").DoReplacement());
+        }
+    }
+}
