@@ -14,5 +14,6 @@ namespace Garvidor.Enterprise.Entities
 		NoMatch = 0,
 		PartialMatch = 1,
 		FullMatch = 2,
+		VINComplete = 3,
     }
 }
