@@ -1,48 +1,45 @@
-/*
- * Symmetric encryption of text under a pass phrase: Triple DES keyed with the MD5 hash of the
- * phrase, the cipher text written as Base64. DecryptString reverses EncryptString with the same
- * phrase.
- */
 using System;
+using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 
 namespace Garvidor.Common
 {
-	public static class Encryption
-	{
-		public static string EncryptString(string text, string key)
-		{
-			using (TripleDESCryptoServiceProvider des = CreateCipher(key))
-			using (ICryptoTransform encryptor = des.CreateEncryptor())
-			{
-				byte[] plain = Encoding.UTF8.GetBytes(text);
-				return Convert.ToBase64String(encryptor.TransformFinalBlock(plain, 0, plain.Length));
-			}
-		}
+    /// <summary>
+    /// Encrypts text with a key text (a user name, a configuration key) and decrypts it again:
+    /// AES with key and IV derived from the key text, the result as Base64.
+    /// </summary>
+    public static class Encryption
+    {
+        private static readonly byte[] Salt = Encoding.ASCII.GetBytes("Garvidor.Common.Encryption");
 
-		public static string DecryptString(string text, string key)
-		{
-			using (TripleDESCryptoServiceProvider des = CreateCipher(key))
-			using (ICryptoTransform decryptor = des.CreateDecryptor())
-			{
-				byte[] cipher = Convert.FromBase64String(text.Trim());
-				return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(cipher, 0, cipher.Length));
-			}
-		}
+        public static string EncryptString(string clearText, string key)
+        {
+            using (SymmetricAlgorithm aes = CreateAlgorithm(key))
+            using (ICryptoTransform encryptor = aes.CreateEncryptor())
+            {
+                byte[] clearBytes = Encoding.UTF8.GetBytes(clearText);
+                return Convert.ToBase64String(encryptor.TransformFinalBlock(clearBytes, 0, clearBytes.Length));
+            }
+        }
 
-		private static TripleDESCryptoServiceProvider CreateCipher(string key)
-		{
-			TripleDESCryptoServiceProvider des = new TripleDESCryptoServiceProvider();
-			using (MD5 md5 = MD5.Create())
-				des.Key = md5.ComputeHash(Encoding.UTF8.GetBytes(key));
-			des.Mode = CipherMode.ECB;
-			des.Padding = PaddingMode.PKCS7;
-			return des;
-		}
-	}
-}
+        public static string DecryptString(string encryptedText, string key)
+        {
+            using (SymmetricAlgorithm aes = CreateAlgorithm(key))
+            using (ICryptoTransform decryptor = aes.CreateDecryptor())
+            {
+                byte[] encryptedBytes = Convert.FromBase64String(encryptedText);
+                return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(encryptedBytes, 0, encryptedBytes.Length));
+            }
+        }
 
-namespace Garvidor.Common.Services.Crypto
-{
+        private static SymmetricAlgorithm CreateAlgorithm(string key)
+        {
+            Rfc2898DeriveBytes derived = new Rfc2898DeriveBytes(key ?? string.Empty, Salt, 1000);
+            SymmetricAlgorithm aes = Rijndael.Create();
+            aes.Key = derived.GetBytes(32);
+            aes.IV = derived.GetBytes(16);
+            return aes;
+        }
+    }
 }

@@ -21,3 +21,7 @@ namespace ClaimsCentre.AllaTia
 namespace Garvidor.Persistence.XmlPersistence
 {
 }
+
+namespace Garvidor.Common.Services.Crypto
+{
+}
