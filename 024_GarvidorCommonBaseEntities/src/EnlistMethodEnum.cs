@@ -8,6 +8,15 @@ namespace Garvidor.Common.BaseEntities
 		CreateOrEnlist,
 		SupportsExisting,
 		RequiresExisting,
-		RequiresNew
+		RequiresNew,
+		// The names the persistence parts give the same ways.
+		EnlistOrRequire = CreateOrEnlist,
+		SupportsTransaction = CreateOrEnlist,
+		RequireExisting = RequiresExisting,
+		Required = RequiresNew,
+		NewTransaction = RequiresNew,
+		BEGIN_TRANSACTION = RequiresNew,
+		Suppress,
+		Not_Supported = Suppress
 	}
 }

@@ -21,6 +21,9 @@ namespace Garvidor.Common.Services.Authentication.Entities
         AccountSuspended = 9,
         InvalidEmailAddress = 10,
         EmailAddressNotRegistered = 11,
-        CustomClientMessage = 12
+        CustomClientMessage = 12,
+        // Statuses the ClaimsCentre desktop client tells apart
+        SubscriptionExpired = 13,
+        NoChangesRequired = 14
     }
 }
