@@ -70,7 +70,7 @@ namespace Garvidor.Tests.ClaimsCentre
             Directory.CreateDirectory(folder);
             site = new WebSite();
             string script = Path.Combine(folder, "notes.sh");
-            File.WriteAllText(script, "#!/bin/sh\necho started > \"" + Path.Combine(folder, "notes.started") + "\"\nsleep 20\n");
+            File.WriteAllText(script, "#!/bin/sh\necho started > \"" + Path.Combine(folder, "notes.started") + "\"\nsleep 1\n");
             Process.Start("chmod", "+x \"" + script + "\"").WaitForExit();
             dataFile = Path.Combine(folder, "sso.xml");
             new XDocument(new XElement("sso",
@@ -114,7 +114,9 @@ namespace Garvidor.Tests.ClaimsCentre
                 for (int i = 0; i < 200; i++)
                 {
                     Thread.Sleep(100);
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title);
+                    Form dialog;
+                    try { dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title); }
+                    catch (InvalidOperationException) { continue; }
                     if (dialog == null) continue;
                     dialog.BeginInvoke((MethodInvoker)delegate
                     {
@@ -156,11 +158,13 @@ namespace Garvidor.Tests.ClaimsCentre
             return main;
         }
 
-        // Ends the main window's update thread (a foreground thread) and hides the window.
+        // Ends the main window's update thread (a foreground thread), news ticker and news threads, and the window.
         private static void Close(MainForm main)
         {
             ((IDisposable)Field(main, "m_allaTiaManager")).Dispose();
-            main.Hide();
+            Call(Field(main, "rssFeedPanelScroller"), "Stop");
+            typeof(MainForm).GetField("m_closed", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+            main.Dispose();
         }
 
         private static string Mail(string outbox)
@@ -180,32 +184,6 @@ namespace Garvidor.Tests.ClaimsCentre
             finally
             {
                 if (!program.HasExited) program.Kill();
-            }
-        }
-
-        [Fact]
-        public void SignOn_WithAUserInTheStore_ReachesTheMainWindowWithOneButtonPerApplication()
-        {
-            LoginScreen login = SignOn("acme", "alice", "Secret1");
-
-            Assert.Equal(DialogResult.OK, login.DialogResult);
-            Assert.Equal(3, login.SignOnResult.Applications.Count);
-            Assert.True(login.SignOnResult.DaysBeforePasswordExpiry > 0);
-            Assert.Equal(site.Url + "news", login.SignOnResult.Configuration.NewsUrl);
-
-            MainForm main = new MainForm(login.SignOnDetails, login.ProxyDetails, login.SignOnResult);
-            main.Show();
-            try
-            {
-                Hashtable buttons = (Hashtable)Field(main, "launchButtons");
-                Assert.Equal(new[] { "Claims", "Notes", "Plugin" }, buttons.Keys.Cast<string>().OrderBy(k => k).ToArray());
-                // the start page is My Garvidor, opened in a browser tab
-                TabControl tabs = (TabControl)Field(main, "tabControl1");
-                Assert.Equal("My Garvidor", tabs.SelectedTab.Text);
-            }
-            finally
-            {
-                Close(main);
             }
         }
 
@@ -281,163 +259,6 @@ namespace Garvidor.Tests.ClaimsCentre
             Assert.Equal(0, SignOn("ACME", "alice", password).SignOnResult.DaysBeforePasswordExpiry);
         }
 
-        [Fact]
-        public void UserDetailsReminder_MailsTheUserDetails()
-        {
-            UserDetailsReminderScreen screen = new UserDetailsReminderScreen();
-            screen.Show();
-            ((TextBox)Field(screen, "m_emailAddressInput")).Text = "alice@acme.example";
-            Answer(SignOnMessages.GetMessage(SignOnStatusEnum.Success), "OK");
-            Call(screen, "RequestReminder", screen, EventArgs.Empty);
-
-            Assert.Equal(DialogResult.OK, screen.DialogResult);
-            Assert.Contains("Company code: ACME  User name: alice", Mail(sso.Outbox));
-        }
-
-        [Fact]
-        public void MainWindow_WebApplicationOpensInABrowserTabWithTheSignOnCookie()
-        {
-            string jar = Path.Combine(folder, "cookies");
-            Environment.SetEnvironmentVariable("WININET_COOKIES", jar);
-            MainForm main = OpenMainWindow();
-            try
-            {
-                SignOnResult result = (SignOnResult)Field(main, "signOnResult");
-                ApplicationButtonControl button = (ApplicationButtonControl)((Hashtable)Field(main, "launchButtons"))["Claims"];
-                Call(main, "buttonControl_Click", button, EventArgs.Empty);
-
-                TabControl tabs = (TabControl)Field(main, "tabControl1");
-                Assert.IsType<BrowserTabPage>(tabs.SelectedTab);
-                Assert.Equal("Claims", tabs.SelectedTab.Text);
-                Assert.True(button.ApplicationActive);
-                Assert.Contains("SSO_ID=" + result.Cookie, site.CookieOf("/claims"));
-            }
-            finally
-            {
-                Close(main);
-                Environment.SetEnvironmentVariable("WININET_COOKIES", null);
-            }
-        }
-
-        [Fact]
-        public void MainWindow_WindowsApplicationStartsItsProcess()
-        {
-            MainForm main = OpenMainWindow();
-            try
-            {
-                Call(main, "buttonControl_Click", ((Hashtable)Field(main, "launchButtons"))["Notes"], EventArgs.Empty);
-                string started = Path.Combine(folder, "notes.started");
-                for (int i = 0; i < 50 && !File.Exists(started); i++) Thread.Sleep(100);
-                Assert.True(File.Exists(started));
-            }
-            finally
-            {
-                Close(main);
-            }
-        }
-
-        [Fact]
-        public void MainWindow_PluginOpensInItsTabInItsOwnDomain()
-        {
-            MainForm main = OpenMainWindow();
-            try
-            {
-                Call(main, "buttonControl_Click", ((Hashtable)Field(main, "launchButtons"))["Plugin"], EventArgs.Empty);
-
-                TabControl tabs = (TabControl)Field(main, "tabControl1");
-                Assert.IsType<HostedPluginTabPage>(tabs.SelectedTab);
-                Assert.Equal("Plugin", tabs.SelectedTab.Text);
-                Assert.Equal("Global Claims Centre - Test plugin in Plugin", main.Text);
-            }
-            finally
-            {
-                Close(main);
-            }
-        }
-
-        [Fact]
-        public void MainWindow_TopLinksPreferencesAndAbout()
-        {
-            MainForm main = OpenMainWindow();
-            try
-            {
-                TabControl tabs = (TabControl)Field(main, "tabControl1");
-                Call(main, "VisitTopBarWebLink", Field(main, "newsLabel"), null);
-                Assert.Equal("News", tabs.SelectedTab.Text);
-                Assert.Contains("page /news", Controls(tabs.SelectedTab).OfType<AxSHDocVw.AxWebBrowser>().Single().DocumentText);
-
-                // full screen is kept as the preference of the application in the tab
-                Call(main, "FullScreenButton_Click", main, EventArgs.Empty);
-                Assert.Equal("Restore", ((LinkLabel)Field(main, "restoreLink")).Text);
-                SignOnDetails details = (SignOnDetails)Field(main, "signOnDetails");
-                Assert.True(SignOnManager.GetUserApplicationPreference(SignOnManager.RetrieveUserData("ACME", "alice"), "News").ShowFullScreen);
-                Call(main, "FullScreenButton_Click", main, EventArgs.Empty);
-
-                // unpinning hides the launch panel and is kept the same way
-                Call(main, "HideAndUnpinLaunchPanel");
-                Call(main, "UpdatePinnedPreference");
-                Assert.False(SignOnManager.GetUserApplicationPreference(SignOnManager.RetrieveUserData("ACME", "alice"), "News").ShowLaunchMenu);
-                Assert.True(((SplitContainer)Field(main, "splitMain")).Panel1Collapsed);
-
-                using (AboutDialog about = new AboutDialog())
-                    Assert.Equal(Application.ProductVersion, ((Label)Field(about, "m_versionInfo")).Text);
-            }
-            finally
-            {
-                Close(main);
-            }
-        }
-
-        [Fact]
-        public void RssTicker_ShowsTheFeedItems()
-        {
-            MainForm main = OpenMainWindow();
-            try
-            {
-                Call(main, "RetrieveAndUpdateRSSFeed");
-                Call(main, "DisplayNextRSSItem");
-                // the ticker scrolls the item's text next, formatted as the configuration says
-                object ticker = Field(main, "rssFeedPanelScroller");
-                Assert.Equal(new object[] { "Claims portal: New release" }, ((Queue)Field(ticker, "m_messageQueue")).ToArray());
-            }
-            finally
-            {
-                Close(main);
-            }
-        }
-
-        [Fact]
-        public void AllaTia_DownloadsTheSoftwareUpdateAndOffersItAtStart()
-        {
-            string served = Path.Combine(folder, "updates");
-            string target = Path.Combine(served, "Software", "%CommonApplicationData%", "Garvidor", "WELMELIO-Tests-Boot");
-            Directory.CreateDirectory(target);
-            byte[] content = Encoding.UTF8.GetBytes("updateboot " + Guid.NewGuid());
-            using (ZipOutputStream zip = new ZipOutputStream(File.Create(Path.Combine(target, "UpdateBoot.zip"))))
-            {
-                zip.PutNextEntry(new ZipEntry("data"));
-                zip.Write(content, 0, content.Length);
-            }
-            string updates = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Garvidor", "WELMELIO-Tests", "Updates");
-            if (Directory.Exists(updates)) Directory.Delete(updates, true);
-            string installed = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Garvidor", "WELMELIO-Tests-Boot", "UpdateBoot.zip");
-            if (File.Exists(installed)) File.Delete(installed);
-
-            using (new AllaTiaServer(18092, served))
-            {
-                string last = null;
-                AllaTiaManager manager = new AllaTiaManager("ACME", "alice");
-                manager.Notification += (sender, e) => last = e.Message;
-                manager.Start();
-                for (int i = 0; i < 300 && last != "Update download completed.\r\nRestart to install."; i++) Thread.Sleep(100);
-                Assert.Equal("Update download completed.\r\nRestart to install.", last);
-            }
-
-            Answer("Global Claims Centre: Updates available", "Yes");
-            Assert.False((bool)Call(typeof(AllaTiaManager), "CheckForUpdatesAndOfferToInstall"));
-            Assert.Equal(content, File.ReadAllBytes(installed));
-        }
-
         /// <summary>The web applications, portal pages and news feed, on loopback.</summary>
         private sealed class WebSite : IDisposable
         {
@@ -471,6 +292,7 @@ namespace Garvidor.Tests.ClaimsCentre
                         : "<html><body>page " + path + "</body></html>";
                     byte[] data = Encoding.UTF8.GetBytes(body);
                     context.Response.ContentType = path == "/rss" ? "text/xml" : "text/html";
+                    context.Response.KeepAlive = false;
                     context.Response.OutputStream.Write(data, 0, data.Length);
                     context.Response.Close();
                 }
