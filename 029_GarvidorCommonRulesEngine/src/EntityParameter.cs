@@ -34,7 +34,7 @@ namespace Garvidor.Common.RulesEngine
         /// </summary>
         private int m_nRootTokenIndex = 0;
 
-        public enum EvaluationModeEnum { Expressions, Reporting, HTMLReporting }
+        public enum EvaluationModeEnum { Expressions, Reporting, HTMLReporting, Data }
 		private EvaluationModeEnum evaluationMode;
         public delegate void EntityCreatedEventHandler(EntityCreatedEventArgs e);
         public event EntityCreatedEventHandler EntityCreated;
@@ -88,6 +88,11 @@ namespace Garvidor.Common.RulesEngine
             evaluationMode = EvaluationModeEnum.Expressions;
             m_SessionID = inSessionID;
 		}
+
+        public EntityParameter(string sParameterRoot, DocumentEntity aEntity)
+            : this(sParameterRoot, aEntity, Guid.Empty)
+        {
+        }
 
         /// <summary>
         /// Constructor for the class.

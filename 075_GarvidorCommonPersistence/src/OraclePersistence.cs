@@ -603,6 +603,14 @@ namespace Garvidor.Common.Persistence
         }
 
         /// <summary>
+        /// Joins the current transaction or starts one (EnlistMethodEnum.CreateOrEnlist).
+        /// </summary>
+        public void Enlist()
+        {
+            Enlist(EnlistMethodEnum.CreateOrEnlist);
+        }
+
+        /// <summary>
         /// Every call pushes exactly one entry, so each Enlist must be matched by exactly one
         /// Commit or Abort to keep the stack balanced. A connection must already be open, because a
         /// new transaction is started on it.
@@ -1551,6 +1559,16 @@ namespace Garvidor.Common.Persistence
             /// <summary>
             /// Convenience overload that asks for no associations to be joined.
             /// </summary>
+            public EntityList Search(string sWhere, string sOrderBy, Type EntityType, string[] ParamNames, object[] ParamValues)
+            {
+                return Search(sWhere, sOrderBy, EntityType, ParamNames, ParamValues, 0);
+            }
+
+            public EntityList Search(string sWhere, string sOrderBy, Type EntityType, string[] Associations, string[] ParamNames, object[] ParamValues)
+            {
+                return Search(sWhere, sOrderBy, EntityType, Associations, ParamNames, ParamValues, 0);
+            }
+
             public EntityList Search(string sWhere, string sOrderBy, Type EntityType, string[] ParamNames, object[] ParamValues, int MaxResults)
             {
                 this.ExecutionLog.Clear();

@@ -22,7 +22,19 @@ namespace Garvidor.Enterprise.Entities
         SSO              = 20,
         ACGWVisualizer   = 22,
         Solaris          = 23,
-		Billing			 = 24
-
-    }
+		Billing			 = 24,
+		// the push system 003 queues notifications for
+		ZendarexPad = 25,
+        // The systems that 022 and 053 name.
+        NotSet           = -1,
+        AE               = 31,
+        ATP_AE           = 32,
+        Aex2             = 33,
+        ABSServer        = 34,
+        ADMWEB           = 35,
+        Ace              = 36,
+        JudgementUK      = 37,
+        Default          = 38,
+        ZendarexCapture  = 39
+	}
 }
