@@ -16,6 +16,12 @@ namespace Garvidor.Common.Services.Authentication.Entities
         EmbeddedWebSite = 1,
         EmbeddedUserControl = 2,
         DesktopApplication = 3,
-        WELMELIOIntegralWebSite = 4
+        WELMELIOIntegralWebSite = 4,
+        // The names the ClaimsCentre desktop client uses for the same kinds
+        WebApplication = EmbeddedWebSite,
+        WindowsApplication = DesktopApplication,
+        EmbeddedControl = EmbeddedUserControl,
+        ClaimsCentrePlugin = EmbeddedUserControl,
+        Loader = WELMELIOIntegralWebSite
     }
 }
