@@ -106,38 +106,6 @@ namespace Garvidor.Tests.ClaimsCentre
                 .Invoke(target is Type ? null : target, args);
         }
 
-        // Presses a button of the dialog with the given title once it opens (the program's message boxes are modal).
-        private static void Answer(string title, string button)
-        {
-            new Thread(() =>
-            {
-                for (int i = 0; i < 200; i++)
-                {
-                    Thread.Sleep(100);
-                    Form dialog;
-                    try { dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title); }
-                    catch (InvalidOperationException) { continue; }
-                    if (dialog == null) continue;
-                    dialog.BeginInvoke((MethodInvoker)delegate
-                    {
-                        Button found = Controls(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == button);
-                        found.PerformClick();
-                    });
-                    return;
-                }
-            }) { IsBackground = true }.Start();
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in Controls(child))
-                    yield return grandChild;
-            }
-        }
-
         private LoginScreen SignOn(string company, string user, string password)
         {
             LoginScreen login = new LoginScreen();
@@ -147,24 +115,6 @@ namespace Garvidor.Tests.ClaimsCentre
             ((TextBox)Field(login, "m_password")).Text = password;
             Call(login, "onlineButton_Click", login, EventArgs.Empty);
             return login;
-        }
-
-        private MainForm OpenMainWindow()
-        {
-            LoginScreen login = SignOn("ACME", "alice", "Secret1");
-            Assert.Equal(DialogResult.OK, login.DialogResult);
-            MainForm main = new MainForm(login.SignOnDetails, login.ProxyDetails, login.SignOnResult);
-            main.Show();
-            return main;
-        }
-
-        // Ends the main window's update thread (a foreground thread), news ticker and news threads, and the window.
-        private static void Close(MainForm main)
-        {
-            ((IDisposable)Field(main, "m_allaTiaManager")).Dispose();
-            Call(Field(main, "rssFeedPanelScroller"), "Stop");
-            typeof(MainForm).GetField("m_closed", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
-            main.Dispose();
         }
 
         private static string Mail(string outbox)
@@ -263,7 +213,6 @@ namespace Garvidor.Tests.ClaimsCentre
         private sealed class WebSite : IDisposable
         {
             private readonly HttpListener listener = new HttpListener();
-            private readonly Hashtable cookies = Hashtable.Synchronized(new Hashtable());
 
             public WebSite()
             {
@@ -276,8 +225,6 @@ namespace Garvidor.Tests.ClaimsCentre
 
             public string Url { get; private set; }
 
-            public string CookieOf(string path) { return (string)cookies[path] ?? ""; }
-
             private void Serve()
             {
                 while (listener.IsListening)
@@ -286,7 +233,6 @@ namespace Garvidor.Tests.ClaimsCentre
                     try { context = listener.GetContext(); }
                     catch (Exception) { return; }
                     string path = context.Request.Url.AbsolutePath;
-                    cookies[path] = context.Request.Headers["Cookie"];
                     string body = path == "/rss"
                         ? "<rss version=\"2.0\"><channel><title>News</title><item><title>Claims portal</title><description>New release</description></item></channel></rss>"
                         : "<html><body>page " + path + "</body></html>";
