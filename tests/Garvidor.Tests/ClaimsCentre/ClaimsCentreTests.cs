@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Collections.Specialized;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
@@ -53,17 +52,6 @@ namespace Garvidor.Tests.ClaimsCentre
         private readonly WebSite site;
         private readonly ZendarexSSOServer sso;
         private readonly string dataFile;
-
-        static ClaimsCentreTests()
-        {
-            // Under the test host the first web service proxy switches the settings to the host program's
-            // own file; the program's settings are put back from this assembly's file, as ClaimsCentre.exe.config gives them.
-            using (new global::ClaimsCentre.ZendarexSSOWS.ZendarexSSO()) { }
-            NameValueCollection settings = ConfigurationManager.AppSettings;
-            typeof(NameObjectCollectionBase).GetField("_readOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(settings, false);
-            foreach (XElement add in XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Root.Element("appSettings").Elements("add"))
-                settings[(string)add.Attribute("key")] = (string)add.Attribute("value");
-        }
 
         public ClaimsCentreTests()
         {
