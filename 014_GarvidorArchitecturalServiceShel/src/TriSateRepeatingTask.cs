@@ -21,7 +21,11 @@ namespace Garvidor.Architectural.ServiceShell.Core
         /// <summary>
         /// Something was processed, but it failed.
         /// </summary>
-        Failed
+        Failed,
+        // 042's names: an idle pass (the bridge threads back off), work done, a failure
+        Success = Ignored,
+        HasMoreWork = Succeeded,
+        Exception = Failed
     }
 
     public delegate void TriSateRepeatingTaskIterationDelegate();

@@ -16,7 +16,11 @@ namespace Garvidor.Common.BaseEntities
 		Required = RequiresNew,
 		NewTransaction = RequiresNew,
 		BEGIN_TRANSACTION = RequiresNew,
+		User = CreateOrEnlist,
 		Suppress,
-		Not_Supported = Suppress
+		Not_Supported = Suppress,
+		// 042's names
+		OnOpen = CreateOrEnlist,
+		Explicit = RequiresNew
 	}
 }

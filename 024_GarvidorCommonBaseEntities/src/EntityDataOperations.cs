@@ -33,7 +33,9 @@ namespace Garvidor.Common.BaseEntities
 		ExcludeDocumentAttributes = 0x10,
 		ExcludeEntityState = 0x20,
 		SetClean = 0x40,
-		All = RetainKeys
+		All = RetainKeys,
+		// 042's flag; the deep copy here copies the children always
+		CheckoutChildren = 0x80
 	}
 	#endregion
 }

@@ -27,6 +27,10 @@ namespace Garvidor.Common.BaseEntities
 		DelphiCompatableTypeNames = 0x40,
 		IncludeCurrencyAttribute = 0x80,
 		IncludeNullElements = 0x100,
+		// asked for by 047's exporter; the entities here write these children always
+		IncludePictures = 0x200,
+		IncludeZendarexMails = 0x400,
+		IncludePhoneCalls = 0x800,
 		// everything a full export (079) needs: keys and foreign keys
 		Full = IncludeOIDs | IncludeFKs
 	}

@@ -29,7 +29,7 @@ namespace Garvidor.Enterprise.Architectural
 	/// <summary>
 	/// Contains methods for the DataRepositoryAgent to perform database actions.
 	/// </summary>
-	public class DataRepository
+	public partial class DataRepository
 	{
 		// Constants
 		public const string PADMIGRATION_DATATYPE = "PadMigration";

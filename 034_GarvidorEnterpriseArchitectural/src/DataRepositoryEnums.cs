@@ -9,19 +9,26 @@ namespace Garvidor.Enterprise.Architectural
     {
         aws_xml_send,
         aws_mail_send,
-        aws_image_send
+        aws_image_send,
+        // 042's data types, appended
+        Latest,
+        SnapshotID
     }
 
     public enum ReceiveDataType
     {
-        mq_data
+        mq_data,
+        Instruction
     }
 
     public enum SendTransport
     {
         Hub,
         MessageQueue,
-        InternalSend
+        InternalSend,
+        // 042's transports, appended so that the earlier values stay
+        NetworkDestination,
+        ExplicitServers
     }
 
     /// <summary>
@@ -43,7 +50,12 @@ namespace Garvidor.Enterprise.Architectural
         PNETExportInvoice,
         CofreWebSendData,
         TicketSendData,
-        NewCofreSendData
+        NewCofreSendData,
+        // 042's request types, appended
+        Original,
+        New,
+        BaseSnapshotId,
+        SnapshotId
     }
 
 }

@@ -239,7 +239,7 @@ namespace Garvidor.Enterprise.Architectural
             }
         }
 
-        public static void GetDetailsForSnapshot(Guid inSnapshotId, out string outAssessmentNumber, out string outOriginator, OraclePersistence inPersistence)
+        public static void GetDetailsForSnapshot(Guid inSnapshotId, ref string outAssessmentNumber, ref string outOriginator, OraclePersistence inPersistence)
         {
             outAssessmentNumber = null;
             outOriginator = null;

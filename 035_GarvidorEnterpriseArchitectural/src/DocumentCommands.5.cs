@@ -145,7 +145,7 @@ namespace Garvidor.Enterprise.Architectural
         /// Method returns connection info, queue name, message id of the queue
         /// </summary>
         /// <param name="inSessionId"></param>
-        public static void GetExportDetails(Guid inSessionId, bool inGetNextMessageId, out string outConnection, out string outChannelName, out string outQueueManager, out string outQueueName, out string outTransformList, out int outMessageId, OraclePersistence inPersistence)
+        public static void GetExportDetails(Guid inSessionId, bool inGetNextMessageId, ref string outConnection, ref string outChannelName, ref string outQueueManager, ref string outQueueName, ref string outTransformList, ref int outMessageId, OraclePersistence inPersistence)
         {
             outConnection = null;
             outChannelName = null;
@@ -235,7 +235,7 @@ namespace Garvidor.Enterprise.Architectural
 		/// Method returns connection info, queue name, message id of the queue
 		/// </summary>
 		/// <param name="inSessionId"></param>
-		public static void GetExportDetails(Guid inSessionId, bool inGetNextMessageId, out string outConnection, out string outChannelName, out string outQueueManager, out string outQueueName, out string outTransformList, out int outMessageId, OraclePersistence inPersistence, MessageQueueTypeEnum mqt)
+		public static void GetExportDetails(Guid inSessionId, bool inGetNextMessageId, ref string outConnection, ref string outChannelName, ref string outQueueManager, ref string outQueueName, ref string outTransformList, ref int outMessageId, OraclePersistence inPersistence, MessageQueueTypeEnum mqt)
 		{
 			outConnection = null;
 			outChannelName = null;
@@ -322,7 +322,7 @@ namespace Garvidor.Enterprise.Architectural
 
         public static void GetReverseQuoteExportDetails(
             bool inGetNextMessageId, 
-            out string outConnection, out string outChannelName, out string outQueueManager, out string outQueueName, out int outMessageId, 
+            ref string outConnection, ref string outChannelName, ref string outQueueManager, ref string outQueueName, ref int outMessageId, 
             OraclePersistence persistence)
         {
             outConnection = null;
@@ -398,7 +398,7 @@ namespace Garvidor.Enterprise.Architectural
 
         }
 
-        public static void GetImportDetails(Guid inSessionId, string inMessageTypeIdentifier, out string outConnection, out string outChannelName, out string outQueueManager, out string outQueueName, OraclePersistence inPersistence)
+        public static void GetImportDetails(Guid inSessionId, string inMessageTypeIdentifier, ref string outConnection, ref string outChannelName, ref string outQueueManager, ref string outQueueName, OraclePersistence inPersistence)
         {
             outConnection = null;
             outChannelName = null;
@@ -469,7 +469,7 @@ namespace Garvidor.Enterprise.Architectural
             }
         }
 
-		public static void GetImportDetails(Guid inSessionId, string inMessageTypeIdentifier, out string outConnection, out string outChannelName, out string outQueueManager, out string outQueueName, OraclePersistence inPersistence, MessageQueueTypeEnum mqt)
+		public static void GetImportDetails(Guid inSessionId, string inMessageTypeIdentifier, ref string outConnection, ref string outChannelName, ref string outQueueManager, ref string outQueueName, OraclePersistence inPersistence, MessageQueueTypeEnum mqt)
 		{
 			outConnection = null;
 			outChannelName = null;

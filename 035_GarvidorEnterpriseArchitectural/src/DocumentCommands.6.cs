@@ -28,7 +28,7 @@ namespace Garvidor.Enterprise.Architectural
     {
         #region GetInvoiceSubscriberData
 
-        public static void GetInvoiceSubscriberData(out string data, Guid inSessionId, OraclePersistence inPersistence)
+        public static void GetInvoiceSubscriberData(ref string data, Guid inSessionId, OraclePersistence inPersistence)
         {
             #region code prefix
 

@@ -11,6 +11,7 @@ namespace Garvidor.Enterprise.BackOffice
 		BOI_OK                                                      = 0x0000,
         ///<summary>0x1001</summary>
 		BOI_LOGON_REJECTED                                          = BOI_ERRORCODE_BASE + 0x0001,
+		BOI_USER_LOGON_REJECTED                                     = BOI_LOGON_REJECTED,
 		///<summary>0x1002</summary>
         BOI_SERVICE_UNAVAILABLE                                     = BOI_ERRORCODE_BASE + 0x0002,
         ///<summary>0x1003</summary>

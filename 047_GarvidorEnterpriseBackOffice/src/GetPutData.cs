@@ -14,7 +14,7 @@ using Garvidor.Common.MessageQueue;
 using Garvidor.Enterprise.Persistence;
 using Garvidor.Enterprise.Common;
 using Garvidor.Enterprise.Entities;
-using Garvidor.Enterprise.UserServices;
+using Garvidor.Enterprise.Business;
 using Garvidor.Enterprise.Architectural;
 
 namespace Garvidor.Enterprise.BackOffice

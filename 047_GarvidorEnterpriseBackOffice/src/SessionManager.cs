@@ -54,7 +54,7 @@ namespace Garvidor.Enterprise.BackOffice
                 || (msgTypeId == MessageEnvelope.MSGTYPE_IDENTIFIER.MSGTYPE_MAIL_SYNC);
             bool bSaxifVanVersion = (msgTypeId == MessageEnvelope.MSGTYPE_IDENTIFIER.MSGTYPE_MAIL_SYNC);
 
-            Common.ReturnCode logonResult = UserServices.Logon_BackOffice( sUsername, sPassword, null, "BackOffice Comms", bSkipUserForce, bSaxifVanVersion, ref gSessionID, ref myLogonData );
+            Common.ReturnCode logonResult = UserServices.Logon_BackOffice( sUsername, sPassword, null, "BackOffice Comms", bSkipUserForce, bSaxifVanVersion, ref gSessionID, out myLogonData );
             switch( logonResult )
             {
                 case Common.ReturnCode.OPERATION_SUCCESS:

@@ -117,5 +117,7 @@ namespace Garvidor.Enterprise.Common
         Failure = Exception,
         Failed = Exception,
         NonSuccess = Exception,
+        OPERATION_SUCCESS = Ok,
+        USER_LOGGED_ON = VerificationOK,
     }
 }

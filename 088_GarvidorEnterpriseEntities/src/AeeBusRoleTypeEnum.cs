@@ -22,6 +22,8 @@ namespace Garvidor.Enterprise.Entities
         Unknown,
 		// name 078 uses
 		AeeUser = User,
-		None = -1
+		None = -1,
+        // 042's role type
+        BusinessManager = 16
 	}
 }

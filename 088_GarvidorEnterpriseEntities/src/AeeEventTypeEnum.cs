@@ -71,6 +71,12 @@ namespace Garvidor.Enterprise.Entities
 		SignatureDelete = 116,
 		CopySignatures = 117,
 		AuthStatusRejected = 118,
-		EditImage = 119
+		EditImage = 119,
+		// 042's events
+		ImportedAssessment = ImportAssessment,
+		Assigned = InitialAssignment,
+		AssignToAssessment = 120,
+		RepairerAssignment = 121,
+		SalvageReservation = 122
 	} ;
 }

@@ -35,7 +35,7 @@ namespace Garvidor.Enterprise.Entities
 	[Association("CurrencyDefinition", "CurrencyDefinition", 1, AggregationType.Composition, true)]
 	[Association("Owner", "AeeBusRole", 1, AggregationType.Composition, true)]
 	[Association("ThirdEnvolved", "AeeBusRole", 1, AggregationType.Composition, true)]
-	public class Assessment : DocumentEntity
+	public partial class Assessment : DocumentEntity
 	{
 		private AssessmentIsNull m_IsNull;
 		public AssessmentIsNull IsNull

@@ -37,6 +37,9 @@ namespace Garvidor.Enterprise.Entities
 		TotalLossAccepted = 25,
 		TotalLossRejected = 26,
 		AuthPendingAccepted = 27,
-		AuthPendingRejected = 28
+		AuthPendingRejected = 28,
+		// 042's statuses
+		authorisedLocalCustom = 29,
+		NotRequired = 30
 	}
 }

@@ -9,6 +9,7 @@ namespace Garvidor.Enterprise.Entities
 		Normal        = 1,
 		Optimised     = 2,
 		EXT1          = 3,
-		Estimate = Normal
+		Estimate = Normal,
+		DTSCalculationAfterTMCCalculation = 4
 	}
 }

@@ -13,6 +13,10 @@ namespace Garvidor.Enterprise.Entities
 		ThirdPartyCompany		= 3,
 		AlneTia              = 4,
         LotHandler              = 5,
-        TPS                     = 6
+        TPS                     = 6,
+		// 042's company types
+		Repairer = StdRepairer,
+		Insurer = 7,
+		SalvageRecoverer = 8
 	}
 }

@@ -81,6 +81,10 @@ namespace Garvidor.Enterprise.Entities
 
 		OtherCar			= 28,
 
-		Walker				= 29
+		Walker				= 29,
+		// 042's contact types
+		Driver = UserDriver,
+		DriverPOC = UserDriver,
+		Authorised = 30
 	}
 }

@@ -18,6 +18,10 @@ namespace Garvidor.Enterprise.Entities
 		InvalidRecipientAddress	= 8,
 		InvalidSourceDataKey	= 9,
 		RetryLater				= 10,
-		InProgress				= Processing
+		InProgress				= Processing,
+		// 042's names
+		Completed = Complete,
+		Waiting = Pending,
+		Skipped = DataTypeIgnored
 	}
 }

@@ -24,6 +24,11 @@ namespace Garvidor.Enterprise.Entities
 		AgreedCostsNote=15,
 		AssessorResponse = 16,
 		SupplementaryApproval = 17,
-		SeverityAdvise = 18
+		SeverityAdvise = 18,
+		// 042's mail types
+		Instruction = InstructionForm,
+		requestForAssignment = InstructionForm,
+		adminMailMessage = AdministrationMessage,
+		sfrd = SupplementaryApproval
 	}
 }

@@ -25,6 +25,7 @@ namespace Garvidor.Enterprise.Entities
 		[EnumFilter(EnumFilterType.Include, CountryCodeEnum.CONST_INTL)] OtherParts=9,
 		[EnumFilter(EnumFilterType.Include, (CountryCodeEnum)272)] OemParts=10,
 		[EnumFilter(EnumFilterType.Include, (CountryCodeEnum)272)] Inpart=11,
-		Autosurtido=12
+		Autosurtido=12,
+		SalvagePart = ZendarexSalvage
 	}
 }

@@ -11,6 +11,7 @@ namespace Garvidor.Enterprise.Entities
 		OutOfStock				= 3,
 		Ignored					= 4,
         Unknown					= 5,
-        Expired                 = 6
+        Expired                 = 6,
+		Rejected = 7
 	}
 }

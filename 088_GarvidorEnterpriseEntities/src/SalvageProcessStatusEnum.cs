@@ -9,5 +9,6 @@ namespace Garvidor.Enterprise.Entities
 		ReverseQuoteSent = 1,
 		Requested = 2,
 		Confirmed = 3,
+		InReservation = 4
 	}
 }

@@ -12,7 +12,6 @@ using Garvidor.Enterprise.Common.ModuleLogging;
 using Garvidor.Enterprise.Business;
 using Garvidor.Enterprise.Common.Resources;
 using Garvidor.Enterprise.Architectural;
-using Garvidor.Enterprise.Architectural.DataRepository;
 using Garvidor.Enterprise.Architectural.DocumentSaver;
 using Garvidor.Common;
 using Garvidor.Common.Configuration;
@@ -20,7 +19,6 @@ using Garvidor.Common.BaseEntities;
 using Garvidor.Common.MessageQueue;
 using Garvidor.Common.Persistence;
 using Garvidor.Enterprise.LorbeRex.Mappers;
-using Garvidor.Enterprise.Architectural.DocumentCommands;
 
 namespace Garvidor.Enterprise.LorbeRex.Importers
 {

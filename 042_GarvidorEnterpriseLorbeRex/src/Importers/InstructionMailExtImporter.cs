@@ -8,7 +8,7 @@ using Garvidor.Common.Persistence;
 using Garvidor.Enterprise.LorbeRex.Mappers;
 using Garvidor.Enterprise.Architectural;
 using Garvidor.Enterprise.BackOffice;
-using Garvidor.Enterprise.Business.UserServices;
+using Garvidor.Enterprise.Business;
 using Garvidor.Enterprise.DataServices;
 using Garvidor.Enterprise.DataServices.DataImporters;
 using Garvidor.Enterprise.Entities;
@@ -56,7 +56,7 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
                     if ((((Assessment)mailDoc.Root).Originator == null))
                     {
                         string deviceCode = null, subDevice = null;
-                        DocumentCommands.GetInitialAssessmentDetails(m_sessionOwner.OID.OBID, ref deviceCode, ref subDevice, persistence);
+                        DocumentCommands.GetInitialAssessmentDetails(m_sessionOwner.OID.OBID, out deviceCode, out subDevice, persistence);
                         ((Assessment)mailDoc.Root).Originator = deviceCode;
                     }
 

@@ -335,8 +335,8 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
                         // Saving Override value if present and passing to populate preset
                         Boolean isLabourRateSet = false;
                         Boolean isPaintRateSet = false;
-                        Currency labourRate = new Currency(false);
-                        Currency paintRate = new Currency(false);
+                        Currency labourRate = new Currency();
+                        Currency paintRate = new Currency();
                         if (((mailDocument.Root as Assessment).DamageEstimate != null))
                         {
                             if (((mailDocument.Root as Assessment).DamageEstimate.Rate != null))

@@ -89,7 +89,7 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
                     persistence.OpenConnection();
 
                     AxTrace.TraceVerbose( "Checking to see if the sessionId is valid." );
-                    if( Business.UserServices.IsSessionIdValid( m_sessionId, ref m_sessionOwner, false, persistence ) )
+                    if( Business.UserServices.IsSessionIdValid( m_sessionId, out m_sessionOwner, false, persistence ) )
                     {
                         AxTrace.TraceVerbose( "Reading the stream into an XmlDocument." );
                         m_message = this.ReadMessageStream( dataToImport );

@@ -73,8 +73,8 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
 
                 LogonData logonData = null;
 
-                if(UserServices.CreateDataServiceSession( m_header.Originator, ref m_sessionId, 
-                                                ref logonData  ) != ReturnCode.Error )
+                if(UserServices.CreateDataServiceSession( m_header.Originator, out m_sessionId, 
+                                                out logonData  ) != ReturnCode.Error )
                 {
                     m_sessionOwner = logonData.AeeBusRole;
 

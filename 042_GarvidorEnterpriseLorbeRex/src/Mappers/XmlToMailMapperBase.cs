@@ -12,7 +12,7 @@ using System.Diagnostics;
 
 namespace Garvidor.Enterprise.LorbeRex.Mappers
 {
-	public abstract class XmlToMailMapperBase
+	public abstract partial class XmlToMailMapperBase
 	{
 		protected Assessment	m_assessment;
 		protected MailDocument	m_mailDocument;
