@@ -146,6 +146,16 @@ namespace Garvidor.Common.Services.Authentication
         /// <summary>
         /// The user name and password do not match.
         /// </summary>
-        InvalidCredentials
+        InvalidCredentials,
+
+        /// <summary>
+        /// No password was given (053's logon).
+        /// </summary>
+        MissingPassword,
+
+        /// <summary>
+        /// The password was changed too short a time ago (053's password change).
+        /// </summary>
+        ChangePasswordTooFrequent
     }
 }

@@ -67,7 +67,7 @@ namespace Garvidor.Enterprise.Business
                     //note that the overarching persistence assigned routines are not used in this 
                     //section, as we are checking the user stuff pretty aggressively
 
-                    GetUserEntities(persistence, userName, AeeBusRoleTypeEnum.Person, out userBusRole, out companyOptions, out wp);
+                    GetUserEntities(persistence, userName, AeeBusRoleTypeEnum.User, out userBusRole, out companyOptions, out wp);
 
                     if (userBusRole == null || companyOptions == null)
                     {
@@ -82,13 +82,13 @@ namespace Garvidor.Enterprise.Business
                         {
                             BusinessRole businessRole = null;
                             //Authentication monitor
-                            var auth = AXAuthServices.ValidateUser(companyOptions.CompanyCode, userName, decryptedPassword, ApplicationNames.GetName(system), ref businessRole);
+                            var auth = AXAuthServices.ValidateUser(companyOptions.CompanyCode, userName, decryptedPassword, ApplicationNames.GetName(system), out businessRole);
 
                             logonResult.AeeCompanyOptions = companyOptions;
 
                             switch (auth)
                             {
-                                case AuthResult.InvalidLoginCount:
+                                case AuthResult.AccountLockedOut:
                                     LockUser(userBusRole.OBID, businessRole != null ? businessRole.IncorrectLoginCount : -1, persistence);
                                     persistence.Commit();
                                     return ReturnCode.UserLocked;
@@ -97,7 +97,7 @@ namespace Garvidor.Enterprise.Business
                                 case AuthResult.Success:
                                     //Carry on
                                     break;
-                                case AuthResult.NotAYXRORAuthorized:
+                                case AuthResult.InsufficientPermission:
                                     return ReturnCode.NotAYXRORAuthorized;
                                 default:
                                     return ReturnCode.InvalidUsernameOrPassword;
@@ -727,7 +727,7 @@ namespace Garvidor.Enterprise.Business
                        BusCategoryEnum busCategory = compoptions.BusCategory;
                        bool manufPermissions = true;
 
-                       if (busCategory == BusCategoryEnum.Lessor || busCategory == BusCategoryEnum.Insurance)
+                       if (busCategory == BusCategoryEnum.Lessor || busCategory == BusCategoryEnum.Insurer)
                            manufPermissions = false;
 
                         if (!manufPermissions)
@@ -762,8 +762,8 @@ namespace Garvidor.Enterprise.Business
                             {
                                 switch (VehicleType)
                                 {
-                                    case VehicleTypeEnum.Car:
-                                        if (model.VehicleType == VehicleTypeEnum.Car)
+                                    case VehicleTypeEnum.AXFullCar:
+                                        if (model.VehicleType == VehicleTypeEnum.AXFullCar)
                                         {
                                             if (manufPermissionsCar == "")
                                                 manufPermissionsCar = bmsManuf.Code;
@@ -772,8 +772,8 @@ namespace Garvidor.Enterprise.Business
                                             hasModels++;
                                         }
                                         break;
-                                    case VehicleTypeEnum.Commercial_vehicle:
-                                        if (model.VehicleType == VehicleTypeEnum.Commercial_vehicle)
+                                    case VehicleTypeEnum.AXFullCV:
+                                        if (model.VehicleType == VehicleTypeEnum.AXFullCV)
                                         {
 
                                             if (manufPermissionsCommercial == "")
@@ -783,8 +783,8 @@ namespace Garvidor.Enterprise.Business
                                             hasModels++;
                                         }
                                         break;
-                                    case VehicleTypeEnum.Bike:
-                                        if (model.VehicleType == VehicleTypeEnum.Bike)
+                                    case VehicleTypeEnum.AXFullMotorcycle:
+                                        if (model.VehicleType == VehicleTypeEnum.AXFullMotorcycle)
                                         {
                                             if (manufPermissionsBike == "")
                                                 manufPermissionsBike = bmsManuf.Code;

@@ -341,7 +341,7 @@ namespace Garvidor.Enterprise.Business
             if (!companyOptions.IsNull.DefaultValuationGuide)
                 logonResult.DefaultValuationGuide = companyOptions.DefaultValuationGuide;
             else
-                logonResult.DefaultValuationGuide = ValuationGuideEnum.Unspecified;
+                logonResult.DefaultValuationGuide = ValuationGuideEnum.Uninitialised;
         }
 
         private static void AddUseZendarexVINSearchSettingToLogonResult(LogonData logonResult, AEPersistence persistence, AeeCompanyOptions companyOptions)
@@ -355,7 +355,7 @@ namespace Garvidor.Enterprise.Business
 
             // global setting
             EntityList systemSettings = persistence.Search("SYSTEM_FK=:system AND SETTING_FK=:setting", null, typeof(SystemSetting), new string[] { "system", "setting" },
-                                                           new object[] { (int)SystemEnum.Aex2, (int)SystemSettingEnum.UseZendarexVINRegSearch }, 0);
+                                                           new object[] { (int)SystemEnum.Aex2, (int)SystemSettingEnum.ZendarexVINRegSearchOn }, 0);
 
             if (systemSettings != null && systemSettings.Count > 0)
             {
@@ -445,15 +445,15 @@ namespace Garvidor.Enterprise.Business
                 if (!ConfigManager.GetBoolean("BypassCredentials", false))
                 {
                
-                AuthResult authResult = AXAuthServices.ValidateUser(compOptions.CompanyCode, userName, password, null, ref br);
+                AuthResult authResult = AXAuthServices.ValidateUser(compOptions.CompanyCode, userName, password, null, out br);
                 switch (authResult)
                 {
-                    case AuthResult.FailedLocked:
+                    case AuthResult.AccountLockedOut:
                             LockUser(busRole.OBID, br == null ? 0 : br.IncorrectLoginCount , persist);
 
                             persist.Commit();
                         return ReturnCode.UserLocked;
-                        case AuthResult.FailedSuspended:
+                        case AuthResult.UserSuspended:
                         return ReturnCode.UsernameOrPasswordIncorrect;
                     case AuthResult.Success:
                         break;
@@ -554,7 +554,7 @@ namespace Garvidor.Enterprise.Business
             BusinessRole br = null;
             try
             {
-                persist.Enlist(EnlistMethodEnum.PartOfCurrentTransacion);
+                persist.Enlist(EnlistMethodEnum.CreateOrEnlist);
 
                 GetUserEntities(persist, userName, AeeBusRoleTypeEnum.User,
                                 out busRole, out compOptions, out userWorkProvider);
@@ -566,17 +566,17 @@ namespace Garvidor.Enterprise.Business
 
                 if (!ConfigManager.GetBoolean("BypassCredentials", false))
                 {
-                AuthResult authResult = AXAuthServices.ValidateUser(compOptions.CompanyCode, userName, password, null, ref br);
+                AuthResult authResult = AXAuthServices.ValidateUser(compOptions.CompanyCode, userName, password, null, out br);
                 switch (authResult)
                 {
-                    case AuthResult.FailedLocked:
+                    case AuthResult.AccountLockedOut:
                             LockUser(busRole.OBID, br == null ? 0 : br.IncorrectLoginCount, persist);
 
                         persist.Commit();
                         return ReturnCode.UserLocked;
                     case AuthResult.MissingPassword:
                         return ReturnCode.PasswordMissing;
-                    case AuthResult.FailedSuspended:
+                    case AuthResult.UserSuspended:
                         return ReturnCode.UsernameOrPasswordIncorrect;
                     case AuthResult.Success:
                         break;

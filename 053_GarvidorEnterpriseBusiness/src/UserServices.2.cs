@@ -130,7 +130,7 @@ namespace Garvidor.Enterprise.Business
                         logonResult.AeeCompanyOptions = companyOptions;
                         switch (authResult)
                         {
-                            case AuthResult.IncorrectLogin:
+                            case AuthResult.AccountLockedOut:
                                 // User has failed to get in after the max number of attempts
                                 LockUser(aeeBusRole.OBID, businessRole != null ? businessRole.IncorrectLoginCount : -1, persistence);
                                 persistence.Commit();
@@ -139,7 +139,7 @@ namespace Garvidor.Enterprise.Business
                                 return ReturnCode.PasswordExpired;
                             case AuthResult.Success:
                                 break;
-                            case AuthResult.ConnectionError:
+                            case AuthResult.ServerConnectionError:
                                 return ReturnCode.AuthDbServer_NoConnection;
                             default:
                                 return ReturnCode.InvalidUser;
@@ -440,7 +440,7 @@ namespace Garvidor.Enterprise.Business
                         logonResult.AeeCompanyOptions = companyOptions;
                         switch (authResult)
                         {
-                            case AuthResult.IncorrectLogin:
+                            case AuthResult.AccountLockedOut:
                                 // User has failed to get in after the max number of attempts
                                 LockUser(aeeBusRole.OBID, businessRole != null ? businessRole.IncorrectLoginCount : -1, persistence);
                                 persistence.Commit();
@@ -449,7 +449,7 @@ namespace Garvidor.Enterprise.Business
                                 return ReturnCode.PasswordExpired;
                             case AuthResult.Success:
                                 break;
-                            case AuthResult.ConnectionError:
+                            case AuthResult.ServerConnectionError:
                                 return ReturnCode.AuthDbServer_NoConnection;
                             default:
                                 return ReturnCode.InvalidUser;
@@ -659,7 +659,7 @@ namespace Garvidor.Enterprise.Business
         private static void LockUser(Guid userOBID, int incorrectLoginCount, AEPersistence persistence)
         {
             AeeBusRole aeeBusRole = persistence.Find<AeeBusRole>(new OID(userOBID), false);
-            aeeBusRole.AeeBusRoleStatus = AeeBusRoleStatusEnum.LockedAuto;
+            aeeBusRole.AeeBusRoleStatus = AeeBusRoleStatusEnum.Locked;
             aeeBusRole.IncorrectLoginCount = incorrectLoginCount;
             persistence.SaveEntity(aeeBusRole);
         }

@@ -40,7 +40,7 @@ namespace Garvidor.Enterprise.Business
 
             try
             {
-                persistence.Enlist(EnlistMethodEnum.Database);
+                persistence.Enlist(EnlistMethodEnum.CreateOrEnlist);
 
                 GetUserEntities(persistence, userName, AeeBusRoleTypeEnum.InternalUser, out user, out companyOptions, out userWorkProvider);
 
@@ -51,15 +51,15 @@ namespace Garvidor.Enterprise.Business
 
                 if (!ConfigManager.GetBoolean("BypassCredentials", false))
                 {
-                    switch (Garvidor.Common.Services.Authentication.AXAuthServices.ValidateUser(companyOptions.CompanyCode, userName, password, null, ref businessRole))
+                    switch (Garvidor.Common.Services.Authentication.AXAuthServices.ValidateUser(companyOptions.CompanyCode, userName, password, null, out businessRole))
                     {
-                        case Garvidor.Common.Services.Authentication.AuthResult.Blocked:
+                        case Garvidor.Common.Services.Authentication.AuthResult.AccountLockedOut:
                             LockUser(user.OBID, businessRole != null ? businessRole.IncorrectLoginCount : -1, persistence);
                             persistence.Commit();
                             return ReturnCode.UserLocked;
 
-                        case Garvidor.Common.Services.Authentication.AuthResult.Successful:
-                        case Garvidor.Common.Services.Authentication.AuthResult.PasswordChangeRequired:
+                        case Garvidor.Common.Services.Authentication.AuthResult.Success:
+                        case Garvidor.Common.Services.Authentication.AuthResult.PasswordExpired:
                             break;
 
                         default:
@@ -140,7 +140,7 @@ namespace Garvidor.Enterprise.Business
                 try
                 {
                     persistence.OpenConnection();
-                    persistence.Enlist(EnlistMethodEnum.Database);
+                    persistence.Enlist(EnlistMethodEnum.CreateOrEnlist);
 
                     AeeBusRole user;
                     AeeCompanyOptions companyOptions;
@@ -158,17 +158,17 @@ namespace Garvidor.Enterprise.Business
                     if (!ConfigManager.GetBoolean("BypassCredentials", false))
                     {
                         Garvidor.Common.Services.Authentication.Entities.BusinessRole businessRole = null;
-                        switch (Garvidor.Common.Services.Authentication.AXAuthServices.ValidateUser(companyOptions.CompanyCode, userName, password, null, ref businessRole))
+                        switch (Garvidor.Common.Services.Authentication.AXAuthServices.ValidateUser(companyOptions.CompanyCode, userName, password, null, out businessRole))
                         {
-                            case Garvidor.Common.Services.Authentication.AuthResult.Blocked:
+                            case Garvidor.Common.Services.Authentication.AuthResult.AccountLockedOut:
                                 LockUser(user.OBID, businessRole?.IncorrectLoginCount ?? -1, persistence);
                                 persistence.Commit();
                                 return ReturnCode.UserLocked;
 
-                            case Garvidor.Common.Services.Authentication.AuthResult.PasswordChangeRequired:
+                            case Garvidor.Common.Services.Authentication.AuthResult.PasswordExpired:
                                 return ReturnCode.CredentialsManagement;
 
-                            case Garvidor.Common.Services.Authentication.AuthResult.Successful:
+                            case Garvidor.Common.Services.Authentication.AuthResult.Success:
                                 break;
 
                             default:
@@ -227,7 +227,7 @@ namespace Garvidor.Enterprise.Business
                 try
                 {
                     persistence.OpenConnection();
-                    persistence.Enlist(EnlistMethodEnum.Database);
+                    persistence.Enlist(EnlistMethodEnum.CreateOrEnlist);
 
                     AeeBusRole user;
                     AeeCompanyOptions companyOptions;
@@ -245,17 +245,17 @@ namespace Garvidor.Enterprise.Business
                     if (!ConfigManager.GetBoolean("BypassCredentials", false))
                     {
                         Garvidor.Common.Services.Authentication.Entities.BusinessRole businessRole = null;
-                        switch (Garvidor.Common.Services.Authentication.AXAuthServices.ValidateUser(companyOptions.CompanyCode, userName, password, null, ref businessRole))
+                        switch (Garvidor.Common.Services.Authentication.AXAuthServices.ValidateUser(companyOptions.CompanyCode, userName, password, null, out businessRole))
                         {
-                            case Garvidor.Common.Services.Authentication.AuthResult.Blocked:
+                            case Garvidor.Common.Services.Authentication.AuthResult.AccountLockedOut:
                                 LockUser(user.OBID, businessRole?.IncorrectLoginCount ?? -1, persistence);
                                 persistence.Commit();
                                 return ReturnCode.UserLocked;
 
-                            case Garvidor.Common.Services.Authentication.AuthResult.PasswordChangeRequired:
+                            case Garvidor.Common.Services.Authentication.AuthResult.PasswordExpired:
                                 return ReturnCode.CredentialsManagement;
 
-                            case Garvidor.Common.Services.Authentication.AuthResult.Successful:
+                            case Garvidor.Common.Services.Authentication.AuthResult.Success:
                                 break;
 
                             default:
@@ -320,7 +320,7 @@ namespace Garvidor.Enterprise.Business
                 try
                 {
                     persistence.OpenConnection();
-                    persistence.Enlist(EnlistMethodEnum.Database);
+                    persistence.Enlist(EnlistMethodEnum.CreateOrEnlist);
 
                     AeeBusRole user;
                     AeeCompanyOptions companyOptions;
@@ -339,15 +339,15 @@ namespace Garvidor.Enterprise.Business
                     if (!ConfigManager.GetBoolean("BypassCredentials", false))
                     {
                         Garvidor.Common.Services.Authentication.Entities.BusinessRole businessRole = null;
-                        switch (Garvidor.Common.Services.Authentication.AXAuthServices.ValidateUser(companyOptions.CompanyCode, userName, password, null, ref businessRole))
+                        switch (Garvidor.Common.Services.Authentication.AXAuthServices.ValidateUser(companyOptions.CompanyCode, userName, password, null, out businessRole))
                         {
-                            case Garvidor.Common.Services.Authentication.AuthResult.Blocked:
+                            case Garvidor.Common.Services.Authentication.AuthResult.AccountLockedOut:
                                 LockUser(user.OBID, businessRole?.IncorrectLoginCount ?? -1, persistence);
                                 persistence.Commit();
                                 return ReturnCode.UserLocked;
 
-                            case Garvidor.Common.Services.Authentication.AuthResult.PasswordChangeRequired:
-                            case Garvidor.Common.Services.Authentication.AuthResult.Successful:
+                            case Garvidor.Common.Services.Authentication.AuthResult.PasswordExpired:
+                            case Garvidor.Common.Services.Authentication.AuthResult.Success:
                                 break;
 
                             default:
@@ -440,13 +440,13 @@ namespace Garvidor.Enterprise.Business
                 query.AppendLine(" and AeeBusRole.AEEBUSROLETYPE_FK IN (:BusroleType_User, :BusroleType_InternalUser, :BusroleType_RecolectorUser, :BusroleType_BuyerUser, :BusroleType_AmcAdminUser, :BusroleType_PartSupplierUser, :BusroleType_InsuredUser, :BusroleType_SellerUser, :BusroleType_DocHandlerUser) ");
                 parameters.Add("BusroleType_User", (int)AeeBusRoleTypeEnum.User);
                 parameters.Add("BusroleType_InternalUser", (int)AeeBusRoleTypeEnum.InternalUser);
-                parameters.Add("BusroleType_RecolectorUser", (int)AeeBusRoleTypeEnum.DataCollectorUser);
+                parameters.Add("BusroleType_RecolectorUser", (int)AeeBusRoleTypeEnum.RecolectorUser);
                 parameters.Add("BusroleType_BuyerUser", (int)AeeBusRoleTypeEnum. BuyerUser);
                 parameters.Add("BusroleType_AmcAdminUser", (int)AeeBusRoleTypeEnum.AmcAdminUser);
                 parameters.Add("BusroleType_PartSupplierUser", (int)AeeBusRoleTypeEnum.PartSupplierUser);
                 parameters.Add("BusroleType_InsuredUser", (int)AeeBusRoleTypeEnum.InsuredUser);
                 parameters.Add("BusroleType_SellerUser", (int)AeeBusRoleTypeEnum.SellerUser);
-                parameters.Add("BusroleType_DocHandlerUser", (int)AeeBusRoleTypeEnum.DochandlerUser);
+                parameters.Add("BusroleType_DocHandlerUser", (int)AeeBusRoleTypeEnum.DocumentHandlerUser);
             }
             else
             {
@@ -558,7 +558,7 @@ namespace Garvidor.Enterprise.Business
             foreach (AeeBusRolePermission p in busRoleCopy.Associated["AeeBusRolePermission"].AsList)
             {
                 if (p.PermissionType == PermissionTypeEnum.Permission_OBI ||
-                    mobileMode == LoginPermissionType.Mobile && p.PermissionType == PermissionTypeEnum.Permission_DataCollector)
+                    mobileMode == LoginPermissionType.Mobile && p.PermissionType == PermissionTypeEnum.Recolector)
                 {
                     hasPermissionsObi = true;
                     break;

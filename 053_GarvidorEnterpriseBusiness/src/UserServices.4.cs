@@ -149,7 +149,7 @@ namespace Garvidor.Enterprise.Business
 
             try
             {
-                persistence.Enlist(EnlistMethodEnum.NoCommitOrAbort);
+                persistence.Enlist(EnlistMethodEnum.CreateOrEnlist);
            
                 EntityList list = persistence.Search("OBID = :OBID", null, typeof(AeeActiveSession), new string[] { "OBID" }, new object[] { sessionID.ToByteArray() });
                 
@@ -369,7 +369,7 @@ namespace Garvidor.Enterprise.Business
                 AeeBusRole currentUser = null;
 				AeeCompanyOptions currentCompanyOptions = null;
 				WorkProvider currentWorkProvider = null;
-				GetUserEntities(persistence, userName, false, AeeBusRoleTypeEnum.RealUser, out currentUser, out currentCompanyOptions, out currentWorkProvider, LoginPermissionType.Desktop);
+				GetUserEntities(persistence, userName, false, AeeBusRoleTypeEnum.User, out currentUser, out currentCompanyOptions, out currentWorkProvider, LoginPermissionType.Desktop);
 				if ((currentUser == null) || (currentCompanyOptions == null))
 				{
 					// A "Broker" might attempt to reset a password. we need to check for the Broker business role.
@@ -385,7 +385,7 @@ namespace Garvidor.Enterprise.Business
                 BusinessRole notUsed;
                 AuthResult result = AXAuthServices.ValidateUser(currentCompanyOptions.CompanyCode, userName, currentPwd, null, out notUsed);
 
-                if (result != AuthResult.Successful && result != AuthResult.PasswordExpired)
+                if (result != AuthResult.Success && result != AuthResult.PasswordExpired)
                 {
                     return ReturnCode.UserServicesAuthenticationFailed;
                 }
@@ -403,19 +403,19 @@ namespace Garvidor.Enterprise.Business
 
                 switch (AXAuthServices.ChangePassword(currentCompanyOptions.CompanyCode, userName, currentPwd, newPassword))
                 {
-                    case AuthResult.Successful:
+                    case AuthResult.Success:
                         break;
-                    case AuthResult.RepeatedPassword:
+                    case AuthResult.PasswordInHistory:
                         return ReturnCode.UserServicesChangePasswordFailedRepeatedPassword;
                     case AuthResult.ChangePasswordTooFrequent:
                         return ReturnCode.UserServicesChangePasswordTooFrequent;
-                    case AuthResult.InvalidService:
+                    case AuthResult.OperationNotSupported:
                         return ReturnCode.UserServicesConfigurationError;
                     default:
                         return ReturnCode.UserServicesChangePasswordFailed;
                 }
 
-                persistence.Enlist(EnlistMethodEnum.NoCommitOrAbort);
+                persistence.Enlist(EnlistMethodEnum.CreateOrEnlist);
 
                 ResetUserPassword(persistence, currentUser, currentCompanyOptions, newPassword, true, false);
 
@@ -481,7 +481,7 @@ namespace Garvidor.Enterprise.Business
                 AeeCompanyOptions currentCompanyOptions;
                 AeeBusRole currentUser;
 
-                GetUserEntities(persistence, userName, AeeBusRoleTypeEnum.RealUser, out currentUser, out currentCompanyOptions, out workprovider);
+                GetUserEntities(persistence, userName, AeeBusRoleTypeEnum.User, out currentUser, out currentCompanyOptions, out workprovider);
                 if ((currentUser == null) || (currentCompanyOptions == null))
                 {
 					AxTrace.TraceMessage("Company or user not found despite prior auth service success...");
@@ -499,15 +499,15 @@ namespace Garvidor.Enterprise.Business
 
                 switch (AXAuthServices.ResetUserPassword(currentCompanyOptions.CompanyCode, userName, newClear, true))
                 {
-                    case AuthResult.NonExistentUserSpecified:
+                    case AuthResult.UserNotFound:
                         return ReturnCode.UserServicesUserNotFound;
-                    case AuthResult.Successful:
+                    case AuthResult.Success:
                         break;
                     default:
                         return ReturnCode.UserServicesUserNameOrPasswordInvalid;
                 }
                 
-                persistence.Enlist(EnlistMethodEnum.NoCommitOrAbort);
+                persistence.Enlist(EnlistMethodEnum.CreateOrEnlist);
 
                 ResetUserPassword(persistence, currentUser, currentCompanyOptions, newClear, false, true);
 

@@ -320,7 +320,7 @@ namespace Garvidor.Enterprise.Business
                     BusCategoryEnum busCategory = compoptions.BusCategory;
 
                     bool proceedWithPermission = true;
-                    if (busCategory == BusCategoryEnum.Broker || busCategory == BusCategoryEnum.DirectInsurer)
+                    if (busCategory == BusCategoryEnum.Broker || busCategory == BusCategoryEnum.Insurer)
                         proceedWithPermission = false;
                     if (!proceedWithPermission)
                     {
@@ -347,8 +347,8 @@ namespace Garvidor.Enterprise.Business
                                 {
                                     switch (vehicleType)
                                     {
-                                        case VehicleTypeEnum.Car:
-                                            if (m.VehicleType == VehicleTypeEnum.Car)
+                                        case VehicleTypeEnum.AXFullCar:
+                                            if (m.VehicleType == VehicleTypeEnum.AXFullCar)
                                             {
                                                 if (manufPermissionsCar == "")
                                                     manufPermissionsCar = mm.Code;
@@ -357,8 +357,8 @@ namespace Garvidor.Enterprise.Business
                                                 permCount++;
                                             }
                                             break;
-                                        case VehicleTypeEnum.Commercial:
-                                            if (m.VehicleType == VehicleTypeEnum.Commercial)
+                                        case VehicleTypeEnum.AXFullCV:
+                                            if (m.VehicleType == VehicleTypeEnum.AXFullCV)
                                             {
                                                 if (manufPermissionsCommercial == "")
                                                     manufPermissionsCommercial = mm.Code;
@@ -367,8 +367,8 @@ namespace Garvidor.Enterprise.Business
                                                 permCount++;
                                             }
                                             break;
-                                        case VehicleTypeEnum.Motorcycle:
-                                            if (m.VehicleType == VehicleTypeEnum.Motorcycle)
+                                        case VehicleTypeEnum.AXFullMotorcycle:
+                                            if (m.VehicleType == VehicleTypeEnum.AXFullMotorcycle)
                                             {
                                                 if (manufPermissionsBike == "")
                                                     manufPermissionsBike = mm.Code;
@@ -431,7 +431,7 @@ namespace Garvidor.Enterprise.Business
         private static void GetValidUserLoginName(Guid companyId, out string loginName, out AeeBusRoleTypeEnum busroleType)
         {
             loginName = string.Empty;
-            busroleType = AeeBusRoleTypeEnum.Undefined;
+            busroleType = AeeBusRoleTypeEnum.None;
             using (AEPersistence persistence = (AEPersistence)new AEPersistence())
             {
                 OPConnection cnn = persistence.OpenConnection();
@@ -515,7 +515,7 @@ namespace Garvidor.Enterprise.Business
             list = persistence.Search("COMPANY_FK = :CompanyFK and AEEBUSROLETYPE_FK = :BusroleType",
                 null, typeof(AeeBusRole), new String[] { "AeeBusRolePermission" },
                 new String[] { "CompanyFK", "BusroleType" },
-                new Object[] { companyOptions.Associated["Company"].AssociationKey.OBID.ToByteArray(), (int)AeeBusRoleTypeEnum.BackOfficial },
+                new Object[] { companyOptions.Associated["Company"].AssociationKey.OBID.ToByteArray(), (int)AeeBusRoleTypeEnum.BackOfficeService },
                 0);
 
             if (list == null || list.Count == 0)
@@ -553,7 +553,7 @@ namespace Garvidor.Enterprise.Business
             list = persistence.Search("COMPANY_FK = :CompanyFK and AEEBUSROLETYPE_FK = :BusroleType",
                 null, typeof(AeeBusRole), new String[] { "AeeBusRolePermission" },
                 new String[] { "CompanyFK", "BusroleType" },
-                new Object[] { companyOptions.Associated["Company"].AssociationKey.OBID.ToByteArray(), (int)AeeBusRoleTypeEnum.BackOfficial },
+                new Object[] { companyOptions.Associated["Company"].AssociationKey.OBID.ToByteArray(), (int)AeeBusRoleTypeEnum.BackOfficeService },
                 0);
 
             if (list == null || list.Count == 0)

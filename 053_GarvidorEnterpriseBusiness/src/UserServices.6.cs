@@ -18,7 +18,7 @@ namespace Garvidor.Enterprise.Business
         private static void GetInternalUserLoginName(Guid companyId, out string loginName, out AeeBusRoleTypeEnum busroleType)
         {
             loginName = string.Empty;
-            busroleType = AeeBusRoleTypeEnum.AeeBusRoleTypeEnumInternalUser;
+            busroleType = AeeBusRoleTypeEnum.InternalUser;
             using (AEPersistence persistence = new AEPersistence())
             {
                 persistence.OpenConnection();
@@ -101,10 +101,10 @@ namespace Garvidor.Enterprise.Business
 
         public static bool IsUser(AeeBusRoleTypeEnum roleType)
         {
-            return (roleType == AeeBusRoleTypeEnum.AeeBusRoleTypeEnumUser ||
+            return (roleType == AeeBusRoleTypeEnum.User ||
                    roleType == AeeBusRoleTypeEnum.AeeBusRoleTypeEnumInsurance ||
                    roleType == AeeBusRoleTypeEnum.AeeBusRoleTypeEnumRepairer ||
-                   roleType == AeeBusRoleTypeEnum.AeeBusRoleTypeEnumInternalUser ||
+                   roleType == AeeBusRoleTypeEnum.InternalUser ||
                    roleType == AeeBusRoleTypeEnum.AeeBusRoleTypeEnumHota ||
                    roleType == AeeBusRoleTypeEnum.AeeBusRoleTypeEnumInsurer ||
                    roleType == AeeBusRoleTypeEnum.AeeBusRoleTypeEnumVehicleSupplier ||
@@ -152,7 +152,7 @@ namespace Garvidor.Enterprise.Business
                try
                {
                    activeSession.LastAccessed = System.DateTime.Now;
-                   activeSession.PersistenceHelper.RestoreState(Entity.EntityState.Modified, true);
+                   activeSession.PersistenceHelper.RestoreState(Entity.EntityState.Dirty, true);
                    persistence.SaveEntity(activeSession);
                    return true;
                }

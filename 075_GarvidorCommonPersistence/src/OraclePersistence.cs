@@ -1557,6 +1557,14 @@ namespace Garvidor.Common.Persistence
             }
             #endregion 
             /// <summary>
+            /// Every row of the type, with no parameters (the form 053 and 045 call).
+            /// </summary>
+            public EntityList Search(string sWhere, string sOrderBy, Type EntityType)
+            {
+                return Search(sWhere, sOrderBy, EntityType, null, null, 0);
+            }
+
+            /// <summary>
             /// Convenience overload that asks for no associations to be joined.
             /// </summary>
             public EntityList Search(string sWhere, string sOrderBy, Type EntityType, string[] ParamNames, object[] ParamValues)

@@ -20,6 +20,16 @@ namespace Garvidor.Enterprise.Entities
         SellerUser,
         DocumentHandlerUser,
         Unknown,
+		// types 053 uses that no member above stands for
+		Broker,
+		AmcProvisioningUser,
+		AeeBusRoleTypeEnumInsurance,
+		AeeBusRoleTypeEnumRepairer,
+		AeeBusRoleTypeEnumHota,
+		AeeBusRoleTypeEnumInsurer,
+		AeeBusRoleTypeEnumVehicleSupplier,
+		AeeBusRoleTypeEnumInsurerVehicleSupplier,
+		AeeBusRoleTypeEnumManual,
 		// name 078 uses
 		AeeUser = User,
 		None = -1

@@ -7,6 +7,9 @@ namespace Garvidor.Enterprise.Entities
         Other = 0,
         Insurer,
         Repairer,
-        Independent_Surveyor
+        Independent_Surveyor,
+        // categories 053 uses
+        Broker,
+        Lessor
     }
 }

@@ -10,6 +10,8 @@ namespace Garvidor.Enterprise.Entities
 {
 	[Serializable]
 	[PersistenceInfo("OBID", "CROSSC", "LEGACY_NET")]
+	[Association("WorkProvider", "WorkProvider", 1, AggregationType.Aggregation, true)]
+	[Association("VirtualCode", "MasterList_CustomerNumber", 1, AggregationType.Aggregation, true)]
 	public class CrossChargeDetail : DocumentEntity
 	{
 		private CrossChargeDetailIsNull m_IsNull;
@@ -34,6 +36,18 @@ namespace Garvidor.Enterprise.Entities
 
 		public static class Attribute
 		{
+		}
+
+		public WorkProvider WorkProvider
+		{
+			get { return (WorkProvider)Associated["WorkProvider"].AsObject; }
+			set { Associated["WorkProvider"].AsList.Replace(value); }
+		}
+
+		public MasterList_CustomerNumber VirtualCode
+		{
+			get { return (MasterList_CustomerNumber)Associated["VirtualCode"].AsObject; }
+			set { Associated["VirtualCode"].AsList.Replace(value); }
 		}
 	}
 }

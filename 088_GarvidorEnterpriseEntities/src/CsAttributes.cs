@@ -10,6 +10,7 @@ namespace Garvidor.Enterprise.Entities
 {
 	[Serializable]
 	[PersistenceInfo("OBID", "CSATTR", "LEGACY_NET")]
+	[Association("CsElement", "CsElement", 1, AggregationType.Aggregation, true)]
 	public class CsAttributes : DocumentEntity
 	{
 		private CsAttributesIsNull m_IsNull;
@@ -58,6 +59,12 @@ namespace Garvidor.Enterprise.Entities
 		{
 			get { return Attributes["Condition"].Value as System.String; }
 			set { Attributes["Condition"].Value = value; }
+		}
+
+		public CsElement CsElement
+		{
+			get { return (CsElement)Associated["CsElement"].AsObject; }
+			set { Associated["CsElement"].AsList.Replace(value); }
 		}
 	}
 }

@@ -54,5 +54,7 @@ namespace Garvidor.Enterprise.Entities
 		Recolector,
 		Buyer,
 		amcHasAccess = 210,
+		// the access permission 053's logon asks for beside the system licence
+		Permission_OBI,
 	}
 }

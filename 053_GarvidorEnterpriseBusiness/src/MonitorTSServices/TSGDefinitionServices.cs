@@ -66,7 +66,7 @@ namespace Garvidor.Enterprise.Business.MonitorTSServices
             {
                 try
                 {
-                    wbRequest.PersistenceHelper.RestoreState(Entity.EntityState.SAVED, true);
+                    wbRequest.PersistenceHelper.RestoreState(Entity.EntityState.Dirty, true);
                     ConnMng.SaveEntity(wbRequest);
                 }
                 catch (Exception ex)

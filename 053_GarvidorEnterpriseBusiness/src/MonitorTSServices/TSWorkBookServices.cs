@@ -64,7 +64,7 @@ namespace Garvidor.Enterprise.Business.MonitorTSServices
             {
                 try
                 {
-                    wbRequest.PersistenceHelper.RestoreState(Entity.EntityState.Changed, true);
+                    wbRequest.PersistenceHelper.RestoreState(Entity.EntityState.Dirty, true);
                     aep.SaveEntity(wbRequest);
                 }
                 catch (Exception ex)
