@@ -150,6 +150,11 @@ namespace Garvidor.Common.BaseEntities
         public void OnAssociatedEntityChanged(Association assoc, DocumentEntity newEntity)
         {
             newEntity.SetBranchId(this.OID.BranchID);
+            // A child that holds the key of its composition points it at this entity.
+            if (assoc.IsSource && newEntity != this)
+                foreach (Association back in newEntity.Associated)
+                    if (back.Name == assoc.Name && !back.IsSource && back.Aggregation == AggregationType.Composite)
+                        back.AssociationKey = this.OID;
             if (AssociatedChanged != null)
                 AssociatedChanged(newEntity, assoc);
         }

@@ -36,6 +36,9 @@ namespace Garvidor.Tests.Entities
                 Assert.Equal(number, back.AssessmentNumber);
                 Assert.Equal(AssessmentStateEnum.Entered, back.State);
                 Assert.Equal(new DateTime(2024, 4, 5, 6, 7, 8), back.CreationDate);
+                DamageEstimate estBack = (DamageEstimate)Assert.Single(back.Associated["DamageEstimate"].AsList);
+                Assert.Equal("Front damage", estBack.EstimateDescription);
+                Assert.Equal("R1", ((Repair)Assert.Single(estBack.Associated["Repair"].AsList)).ADBReference);
                 Assert.Equal("Front damage", p.Find<DamageEstimate>(estimate.OID, false).EstimateDescription);
                 Assert.Equal("R1", p.Find<Repair>(repair.OID, false).ADBReference);
 
