@@ -513,24 +513,24 @@ namespace Garvidor.Enterprise.Business.TTSEngine
         {
             switch (paintFinish)
             {
-                case (Entities.PaintFinishEnum.SOD):
-                    return Entities.WorkTypeEnum.MAtname;
-                case (Entities.PaintFinishEnum.Response):
-                    return Entities.WorkTypeEnum.Res;
-                case (Entities.PaintFinishEnum.MetBasecoat):
-                case (Entities.PaintFinishEnum.Solid):
+                case (Entities.PaintFinishEnum.Pearlescent):
+                    return Entities.WorkTypeEnum.Pearlescent;
+                case (Entities.PaintFinishEnum.ClearOverBase):
+                    return Entities.WorkTypeEnum.COB;
+                case (Entities.PaintFinishEnum.Metallic2Coat):
+                case (Entities.PaintFinishEnum.SolidColour):
                     if (UseNewTTSPaintLib)
-                        return Entities.WorkTypeEnum.Res;
+                        return Entities.WorkTypeEnum.COB;
                     else
-                        return Entities.WorkTypeEnum.Uni;
-               case (Entities.PaintFinishEnum.Mobile):
-                    return Entities.WorkTypeEnum.Mob;
-               case (Entities.PaintFinishEnum.Polesh):
-                    return Entities.WorkTypeEnum.Grin;
-               case (Entities.PaintFinishEnum.Pmica):
-                    return Entities.WorkTypeEnum.DLF;
-               case (Entities.PaintFinishEnum.Standard):
-                    return Entities.WorkTypeEnum.Basic;
+                        return Entities.WorkTypeEnum.SolidColour;
+               case (Entities.PaintFinishEnum.TTS2MetallicCOB):
+                    return Entities.WorkTypeEnum.METCOB2;
+               case (Entities.PaintFinishEnum.TTS2DirectGloss):
+                    return Entities.WorkTypeEnum.DirectGloss;
+               case (Entities.PaintFinishEnum.TTS2PearlCOB):
+                    return Entities.WorkTypeEnum.PearlCOB2;
+               case (Entities.PaintFinishEnum.TTS22SolidCOB):
+                    return Entities.WorkTypeEnum.SolidCOB2;
                default:
                     throw new TTSEngineException("Unknown PaintFinish type " + paintFinish.ToString());                    
             }

@@ -37,19 +37,19 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 
                 StringBuilder sb = new StringBuilder();
                 
-                if ((ops & Garvidor.Enterprise.Entities.MethodOpEnum.Adhesive) == Garvidor.Enterprise.Entities.MethodOpEnum.Adhesive)
+                if ((ops & Garvidor.Enterprise.Entities.MethodOpEnum.ApplyAdhesive) == Garvidor.Enterprise.Entities.MethodOpEnum.ApplyAdhesive)
                     sb.Append("  Adhesive is to be used in the panel replacement procedure.\r\n");
                 
-                if ((ops & Garvidor.Enterprise.Entities.MethodOpEnum.Laser) == Garvidor.Enterprise.Entities.MethodOpEnum.Laser)
+                if ((ops & Garvidor.Enterprise.Entities.MethodOpEnum.GrindLaser) == Garvidor.Enterprise.Entities.MethodOpEnum.GrindLaser)
                     sb.Append("  Joints on the panel are joined from manufacture using laser weld technology and will have to be repalced using an alternative method.\r\n");
                 
-                if ((ops & Garvidor.Enterprise.Entities.MethodOpEnum.Slots) == Garvidor.Enterprise.Entities.MethodOpEnum.Slots)
+                if ((ops & Garvidor.Enterprise.Entities.MethodOpEnum.CutSlotMigBraze) == Garvidor.Enterprise.Entities.MethodOpEnum.CutSlotMigBraze)
                     sb.Append("  Slots have to be cut to apply mig braze in the panel replacement method.\r\n");
                 
-                if ((ops & Garvidor.Enterprise.Entities.MethodOpEnum.UHSS) == Garvidor.Enterprise.Entities.MethodOpEnum.UHSS)
+                if ((ops & Garvidor.Enterprise.Entities.MethodOpEnum.DrillOutUHSS) == Garvidor.Enterprise.Entities.MethodOpEnum.DrillOutUHSS)
                     sb.Append("  Ultra high strength steels are fitted in manufacture, special tooling is required to remove the spot welds.\r\n");
                 
-                if ((ops & Garvidor.Enterprise.Entities.MethodOpEnum.LSS) == Garvidor.Enterprise.Entities.MethodOpEnum.LSS)
+                if ((ops & Garvidor.Enterprise.Entities.MethodOpEnum.SeperateAfterGrind) == Garvidor.Enterprise.Entities.MethodOpEnum.SeperateAfterGrind)
                     sb.Append("  Flanges on the panel are joined from manufacture using laser stitch technology.  Special tooling is required for removal and will have to be replaced using an alternative method.\r\n");
                 
                 return sb.ToString(); 

@@ -139,7 +139,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
             int numLines=0;
             RepairLine repairLine = FindWorkLine(reference);
             CalculationTotal ct;
-            if((repairLine.OpinionFlags & OpinionFlagsEnum.UseQuoteAmount) == OpinionFlagsEnum.UseQuoteAmount)
+            if((repairLine.OpinionFlags & OpinionFlagsEnum.Price) == OpinionFlagsEnum.Price)
             {
                 labourValue = repairLine.OpinionAmount;
                 total += repairLine.OpinionAmount;
@@ -159,7 +159,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
                 RepairLine[] childRepairLines = FindChildLines(reference);
                 foreach(RepairLine childRepairLine in childRepairLines)
                 {                  
-                    if((childRepairLine.OpinionFlags & OpinionFlagsEnum.UseQuoteAmount) == OpinionFlagsEnum.UseQuoteAmount)
+                    if((childRepairLine.OpinionFlags & OpinionFlagsEnum.Price) == OpinionFlagsEnum.Price)
                     {
                         labourValue += childRepairLine.OpinionAmount;
                         total += childRepairLine.OpinionAmount;
@@ -190,7 +190,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
         {
             foreach(RepairLine line in innerList)            
                 if(line.Reference == reference && 
-                        (line.RepairAction != RepairActionEnum.Part && 
+                        (line.RepairAction != RepairActionEnum.RenewPart && 
                         line.RepairAction != RepairActionEnum.ReplaceAssembly))
                 {
                     return line;

@@ -132,7 +132,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 				string panelRef = ((VehicleSubPanel) subPans[0]).PanelRef;
 
 				// Create new repair for this panel
-				RepairLine newRepair = RepairList.CreateRepairLine(dataProvider, panelRef, RepairActionEnum.Replace);
+				RepairLine newRepair = RepairList.CreateRepairLine(dataProvider, panelRef, RepairActionEnum.Renew);
 
 				// Create validation item
 				ValidationItem valItem = new ValidationItem(null, ValidationReason.CompletedAssembly);
@@ -167,7 +167,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 
 			foreach(RepairLine repairLine in estimate.RepairLine) 
 			{
-				if (repairLine.RepairAction == RepairActionEnum.Replace) 
+				if (repairLine.RepairAction == RepairActionEnum.Renew) 
 				{
 					// Create validation item
 					ValidationItem valItem = new ValidationItem(repairLine, ValidationReason.MethodsAdvice);
@@ -181,7 +181,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 							EntityList estMatchingMethods = (EntityList) estimate.RepairLine.GetEntitiesFromHash(vehMethods.TakeOffRef);
 							if (estMatchingMethods == null)
 							{
-								RepairLine newRepair = RepairList.CreateRepairLine(dataProvider, vehMethods.TakeOffRef, RepairActionEnum.Replace);
+								RepairLine newRepair = RepairList.CreateRepairLine(dataProvider, vehMethods.TakeOffRef, RepairActionEnum.Renew);
 								valItem.AddRepairs.Add(newRepair);
 							}
 						}
@@ -294,7 +294,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 			foreach(RepairLine rl in estimate.RepairLine) 
 			{
 				ATPart part = null;
-				if ((rl.OpinionFlags & OpinionFlagsEnum.Part) == OpinionFlagsEnum.Part) 
+				if ((rl.OpinionFlags & OpinionFlagsEnum.Price) == OpinionFlagsEnum.Price) 
 				{
 					// Opinion price
 					if (rl.OpinionAmount != 0) 
@@ -304,7 +304,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 						part.IsOpinion = true;
 					}
 				} 
-				else if (rl.RepairAction == RepairActionEnum.Replace || rl.RepairAction == RepairActionEnum.Add)
+				else if (rl.RepairAction == RepairActionEnum.Renew || rl.RepairAction == RepairActionEnum.Add)
 				{
 					if (rl.Attributes["PartManufacturer"].Value != null) 
 					{
@@ -352,8 +352,8 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 			EntityList lstPaintPanels = BuildPaintPanelList((EntityList) estimate.RepairLine, estimate.ATModel.PaintFinish);
 
 			/// Calculate All the times, storing them in an array
-			CalculationTime calcMET = CalculateNonPaintCombinationTimes(cdp, calc, lstRenewPanels, WorkTypeEnum.RenewPanelTime);
-			CalculationTime calcPanel = CalculateNonPaintCombinationTimes(cdp, calc, lstRenewPanels, WorkTypeEnum.AddPanelTime);
+			CalculationTime calcMET = CalculateNonPaintCombinationTimes(cdp, calc, lstRenewPanels, WorkTypeEnum.MET);
+			CalculationTime calcPanel = CalculateNonPaintCombinationTimes(cdp, calc, lstRenewPanels, WorkTypeEnum.Panel);
 			CalculationTime calcCorprot = CalculateCorprotTimes(calc, 	lstPaintPanels);
 			CalculationTime calcJobAllowance = CalculateJobAllowance(lstPaintPanels);
 			CalculationTime calcPaint = new CalculationTime();
@@ -371,7 +371,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 				// Add a single labour line
 				ATLabour line = AddLabourLine(calc, "TTS2PNT", "Paint renewed panels");
 				line.RepairAction = RepairActionEnum.Paint;
-				line.LabourType = LabourTypeEnum.Paint;
+				line.LabourType = LabourTypeEnum.TTSPaint;
 				line.PaintTime = paintResult.CalculationTime.RepairTime;
 				
 				
@@ -379,7 +379,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 				{
 					if (strColMisMatch == null || strColMisMatch.Trim() == "") continue;
 					line = AddLabourLine(calc, strColMisMatch, cdp.GetDescription(strColMisMatch, false) + " (Not selected)");
-					line.LabourType = LabourTypeEnum.Blend;
+					line.LabourType = LabourTypeEnum.TTSBlend;
 					line.RepairAction = RepairActionEnum.Blend;
 				}
 
@@ -389,7 +389,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 					line = AddLabourLine(calc, 
 						panelRef, 
 						cdp.GetDescription(panelRef));
-					line.LabourType = LabourTypeEnum.Blend;
+					line.LabourType = LabourTypeEnum.TTSBlend;
 					line.RepairAction = RepairActionEnum.Blend;
 				}
 
@@ -414,21 +414,21 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 			totalMETLabour.Overlap = CalculationTime.RoundUp(calcMET.OverlapTime);
 			totalMETLabour.Opinion = CalculationTime.RoundUp(calcMET.OpinionTime);
 			totalMETLabour.TotalTime = CalculationTime.RoundUp(calcMET.RepairTime + calcMET.OpinionTime);
-			totalMETLabour.TotalType = LabourTotalTypeEnum.METLabour;
+			totalMETLabour.TotalType = LabourTotalTypeEnum.MET;
 
 			ATLabourTotal totalPanelLabour = (ATLabourTotal) calc.AddAssociated("ATLabourTotal");
 			totalPanelLabour.RepairTime = CalculationTime.RoundUp(calcPanel.RepairTime);
 			totalPanelLabour.Overlap = CalculationTime.RoundUp(calcPanel.OverlapTime);
 			totalPanelLabour.Opinion = CalculationTime.RoundUp(calcPanel.OpinionTime);
 			totalPanelLabour.TotalTime = CalculationTime.RoundUp(calcPanel.RepairTime + calcPanel.OpinionTime);
-			totalPanelLabour.TotalType = LabourTotalTypeEnum.PanelLabour;
+			totalPanelLabour.TotalType = LabourTotalTypeEnum.Panel;
 
 			ATLabourTotal totalPaintLabour = (ATLabourTotal) calc.AddAssociated("ATLabourTotal");
 			totalPaintLabour.RepairTime = CalculationTime.RoundUp(calcPaint.RepairTime);
 			totalPaintLabour.Overlap = CalculationTime.RoundUp(calcPaint.OverlapTime);
 			totalPaintLabour.Opinion = CalculationTime.RoundUp(calcPaint.OpinionTime);
 			totalPaintLabour.TotalTime = CalculationTime.RoundUp(calcPaint.RepairTime + calcPaint.OpinionTime);
-			totalPaintLabour.TotalType = LabourTotalTypeEnum.PaintLabour;
+			totalPaintLabour.TotalType = LabourTotalTypeEnum.Paint;
 
 			ATLabourTotal totalCorprotLabour = (ATLabourTotal) calc.AddAssociated("ATLabourTotal");
 			totalCorprotLabour.RepairTime = CalculationTime.RoundUp(calcCorprot.RepairTime);
@@ -571,16 +571,16 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 					double rate = 0;
 					switch(labTotal.TotalType) 
 					{
-						case LabourTotalTypeEnum.METLabour:
+						case LabourTotalTypeEnum.MET:
 							rate = rates.METLabour;
 							break;
 
-						case LabourTotalTypeEnum.PanelLabour:
+						case LabourTotalTypeEnum.Panel:
 						case LabourTotalTypeEnum.JobAllowance:
 							rate = rates.PanelLabour;
 							break;
 
-						case LabourTotalTypeEnum.PaintLabour:
+						case LabourTotalTypeEnum.Paint:
 						case LabourTotalTypeEnum.CorrosionProtection:
 							rate = rates.PaintLabour;
 							break;
@@ -623,7 +623,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 
 				// Perform opinion checks 
 				// All LL & Paint Opinions have a full Paint allowance 
-				if ((repairLine.OpinionFlags & OpinionFlagsEnum.PaintMaterials) == OpinionFlagsEnum.PaintMaterials) 
+				if ((repairLine.OpinionFlags & OpinionFlagsEnum.PanelSize) == OpinionFlagsEnum.PanelSize) 
 				{
 					totalPanelSize += repairLine.OpinionPanelSize;
 					continue;
@@ -689,25 +689,25 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 			foreach(RepairLine repairLine in estimate.RepairLine) 
 			{
 				bool hasOpinion = false;
-				if ((repairLine.OpinionFlags & OpinionFlagsEnum.METTime) == OpinionFlagsEnum.METTime) 
+				if ((repairLine.OpinionFlags & OpinionFlagsEnum.MET) == OpinionFlagsEnum.MET) 
 				{
 					calcMET.OpinionTime += repairLine.OpinionMET;
 					hasOpinion = true;
 				}
 
-				if ((repairLine.OpinionFlags & OpinionFlagsEnum.PanelTime) == OpinionFlagsEnum.PanelTime) 
+				if ((repairLine.OpinionFlags & OpinionFlagsEnum.Panel) == OpinionFlagsEnum.Panel) 
 				{
 					calcPanel.OpinionTime += repairLine.OpinionPanel;
 					hasOpinion = true;
 				}
 
-				if ((repairLine.OpinionFlags & OpinionFlagsEnum.BodyworkPaint) == OpinionFlagsEnum.BodyworkPaint) 
+				if ((repairLine.OpinionFlags & OpinionFlagsEnum.Paint) == OpinionFlagsEnum.Paint) 
 				{
 					calcPaint.OpinionTime += repairLine.OpinionPaint;
 					hasOpinion = true;
 				}
 
-				if ((repairLine.OpinionFlags & OpinionFlagsEnum.CorrosionProtection) == OpinionFlagsEnum.CorrosionProtection) 
+				if ((repairLine.OpinionFlags & OpinionFlagsEnum.Corprot) == OpinionFlagsEnum.Corprot) 
 				{
 					calcCorprot.OpinionTime += repairLine.OpinionCorprot;
 					hasOpinion = true;
@@ -727,7 +727,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 					newLabourLine.METTime = repairLine.OpinionMET;							// METTime
 					newLabourLine.PanelTime = repairLine.OpinionPanel;
 					newLabourLine.PaintTime = repairLine.OpinionPaint;
-					if ((repairLine.OpinionFlags & OpinionFlagsEnum.CorrosionProtection) == OpinionFlagsEnum.CorrosionProtection)
+					if ((repairLine.OpinionFlags & OpinionFlagsEnum.Corprot) == OpinionFlagsEnum.Corprot)
 						newLabourLine.CorprotTime = repairLine.OpinionCorprot;
 				}
 			}
@@ -862,12 +862,12 @@ namespace Garvidor.Enterprise.Business.TTSEngine
                 }
 
 				// Basically price the panels differently, depending on workType - either it is MET or ADDpanel
-				ATLabour labourLine = FindLabourLine(calc, panelEntity.Panel.PanelRef, LabourTypeEnum.Labour);
+				ATLabour labourLine = FindLabourLine(calc, panelEntity.Panel.PanelRef, LabourTypeEnum.TTS);
 				if (labourLine == null) 
 				{
 					labourLine = AddLabourLine(calc, panelEntity.Panel.PanelRef, panelEntity.Description, panelEntity.MethodOperation);
-					labourLine.LabourType = LabourTypeEnum.Labour;
-					labourLine.RepairAction = RepairActionEnum.Replace;
+					labourLine.LabourType = LabourTypeEnum.TTS;
+					labourLine.RepairAction = RepairActionEnum.Renew;
 					labourLine.PanelSize = 0;					// Default Panel Size
 					labourLine.CPTypes = "";
 					if (panelEntity.Panel != null) 
@@ -877,9 +877,9 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 					}
 				}
 
-				if (workType == WorkTypeEnum.RenewPanelTime)
+				if (workType == WorkTypeEnum.MET)
 					labourLine.METTime = calcPanelTimes.RepairTime;
-				else if (workType == WorkTypeEnum.AddPanelTime)
+				else if (workType == WorkTypeEnum.Panel)
 					labourLine.PanelTime = calcPanelTimes.RepairTime;
 				
 				// Add Audit lines
@@ -900,7 +900,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 
 			foreach(RepairLine repairLine in lstRepairLines) 
 			{
-				if (repairLine.RepairAction == RepairActionEnum.Replace) 
+				if (repairLine.RepairAction == RepairActionEnum.Renew) 
 				{
 					PanelEntity panel = m_ProjectFile.LoadVehiclePanel(repairLine.Reference, repairLine.Description);
 					if (panel != null) 
@@ -937,14 +937,14 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 		private ATLabour AddLabourLine(ATCalculation calc, string reference, string description, string methodOperation) 
 		{
 			ATLabour line = (ATLabour) calc.AddAssociated("ATLabour");
-			line.RepairAction = RepairActionEnum.Replace;
-			line.LabourType = LabourTypeEnum.Labour;
+			line.RepairAction = RepairActionEnum.Renew;
+			line.LabourType = LabourTypeEnum.TTS;
 			line.CorprotTime = 0;
 			line.PanelSize = 0;
 			line.PaintTime = 0;
 			line.METTime = 0;
 			line.PanelTime = 0;
-			line.OpinionFlags = OpinionFlagsEnum.NoOpinion;
+			line.OpinionFlags = OpinionFlagsEnum.None;
 			line.Description = description;
 			line.Reference = reference;
 			line.MethodOperation = methodOperation;
@@ -983,7 +983,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 			{
 				if (repairLine.RepairAction != RepairActionEnum.Blend)
 				{
-					if ((repairLine.OpinionFlags & OpinionFlagsEnum.BodyworkPaint) == 0 && DoesPanelRequirePaint(repairLine, paintFinish)) 
+					if ((repairLine.OpinionFlags & OpinionFlagsEnum.Paint) == 0 && DoesPanelRequirePaint(repairLine, paintFinish)) 
 						panelEntities.Add(m_ProjectFile.LoadVehiclePanel(repairLine.Reference, repairLine.Description));
 				}
 			}
@@ -1006,7 +1006,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 				if (repairLine.RepairAction == RepairActionEnum.Blend)
 				{
 					// Sus code - we need to account for opinions that have been applied to this panel and this estimate contains a full bodywork
-					if ((repairLine.OpinionFlags & OpinionFlagsEnum.BodyworkPaint) == 0 && DoesPanelRequirePaint(repairLine, paintFinish))
+					if ((repairLine.OpinionFlags & OpinionFlagsEnum.Paint) == 0 && DoesPanelRequirePaint(repairLine, paintFinish))
 						panelEntities.Add(m_ProjectFile.LoadVehiclePanel(repairLine.Reference, repairLine.Description));
 				}
 			}
@@ -1030,7 +1030,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 				if (repairLine.RepairAction == RepairActionEnum.Repair)
 				{
 					// Sus code - we need to account for opinions that have been applied to this panel and this estimate contains a full bodywork
-					if ((repairLine.OpinionFlags & OpinionFlagsEnum.BodyworkPaint) == 0 && DoesPanelRequirePaint(repairLine, paintFinish))
+					if ((repairLine.OpinionFlags & OpinionFlagsEnum.Paint) == 0 && DoesPanelRequirePaint(repairLine, paintFinish))
 						panelEntities.Add(m_ProjectFile.LoadVehiclePanel(repairLine.Reference, repairLine.Description));
 				}
 			}
@@ -1050,7 +1050,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 			bool extraPanelPaint = false;
 			PanelEntity panelEntity = m_ProjectFile.LoadVehiclePanel(repairLine.Reference, repairLine.Description);
 
-			if ((repairLine.OpinionFlags & OpinionFlagsEnum.BodyworkPaint) == OpinionFlagsEnum.BodyworkPaint &&
+			if ((repairLine.OpinionFlags & OpinionFlagsEnum.Paint) == OpinionFlagsEnum.Paint &&
 				repairLine.OpinionPaint > 0) 
 				extraPanelPaint = true;
 	
@@ -1074,17 +1074,17 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 
 			switch(paintFinish) 
 			{
-				case PaintFinishEnum.D1T:
-				case PaintFinishEnum.D1TNO2T:
-				case PaintFinishEnum.R1TNO2T:
-				case PaintFinishEnum.R1T:
+				case PaintFinishEnum.Metallic2Coat:
+				case PaintFinishEnum.Pearlescent:
+				case PaintFinishEnum.SolidColour:
+				case PaintFinishEnum.ClearOverBase:
 					tts2 = false;
 					break;
 
-				case PaintFinishEnum.Solid2T:
-				case PaintFinishEnum.Metallic2T:
-				case PaintFinishEnum.Gloss2T:
-				case PaintFinishEnum.Pearl2T:
+				case PaintFinishEnum.TTS22SolidCOB:
+				case PaintFinishEnum.TTS2MetallicCOB:
+				case PaintFinishEnum.TTS2DirectGloss:
+				case PaintFinishEnum.TTS2PearlCOB:
 					tts2 = true;
 					break;
 
@@ -1103,10 +1103,10 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 		{
 			switch(paintFinish) 
 			{
-				case PaintFinishEnum.Gloss2T: return "DG";
-				case PaintFinishEnum.Solid2T: return "2SOLIDCOB";
-				case PaintFinishEnum.Metallic2T: return "2METCOB";
-				case PaintFinishEnum.Pearl2T: return "2PEARLCOB";
+				case PaintFinishEnum.TTS2DirectGloss: return "DG";
+				case PaintFinishEnum.TTS22SolidCOB: return "2SOLIDCOB";
+				case PaintFinishEnum.TTS2MetallicCOB: return "2METCOB";
+				case PaintFinishEnum.TTS2PearlCOB: return "2PEARLCOB";
 				default: break;
 			}
 
@@ -1142,7 +1142,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 
 				// Calculate CP times
 				nTypes ++;
-				VehiclePanelWork wpwCorprot = panelEntity.PanelWorkList.FindEntity("WrkRef", WorkTypeEnum.CorrosionProtection) as VehiclePanelWork;
+				VehiclePanelWork wpwCorprot = panelEntity.PanelWorkList.FindEntity("WrkRef", WorkTypeEnum.CorProt) as VehiclePanelWork;
 				if (wpwCorprot != null && wpwCorprot.RepairTime > maxSingleTime) 
 					maxSingleTime = wpwCorprot.RepairTime;
 			}
@@ -1185,9 +1185,9 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 			foreach(RepairLine repairLine in estimate.RepairLine) 
 			{
 				// Select the panel with the largest time - replaced from repairlines rather than the dummy panels.
-				if ((repairLine.RepairAction == RepairActionEnum.Replace || 
+				if ((repairLine.RepairAction == RepairActionEnum.Renew || 
 					(repairLine.RepairAction == RepairActionEnum.Paint && 
-					(repairLine.OpinionFlags & OpinionFlagsEnum.BodyworkPaint) != OpinionFlagsEnum.BodyworkPaint)) &&
+					(repairLine.OpinionFlags & OpinionFlagsEnum.Paint) != OpinionFlagsEnum.Paint)) &&
 					DoesPanelRequirePaint(repairLine, paintFinish))
 				{
 					PanelEntity panelEntity = m_ProjectFile.LoadVehiclePanel(repairLine.Reference, repairLine.Description);
@@ -1221,17 +1221,17 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 			{
 				switch(paintFinish) 
 				{
-					case PaintFinishEnum.D1T:
-					case PaintFinishEnum.R1T:
-					case PaintFinishEnum.Solid2T:
-					case PaintFinishEnum.Metallic2T:
-					case PaintFinishEnum.Pearl2T:
-                    case PaintFinishEnum.D1TNO2T:
+					case PaintFinishEnum.Metallic2Coat:
+					case PaintFinishEnum.ClearOverBase:
+					case PaintFinishEnum.TTS22SolidCOB:
+					case PaintFinishEnum.TTS2MetallicCOB:
+					case PaintFinishEnum.TTS2PearlCOB:
+                    case PaintFinishEnum.Pearlescent:
 						calc.RepairTime += 90;
 						break;
 
-					case PaintFinishEnum.Gloss2T:
-					case PaintFinishEnum.R1TNO2T:
+					case PaintFinishEnum.TTS2DirectGloss:
+					case PaintFinishEnum.SolidColour:
 						calc.RepairTime += 72;
 						break;
 
@@ -1260,7 +1260,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 					calc.RepairTime  += spec.RepairTime;
 				}
 				/// REPACT = 1.0
-				else if ((repairLine.OpinionFlags & OpinionFlagsEnum.BodyworkPaint) == OpinionFlagsEnum.BodyworkPaint)
+				else if ((repairLine.OpinionFlags & OpinionFlagsEnum.Paint) == OpinionFlagsEnum.Paint)
 				{
 					// Paint opinion - no calculated paint time
 				}
@@ -1280,18 +1280,18 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 					{
 						switch(paintFinish) 
 						{
-							case PaintFinishEnum.D1T:
-							case PaintFinishEnum.R1T:
-							case PaintFinishEnum.Solid2T:
-							case PaintFinishEnum.Metallic2T:
-							case PaintFinishEnum.Pearl2T:
-                            case PaintFinishEnum.D1TNO2T:
+							case PaintFinishEnum.Metallic2Coat:
+							case PaintFinishEnum.ClearOverBase:
+							case PaintFinishEnum.TTS22SolidCOB:
+							case PaintFinishEnum.TTS2MetallicCOB:
+							case PaintFinishEnum.TTS2PearlCOB:
+                            case PaintFinishEnum.Pearlescent:
 								tmpCalc.RepairTime += repair.COBTime * 60;
 								calc.RepairTime += repair.COBTime * 60;
 								break;
 
-							case PaintFinishEnum.Gloss2T:
-							case PaintFinishEnum.R1TNO2T:
+							case PaintFinishEnum.TTS2DirectGloss:
+							case PaintFinishEnum.SolidColour:
 								tmpCalc.RepairTime += repair.GlossTime * 60;
 								calc.RepairTime += repair.GlossTime * 60;
 								break;
@@ -1318,12 +1318,12 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 					if (repairLine.RepairAction == RepairActionEnum.Blend)
 					{
 						line.RepairAction = RepairActionEnum.Paint;
-						line.LabourType = LabourTypeEnum.Blend;
+						line.LabourType = LabourTypeEnum.TTSBlend;
 					}
 					else
 					{
 						line.RepairAction = RepairActionEnum.Paint;
-						line.LabourType = LabourTypeEnum.Paint;
+						line.LabourType = LabourTypeEnum.TTSPaint;
 					}
 					line.PaintTime = tmpCalc.RepairTime;
 				}
@@ -1543,10 +1543,10 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 				{
 					VehiclePanelWork vpw;
 					
-					vpw = panelEntity.PanelWorkList.FindEntity("WrkRef", WorkTypeEnum.RenewPanelTime) as VehiclePanelWork;
+					vpw = panelEntity.PanelWorkList.FindEntity("WrkRef", WorkTypeEnum.MET) as VehiclePanelWork;
 					if (vpw != null) metTime = vpw.RepairTime;
 
-					vpw = panelEntity.PanelWorkList.FindEntity("WrkRef", WorkTypeEnum.AddPanelTime) as VehiclePanelWork;
+					vpw = panelEntity.PanelWorkList.FindEntity("WrkRef", WorkTypeEnum.Panel) as VehiclePanelWork;
 					if (vpw != null) panelTime = vpw.RepairTime;
 
 					WorkTypeEnum wrkRef = CoreDataProvider.ConvertPaintFinishToWorkType(estimate.ATModel.PaintFinish, m_UseSelectableBlends);
@@ -1568,7 +1568,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 			repairLine.OpinionMET = 0;
 			repairLine.OpinionPanel = 0;
 			repairLine.OpinionAmount = 0;
-			repairLine.OpinionFlags = OpinionFlagsEnum.METTime | OpinionFlagsEnum.Part | OpinionFlagsEnum.PanelTime;
+			repairLine.OpinionFlags = OpinionFlagsEnum.MET | OpinionFlagsEnum.Price | OpinionFlagsEnum.Panel;
 		}
 
 		/// <summary>
@@ -1586,7 +1586,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 		
 		private bool IsMetallic(TTSEstimate estimate)
 		{
-			if ((estimate.ATModel.PaintFinish == PaintFinishEnum.Gloss2T || estimate.ATModel.PaintFinish == PaintFinishEnum.R1TNO2T))
+			if ((estimate.ATModel.PaintFinish == PaintFinishEnum.TTS2DirectGloss || estimate.ATModel.PaintFinish == PaintFinishEnum.SolidColour))
 			{
 				return false;
 			}
@@ -1619,7 +1619,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 						{
 							if ((repairLine.RepairAction == RepairActionEnum.Paint || 
 								repairLine.RepairAction == RepairActionEnum.Add ||
-								repairLine.RepairAction == RepairActionEnum.Replace) ||
+								repairLine.RepairAction == RepairActionEnum.Renew) ||
 								repairLine.RepairAction == RepairActionEnum.Repair) return true;
 						}
 					}

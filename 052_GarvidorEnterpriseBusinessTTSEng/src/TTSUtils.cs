@@ -49,10 +49,10 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 		{
 			switch (status)
 			{
-				case VATStatusEnum.Registered:
-					return VATRegistrationEnum.Registered;
-				case VATStatusEnum.NotRegistered:
-					return VATRegistrationEnum.NotRegistered;
+				case VATStatusEnum.VATRegistered:
+					return VATRegistrationEnum.Yes;
+				case VATStatusEnum.NonTaxable:
+					return VATRegistrationEnum.No;
 				case VATStatusEnum.PartiallyRegistered:
 					return VATRegistrationEnum.PartiallyRegistered;
 				default:

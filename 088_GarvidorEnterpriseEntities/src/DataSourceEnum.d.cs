@@ -13,5 +13,6 @@ namespace Garvidor.Enterprise.Entities
 		TTD = 1,
 		CarCalc = 2,
 		Opinion = 3,
+		None = 4,
 	}
 }

@@ -9,6 +9,7 @@ namespace Garvidor.Enterprise.Entities
 	[Flags()]
 	public enum OpinionFlagsEnum
 	{
+		None=0,
 		Corprot=1,
 		Panel=2,
 		Price=4,

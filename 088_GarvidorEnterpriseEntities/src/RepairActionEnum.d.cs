@@ -13,6 +13,9 @@ namespace Garvidor.Enterprise.Entities
 		Other=2,
 		Blend=3,
 		Renew=4,
-		Paint=5
+		Paint=5,
+		Add=6,
+		ReplaceAssembly=7,
+		R_O_I=8
 	}
 }

@@ -8,6 +8,7 @@ namespace Garvidor.Enterprise.Entities
 		Yes				= 0,
 		Unknown			= 1,
 		No				= 2,
-		ChannelIsles	= 3
+		ChannelIsles	= 3,
+		PartiallyRegistered = 4
 	}
 }

@@ -10,6 +10,7 @@ namespace Garvidor.Enterprise.Entities
 		ChannelIsles	= 2,
 		NonTaxable		= 3,
 		Taxable			= 4,
-		VATRegistered = Taxable
+		VATRegistered = Taxable,
+		PartiallyRegistered = 5
 	}
 }
