@@ -34,6 +34,6 @@ namespace Garvidor.Enterprise.Entities
 		AeeUser = User,
 		None = -1,
         // 042's role type
-        BusinessManager = 16
+        BusinessManager = 25
 	}
 }
