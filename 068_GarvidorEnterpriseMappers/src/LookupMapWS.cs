@@ -66,7 +66,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 case "VehicleGearBoxEnum":
                     Garvidor.Enterprise.Entities.VehicleGearBoxEnum pVehicleGearBoxEnum
-                        = Entities.VehicleGearBoxEnum.Unknown;
+                        = Entities.VehicleGearBoxEnum.Uninitialised;
                     if ((!mapper.IsReading)
                         &&(eeEnum.Value!=null))
                         pVehicleGearBoxEnum = (Entities.VehicleGearBoxEnum)eeEnum.Value;
@@ -78,7 +78,7 @@ namespace Garvidor.Enterprise.Mappers
                     break;
                 case "RepairerApprovalTypeEnum":
                     Garvidor.Enterprise.Entities.RepairerApprovalTypeEnum pRepairerApprovalValue
-                        = Entities.RepairerApprovalTypeEnum.None;
+                        = Entities.RepairerApprovalTypeEnum.Uninitialised;
                     if ((!mapper.IsReading)
                         && (eeEnum.Value != null))
                         pRepairerApprovalValue = (Entities.RepairerApprovalTypeEnum)eeEnum.Value;
@@ -90,7 +90,7 @@ namespace Garvidor.Enterprise.Mappers
                     break;
                 case "NewForOldEnum":
                     Garvidor.Enterprise.Entities.NewForOldEnum pNewForOldVal
-                        = Entities.NewForOldEnum.Unknown;
+                        = Entities.NewForOldEnum.TBA;
                     if ((!mapper.IsReading)
                         && (eeEnum.Value != null))
                         pNewForOldVal = (Entities.NewForOldEnum)eeEnum.Value;
@@ -102,7 +102,7 @@ namespace Garvidor.Enterprise.Mappers
                     break;
                 case "BidsObtainedEnum":
                     Garvidor.Enterprise.Entities.BidsObtainedEnum pBidsObtainedVal
-                        = Entities.BidsObtainedEnum.Unknown;
+                        = Entities.BidsObtainedEnum.Uninitialised;
                     if ((!mapper.IsReading)
                         && (eeEnum.Value != null))
                         pBidsObtainedVal = (Entities.BidsObtainedEnum)eeEnum.Value;
@@ -114,7 +114,7 @@ namespace Garvidor.Enterprise.Mappers
                     break;
                 case "DriverLicenceEnum":
                     Garvidor.Enterprise.Entities.DriverLicenceEnum pDriverLicenceEnum
-                        = Entities.DriverLicenceEnum.Unknown;
+                        = Entities.DriverLicenceEnum.Uninitialised;
                     if ((!mapper.IsReading)
                         && (eeEnum.Value != null))
                         pDriverLicenceEnum = (Entities.DriverLicenceEnum)eeEnum.Value;
@@ -127,7 +127,7 @@ namespace Garvidor.Enterprise.Mappers
                 case "ContactTypeEnum":
                     string aWSVal = wsEnum.Value;
                     Garvidor.Enterprise.Entities.ContactTypeEnum pContactTypeEnum
-                        = Entities.ContactTypeEnum.Uninit;
+                        = Entities.ContactTypeEnum.Uninitialised;
                     if ((!mapper.IsReading)
                         && (eeEnum.Value != null))
                         pContactTypeEnum = (Entities.ContactTypeEnum)eeEnum.Value;
@@ -139,7 +139,7 @@ namespace Garvidor.Enterprise.Mappers
                     break;
                 case "SalvageCategoryEnum":
                     Garvidor.Enterprise.Entities.SalvageCategoryEnum pSalvageCategoryEnum
-                        = Entities.SalvageCategoryEnum.Unknown;
+                        = Entities.SalvageCategoryEnum.Uninitialised;
                     if ((!mapper.IsReading)
                         && (eeEnum.Value != null))
                         pSalvageCategoryEnum = (Entities.SalvageCategoryEnum)eeEnum.Value;
@@ -151,7 +151,7 @@ namespace Garvidor.Enterprise.Mappers
                     break;
                 case "RepairMethodEnum":
                     Garvidor.Enterprise.Entities.RepairMethodEnum pRepairMethodEnum
-                        = Entities.RepairMethodEnum.Unknown;
+                        = Entities.RepairMethodEnum.Uninitialised;
                     if ((!mapper.IsReading)
                         && (eeEnum.Value != null))
                         pRepairMethodEnum = (Entities.RepairMethodEnum)eeEnum.Value;
@@ -173,7 +173,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 case "DamageSeverityEnum":
                     Garvidor.Enterprise.Entities.DamageSeverityEnum pDamageSeverityEnum
-                        = Entities.DamageSeverityEnum.Uninit ;
+                        = Entities.DamageSeverityEnum.Uninitialised ;
                     if ((!mapper.IsReading)
                         && (eeEnum.Value != null))
                         pDamageSeverityEnum = (Entities.DamageSeverityEnum)eeEnum.Value;
@@ -183,7 +183,7 @@ namespace Garvidor.Enterprise.Mappers
                     break;
                 case "CalculationTypeEnum":
                     Garvidor.Enterprise.Entities.CalculationTypeEnum pCalculationTypeEnum
-                        = Entities.CalculationTypeEnum.Unknown;
+                        = Entities.CalculationTypeEnum.Uninitialised;
                     if ((!mapper.IsReading)
                         && (eeEnum.Value != null))
                         pCalculationTypeEnum = (Entities.CalculationTypeEnum)eeEnum.Value;
@@ -320,110 +320,110 @@ namespace Garvidor.Enterprise.Mappers
             if (aDirection)
             {
                 // WS to AE
-                eeNum = Entities.RepairMethodEnum.Unknown;
+                eeNum = Entities.RepairMethodEnum.Uninitialised;
 
-                if (aWSVal == "E") eeNum = Entities.RepairMethodEnum.Replace;
-                else if (aWSVal == "ET") eeNum = Entities.RepairMethodEnum.Tipping;
-                else if (aWSVal == "I") eeNum = Entities.RepairMethodEnum.Repair;
-                else if (aWSVal == "IT") eeNum = Entities.RepairMethodEnum.RepairAndTipping;
-                else if (aWSVal == "IE") eeNum = Entities.RepairMethodEnum.RepairAndRemain;
-                else if (aWSVal == "N") eeNum = Entities.RepairMethodEnum.Remain;
-                else if (aWSVal == "NE") eeNum = Entities.RepairMethodEnum.RemainAndIncluded;
-                else if (aWSVal == "P") eeNum = Entities.RepairMethodEnum.Operation;
-                else if (aWSVal == "PE") eeNum = Entities.RepairMethodEnum.OperationAndReplace;
-                else if (aWSVal == "L") eeNum = Entities.RepairMethodEnum.LabourOnly;
-                else if (aWSVal == "LI") eeNum = Entities.RepairMethodEnum.LabourAndRepair;
-                else if (aWSVal == "LI1") eeNum = Entities.RepairMethodEnum.LabourAndRepairTwo;
-                else if (aWSVal == "LE") eeNum = Entities.RepairMethodEnum.LabourAndReplace;
-                else if (aWSVal == "U") eeNum = Entities.RepairMethodEnum.Matt;
-                else if (aWSVal == "UE") eeNum = Entities.RepairMethodEnum.MattAndReplace;
-                else if (aWSVal == "H") eeNum = Entities.RepairMethodEnum.Refinish;
-                else if (aWSVal == "HE") eeNum = Entities.RepairMethodEnum.RefinishAndReplace;
-                else if (aWSVal == "R") eeNum = Entities.RepairMethodEnum.LabourOnly1;
-                else if (aWSVal == "S") eeNum = Entities.RepairMethodEnum.LabourOnly2;
-                else if (aWSVal == "V") eeNum = Entities.RepairMethodEnum.LabourOnly3;
-                else if (aWSVal == "LE1") eeNum = Entities.RepairMethodEnum.LabourAndReplaceTwo;
-                else if (aWSVal == "LE2") eeNum = Entities.RepairMethodEnum.LabourAndReplaceThree;
-                else if (aWSVal == "LE3") eeNum = Entities.RepairMethodEnum.LabourAndReplaceFour;
-                else if (aWSVal == "LE4") eeNum = Entities.RepairMethodEnum.LabourAndReplaceFive;
-                else if (aWSVal == "TE") eeNum = Entities.RepairMethodEnum.Secondmethod;
-                else if (aWSVal == "D") eeNum = Entities.RepairMethodEnum.Straighten;
-                else if (aWSVal == "LS") eeNum = Entities.RepairMethodEnum.LabourAndStraighten;
-                else if (aWSVal == "EG") eeNum = Entities.RepairMethodEnum.EmergencyAndGarage;
-                else if (aWSVal == "LEE") eeNum = Entities.RepairMethodEnum.LabourAndReplaceSix;
-                else if (aWSVal == "SE") eeNum = Entities.RepairMethodEnum.StraightenAndReplace;
-                else if (aWSVal == "LV") eeNum = Entities.RepairMethodEnum.LabourAndRefinish;
-                else if (aWSVal == "EV") eeNum = Entities.RepairMethodEnum.EmergencyAndRefinish;
-                else if (aWSVal == "EVI") eeNum = Entities.RepairMethodEnum.EmergencyRefinishAndRepair;
-                else if (aWSVal == "EO") eeNum = Entities.RepairMethodEnum.EmergencyAndOperation;
-                else if (aWSVal == "IO") eeNum = Entities.RepairMethodEnum.RepairAndOperation;
-                else if (aWSVal == "NO") eeNum = Entities.RepairMethodEnum.RemainAndOperation;
-                else if (aWSVal == "PO") eeNum = Entities.RepairMethodEnum.OperationAndOperationRepeat;
-                else if (aWSVal == "LEO") eeNum = Entities.RepairMethodEnum.LabourAndReplaceAndOperation;
-                else if (aWSVal == "LIO") eeNum = Entities.RepairMethodEnum.LabourAndRepairAndOperation;
-                else if (aWSVal == "LO") eeNum = Entities.RepairMethodEnum.LabourAndOperation;
-                else if (aWSVal == "DM") eeNum = Entities.RepairMethodEnum.DelayedModel;
-                else if (aWSVal == "HM") eeNum = Entities.RepairMethodEnum.HighModel;
-                else if (aWSVal == "LC") eeNum = Entities.RepairMethodEnum.LOCoatline;
-                else if (aWSVal == "I1") eeNum = Entities.RepairMethodEnum.RepairOne;
-                else if (aWSVal == "I2") eeNum = Entities.RepairMethodEnum.RepairTwo;
-                else if (aWSVal == "I3") eeNum = Entities.RepairMethodEnum.RepairThree;
-                else if (aWSVal == "NL") eeNum = Entities.RepairMethodEnum.RemainAndLabour;
-                else if (aWSVal == "M") eeNum = Entities.RepairMethodEnum.Manual;
+                if (aWSVal == "E") eeNum = Entities.RepairMethodEnum.Renew_E;
+                else if (aWSVal == "ET") eeNum = Entities.RepairMethodEnum.Renew_ET;
+                else if (aWSVal == "I") eeNum = Entities.RepairMethodEnum.Repair_I;
+                else if (aWSVal == "IT") eeNum = Entities.RepairMethodEnum.Repair_IT;
+                else if (aWSVal == "IE") eeNum = Entities.RepairMethodEnum.Repair_IE;
+                else if (aWSVal == "N") eeNum = Entities.RepairMethodEnum.Repair_N;
+                else if (aWSVal == "NE") eeNum = Entities.RepairMethodEnum.Repair_NE;
+                else if (aWSVal == "P") eeNum = Entities.RepairMethodEnum.Check_P;
+                else if (aWSVal == "PE") eeNum = Entities.RepairMethodEnum.Check_PE;
+                else if (aWSVal == "L") eeNum = Entities.RepairMethodEnum.SurfacePaint_L;
+                else if (aWSVal == "LI") eeNum = Entities.RepairMethodEnum.RepairPaint_LI;
+                else if (aWSVal == "LI1") eeNum = Entities.RepairMethodEnum.RepairPaint_LI1;
+                else if (aWSVal == "LE") eeNum = Entities.RepairMethodEnum.NewPartPaint_LE;
+                else if (aWSVal == "U") eeNum = Entities.RepairMethodEnum.CorrosionProtection_U;
+                else if (aWSVal == "UE") eeNum = Entities.RepairMethodEnum.CorrosionProtection_UE;
+                else if (aWSVal == "H") eeNum = Entities.RepairMethodEnum.CorrosionProtection_H;
+                else if (aWSVal == "HE") eeNum = Entities.RepairMethodEnum.CorrosionProtection_HE;
+                else if (aWSVal == "R") eeNum = Entities.RepairMethodEnum.PossibleDamage_R;
+                else if (aWSVal == "S") eeNum = Entities.RepairMethodEnum.Specialist_S;
+                else if (aWSVal == "V") eeNum = Entities.RepairMethodEnum.Alignment_V;
+                else if (aWSVal == "LE1") eeNum = Entities.RepairMethodEnum.NewPartPaint_LE1;
+                else if (aWSVal == "LE2") eeNum = Entities.RepairMethodEnum.NewPartPaint_LE2;
+                else if (aWSVal == "LE3") eeNum = Entities.RepairMethodEnum.NewPartPaint_LE3;
+                else if (aWSVal == "LE4") eeNum = Entities.RepairMethodEnum.NewPartPaint_LE4;
+                else if (aWSVal == "TE") eeNum = Entities.RepairMethodEnum.RenewPartialPart_TE;
+                else if (aWSVal == "D") eeNum = Entities.RepairMethodEnum.Dent_D;
+                else if (aWSVal == "LS") eeNum = Entities.RepairMethodEnum.SpotRepair_LS;
+                else if (aWSVal == "EG") eeNum = Entities.RepairMethodEnum.Renew_EG;
+                else if (aWSVal == "LEE") eeNum = Entities.RepairMethodEnum.Paint_LEE;
+                else if (aWSVal == "SE") eeNum = Entities.RepairMethodEnum.Specialist_SE;
+                else if (aWSVal == "LV") eeNum = Entities.RepairMethodEnum.Notation_LV;
+                else if (aWSVal == "EV") eeNum = Entities.RepairMethodEnum.Notation_EV;
+                else if (aWSVal == "EVI") eeNum = Entities.RepairMethodEnum.Notation_EVI;
+                else if (aWSVal == "EO") eeNum = Entities.RepairMethodEnum.Renew_EO;
+                else if (aWSVal == "IO") eeNum = Entities.RepairMethodEnum.Repair_IO;
+                else if (aWSVal == "NO") eeNum = Entities.RepairMethodEnum.Repair_NO;
+                else if (aWSVal == "PO") eeNum = Entities.RepairMethodEnum.Check_PO;
+                else if (aWSVal == "LEO") eeNum = Entities.RepairMethodEnum.Paint_LEO;
+                else if (aWSVal == "LIO") eeNum = Entities.RepairMethodEnum.Paint_LIO;
+                else if (aWSVal == "LO") eeNum = Entities.RepairMethodEnum.Paint_LO;
+                else if (aWSVal == "DM") eeNum = Entities.RepairMethodEnum.NumberDents_DM;
+                else if (aWSVal == "HM") eeNum = Entities.RepairMethodEnum.Watermark_HM;
+                else if (aWSVal == "LC") eeNum = Entities.RepairMethodEnum.Paint_LC;
+                else if (aWSVal == "I1") eeNum = Entities.RepairMethodEnum.Repair_I1;
+                else if (aWSVal == "I2") eeNum = Entities.RepairMethodEnum.Repair_I2;
+                else if (aWSVal == "I3") eeNum = Entities.RepairMethodEnum.Repair_I3;
+                else if (aWSVal == "NL") eeNum = Entities.RepairMethodEnum.Paint_NL;
+                else if (aWSVal == "M") eeNum = Entities.RepairMethodEnum.Maintenance_M;
             }
             else
             {
                 // AE to WS.
                 switch (eeNum)
                 {
-                    case (Entities.RepairMethodEnum.Replace): aWSVal = "E"; break;
-                    case (Entities.RepairMethodEnum.Tipping): aWSVal = "ET"; break;
-                    case (Entities.RepairMethodEnum.Repair): aWSVal = "I"; break;
-                    case (Entities.RepairMethodEnum.RepairAndTipping): aWSVal = "IT"; break;
-                    case (Entities.RepairMethodEnum.RepairAndRemain): aWSVal = "IE"; break;
-                    case (Entities.RepairMethodEnum.Remain): aWSVal = "N"; break;
-                    case (Entities.RepairMethodEnum.RemainAndIncluded): aWSVal = "NE"; break;
-                    case (Entities.RepairMethodEnum.Operation): aWSVal = "P"; break;
-                    case (Entities.RepairMethodEnum.OperationAndReplace): aWSVal = "PE"; break;
-                    case (Entities.RepairMethodEnum.LabourOnly): aWSVal = "L"; break;
-                    case (Entities.RepairMethodEnum.LabourAndRepair): aWSVal = "LI"; break;
-                    case (Entities.RepairMethodEnum.LabourAndRepairTwo): aWSVal = "LI1"; break;
-                    case (Entities.RepairMethodEnum.LabourAndReplace): aWSVal = "LE"; break;
-                    case (Entities.RepairMethodEnum.Matt): aWSVal = "U"; break;
-                    case (Entities.RepairMethodEnum.MattAndReplace): aWSVal = "UE"; break;
-                    case (Entities.RepairMethodEnum.Refinish): aWSVal = "H"; break;
-                    case (Entities.RepairMethodEnum.RefinishAndReplace): aWSVal = "HE"; break;
-                    case (Entities.RepairMethodEnum.LabourOnly1): aWSVal = "R"; break;
-                    case (Entities.RepairMethodEnum.LabourOnly2): aWSVal = "S"; break;
-                    case (Entities.RepairMethodEnum.LabourOnly3): aWSVal = "V"; break;
-                    case (Entities.RepairMethodEnum.LabourAndReplaceTwo): aWSVal = "LE1"; break;
-                    case (Entities.RepairMethodEnum.LabourAndReplaceThree): aWSVal = "LE2"; break;
-                    case (Entities.RepairMethodEnum.LabourAndReplaceFour): aWSVal = "LE3"; break;
-                    case (Entities.RepairMethodEnum.Secondmethod): aWSVal = "TE"; break;
-                    case (Entities.RepairMethodEnum.LabourAndReplaceFive): aWSVal = "LE4"; break;
-                    case (Entities.RepairMethodEnum.Straighten): aWSVal = "D"; break;
-                    case (Entities.RepairMethodEnum.LabourAndStraighten): aWSVal = "LS"; break;
-                    case (Entities.RepairMethodEnum.EmergencyAndGarage): aWSVal = "EG"; break;
-                    case (Entities.RepairMethodEnum.LabourAndReplaceSix): aWSVal = "LEE"; break;
-                    case (Entities.RepairMethodEnum.StraightenAndReplace): aWSVal = "SE"; break;
-                    case (Entities.RepairMethodEnum.LabourAndRefinish): aWSVal = "LV"; break;
-                    case (Entities.RepairMethodEnum.EmergencyAndRefinish): aWSVal = "EV"; break;
-                    case (Entities.RepairMethodEnum.EmergencyRefinishAndRepair): aWSVal = "EVI"; break;
-                    case (Entities.RepairMethodEnum.EmergencyAndOperation): aWSVal = "EO"; break;
-                    case (Entities.RepairMethodEnum.RepairAndOperation): aWSVal = "IO"; break;
-                    case (Entities.RepairMethodEnum.RemainAndOperation): aWSVal = "NO"; break;
-                    case (Entities.RepairMethodEnum.OperationAndOperationRepeat): aWSVal = "PO"; break;
-                    case (Entities.RepairMethodEnum.LabourAndReplaceAndOperation): aWSVal = "LEO"; break;
-                    case (Entities.RepairMethodEnum.LabourAndRepairAndOperation): aWSVal = "LIO"; break;
-                    case (Entities.RepairMethodEnum.LabourAndOperation): aWSVal = "LO"; break;
-                    case (Entities.RepairMethodEnum.DelayedModel): aWSVal = "DM"; break;
-                    case (Entities.RepairMethodEnum.HighModel): aWSVal = "HM"; break;
-                    case (Entities.RepairMethodEnum.LOCoatline): aWSVal = "LC"; break;
-                    case (Entities.RepairMethodEnum.RepairOne): aWSVal = "I1"; break;
-                    case (Entities.RepairMethodEnum.RepairTwo): aWSVal = "I2"; break;
-                    case (Entities.RepairMethodEnum.RepairThree): aWSVal = "I3"; break;
-                    case (Entities.RepairMethodEnum.RemainAndLabour): aWSVal = "NL"; break;
-                    case (Entities.RepairMethodEnum.Manual):aWSVal="M"; break;    
+                    case (Entities.RepairMethodEnum.Renew_E): aWSVal = "E"; break;
+                    case (Entities.RepairMethodEnum.Renew_ET): aWSVal = "ET"; break;
+                    case (Entities.RepairMethodEnum.Repair_I): aWSVal = "I"; break;
+                    case (Entities.RepairMethodEnum.Repair_IT): aWSVal = "IT"; break;
+                    case (Entities.RepairMethodEnum.Repair_IE): aWSVal = "IE"; break;
+                    case (Entities.RepairMethodEnum.Repair_N): aWSVal = "N"; break;
+                    case (Entities.RepairMethodEnum.Repair_NE): aWSVal = "NE"; break;
+                    case (Entities.RepairMethodEnum.Check_P): aWSVal = "P"; break;
+                    case (Entities.RepairMethodEnum.Check_PE): aWSVal = "PE"; break;
+                    case (Entities.RepairMethodEnum.SurfacePaint_L): aWSVal = "L"; break;
+                    case (Entities.RepairMethodEnum.RepairPaint_LI): aWSVal = "LI"; break;
+                    case (Entities.RepairMethodEnum.RepairPaint_LI1): aWSVal = "LI1"; break;
+                    case (Entities.RepairMethodEnum.NewPartPaint_LE): aWSVal = "LE"; break;
+                    case (Entities.RepairMethodEnum.CorrosionProtection_U): aWSVal = "U"; break;
+                    case (Entities.RepairMethodEnum.CorrosionProtection_UE): aWSVal = "UE"; break;
+                    case (Entities.RepairMethodEnum.CorrosionProtection_H): aWSVal = "H"; break;
+                    case (Entities.RepairMethodEnum.CorrosionProtection_HE): aWSVal = "HE"; break;
+                    case (Entities.RepairMethodEnum.PossibleDamage_R): aWSVal = "R"; break;
+                    case (Entities.RepairMethodEnum.Specialist_S): aWSVal = "S"; break;
+                    case (Entities.RepairMethodEnum.Alignment_V): aWSVal = "V"; break;
+                    case (Entities.RepairMethodEnum.NewPartPaint_LE1): aWSVal = "LE1"; break;
+                    case (Entities.RepairMethodEnum.NewPartPaint_LE2): aWSVal = "LE2"; break;
+                    case (Entities.RepairMethodEnum.NewPartPaint_LE3): aWSVal = "LE3"; break;
+                    case (Entities.RepairMethodEnum.RenewPartialPart_TE): aWSVal = "TE"; break;
+                    case (Entities.RepairMethodEnum.NewPartPaint_LE4): aWSVal = "LE4"; break;
+                    case (Entities.RepairMethodEnum.Dent_D): aWSVal = "D"; break;
+                    case (Entities.RepairMethodEnum.SpotRepair_LS): aWSVal = "LS"; break;
+                    case (Entities.RepairMethodEnum.Renew_EG): aWSVal = "EG"; break;
+                    case (Entities.RepairMethodEnum.Paint_LEE): aWSVal = "LEE"; break;
+                    case (Entities.RepairMethodEnum.Specialist_SE): aWSVal = "SE"; break;
+                    case (Entities.RepairMethodEnum.Notation_LV): aWSVal = "LV"; break;
+                    case (Entities.RepairMethodEnum.Notation_EV): aWSVal = "EV"; break;
+                    case (Entities.RepairMethodEnum.Notation_EVI): aWSVal = "EVI"; break;
+                    case (Entities.RepairMethodEnum.Renew_EO): aWSVal = "EO"; break;
+                    case (Entities.RepairMethodEnum.Repair_IO): aWSVal = "IO"; break;
+                    case (Entities.RepairMethodEnum.Repair_NO): aWSVal = "NO"; break;
+                    case (Entities.RepairMethodEnum.Check_PO): aWSVal = "PO"; break;
+                    case (Entities.RepairMethodEnum.Paint_LEO): aWSVal = "LEO"; break;
+                    case (Entities.RepairMethodEnum.Paint_LIO): aWSVal = "LIO"; break;
+                    case (Entities.RepairMethodEnum.Paint_LO): aWSVal = "LO"; break;
+                    case (Entities.RepairMethodEnum.NumberDents_DM): aWSVal = "DM"; break;
+                    case (Entities.RepairMethodEnum.Watermark_HM): aWSVal = "HM"; break;
+                    case (Entities.RepairMethodEnum.Paint_LC): aWSVal = "LC"; break;
+                    case (Entities.RepairMethodEnum.Repair_I1): aWSVal = "I1"; break;
+                    case (Entities.RepairMethodEnum.Repair_I2): aWSVal = "I2"; break;
+                    case (Entities.RepairMethodEnum.Repair_I3): aWSVal = "I3"; break;
+                    case (Entities.RepairMethodEnum.Paint_NL): aWSVal = "NL"; break;
+                    case (Entities.RepairMethodEnum.Maintenance_M):aWSVal="M"; break;    
                     default:
                         break;
                 }
@@ -492,7 +492,7 @@ namespace Garvidor.Enterprise.Mappers
                 else if ((aWSVal >= 200) && (aWSVal <= 299))
                     aeeNum = (int)Garvidor.Enterprise.Entities.MailStatusEnum.Attached;
                 else if (aWSVal == 300)
-                    aeeNum = (int)Garvidor.Enterprise.Entities.MailStatusEnum.Sent;
+                    aeeNum = (int)Garvidor.Enterprise.Entities.MailStatusEnum.Transmitted;
                 else if (aWSVal == 400)
                     aeeNum = (int)Garvidor.Enterprise.Entities.MailStatusEnum.Received;
                 else if ((aWSVal >= 500) && (aWSVal <= 600))
@@ -510,7 +510,7 @@ namespace Garvidor.Enterprise.Mappers
                     case (Entities.MailStatusEnum.Attached):
                         aWSVal = 200;
                         break;
-                    case (Entities.MailStatusEnum.Sent):
+                    case (Entities.MailStatusEnum.Transmitted):
                         aWSVal = 300;
                         break;
                     case (Entities.MailStatusEnum.Received):
@@ -542,13 +542,13 @@ namespace Garvidor.Enterprise.Mappers
                 switch (aWSVal)
                 {
                     case 'Y':
-                        aeeNum = Entities.BidsObtainedEnum.Yes;
+                        aeeNum = Entities.BidsObtainedEnum.Obtained;
                         break;
                     case 'N':
                         aeeNum = Entities.BidsObtainedEnum.No;
                         break;
                     default:
-                        aeeNum = Entities.BidsObtainedEnum.Unknown;
+                        aeeNum = Entities.BidsObtainedEnum.Uninitialised;
                         break;
                 }
             }
@@ -556,13 +556,13 @@ namespace Garvidor.Enterprise.Mappers
             {
                 switch ((Entities.BidsObtainedEnum)System.Enum.ToObject(typeof(Entities.BidsObtainedEnum), (Int32)aeeNum))
                 {
-                    case (Entities.BidsObtainedEnum.Yes):
+                    case (Entities.BidsObtainedEnum.Obtained):
                         aWSVal = 'Y';
                         break;
                     case (Entities.BidsObtainedEnum.No):
                         aWSVal = 'N';
                         break;
-                    case (Entities.BidsObtainedEnum.Unknown):
+                    case (Entities.BidsObtainedEnum.Uninitialised):
                         aWSVal = ' ';
                         break;
                     default:
@@ -596,7 +596,7 @@ namespace Garvidor.Enterprise.Mappers
                         aeeNum = Entities.NewForOldEnum.LabourOnly;
                         break;
                     default:
-                        aeeNum = Entities.NewForOldEnum.Unknown;
+                        aeeNum = Entities.NewForOldEnum.TBA;
                         break;
                 }
             }
@@ -613,7 +613,7 @@ namespace Garvidor.Enterprise.Mappers
                     case (Entities.NewForOldEnum.LabourOnly):
                         aWSVal = 'T';
                         break;
-                    case (Entities.NewForOldEnum.Unknown):
+                    case (Entities.NewForOldEnum.TBA):
                         aWSVal = ' ';
                         break;
                     default:
@@ -627,8 +627,8 @@ namespace Garvidor.Enterprise.Mappers
                 new WSAEMap('A', Entities.SalvageCategoryEnum.Transposed), new WSAEMap('B', Entities.SalvageCategoryEnum.Cat1),
                 new WSAEMap('C', Entities.SalvageCategoryEnum.Cat2), new WSAEMap('D', Entities.SalvageCategoryEnum.Cat3),
                 new WSAEMap('W',Entities.SalvageCategoryEnum.Write_Off),new WSAEMap('X', Entities.SalvageCategoryEnum.Write_OffCatA),
-                new WSAEMap('Z', Entities.SalvageCategoryEnum.Write_OffCatB),new WSAEMap(' ', Entities.SalvageCategoryEnum.Unknown),
-                new WSAEMap(null, Entities.SalvageCategoryEnum.Unknown)};
+                new WSAEMap('Z', Entities.SalvageCategoryEnum.Write_OffCatB),new WSAEMap(' ', Entities.SalvageCategoryEnum.Uninitialised),
+                new WSAEMap(null, Entities.SalvageCategoryEnum.Uninitialised)};
 
         private static bool MapEnumGeneric(WSAEMap[] map, ref Object aeVal, ref Object wsVal, bool direction)
         {
@@ -684,14 +684,14 @@ namespace Garvidor.Enterprise.Mappers
         }
 
         private static WSAEMap[] DamageAreaMap = { 
-                new WSAEMap('A', Entities.ImpactAreaEnum.Front),new WSAEMap('B', Entities.ImpactAreaEnum.FrontOffside),
-                new WSAEMap('C', Entities.ImpactAreaEnum.OffsideFront),new WSAEMap('D', Entities.ImpactAreaEnum.OffsideMiddle),
-                new WSAEMap('E', Entities.ImpactAreaEnum.OffsideRear),new WSAEMap('F', Entities.ImpactAreaEnum.RearOffside),
-                new WSAEMap('G', Entities.ImpactAreaEnum.Rear),new WSAEMap('H', Entities.ImpactAreaEnum.RearNearside),
-                new WSAEMap('I', Entities.ImpactAreaEnum.NearsideRear),new WSAEMap('J', Entities.ImpactAreaEnum.NearsideMiddle),
-                new WSAEMap('K', Entities.ImpactAreaEnum.NearsideFront),new WSAEMap('L', Entities.ImpactAreaEnum.FrontNearside),
-                new WSAEMap('M', Entities.ImpactAreaEnum.Roof),new WSAEMap('N', Entities.ImpactAreaEnum.Undercarriage),
-                new WSAEMap('O', Entities.ImpactAreaEnum.NoDamage)};
+                new WSAEMap('A', Entities.ImpactAreaEnum.A_CentreFront),new WSAEMap('B', Entities.ImpactAreaEnum.B_RHFront),
+                new WSAEMap('C', Entities.ImpactAreaEnum.OffsideFront),new WSAEMap('D', Entities.ImpactAreaEnum.C_RHSide),
+                new WSAEMap('E', Entities.ImpactAreaEnum.OffsideRear),new WSAEMap('F', Entities.ImpactAreaEnum.D_RHRear),
+                new WSAEMap('G', Entities.ImpactAreaEnum.E_CentreRear),new WSAEMap('H', Entities.ImpactAreaEnum.F_LHRear),
+                new WSAEMap('I', Entities.ImpactAreaEnum.NearsideRear),new WSAEMap('J', Entities.ImpactAreaEnum.G_LHSide),
+                new WSAEMap('K', Entities.ImpactAreaEnum.NearsideFront),new WSAEMap('L', Entities.ImpactAreaEnum.H_LHFront),
+                new WSAEMap('M', Entities.ImpactAreaEnum.I_Roof),new WSAEMap('N', Entities.ImpactAreaEnum.L_Underbody),
+                new WSAEMap('O', Entities.ImpactAreaEnum.O_NoDamage)};
 
         /// <summary>
         /// Damage Area Mapping
@@ -713,7 +713,7 @@ namespace Garvidor.Enterprise.Mappers
                 new WSAEMap(0, Entities.DamageConditionEnum.As_New),new WSAEMap(1, Entities.DamageConditionEnum.Dirty),
                 new WSAEMap(2, Entities.DamageConditionEnum.Good),new WSAEMap(3, Entities.DamageConditionEnum.Poor),
                 new WSAEMap(4, Entities.DamageConditionEnum.Burnt),new WSAEMap(5, Entities.DamageConditionEnum.Corroded),
-                new WSAEMap(6, Entities.DamageConditionEnum.Vandalized),new WSAEMap(7, Entities.DamageConditionEnum.StolenReturned),
+                new WSAEMap(6, Entities.DamageConditionEnum.Vandalised),new WSAEMap(7, Entities.DamageConditionEnum.StolenReturned),
                 new WSAEMap(8, Entities.DamageConditionEnum.StolenNotReturned),new WSAEMap(9, Entities.DamageConditionEnum.TotaledReplaced)};
         /// <summary>
         /// Damage Condition Mapping
@@ -733,7 +733,7 @@ namespace Garvidor.Enterprise.Mappers
 
         private static WSAEMap[] DamageSeverityMap = { 
                 new WSAEMap(1, Entities.DamageSeverityEnum.Light),new WSAEMap(2, Entities.DamageSeverityEnum.Medium),
-                new WSAEMap(3, Entities.DamageSeverityEnum.Heavy),new WSAEMap(0, Entities.DamageSeverityEnum.Uninit)};
+                new WSAEMap(3, Entities.DamageSeverityEnum.Heavy),new WSAEMap(0, Entities.DamageSeverityEnum.Uninitialised)};
 
         /// <summary>
         /// Damage Severity Mapping
@@ -752,7 +752,7 @@ namespace Garvidor.Enterprise.Mappers
         }
 
         private static WSAEMap[] DriverLicenceTypeMap = { 
-                new WSAEMap('F', Entities.DriverLicenceEnum.Full),new WSAEMap('P', Entities.DriverLicenceEnum.Provisional),new WSAEMap(' ', Entities.DriverLicenceEnum.Unknown),
+                new WSAEMap('F', Entities.DriverLicenceEnum.Full),new WSAEMap('P', Entities.DriverLicenceEnum.Provisional),new WSAEMap(' ', Entities.DriverLicenceEnum.Uninitialised),
                 new WSAEMap(null,Entities.DriverLicenceEnum.Provisional)};
 
         /// <summary>
@@ -794,7 +794,7 @@ namespace Garvidor.Enterprise.Mappers
 
         private static WSAEMap[] RepairerAbleToAuthoriseMap = { 
                 new WSAEMap('Y', Entities.RepairerAbleToAuthoriseEnum.Yes), new WSAEMap('N', Entities.RepairerAbleToAuthoriseEnum.No),
-                new WSAEMap('U', Entities.RepairerAbleToAuthoriseEnum.Unknown),new WSAEMap('U', Entities.RepairerAbleToAuthoriseEnum.Uninit)};
+                new WSAEMap('U', Entities.RepairerAbleToAuthoriseEnum.NotKnown),new WSAEMap('U', Entities.RepairerAbleToAuthoriseEnum.Uninitialised)};
         /// <summary>
         /// Repairer Able To Authorise Mapping
         /// </summary>
@@ -812,10 +812,10 @@ namespace Garvidor.Enterprise.Mappers
         }
 
         private static WSAEMap[] RepairerApprovalTypeMap = { 
-                new WSAEMap('0', Entities.RepairerApprovalTypeEnum.None), new WSAEMap('1', Entities.RepairerApprovalTypeEnum.Telephone),
+                new WSAEMap('0', Entities.RepairerApprovalTypeEnum.Uninitialised), new WSAEMap('1', Entities.RepairerApprovalTypeEnum.Telephone),
                 new WSAEMap('2', Entities.RepairerApprovalTypeEnum.NoType), new WSAEMap('T', Entities.RepairerApprovalTypeEnum.Telephone),
-                new WSAEMap('N', Entities.RepairerApprovalTypeEnum.NoType),new WSAEMap(' ', Entities.RepairerApprovalTypeEnum.None),
-                new WSAEMap(null, Entities.RepairerApprovalTypeEnum.None)};
+                new WSAEMap('N', Entities.RepairerApprovalTypeEnum.NoType),new WSAEMap(' ', Entities.RepairerApprovalTypeEnum.Uninitialised),
+                new WSAEMap(null, Entities.RepairerApprovalTypeEnum.Uninitialised)};
         /// <summary>
         /// Repairer Approval Type Mapping
         /// </summary>
@@ -834,8 +834,8 @@ namespace Garvidor.Enterprise.Mappers
 
         private static WSAEMap[] RepairsAuthorisedMap = { 
                 new WSAEMap('Y', Entities.RepairsAuthorisedEnum.Yes), new WSAEMap('N', Entities.RepairsAuthorisedEnum.No),
-                new WSAEMap('U', Entities.RepairsAuthorisedEnum.Unknown), new WSAEMap('1', Entities.RepairsAuthorisedEnum.Yes),
-                new WSAEMap('0', Entities.RepairsAuthorisedEnum.No),new WSAEMap(null, Entities.RepairsAuthorisedEnum.Uninit)};
+                new WSAEMap('U', Entities.RepairsAuthorisedEnum.TBA), new WSAEMap('1', Entities.RepairsAuthorisedEnum.Yes),
+                new WSAEMap('0', Entities.RepairsAuthorisedEnum.No),new WSAEMap(null, Entities.RepairsAuthorisedEnum.Uninitialised)};
         /// <summary>
         /// Repairs Authorised Mapping
         /// </summary>
@@ -853,8 +853,8 @@ namespace Garvidor.Enterprise.Mappers
         }
 
         private static WSAEMap[] VehicleGearBoxMap = { 
-                new WSAEMap('M', Entities.VehicleGearBoxEnum.Manual), new WSAEMap('A', Entities.VehicleGearBoxEnum.Auto),
-                new WSAEMap(' ', Entities.VehicleGearBoxEnum.Unknown)};
+                new WSAEMap('M', Entities.VehicleGearBoxEnum.Manual), new WSAEMap('A', Entities.VehicleGearBoxEnum.Automatic),
+                new WSAEMap(' ', Entities.VehicleGearBoxEnum.Uninitialised)};
 
         /// <summary>
         /// Vehicle Gearbox Mapping
@@ -876,9 +876,9 @@ namespace Garvidor.Enterprise.Mappers
                 new WSAEMap("AD21", Entities.ContactTypeEnum.Insurer), new WSAEMap("AD22", Entities.ContactTypeEnum.Insured),
                 new WSAEMap("AD23", Entities.ContactTypeEnum.Owner), new WSAEMap("AD24", Entities.ContactTypeEnum.Repairer),
                 new WSAEMap("AD25", Entities.ContactTypeEnum.Engineer), new WSAEMap("AD26", Entities.ContactTypeEnum.SalvageLocation),
-                new WSAEMap("AD27", Entities.ContactTypeEnum.SalvageAgent), new WSAEMap("AD28", Entities.ContactTypeEnum.BrokerAgent),
+                new WSAEMap("AD27", Entities.ContactTypeEnum.SalvageAgent), new WSAEMap("AD28", Entities.ContactTypeEnum.Broker),
                 new WSAEMap("AD29", Entities.ContactTypeEnum.Claimant), new WSAEMap("AD30", Entities.ContactTypeEnum.Assessor),
-                new WSAEMap("AD31", Entities.ContactTypeEnum.ThirdParty), new WSAEMap("AD32", Entities.ContactTypeEnum.User),
+                new WSAEMap("AD31", Entities.ContactTypeEnum.ThirdParty), new WSAEMap("AD32", Entities.ContactTypeEnum.UserDriver),
                 new WSAEMap("AD33", Entities.ContactTypeEnum.AccidentManager), new WSAEMap("AD34", Entities.ContactTypeEnum.FleetManager),
                 new WSAEMap("AD35", Entities.ContactTypeEnum.Buyer), new WSAEMap("AD36", Entities.ContactTypeEnum.VehicleOperator),
                 new WSAEMap("AD37", Entities.ContactTypeEnum.FeePayer), new WSAEMap("AD38", Entities.ContactTypeEnum.Office),
@@ -924,7 +924,7 @@ namespace Garvidor.Enterprise.Mappers
         private static WSAEMap[] VATStatusMap = { 
                 new WSAEMap('B',Entities.VATStatusEnum.Blank),new WSAEMap('C',Entities.VATStatusEnum.CompleteSpecification),
                 new WSAEMap('N',Entities.VATStatusEnum.NotVATRegistered),new WSAEMap('T',Entities.VATStatusEnum.TotalLoss),
-                new WSAEMap(' ',Entities.VATStatusEnum.NoVatType),new WSAEMap(null,Entities.VATStatusEnum.NoVatType)};
+                new WSAEMap(' ',Entities.VATStatusEnum.Uninitialised),new WSAEMap(null,Entities.VATStatusEnum.Uninitialised)};
         /// <summary>
         /// VAT Status Mapping
         /// </summary>
@@ -941,8 +941,8 @@ namespace Garvidor.Enterprise.Mappers
         }
 
         private static WSAEMap[] VehicleCoolingMap = { 
-                new WSAEMap("WY",Entities.VehicleCoolingEnum.WaterCooled),new WSAEMap("WZ",Entities.VehicleCoolingEnum.AirCooled),
-                new WSAEMap("?",Entities.VehicleCoolingEnum.Unknown),new WSAEMap(null,Entities.VehicleCoolingEnum.Unknown)};
+                new WSAEMap("WY",Entities.VehicleCoolingEnum.Water),new WSAEMap("WZ",Entities.VehicleCoolingEnum.Air),
+                new WSAEMap("?",Entities.VehicleCoolingEnum.Uninitialised),new WSAEMap(null,Entities.VehicleCoolingEnum.Uninitialised)};
 
         /// <summary>
         /// Vehicle Cooling Mapping
@@ -961,8 +961,8 @@ namespace Garvidor.Enterprise.Mappers
 
         private static WSAEMap[] CVWeightMap = { 
                 new WSAEMap("UT",Entities.CVWeightEnum.Light),new WSAEMap("UU",Entities.CVWeightEnum.Medium),
-                new WSAEMap("UV",Entities.CVWeightEnum.Heavy),new WSAEMap("?",Entities.CVWeightEnum.Unknown),
-                new WSAEMap(null,Entities.CVWeightEnum.Unknown)};
+                new WSAEMap("UV",Entities.CVWeightEnum.Heavy),new WSAEMap("?",Entities.CVWeightEnum.Uninitialised),
+                new WSAEMap(null,Entities.CVWeightEnum.Uninitialised)};
 
         /// <summary>
         /// Commercial Vehicle Weight Mapping
@@ -1000,9 +1000,9 @@ namespace Garvidor.Enterprise.Mappers
         }
 
         private static WSAEMap[] AuthorisationStatusMap = {new WSAEMap(100,Entities.AuthorisationStatusEnum.Authorised),
-            new WSAEMap(200, Entities.AuthorisationStatusEnum.AwaitingAuthorisation),new WSAEMap(300,Entities.AuthorisationStatusEnum.AuthorisationDeclined),
+            new WSAEMap(200, Entities.AuthorisationStatusEnum.AuthPending),new WSAEMap(300,Entities.AuthorisationStatusEnum.AuthRejected),
             new WSAEMap(400,Entities.AuthorisationStatusEnum.AuthorisationCancelled),new WSAEMap(500, Entities.AuthorisationStatusEnum.RequireInspection), 
-            new WSAEMap(null, Entities.AuthorisationStatusEnum.Uninit)};
+            new WSAEMap(null, Entities.AuthorisationStatusEnum.Uninitialised)};
         /// <summary>
         /// Authorisation Status Mapping
         /// </summary>
@@ -1020,7 +1020,7 @@ namespace Garvidor.Enterprise.Mappers
         }
 
         private static WSAEMap[] IOTReferenceMap = { 
-                new WSAEMap('I',Entities.IOTReferenceEnum.Insurer),new WSAEMap('O',Entities.IOTReferenceEnum.Owner),
+                new WSAEMap('I',Entities.IOTReferenceEnum.Insured),new WSAEMap('O',Entities.IOTReferenceEnum.Owner),
                 new WSAEMap('T',Entities.IOTReferenceEnum.ThirdParty)};
         /// <summary>
         /// IOT Reference Mapping
@@ -1038,9 +1038,9 @@ namespace Garvidor.Enterprise.Mappers
         }
 
         private static WSAEMap[] FuelTypeMap = { 
-            new WSAEMap("Petrol",Entities.FuelEnum.Petrol),new WSAEMap("Disel",Entities.FuelEnum.Disel),
+            new WSAEMap("Petrol",Entities.FuelEnum.Petrol),new WSAEMap("Disel",Entities.FuelEnum.Diesel),
             new WSAEMap("Electric",Entities.FuelEnum.Electric),new WSAEMap("Hybrid",Entities.FuelEnum.Hybrid),new WSAEMap("Gas",Entities.FuelEnum.Gas),
-            new WSAEMap(null,Entities.FuelEnum.Unknown)};
+            new WSAEMap(null,Entities.FuelEnum.Uninitialised)};
 
         /// <summary>
         /// Fuel Type Mapping
@@ -1058,8 +1058,8 @@ namespace Garvidor.Enterprise.Mappers
         }
 
         private static WSAEMap[] AirbagsFittedMap = { 
-                new WSAEMap('U',Entities.AirbagsFittedEnum.Unknown),new WSAEMap('Y',Entities.AirbagsFittedEnum.Yes),
-                new WSAEMap('N',Entities.AirbagsFittedEnum.No),new WSAEMap(null,Entities.AirbagsFittedEnum.NotKnown)};
+                new WSAEMap('U',Entities.AirbagsFittedEnum.TBA),new WSAEMap('Y',Entities.AirbagsFittedEnum.Yes),
+                new WSAEMap('N',Entities.AirbagsFittedEnum.No),new WSAEMap(null,Entities.AirbagsFittedEnum.Uninitialised)};
 
         /// <summary>
         /// Airbags Fitted Mapping
@@ -1079,7 +1079,7 @@ namespace Garvidor.Enterprise.Mappers
         private static WSAEMap[] AuditDetailsMap = { 
                 new WSAEMap('A',Entities.AuditDetailsEnum.Garvidor),new WSAEMap('B',Entities.AuditDetailsEnum.Body),
                 new WSAEMap('C',Entities.AuditDetailsEnum.Computer),new WSAEMap('Z',Entities.AuditDetailsEnum.Other),
-                new WSAEMap('Z',Entities.AuditDetailsEnum.Unknown),new WSAEMap(null,Entities.AuditDetailsEnum.Unknown)};
+                new WSAEMap('Z',Entities.AuditDetailsEnum.TBA),new WSAEMap(null,Entities.AuditDetailsEnum.TBA)};
 
         /// <summary>
         /// Audit Details Mapping
@@ -1099,8 +1099,8 @@ namespace Garvidor.Enterprise.Mappers
         private static WSAEMap[] DamageCauseMap = { 
                 new WSAEMap('A',Entities.DamageCauseEnum.Accident),new WSAEMap('T',Entities.DamageCauseEnum.Theft),
                 new WSAEMap('F',Entities.DamageCauseEnum.Fire),new WSAEMap('S',Entities.DamageCauseEnum.FireAndTheft),
-                new WSAEMap('W',Entities.DamageCauseEnum.Water),new WSAEMap('V',Entities.DamageCauseEnum.Vandalism),
-                new WSAEMap('I',Entities.DamageCauseEnum.Impact),new WSAEMap(null,Entities.DamageCauseEnum.Unknown)};
+                new WSAEMap('W',Entities.DamageCauseEnum.Flood),new WSAEMap('V',Entities.DamageCauseEnum.Vandalised),
+                new WSAEMap('I',Entities.DamageCauseEnum.Impact),new WSAEMap(null,Entities.DamageCauseEnum.Uninitialised)};
 
         /// <summary>
         /// Damage Cause Mapping
@@ -1128,7 +1128,7 @@ namespace Garvidor.Enterprise.Mappers
             new WSAEMap("AD35",Entities.InspectionSiteEnum.Buyer),new WSAEMap("AD36",Entities.InspectionSiteEnum.VehicleOperator),
             new WSAEMap("AD37",Entities.InspectionSiteEnum.FeePayer),new WSAEMap("AD38",Entities.InspectionSiteEnum.Office),
             new WSAEMap("AD39",Entities.InspectionSiteEnum.Home),new WSAEMap("AD40",Entities.InspectionSiteEnum.VehicleLocation),
-            new WSAEMap("AD41",Entities.InspectionSiteEnum.InvoiceTo),new WSAEMap(null,Entities.InspectionSiteEnum.Uninit)};
+            new WSAEMap("AD41",Entities.InspectionSiteEnum.InvoiceTo),new WSAEMap(null,Entities.InspectionSiteEnum.Uninitialised)};
 
         /// <summary>
         /// Inspection Site Mapping
@@ -1202,9 +1202,9 @@ namespace Garvidor.Enterprise.Mappers
         }
 
         private static WSAEMap[] KeyHolderMap = {
-                new WSAEMap("F",Entities.KeyHolderEnum.Full),new WSAEMap("G",Entities.KeyHolderEnum.Garage),
-                new WSAEMap("P",Entities.KeyHolderEnum.Partial),new WSAEMap("U",Entities.KeyHolderEnum.Unknown),
-                new WSAEMap(null,Entities.KeyHolderEnum.Uninit)};
+                new WSAEMap("F",Entities.KeyHolderEnum.Full),new WSAEMap("G",Entities.KeyHolderEnum.HoldingGarageOrStorageCentre),
+                new WSAEMap("P",Entities.KeyHolderEnum.Partial),new WSAEMap("U",Entities.KeyHolderEnum.TBA),
+                new WSAEMap(null,Entities.KeyHolderEnum.Uninitialised)};
 
         /// <summary>
         /// Key Holder Mapping
@@ -1222,7 +1222,7 @@ namespace Garvidor.Enterprise.Mappers
         }
 
         private static WSAEMap[] LiabilityCodeMap = {new WSAEMap("Y",Entities.LiabilityCodeEnum.Insurers),
-            new WSAEMap("N",Entities.LiabilityCodeEnum.Supplementaryliability),new WSAEMap("U",Entities.LiabilityCodeEnum.Unknown),new WSAEMap(null,Entities.LiabilityCodeEnum.Uninitialized)};
+            new WSAEMap("N",Entities.LiabilityCodeEnum.Supplementaryliability),new WSAEMap("U",Entities.LiabilityCodeEnum.TBA),new WSAEMap(null,Entities.LiabilityCodeEnum.Uninitialised)};
 
         /// <summary>
         /// Liability Code Mapping
@@ -1240,7 +1240,7 @@ namespace Garvidor.Enterprise.Mappers
         }
 
         private static WSAEMap[] PreferredEstimateMap = { 
-            new WSAEMap("0",Entities.EstimateTypeEnum.None),new WSAEMap("1",Entities.EstimateTypeEnum.Fork),new WSAEMap("2",Entities.EstimateTypeEnum.Refinish),new WSAEMap(null,Entities.EstimateTypeEnum.None)};
+            new WSAEMap("0",Entities.EstimateTypeEnum.Uninitialised),new WSAEMap("1",Entities.EstimateTypeEnum.Fork),new WSAEMap("2",Entities.EstimateTypeEnum.Refinish),new WSAEMap(null,Entities.EstimateTypeEnum.Uninitialised)};
 
         /// <summary>
         /// Preferred Estimate Type Mapping
@@ -1259,7 +1259,7 @@ namespace Garvidor.Enterprise.Mappers
 
         private static WSAEMap[] SalvageActionMap = {new WSAEMap("B",Entities.SalvageActionEnum.BookedInHouse),new WSAEMap("M",Entities.SalvageActionEnum.BookedMobile),
             new WSAEMap("C",Entities.SalvageActionEnum.Cancelled),new WSAEMap("L",Entities.SalvageActionEnum.LocalRepairer),new WSAEMap("I",Entities.SalvageActionEnum.InstructedOnly),
-            new WSAEMap("T",Entities.SalvageActionEnum.Told),new WSAEMap("N",Entities.SalvageActionEnum.None),new WSAEMap(null,Entities.SalvageActionEnum.None)};
+            new WSAEMap("T",Entities.SalvageActionEnum.Told),new WSAEMap("N",Entities.SalvageActionEnum.Uninitialised),new WSAEMap(null,Entities.SalvageActionEnum.Uninitialised)};
 
         /// <summary>
         /// Salvage Action Mapping
@@ -1278,7 +1278,7 @@ namespace Garvidor.Enterprise.Mappers
 
         private static WSAEMap[] SellingVehicleMap = { 
             new WSAEMap("A",Entities.SellingVehicleEnum.SalvageAgentByAgreement),new WSAEMap("B",Entities.SellingVehicleEnum.SalvageAgentByFAV),
-            new WSAEMap("Z",Entities.SellingVehicleEnum.Other),new WSAEMap(null,Entities.SellingVehicleEnum.Uninit)};
+            new WSAEMap("Z",Entities.SellingVehicleEnum.Other),new WSAEMap(null,Entities.SellingVehicleEnum.Uninitialised)};
 
         /// <summary>
         /// Selling Vehicle Mapping
@@ -1297,7 +1297,7 @@ namespace Garvidor.Enterprise.Mappers
 
         private static WSAEMap[] TotalLossDetailMap = { 
             new WSAEMap("A",Entities.TotalLossEnum.Agreed),new WSAEMap("B",Entities.TotalLossEnum.Burnt),
-            new WSAEMap("Z",Entities.TotalLossEnum.Other),new WSAEMap(null,Entities.TotalLossEnum.Uninit)}; 
+            new WSAEMap("Z",Entities.TotalLossEnum.Other),new WSAEMap(null,Entities.TotalLossEnum.Uninitialised)}; 
 
         /// <summary>
         /// Total Loss Details Mapping
@@ -1315,9 +1315,9 @@ namespace Garvidor.Enterprise.Mappers
         }
 
         private static WSAEMap[] VehicleDriveableMap = {
-            new WSAEMap("N", Entities.VehicleDriveableEnum.No), new WSAEMap("U", Entities.VehicleDriveableEnum.True), 
-            new WSAEMap("Y", Entities.VehicleDriveableEnum.Yes),
-            new WSAEMap(null, Entities.VehicleDriveableEnum.Uninit)};
+            new WSAEMap("N", Entities.VehicleDriveableEnum.NotDriveable), new WSAEMap("U", Entities.VehicleDriveableEnum.TBA), 
+            new WSAEMap("Y", Entities.VehicleDriveableEnum.Driveable),
+            new WSAEMap(null, Entities.VehicleDriveableEnum.Uninitialised)};
 
         /// <summary>
         /// Vehicle Driveable Mapping
@@ -1339,10 +1339,10 @@ namespace Garvidor.Enterprise.Mappers
             new WSAEMap(2,Entities.MailMessageTypeEnum.SalvageNotification),new WSAEMap(3,Entities.MailMessageTypeEnum.InstructionForm),
             new WSAEMap(4,Entities.MailMessageTypeEnum.CourtesyCarForm),new WSAEMap(6,Entities.MailMessageTypeEnum.AuthorisationMessage),
             new WSAEMap(7,Entities.MailMessageTypeEnum.AdministrationMessage),new WSAEMap(8,Entities.MailMessageTypeEnum.AIDAAssignment),
-            new WSAEMap(9,Entities.MailMessageTypeEnum.AIDAAssessment),new WSAEMap(10,Entities.MailMessageTypeEnum.AIDAInvoice),
+            new WSAEMap(9,Entities.MailMessageTypeEnum.AIDARCA),new WSAEMap(10,Entities.MailMessageTypeEnum.AIDAInvoice),
             new WSAEMap(11,Entities.MailMessageTypeEnum.AuthorityNote),new WSAEMap(12,Entities.MailMessageTypeEnum.SalvageInstruction),
             new WSAEMap(14,Entities.MailMessageTypeEnum.EngineersSalvageMessage),new WSAEMap(20,Entities.MailMessageTypeEnum.AIDAReassessment),
-            new WSAEMap(null,Entities.MailMessageTypeEnum.Uninit)};
+            new WSAEMap(null,Entities.MailMessageTypeEnum.Uninitialised)};
 
         /// <summary>
         /// Mail Message Type Mapping
@@ -1383,7 +1383,7 @@ namespace Garvidor.Enterprise.Mappers
                 new WSAEMap("WW",Entities.TypeOfDamageEnum.WrittenWear),new WSAEMap("VB",Entities.TypeOfDamageEnum.VandalismBurnt), 
                 new WSAEMap("VE",Entities.TypeOfDamageEnum.VandalismGlass),new WSAEMap("VI",Entities.TypeOfDamageEnum.VandalismInterior),
                 new WSAEMap("VM",Entities.TypeOfDamageEnum.VandalismMelted),new WSAEMap("VX",Entities.TypeOfDamageEnum.Vandalism),
-                new WSAEMap(null,Entities.TypeOfDamageEnum.Uninit)};
+                new WSAEMap(null,Entities.TypeOfDamageEnum.Uninitialised)};
 
         /// <summary>
         /// Type Of Damage Mapping
@@ -1442,7 +1442,7 @@ namespace Garvidor.Enterprise.Mappers
             new WSAEMap("T",Entities.ChargesWaivedEnum.NotWaived),
             new WSAEMap("Y",Entities.ChargesWaivedEnum.Invoice),new WSAEMap("R",Entities.ChargesWaivedEnum.Repairer),
             new WSAEMap("S",Entities.ChargesWaivedEnum.Salvage),new WSAEMap("A",Entities.ChargesWaivedEnum.All),
-            new WSAEMap("N",Entities.ChargesWaivedEnum.None),new WSAEMap(null,Entities.ChargesWaivedEnum.Uninit)};
+            new WSAEMap("N",Entities.ChargesWaivedEnum.None),new WSAEMap(null,Entities.ChargesWaivedEnum.UnInitialised)};
 
         /// <summary>
         /// Charges Waived Mapping
@@ -1460,11 +1460,11 @@ namespace Garvidor.Enterprise.Mappers
         }
 
         private static WSAEMap[] IOTReferenceADXXMap = { 
-            new WSAEMap("AD22",Entities.IOTReferenceEnum.Insurer),
+            new WSAEMap("AD22",Entities.IOTReferenceEnum.Insured),
             new WSAEMap("AD23",Entities.IOTReferenceEnum.Owner),new WSAEMap("AD31",Entities.IOTReferenceEnum.ThirdParty),
-            new WSAEMap("I",Entities.IOTReferenceEnum.Insurer), new WSAEMap("O",Entities.IOTReferenceEnum.Owner),
+            new WSAEMap("I",Entities.IOTReferenceEnum.Insured), new WSAEMap("O",Entities.IOTReferenceEnum.Owner),
             new WSAEMap("T",Entities.IOTReferenceEnum.ThirdParty),
-            new WSAEMap(null,Entities.IOTReferenceEnum.Uninit)
+            new WSAEMap(null,Entities.IOTReferenceEnum.Uninitialised)
         };
 
         /// <summary>
@@ -1491,17 +1491,17 @@ namespace Garvidor.Enterprise.Mappers
         {
             switch (ePos)
             {
-                case (Garvidor.Enterprise.Entities.TyrePositionEnum.LHOffside):
+                case (Garvidor.Enterprise.Entities.TyrePositionEnum.LeftHandOuter):
                     return "LHO";
-                case (Garvidor.Enterprise.Entities.TyrePositionEnum.LHInside):
+                case (Garvidor.Enterprise.Entities.TyrePositionEnum.LeftHandInner):
                     return "LHI";
-                case (Garvidor.Enterprise.Entities.TyrePositionEnum.RHInside):
+                case (Garvidor.Enterprise.Entities.TyrePositionEnum.RightHandInner):
                     return "RHI";
-                case (Garvidor.Enterprise.Entities.TyrePositionEnum.RHOffside):
+                case (Garvidor.Enterprise.Entities.TyrePositionEnum.RightHandOuter):
                     return "RHO";
-                case (Garvidor.Enterprise.Entities.TyrePositionEnum.Spare1):
+                case (Garvidor.Enterprise.Entities.TyrePositionEnum.Spare01):
                     return "SP1";
-                case (Garvidor.Enterprise.Entities.TyrePositionEnum.Spare2):
+                case (Garvidor.Enterprise.Entities.TyrePositionEnum.Spare02):
                     return "SP2";
                 default:
                     throw new XRecordMapperException("Invalid tyreposition name");
@@ -1517,7 +1517,7 @@ namespace Garvidor.Enterprise.Mappers
         {
             switch (inMessageType)
             {
-                case(Garvidor.Enterprise.Entities.MailMessageTypeEnum.Uninit):
+                case(Garvidor.Enterprise.Entities.MailMessageTypeEnum.Uninitialised):
                     return "Uninitialised";
                 case(Garvidor.Enterprise.Entities.MailMessageTypeEnum.Standard):
                     return "Standard";
@@ -1541,7 +1541,7 @@ namespace Garvidor.Enterprise.Mappers
                     return "Administration Message";
                 case(Garvidor.Enterprise.Entities.MailMessageTypeEnum.AIDAAssignment):
                     return "AIDA Assignment";
-                case(Garvidor.Enterprise.Entities.MailMessageTypeEnum.AIDAAssessment):
+                case(Garvidor.Enterprise.Entities.MailMessageTypeEnum.AIDARCA):
                     return "AIDA RCA";
                 case(Garvidor.Enterprise.Entities.MailMessageTypeEnum.AIDAInvoice):
                     return "AIDA Invoice";
@@ -1560,23 +1560,23 @@ namespace Garvidor.Enterprise.Mappers
             // This must be lockstepped with the AEE constants
             switch (vehicleType)
             {
-                case Entities.VehicleCheckEnum.DamageCondition01:
+                case Entities.VehicleCheckEnum.StdDamageCondition01:
                     return STDDAMAGECONDITION01;
-                case Entities.VehicleCheckEnum.DamageCondition02:
+                case Entities.VehicleCheckEnum.StdDamageCondition02:
                     return STDDAMAGECONDITION02;
-                case Entities.VehicleCheckEnum.DamageSeverity:
+                case Entities.VehicleCheckEnum.StdDamageSeverity:
                     return STDDAMAGESEVERITY;
-                case Entities.VehicleCheckEnum.Tyres:
+                case Entities.VehicleCheckEnum.StdTyres:
                     return STDTYRES;
-                case Entities.VehicleCheckEnum.ConditionRemarks:
+                case Entities.VehicleCheckEnum.StdConditionRemarks:
                     return STDCONDITIONREMARKS;
-                case Entities.VehicleCheckEnum.PreAccCondition:
+                case Entities.VehicleCheckEnum.StdConditionPreAccident:
                     return STDCONDITIONPREACCID;
-                case Entities.VehicleCheckEnum.SteeringCondition:
+                case Entities.VehicleCheckEnum.StdConditionSteering:
                     return STDCONDITIONSTEERING;
-                case Entities.VehicleCheckEnum.BrakeCondition:
+                case Entities.VehicleCheckEnum.StdConditionBrakes:
                     return STDCONDITIONBRAKES;
-                case Entities.VehicleCheckEnum.TyreCondition:
+                case Entities.VehicleCheckEnum.StdOverallTyreCondition:
                     return STDOVERALLTYRECONDIT;
                 default:
                     return UNINITIALIZED;

@@ -21,6 +21,19 @@ namespace Garvidor.Enterprise.Mappers
 
         protected XRecordString aj = new XRecordString();
 
+        // The position field (aj) under the names the record classes give it
+        protected XRecordString SequenceNumber { get { return aj; } set { aj = value; } }
+        protected XRecordString XRecordLineNo { get { return aj; } set { aj = value; } }
+        protected XRecordString m_RecCode { get { return aj; } set { aj = value; } }
+        protected XRecordString m_RecPos { get { return aj; } set { aj = value; } }
+        protected XRecordString m_Length { get { return aj; } set { aj = value; } }
+        protected XRecordString m_VIN { get { return aj; } set { aj = value; } }
+        protected XRecordString m_Gate { get { return aj; } set { aj = value; } }
+        protected XRecordString _sType { get { return aj; } set { aj = value; } }
+
+        protected const int OneDecimalPlace = 1;
+        protected const int TwoDecimalPlaces = 2;
+
         /// <summary>
         /// Get/Set RecPos 
         /// </summary>
@@ -323,7 +336,7 @@ namespace Garvidor.Enterprise.Mappers
         }
         protected void DDX_ConditionRemarks(XRecordMapper mapper, XRecordString conditionRemark, int partNumber)
         {
-            VC_StringDesc conditionRemarks = (VC_StringDesc)mapper.GetOrCreateVehicleType(VehicleCheckEnum.ConditionRemarks, mapper.IsReading);
+            VC_StringDesc conditionRemarks = (VC_StringDesc)mapper.GetOrCreateVehicleType(VehicleCheckEnum.StdConditionRemarks, mapper.IsReading);
 
             if (mapper.IsReading)
             {

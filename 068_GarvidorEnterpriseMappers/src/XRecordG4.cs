@@ -110,7 +110,7 @@ namespace Garvidor.Enterprise.Mappers
                             {
                                 Repair _repair = Mapper.Repair_List[k] as Repair;
 
-                                if (_repair.OperationType == RepairOperationEnum.SectionMark && 
+                                if (_repair.OperationType == (int)RepairOperationTypeEnum.ORIGINAL_REPAIR && 
                                     _repair.GuideNumber == j)
                                     _repair.GXCoordinates = ((XRecordG4Section)sections[i]).gxCoordinates.Value;
                             }

@@ -1235,8 +1235,8 @@ namespace Garvidor.Enterprise.Mappers
 
 					var assessment = m_Document.Root as Garvidor.Enterprise.Entities.Assessment;
 
-                    if (assessment != null && !(assessment.AssessmentType == AssessmentTypeEnum.SMR))
-                        assessment.AssessmentType = AssessmentTypeEnum.SMR;
+                    if (assessment != null && !(assessment.AssessmentType == AssessmentTypeEnum.ServiceMaintenanceRepair))
+                        assessment.AssessmentType = AssessmentTypeEnum.ServiceMaintenanceRepair;
                 }
             }
 
@@ -1329,7 +1329,7 @@ namespace Garvidor.Enterprise.Mappers
             bool SMR = false;
             if (document != null){
 				Garvidor.Enterprise.Entities.Assessment asssessment = document.Root as Garvidor.Enterprise.Entities.Assessment;
-                SMR = (!asssessment.IsNull.AssessmentType) && (asssessment.AssessmentType == AssessmentTypeEnum.SMR);
+                SMR = (!asssessment.IsNull.AssessmentType) && (asssessment.AssessmentType == AssessmentTypeEnum.ServiceMaintenanceRepair);
             }
 
             string fullSubModel = "";
@@ -2034,7 +2034,7 @@ namespace Garvidor.Enterprise.Mappers
 				XRecordXG_O1 xgo1 = (XRecordXG_O1)xrt.GetXRecordByType(typeof(XRecordXG_O1));
 				if (xgo1 != null)
 				{
-					m_VehicleType = VehicleTypeEnum.Unknown;
+					m_VehicleType = VehicleTypeEnum.Uninitialised;
 
 					if (xgo1.VehicleAssessmentType.Value == 0)
 					{
@@ -2055,7 +2055,7 @@ namespace Garvidor.Enterprise.Mappers
 						}
 					}
 
-					if (m_VehicleType == VehicleTypeEnum.Unknown)
+					if (m_VehicleType == VehicleTypeEnum.Uninitialised)
 						throw new XRecordMapperException("VehicleType could not be determined : Ass Type: " + xgo1.VehicleAssessmentType.Value.ToString() + " vehicle type: " + xgo1.VehicleType.Value.ToString());
 				}
 			}
@@ -2386,11 +2386,11 @@ namespace Garvidor.Enterprise.Mappers
             {
                 switch (contactType)
                 {
-                    case ContactTypeEnum.RepairerContact:
+                    case ContactTypeEnum.Repairer:
                         result = new RepairerContact();
                         break;
 
-                    case ContactTypeEnum.Driver:
+                    case ContactTypeEnum.UserDriver:
                         result = new DriverContact();
                         break;
 

@@ -126,11 +126,11 @@ namespace Garvidor.Enterprise.Mappers
 
 				if(!mapper.CVTyres)
 				{
-					DDX_Tyre(TyrePositionEnum.FNS,1,m_TyreDepthLHF,mapper);
-					DDX_Tyre(TyrePositionEnum.FOS,1,m_TyreDepthRHF,mapper);
-					DDX_Tyre(TyrePositionEnum.FNS,2,m_TyreDepthLHR,mapper);
-					DDX_Tyre(TyrePositionEnum.FOS,2,m_TyreDepthRHR,mapper);
-					DDX_Tyre(TyrePositionEnum.SPARE,0,m_TyreDepthSpare,mapper);
+					DDX_Tyre(TyrePositionEnum.LeftHandOuter,1,m_TyreDepthLHF,mapper);
+					DDX_Tyre(TyrePositionEnum.RightHandOuter,1,m_TyreDepthRHF,mapper);
+					DDX_Tyre(TyrePositionEnum.LeftHandOuter,2,m_TyreDepthLHR,mapper);
+					DDX_Tyre(TyrePositionEnum.RightHandOuter,2,m_TyreDepthRHR,mapper);
+					DDX_Tyre(TyrePositionEnum.Spare01,0,m_TyreDepthSpare,mapper);
 				}
 				else
 				{
@@ -162,7 +162,7 @@ namespace Garvidor.Enterprise.Mappers
 		{
 			if(!mapper.IsReading || !m_TyreCondition.IsBlank)
 			{
-				VC_StringDesc vehicleCheckStringDesc = (VC_StringDesc)mapper.GetOrCreateVehicleType(VehicleCheckEnum.TyreCondition,mapper.IsReading);
+				VC_StringDesc vehicleCheckStringDesc = (VC_StringDesc)mapper.GetOrCreateVehicleType(VehicleCheckEnum.StdOverallTyreCondition,mapper.IsReading);
 
 				if((VC_StringDesc)vehicleCheckStringDesc != null)
 					DDX(m_TyreCondition,vehicleCheckStringDesc.Attributes["Description"],mapper.IsReading);
@@ -174,7 +174,7 @@ namespace Garvidor.Enterprise.Mappers
 		{
 			if(!mapper.IsReading || !m_Pre_Accident_Condition_1.IsBlank)
 			{
-				VC_StringDesc vehicleCheckStringDesc = (VC_StringDesc)mapper.GetOrCreateVehicleType(VehicleCheckEnum.PreAccident,mapper.IsReading);
+				VC_StringDesc vehicleCheckStringDesc = (VC_StringDesc)mapper.GetOrCreateVehicleType(VehicleCheckEnum.StdConditionPreAccident,mapper.IsReading);
 
 				if((VC_StringDesc)vehicleCheckStringDesc != null)
 					DDX(m_Pre_Accident_Condition_1,vehicleCheckStringDesc.Attributes["Description"],mapper.IsReading);

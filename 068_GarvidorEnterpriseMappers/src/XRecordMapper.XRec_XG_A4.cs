@@ -218,7 +218,7 @@ namespace Garvidor.Enterprise.Mappers
 			if (mapper.IsReading)
 			{
 				int recValue = m_AuthorisationStatus.Value;
-				AuthorisationStatusEnum codes = AuthorisationStatusEnum.Invalid;
+				AuthorisationStatusEnum codes = AuthorisationStatusEnum.Uninitialised;
 				LookupMapWS.AuthorisationStatus(ref codes, ref recValue, mapper.IsReading);
 				mapper.Authorisation.AuthorisationStatus = codes;
 			}

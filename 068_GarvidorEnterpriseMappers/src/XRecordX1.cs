@@ -549,9 +549,9 @@ namespace Garvidor.Enterprise.Mappers
                     DDX(ref localManufCode, Mapper.Model.Attributes["ManufDatCode"], Mapper.IsReading);
 
                     if (Mapper.Model.IsNull.VehicleType || 
-                        Mapper.Model.VehicleType == VehicleTypeEnum.None)
+                        Mapper.Model.VehicleType == VehicleTypeEnum.Uninitialised)
                     {
-                        Mapper.Model.VehicleType = VehicleTypeEnum.CAR;
+                        Mapper.Model.VehicleType = VehicleTypeEnum.Car;
                     }
 
                 }

@@ -354,11 +354,11 @@ namespace Garvidor.Enterprise.Mappers
 
                     switch(enumV)
                     {
-                        case VehicleCoolingEnum.AirCooled:
+                        case VehicleCoolingEnum.Air:
                             key = "AIR COOLED ";
                             break;
 
-                        case VehicleCoolingEnum.WaterCooled:
+                        case VehicleCoolingEnum.Water:
                             key = "WATER COOLED ";
                             break;
                     }

@@ -177,7 +177,7 @@ namespace Garvidor.Enterprise.Mappers
 				  {				
 					//Create new and add to list
 					Mapper.Repair = new Repair();					
-	                Mapper.Repair.Attributes["OperationType"].Value = (int)Repair.OperationTypeEnum.RepairLine;
+	                Mapper.Repair.Attributes["OperationType"].Value = (int)RepairOperationTypeEnum.RepairLine;
 
 	                DDX_Enum(Mapper, (sections[i] as XRecordX6Section).repairType, Mapper.Repair.Attributes["RepairMethod"], typeof(RepairMethodEnum));
 
@@ -210,7 +210,7 @@ namespace Garvidor.Enterprise.Mappers
 				  while (!loopExit)
 				  {
 					Mapper.Repair = Mapper.Repair_List[Mapper.Repair_List_Index] as Repair;
-	                if ((int)Mapper.Repair.Attributes["OperationType"].Value == (int)Repair.OperationTypeEnum.RepairLine)
+	                if ((int)Mapper.Repair.Attributes["OperationType"].Value == (int)RepairOperationTypeEnum.RepairLine)
 	                {
 					  XRecordX6Section data = new XRecordX6Section();
 					  if (Mapper.Repair_List_Mutation_Ready)

@@ -196,8 +196,8 @@ namespace Garvidor.Enterprise.Mappers
                 DDX(m_DateOfAccident, Mapper.Claim.Attributes["DateOfIncident"], Mapper.IsReading);								//6
                 DDX(m_DateOfInspection, Mapper.Claim.Attributes["DateOfInspection"], Mapper.IsReading);							//7
                 DDX_InspectionSite(Mapper);																						 //8
-                DDX_DamageCondition(Mapper, m_DamageCondition01, VehicleCheckEnum.DamageCondition01);                       //9
-                DDX_DamageCondition(Mapper, m_DamageCondition02, VehicleCheckEnum.DamageCondition02);                       //10
+                DDX_DamageCondition(Mapper, m_DamageCondition01, VehicleCheckEnum.StdDamageCondition01);                       //9
+                DDX_DamageCondition(Mapper, m_DamageCondition02, VehicleCheckEnum.StdDamageCondition02);                       //10
                 DDX_ImpactArea(Mapper, m_ImpactArea01, 1);																		// 11
                 DDX_ImpactArea(Mapper, m_ImpactArea02, 2);																		// 12
                 DDX_ImpactArea(Mapper, m_ImpactArea03, 3);																		// 13

@@ -177,8 +177,8 @@ namespace Garvidor.Enterprise.Mappers
                 //Tyres
                 if (!mapper.CVTyres)
                 {
-                    DDX_Tyre(TyrePositionEnum.RO, 2, m_TyreDepthLHRO, mapper);
-                    DDX_Tyre(TyrePositionEnum.NO, 2, m_TyreDepthRHRO, mapper);
+                    DDX_Tyre(TyrePositionEnum.LeftHandOuter, 2, m_TyreDepthLHRO, mapper);
+                    DDX_Tyre(TyrePositionEnum.RightHandOuter, 2, m_TyreDepthRHRO, mapper);
                 }
                 else
 				{
@@ -192,30 +192,30 @@ namespace Garvidor.Enterprise.Mappers
                 if (mapper.CVTyres)
                 {
 
-                    DDX_Tyre(TyrePositionEnum.XX, 0, m_TyresSpare2, mapper);
+                    DDX_Tyre(TyrePositionEnum.Spare02, 0, m_TyresSpare2, mapper);
                     DDX_Tyre(TyrePositionEnum.YY, 0, m_TyresSpare3, mapper);
-                    DDX_Tyre(TyrePositionEnum.OV, 1, m_TyresAxle1Left, mapper);
-                    DDX_Tyre(TyrePositionEnum.IV, 1, m_TyresAxle1Right, mapper);
-                    DDX_Tyre(TyrePositionEnum.RO, 2, m_TyresAxle2LeftOuter, mapper);
-                    DDX_Tyre(TyrePositionEnum.OV, 2, m_TyresAxle2LeftInner, mapper);
-                    DDX_Tyre(TyrePositionEnum.IV, 2, m_TyresAxle2RightInner, mapper);
-                    DDX_Tyre(TyrePositionEnum.NO, 2, m_TyresAxle2RightOuter, mapper);
-                    DDX_Tyre(TyrePositionEnum.RO, 3, m_TyresAxle3LeftOuter, mapper);
-                    DDX_Tyre(TyrePositionEnum.OV, 3, m_TyresAxle3LeftInner, mapper);
-                    DDX_Tyre(TyrePositionEnum.IV, 3, m_TyresAxle3RightInner, mapper);
-                    DDX_Tyre(TyrePositionEnum.NO, 3, m_TyresAxle3RightOuter, mapper);
-                    DDX_Tyre(TyrePositionEnum.RO, 4, m_TyresAxle4LeftOuter, mapper);
-                    DDX_Tyre(TyrePositionEnum.OV, 4, m_TyresAxle4LeftInner, mapper);
-                    DDX_Tyre(TyrePositionEnum.IV, 4, m_TyresAxle4RightInner, mapper);
-                    DDX_Tyre(TyrePositionEnum.NO, 4, m_TyresAxle4RightOuter, mapper);
-                    DDX_Tyre(TyrePositionEnum.RO, 5, m_TyresAxle5LeftOuter, mapper);
-                    DDX_Tyre(TyrePositionEnum.OV, 5, m_TyresAxle5LeftInner, mapper);
-                    DDX_Tyre(TyrePositionEnum.IV, 5, m_TyresAxle5RightInner, mapper);
-                    DDX_Tyre(TyrePositionEnum.NO, 5, m_TyresAxle5RightOuter, mapper);
-                    DDX_Tyre(TyrePositionEnum.RO, 6, m_TyresAxle6LeftOuter, mapper);
-                    DDX_Tyre(TyrePositionEnum.OV, 6, m_TyresAxle6LeftInner, mapper);
-                    DDX_Tyre(TyrePositionEnum.IV, 6, m_TyresAxle6RightInner, mapper);
-                    DDX_Tyre(TyrePositionEnum.NO, 6, m_TyresAxle6RightOuter, mapper);
+                    DDX_Tyre(TyrePositionEnum.LeftHandInner, 1, m_TyresAxle1Left, mapper);
+                    DDX_Tyre(TyrePositionEnum.RightHandInner, 1, m_TyresAxle1Right, mapper);
+                    DDX_Tyre(TyrePositionEnum.LeftHandOuter, 2, m_TyresAxle2LeftOuter, mapper);
+                    DDX_Tyre(TyrePositionEnum.LeftHandInner, 2, m_TyresAxle2LeftInner, mapper);
+                    DDX_Tyre(TyrePositionEnum.RightHandInner, 2, m_TyresAxle2RightInner, mapper);
+                    DDX_Tyre(TyrePositionEnum.RightHandOuter, 2, m_TyresAxle2RightOuter, mapper);
+                    DDX_Tyre(TyrePositionEnum.LeftHandOuter, 3, m_TyresAxle3LeftOuter, mapper);
+                    DDX_Tyre(TyrePositionEnum.LeftHandInner, 3, m_TyresAxle3LeftInner, mapper);
+                    DDX_Tyre(TyrePositionEnum.RightHandInner, 3, m_TyresAxle3RightInner, mapper);
+                    DDX_Tyre(TyrePositionEnum.RightHandOuter, 3, m_TyresAxle3RightOuter, mapper);
+                    DDX_Tyre(TyrePositionEnum.LeftHandOuter, 4, m_TyresAxle4LeftOuter, mapper);
+                    DDX_Tyre(TyrePositionEnum.LeftHandInner, 4, m_TyresAxle4LeftInner, mapper);
+                    DDX_Tyre(TyrePositionEnum.RightHandInner, 4, m_TyresAxle4RightInner, mapper);
+                    DDX_Tyre(TyrePositionEnum.RightHandOuter, 4, m_TyresAxle4RightOuter, mapper);
+                    DDX_Tyre(TyrePositionEnum.LeftHandOuter, 5, m_TyresAxle5LeftOuter, mapper);
+                    DDX_Tyre(TyrePositionEnum.LeftHandInner, 5, m_TyresAxle5LeftInner, mapper);
+                    DDX_Tyre(TyrePositionEnum.RightHandInner, 5, m_TyresAxle5RightInner, mapper);
+                    DDX_Tyre(TyrePositionEnum.RightHandOuter, 5, m_TyresAxle5RightOuter, mapper);
+                    DDX_Tyre(TyrePositionEnum.LeftHandOuter, 6, m_TyresAxle6LeftOuter, mapper);
+                    DDX_Tyre(TyrePositionEnum.LeftHandInner, 6, m_TyresAxle6LeftInner, mapper);
+                    DDX_Tyre(TyrePositionEnum.RightHandInner, 6, m_TyresAxle6RightInner, mapper);
+                    DDX_Tyre(TyrePositionEnum.RightHandOuter, 6, m_TyresAxle6RightOuter, mapper);
 
 
                 }

@@ -119,7 +119,7 @@ namespace Garvidor.Enterprise.Mappers
                             {
                                 Repair repairTmp = Mapper.Repair_List[r] as Repair;
 
-                                if (repairTmp.OperationType == (long)RepairOperationTypeEnum.OperationWIRE)
+                                if (repairTmp.OperationType == (long)RepairOperationTypeEnum.ORIGINAL_REPAIR)
                                     if (repairTmp.GuideNumber == guideNumber)
                                         repairTmp.GXCoordinates = (sections[xgg4s] as XRecordXG_G4Section).gxCoordinates.Value;
                             }

@@ -159,7 +159,7 @@ namespace Garvidor.Enterprise.Mappers
 		{
 			if (!mapper.IsReading || !m_RepairerApprovalType.IsBlank)
 			{
-                RepairerContact repairer = (RepairerContact)mapper.GetOrCreatePOCType(ContactTypeEnum.RepairerContact, mapper.IsReading);
+                RepairerContact repairer = (RepairerContact)mapper.GetOrCreatePOCType(ContactTypeEnum.Repairer, mapper.IsReading);
                 if (repairer != null)
                     DDX_Enum(mapper, m_RepairerApprovalType, repairer.Attributes["ApprovalType"], typeof(RepairerApprovalTypeEnum));
 

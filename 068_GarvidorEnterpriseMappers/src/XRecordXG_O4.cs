@@ -142,14 +142,14 @@ namespace Garvidor.Enterprise.Mappers
 
 		private void DDX_RepairerInScheme(XRecordMapper mapper)
 		{
-			RepairerContact contact = (RepairerContact)mapper.GetOrCreatePOCType(ContactTypeEnum.RR77Repairer, mapper.IsReading);
+			RepairerContact contact = (RepairerContact)mapper.GetOrCreatePOCType(ContactTypeEnum.Repairer, mapper.IsReading);
 			if (contact != null)
 				DDX(m_RepairerInScheme, contact.Attributes["InScheme"], mapper.IsReading);
 		}
 
 		private void DDX_DriverFields(XRecordMapper mapper)
 		{
-			DriverContact driverContact = (DriverContact)mapper.GetOrCreatePOCType(ContactTypeEnum.DriverOfInsuredVehicle,mapper.IsReading);
+			DriverContact driverContact = (DriverContact)mapper.GetOrCreatePOCType(ContactTypeEnum.UserDriver,mapper.IsReading);
 			if (driverContact != null)
 			{
 				DDX(m_DriverDOB, driverContact.Attributes["DriverDOB"], mapper.IsReading);

@@ -101,7 +101,7 @@ namespace Garvidor.Enterprise.Mappers
                     if (mapper.IsReading)
                     {
                         string strAddressType = m_AddressType.Value;
-						ContactTypeEnum eContactType = ContactTypeEnum.Undefined;
+						ContactTypeEnum eContactType = ContactTypeEnum.Uninitialised;
                         LookupMapWS.ContactType(ref eContactType, ref strAddressType, mapper.IsReading);
 
                         mapper.ContactDetail = mapper.GetOrCreateContactType(eContactType, mapper.IsReading);
@@ -146,19 +146,19 @@ namespace Garvidor.Enterprise.Mappers
                     {
                         case 'I':
                             // Associated with the Claim document
-                            mapper.Claim.IOTReference = IOTReferenceEnum.ContactView;
+                            mapper.Claim.IOTReference = IOTReferenceEnum.Insured;
 							if (m_AddressType.Value == "AD22" && m_Name.IsBlank == false)
 								mapper.Claim.ReferenceName = m_Name.Value;
                             break;
                         case 'O':
                             // Associated with the Claim document
-                            mapper.Claim.IOTReference = IOTReferenceEnum.FleetHolder;
+                            mapper.Claim.IOTReference = IOTReferenceEnum.Owner;
 							if (m_AddressType.Value == "AD23" && m_Name.IsBlank == false)
 								mapper.Claim.ReferenceName = m_Name.Value;
 							break;
                         case 'T':
                             // Associated with the Claim document
-                            mapper.Claim.IOTReference = IOTReferenceEnum.VehicleAssesor;
+                            mapper.Claim.IOTReference = IOTReferenceEnum.ThirdParty;
 							if (m_AddressType.Value == "AD31" && m_Name.IsBlank == false)
 								mapper.Claim.ReferenceName = m_Name.Value;
                             break;
@@ -174,13 +174,13 @@ namespace Garvidor.Enterprise.Mappers
                 {
                     switch (mapper.Claim.IOTReference)
                     {
-                        case IOTReferenceEnum.ContactView:
+                        case IOTReferenceEnum.Insured:
                             DDX(m_ReferenceType, "I");
                             break;
-                        case IOTReferenceEnum.FleetHolder:
+                        case IOTReferenceEnum.Owner:
                             DDX(m_ReferenceType, "O");
                             break;
-                        case IOTReferenceEnum.VehicleAssesor:
+                        case IOTReferenceEnum.ThirdParty:
                             DDX(m_ReferenceType, "T");
                             break;
                     }

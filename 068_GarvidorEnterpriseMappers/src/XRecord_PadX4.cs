@@ -246,7 +246,7 @@ namespace Garvidor.Enterprise.Mappers
                         {
                             Mapper.Repair = new Repair();
 
-                            Mapper.Repair.Attributes["OperationType"].Value = (int)SectionOperation.Mutation;
+                            Mapper.Repair.Attributes["OperationType"].Value = (int)RepairOperationTypeEnum.ORIGINAL_REPAIR;
                             //Map Repair Method
                             this.DDX_Enum(Mapper, section.repairType, Mapper.Repair.Attributes["RepairMethod"], typeof(RepairMethodEnum));
 
@@ -349,7 +349,7 @@ namespace Garvidor.Enterprise.Mappers
                         Mapper.Repair = Mapper.Repair_List[Mapper.Repair_List_Index] as Repair;
                         xNextRepair = false;
                         //Operacao Tipo Mutacao
-                        if ((int)Mapper.Repair.Attributes["OperationType"].Value == (int)SectionOperation.Mutation)
+                        if ((int)Mapper.Repair.Attributes["OperationType"].Value == (int)RepairOperationTypeEnum.ORIGINAL_REPAIR)
                         {
                             XRecordX4Section xSection = new XRecordX4Section();
                             //Options Available

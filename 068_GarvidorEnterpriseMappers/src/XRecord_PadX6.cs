@@ -274,8 +274,8 @@ namespace Garvidor.Enterprise.Mappers
 
 								//map labour class
 								DDX(Sec.labourClass, Mapper.Repair.Attributes["LabourClass"], Mapper.IsReading);
-								if ((Mapper.Repair.RepairMethod == Entities.RepairMethodEnum.Corrosion) ||
-									(Mapper.Repair.RepairMethod == Entities.RepairMethodEnum.Flushing))
+								if ((Mapper.Repair.RepairMethod == Entities.RepairMethodEnum.CorrosionProtection_U) ||
+									(Mapper.Repair.RepairMethod == Entities.RepairMethodEnum.CorrosionProtection_H))
 									DDX(Sec.priceAmt, Mapper.Rate.Attributes["CorrosionProtection"], Mapper.IsReading);
 
 								//map work units
@@ -343,9 +343,9 @@ namespace Garvidor.Enterprise.Mappers
 								DDX(Sec.workText, ValidText);
 							    
 								//map the prices only if it's default operation (not brought forward)
-								if (Mapper.Repair.RepairMethod != Entities.RepairMethodEnum.Corrosion && Mapper.Repair.Attributes["PriceAmt"].Value != null)
+								if (Mapper.Repair.RepairMethod != Entities.RepairMethodEnum.CorrosionProtection_U && Mapper.Repair.Attributes["PriceAmt"].Value != null)
 									DDX(Sec.priceAmt, (double)(Garvidor.Common.BaseEntities.Currency)Mapper.Repair.Attributes["PriceAmt"].Value);
-								else if(Mapper.Repair.RepairMethod == Entities.RepairMethodEnum.Corrosion && Mapper.Rate.Attributes["CorrosionProtection"].Value != null)
+								else if(Mapper.Repair.RepairMethod == Entities.RepairMethodEnum.CorrosionProtection_U && Mapper.Rate.Attributes["CorrosionProtection"].Value != null)
 									DDX(Sec.priceAmt, (double)Mapper.Rate.CorrosionProtection);
 								else
 									Sec.priceAmt.IsBlank = true;

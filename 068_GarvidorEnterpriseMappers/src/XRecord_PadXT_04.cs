@@ -56,11 +56,11 @@ namespace Garvidor.Enterprise.Mappers
 
                 if (!mapper.CVTyres)
                 {
-                    DDX_Tyre(TyrePositionEnum.LeftNSF, 1, m_TypreTreadDepthLeftFront, mapper);
-                    DDX_Tyre(TyrePositionEnum.RightOSF, 1, m_TyreTreadDepthRightFront, mapper);
-                    DDX_Tyre(TyrePositionEnum.LeftNSF, 2, m_TyreTreadDepthLeftRear, mapper);
-                    DDX_Tyre(TyrePositionEnum.RightOSF, 2, m_TyreTreadDepthRightRear, mapper);
-                    DDX_Tyre(TyrePositionEnum.Space, 0, m_TyreTreadDepthSpareTyre, mapper);
+                    DDX_Tyre(TyrePositionEnum.LeftHandOuter, 1, m_TypreTreadDepthLeftFront, mapper);
+                    DDX_Tyre(TyrePositionEnum.RightHandOuter, 1, m_TyreTreadDepthRightFront, mapper);
+                    DDX_Tyre(TyrePositionEnum.LeftHandOuter, 2, m_TyreTreadDepthLeftRear, mapper);
+                    DDX_Tyre(TyrePositionEnum.RightHandOuter, 2, m_TyreTreadDepthRightRear, mapper);
+                    DDX_Tyre(TyrePositionEnum.Spare01, 0, m_TyreTreadDepthSpareTyre, mapper);
                 }
                 DDX_TyreCondition(mapper);
                 DDX_ConditionRemarks(mapper, m_TyreCondition, 1);
@@ -139,7 +139,7 @@ namespace Garvidor.Enterprise.Mappers
         {
             if (!mapper.IsReading || !m_TyreCondition.IsBlank)
             {
-                VC_StringDesc vc = (VC_StringDesc)mapper.GetOrCreateVehicleType(VehicleCheckEnum.Tyres, mapper.IsReading);
+                VC_StringDesc vc = (VC_StringDesc)mapper.GetOrCreateVehicleType(VehicleCheckEnum.StdTyres, mapper.IsReading);
                 if (vc != null)
                     DDX(m_TyreCondition, vc.Attributes["Description"], mapper.IsReading);
             }

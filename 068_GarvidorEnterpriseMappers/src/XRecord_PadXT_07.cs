@@ -54,7 +54,7 @@ namespace Garvidor.Enterprise.Mappers
                     DDX(m_SubType, "07");
 
                     string contactCode = "AD23";
-                    ContactTypeEnum contactType = ContactTypeEnum.VehicleOwner;
+                    ContactTypeEnum contactType = ContactTypeEnum.Owner;
                     LookupMapWS.ContactType(ref contactType, ref contactCode, mapper.IsReading);
                     mapper.ContactDetail = mapper.GetOrCreateContactType(contactType, mapper.IsReading);
 

@@ -73,7 +73,7 @@ namespace Garvidor.Enterprise.Mappers
                     DDX(m_SubType, "08");
                     //AD_24
                     string conType = "AD24";
-                    Garvidor.Enterprise.Entities.ContactTypeEnum contactType = Garvidor.Enterprise.Entities.ContactTypeEnum.RepairerWorkshop;
+                    Garvidor.Enterprise.Entities.ContactTypeEnum contactType = Garvidor.Enterprise.Entities.ContactTypeEnum.Repairer;
                     Garvidor.Enterprise.Mappers.LookupMapWS.ContactType(ref contactType, ref conType, mapper.IsReading);
                     mapper.ContactDetail = mapper.GetOrCreateContactType(contactType, mapper.IsReading);
 

@@ -308,9 +308,9 @@ namespace Garvidor.Enterprise.Mappers
 
             foreach (POC item in assessment.POC)
             {
-                if (item.ContactType == ContactTypeEnum.VehicleOwner)
+                if (item.ContactType == ContactTypeEnum.Owner)
                     vehicleOwnerContact = item;
-                else if (item.ContactType == ContactTypeEnum.Driver)
+                else if (item.ContactType == ContactTypeEnum.UserDriver)
                     repairerContact = item;
             }
 
@@ -350,7 +350,7 @@ namespace Garvidor.Enterprise.Mappers
                 Vehicle vehicle = assessment.Vehicle;
                 VehicleRegistrationNumber = vehicle.Registration;
                 if (vehicle.Salvage != null && !vehicle.Salvage.IsNull.SalvageCategory &&
-                    vehicle.Salvage.SalvageCategory != SalvageCategoryEnum.Undefined &&
+                    vehicle.Salvage.SalvageCategory != SalvageCategoryEnum.Uninitialised &&
                     vehicle.Registration.Length > 2 && vehicle.Registration.Substring(0, 3) != "WR.")
                 {
                     VehicleRegistrationNumber = "WR." + vehicle.Registration;
@@ -368,7 +368,7 @@ namespace Garvidor.Enterprise.Mappers
                 foreach (ImpactArea impactArea in vehicle.ImpactArea)
                 {
                     ImpactAreaEnum ia = impactArea.Area;
-                    if (ia != ImpactAreaEnum.Undefined)
+                    if (ia != ImpactAreaEnum.Uninitialised)
                     {
                         char outImpactArea = ' ';
                         LookupMapWS.DamageArea(ref ia, ref outImpactArea, false);

@@ -27,5 +27,10 @@ namespace Garvidor.Enterprise.Entities
 		/// Transmitted to HST
 		/// </summary>
 		Transmitted   = 4,
+		// members the x-record mapper (068) uses
+		Authorised = 5,
+		Normal = 6,
+		Closed = 7,
+		Salvage = 8
 	}
 }

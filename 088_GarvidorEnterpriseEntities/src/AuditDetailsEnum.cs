@@ -12,6 +12,11 @@ namespace Garvidor.Enterprise.Entities
 		Successful 	    	= 1,
 		Complete        	= 2,
 		NotComplete  		= 3,
-		TBA 				= 4
+		TBA 				= 4,
+		// members the x-record mapper (068) uses
+		Garvidor = 5,
+		Body = 6,
+		Computer = 7,
+		Other = 8
 	}
 }

@@ -37,6 +37,9 @@ namespace Garvidor.Enterprise.Entities
 		TotalLossAccepted = 25,
 		TotalLossRejected = 26,
 		AuthPendingAccepted = 27,
-		AuthPendingRejected = 28
+		AuthPendingRejected = 28,
+		// members the x-record mapper (068) uses
+		AuthorisationCancelled = 29,
+		RequireInspection = 30
 	}
 }

@@ -9,6 +9,8 @@ namespace Garvidor.Enterprise.Entities
 	{
 		Uninitialised		= 0,
 		Obtained            = 1,
-		Required            = 2
+		Required            = 2,
+		// members the x-record mapper (068) uses
+		No = 3
 	}
 }

@@ -23,6 +23,10 @@ namespace Garvidor.Enterprise.Entities
 		/// <summary>
 		/// GTW
 		/// </summary>
-		GTW
+		GTW,
+		// members the x-record mapper (068) uses
+		Light = 4,
+		Medium = 5,
+		Heavy = 6
 	};
 }

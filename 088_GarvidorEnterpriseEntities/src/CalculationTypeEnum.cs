@@ -9,6 +9,8 @@ namespace Garvidor.Enterprise.Entities
 		Normal        = 1,
 		Optimised     = 2,
 		EXT1          = 3,
-		Estimate = Normal
+		Estimate = Normal,
+		// members the x-record mapper (068) uses
+		Refinish = 4
 	}
 }

@@ -11,6 +11,13 @@ namespace Garvidor.Enterprise.Entities
 		RecoveryOnly		= 3,
 		StorageOnly			= 4,
 		SeeComments			= 5,
-		GrossOffer			= 6 
+		GrossOffer			= 6,
+		// members the x-record mapper (068) uses
+		NotWaived = 7,
+		Invoice = 8,
+		Repairer = 9,
+		Salvage = 10,
+		All = 11,
+		None = 12 
 	}
 }

@@ -40,5 +40,8 @@ namespace Garvidor.Enterprise.Entities
 		/// SeeComments
 		/// </summary>
 		SeeComments   = 7,
+		// members the x-record mapper (068) uses
+		FireAndTheft = 8,
+		Impact = 9
 	}
 }

@@ -10,7 +10,7 @@ namespace Garvidor.Enterprise.Entities
 {
 	[Serializable]
 	[PersistenceInfo("OBID", "DRIVER", "LEGACY_NET")]
-	public class DriverContact : DocumentEntity
+	public class DriverContact : POC
 	{
 		private DriverContactIsNull m_IsNull;
 		public DriverContactIsNull IsNull
@@ -31,7 +31,6 @@ namespace Garvidor.Enterprise.Entities
 			AddAttributeInfo("DriverOccupation", 0, typeof(string));
 			AddAttributeInfo("DriverPolicySeen", 0, typeof(bool));
 			AddAttributeInfo("IsUsualDriver", 0, typeof(bool));
-			AddAttributeInfo("ContactType", 0, typeof(ContactTypeEnum));
 		}
 
 		public DriverContact()

@@ -13,6 +13,9 @@ namespace Garvidor.Enterprise.Entities
 		/// </summary>
 		Uninitialised=0,
 		GarvidorManufacturerTimes=1,
-		ThatchamTimes=2
+		ThatchamTimes=2,
+		// members the x-record mapper (068) uses
+		Fork = 3,
+		Refinish = 4
 	}
 }

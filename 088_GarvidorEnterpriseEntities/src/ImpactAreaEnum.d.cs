@@ -26,7 +26,12 @@ namespace Garvidor.Enterprise.Entities
 		L_Underbody=12,
 		M_Interior=13,
 		N_Glass=14,
-		O_NoDamage=15
+		O_NoDamage=15,
+		// members the x-record mapper (068) uses
+		OffsideFront = 16,
+		OffsideRear = 17,
+		NearsideRear = 18,
+		NearsideFront = 19
 
 	}
 }

@@ -12,6 +12,9 @@ namespace Garvidor.Enterprise.Entities
 		OnFile=1,
 		HoldingGarageOrStorageCentre=2,
 		PolicyHolder=3,
-		TBA=4
+		TBA=4,
+		// members the x-record mapper (068) uses
+		Full = 5,
+		Partial = 6
 	}
 }

@@ -24,6 +24,8 @@ namespace Garvidor.Enterprise.Entities
 		AgreedCostsNote=15,
 		AssessorResponse = 16,
 		SupplementaryApproval = 17,
-		SeverityAdvise = 18
+		SeverityAdvise = 18,
+		// members the x-record mapper (068) uses
+		AIDAReassessment = 19
 	}
 }

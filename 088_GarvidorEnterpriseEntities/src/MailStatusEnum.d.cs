@@ -15,6 +15,10 @@ namespace Garvidor.Enterprise.Entities
 		Received=4,
 		Viewed=5,
 		Printed=6,
-		Open = Partial
+		Open = Partial,
+		// members the x-record mapper (068) uses
+		Initialized = 7,
+		Attached = 8,
+		Processed = 9
 	}
 }

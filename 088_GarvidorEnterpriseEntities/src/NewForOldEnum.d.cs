@@ -8,6 +8,8 @@ namespace Garvidor.Enterprise.Entities
 		Uninitialised=0,
 		Yes=1,
 		No=2,
-		TBA=3
+		TBA=3,
+		// members the x-record mapper (068) uses
+		LabourOnly = 4
 	}
 }

@@ -60,5 +60,7 @@ namespace Garvidor.Enterprise.Entities
 		Maintenance_M = 49,				//	         'Maintenance
 		N_A = 50,						//	         'No repair method (051's reports)
 		RENOVATE_COMMENT = 51,			//	         'Renew, commented line (051's reports)
+		// members the x-record mapper (068) uses
+		ResearchLine = 52
 	}
 }

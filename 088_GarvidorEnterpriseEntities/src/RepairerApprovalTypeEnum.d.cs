@@ -10,6 +10,9 @@ namespace Garvidor.Enterprise.Entities
 	{
 		Uninitialised=0,
 		Approved=1,
-		NonApproved=2
+		NonApproved=2,
+		// members the x-record mapper (068) uses
+		Telephone = 3,
+		NoType = 4
 	}
 }

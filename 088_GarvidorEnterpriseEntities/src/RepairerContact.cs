@@ -10,7 +10,7 @@ namespace Garvidor.Enterprise.Entities
 {
 	[Serializable]
 	[PersistenceInfo("OBID", "RPRCNT", "LEGACY_NET")]
-	public class RepairerContact : DocumentEntity
+	public class RepairerContact : POC
 	{
 		private RepairerContactIsNull m_IsNull;
 		public RepairerContactIsNull IsNull
@@ -25,7 +25,6 @@ namespace Garvidor.Enterprise.Entities
 			AddAttributeInfo("CityCode", 0, typeof(string));
 			AddAttributeInfo("InScheme", 0, typeof(Boolean));
 			AddAttributeInfo("VATRate", 0, typeof(Double));
-			AddAttributeInfo("ContactType", 0, typeof(ContactTypeEnum));
 		}
 
 		public RepairerContact()

@@ -14,6 +14,14 @@ namespace Garvidor.Enterprise.Entities
 		StolenRecovered						= 6,
 		StolenNotRecovered					= 7,
 		NoTotalLoss = 8,
-		ManuallyRepaired = 9
+		ManuallyRepaired = 9,
+		// members the x-record mapper (068) uses
+		Cat1 = 10,
+		Cat2 = 11,
+		Cat3 = 12,
+		Transposed = 13,
+		Write_Off = 14,
+		Write_OffCatA = 15,
+		Write_OffCatB = 16
 	}
 }

@@ -14,6 +14,8 @@ namespace Garvidor.Enterprise.Entities
 		InsurerNote			= 6,
 		InternalNote		= 7,
         General				= 8,
-		AccidentNotes		= 9
+		AccidentNotes		= 9,
+		// members the x-record mapper (068) uses
+		Notes = 10
 	}
 }

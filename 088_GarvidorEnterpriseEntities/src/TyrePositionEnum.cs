@@ -10,6 +10,8 @@ namespace Garvidor.Enterprise.Entities
 		RightHandInner	= 2,
 		RightHandOuter	= 3,
 		Spare01			= 4,
-		Spare02			= 5
+		Spare02			= 5,
+		// members the x-record mapper (068) uses
+		YY = 6
 	}
 }

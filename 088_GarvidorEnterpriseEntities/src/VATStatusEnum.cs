@@ -10,6 +10,11 @@ namespace Garvidor.Enterprise.Entities
 		ChannelIsles	= 2,
 		NonTaxable		= 3,
 		Taxable			= 4,
-		VATRegistered = Taxable
+		VATRegistered = Taxable,
+		// members the x-record mapper (068) uses
+		Blank = 5,
+		CompleteSpecification = 6,
+		NotVATRegistered = 7,
+		TotalLoss = 8
 	}
 }

@@ -22,6 +22,12 @@ namespace Garvidor.Enterprise.Entities
 		[EnumFilter(EnumFilterType.Include, CountryCodeEnum.Belgium)]
 		LCV4x4					= 7,
 		[EnumFilter(EnumFilterType.Include, CountryCodeEnum.Global)]
-		RedBook					= 8
+		RedBook					= 8,
+		// members the x-record mapper (068) uses
+		DispatchedAny = 9,
+		DispatchedPaid = 10,
+		RequestPrice = 11,
+		GarageSale = 12,
+		SPECIAL = 13
 	}
 }
