@@ -11,10 +11,11 @@ namespace Garvidor.Enterprise.Entities
 		NonTaxable		= 3,
 		Taxable			= 4,
 		VATRegistered = Taxable,
+		PartiallyRegistered = 5,
 		// members the x-record mapper (068) uses
-		Blank = 5,
-		CompleteSpecification = 6,
-		NotVATRegistered = 7,
-		TotalLoss = 8
+		Blank = 6,
+		CompleteSpecification = 7,
+		NotVATRegistered = 8,
+		TotalLoss = 9
 	}
 }
