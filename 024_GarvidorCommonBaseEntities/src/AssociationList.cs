@@ -145,6 +145,19 @@ namespace Garvidor.Common.BaseEntities
             return null;
         }
 
+        /// <summary>
+        /// Adds an association that the parent's type does not declare (rule models hung on an entity).
+        /// </summary>
+        public Association AddCustom(AssociationAttribute attrib, DocumentEntity Parent)
+        {
+            Association custom = new Association(attrib, attrib.IsSource ? new OID(Parent.OID) : new OID(Guid.Empty, Parent.OID.BranchID),
+                Parent.GetType().Name,
+                new Garvidor.Common.BaseEntities.Association.AssociationChanged(Parent.OnAfterAssociationChanged),
+                new Garvidor.Common.BaseEntities.Association.AssociatedEntityChanged(Parent.OnAssociatedEntityChanged));
+            m_Associations.Add(custom);
+            return custom;
+        }
+
         public Association this[string Name, bool IsSource, string otherClass]
         {
             get

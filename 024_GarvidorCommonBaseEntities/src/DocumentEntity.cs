@@ -816,6 +816,22 @@ namespace Garvidor.Common.BaseEntities
             }
         }
 
+        public DocumentEntity CreateDeepCopy()
+        {
+            return CreateDeepCopy(DeepCopyFlags.Default, null);
+        }
+
+        /// <summary>
+        /// Associates Entity under an association that this entity's type does not declare, declaring it first.
+        /// </summary>
+        public void AddCustomAssociation(string Association, string ClassName, int Multiplicity, AggregationType Agg, bool IsSource, DocumentEntity Entity)
+        {
+            if (Associated.CheckAssociation(Association) == null)
+                Associated.AddCustom(new AssociationAttribute(Association, ClassName, Multiplicity, Agg, IsSource), this);
+            if (Entity != null)
+                Associated[Association, IsSource].AsList.Add(Entity);
+        }
+
         public DocumentEntity CreateDeepCopy(DeepCopyFlags flags)
         {
             return CreateDeepCopy(flags, null);

@@ -12,6 +12,7 @@ namespace Garvidor.Common.BaseEntities
 		// The names the persistence parts give the same ways.
 		EnlistOrRequire = CreateOrEnlist,
 		SupportsTransaction = CreateOrEnlist,
+		Always = CreateOrEnlist,
 		RequireExisting = RequiresExisting,
 		Required = RequiresNew,
 		NewTransaction = RequiresNew,

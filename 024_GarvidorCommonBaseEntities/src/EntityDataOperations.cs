@@ -30,6 +30,7 @@ namespace Garvidor.Common.BaseEntities
 		SetStateToNew = 0x04,
 		SkipDeleted = 0x08,
 		Default = RetainKeys,
+		DeepCopyEntityLists = RetainKeys,
 		ExcludeDocumentAttributes = 0x10,
 		ExcludeEntityState = 0x20,
 		SetClean = 0x40,

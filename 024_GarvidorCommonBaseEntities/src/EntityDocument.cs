@@ -191,6 +191,11 @@ namespace Garvidor.Common.BaseEntities
 			get {return m_Root;}
 		}
 
+		public void SetRoot(DocumentEntity Root)
+		{
+			m_Root = Root;
+		}
+
 		public int BranchID
 		{
 			get 

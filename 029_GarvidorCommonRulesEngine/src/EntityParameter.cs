@@ -34,7 +34,7 @@ namespace Garvidor.Common.RulesEngine
         /// </summary>
         private int m_nRootTokenIndex = 0;
 
-        public enum EvaluationModeEnum { Expressions, Reporting, HTMLReporting, Data }
+        public enum EvaluationModeEnum { Expressions, Reporting, HTMLReporting, Data, Document = Expressions, BreadthFirst = Expressions }
 		private EvaluationModeEnum evaluationMode;
         public delegate void EntityCreatedEventHandler(EntityCreatedEventArgs e);
         public event EntityCreatedEventHandler EntityCreated;

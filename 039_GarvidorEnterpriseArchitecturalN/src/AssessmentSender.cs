@@ -2,8 +2,7 @@ using System;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Database;
-using Garvidor.Enterprise.DocumentSaver;
-using Garvidor.Enterprise.DocumentCommands;
+using Garvidor.Enterprise.Architectural;
 
 namespace Garvidor.Enterprise.Architectural.Networking
 {

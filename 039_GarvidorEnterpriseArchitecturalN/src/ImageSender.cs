@@ -2,7 +2,7 @@ using System;
 using Garvidor.Common;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Enterprise.Entities;
-using Garvidor.Enterprise.DocumentCommands;
+using Garvidor.Enterprise.Architectural;
 using Garvidor.Enterprise.Database;
 using Garvidor.Persistence.OraclePersistence.Queries;
 using Garvidor.Persistence.OraclePersistence.Expressions;
@@ -51,8 +51,8 @@ namespace Garvidor.Enterprise.Architectural.Networking
 
 					//Get assessment of image
 					Guid assessmentOBID = ird.AIH.Associated["ZendarexImageHeader",false,"Assessment"].AssociationKey.OBID;
-					ird.AssessmentNumber = (string)DocumentCommands.DocumentCommands.GetAssessmentSummaryAttribute(assessmentOBID,"AssessmentNumber", persistence);
-					ird.Originator = (string) DocumentCommands.DocumentCommands.GetAssessmentSummaryAttribute(assessmentOBID,"Originator", persistence);
+					ird.AssessmentNumber = (string)DocumentCommands.GetAssessmentSummaryAttribute(assessmentOBID,"AssessmentNumber", persistence);
+					ird.Originator = (string) DocumentCommands.GetAssessmentSummaryAttribute(assessmentOBID,"Originator", persistence);
 				}
 			}
 			return ird;
@@ -101,7 +101,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
 			{
 				using (OraclePersistence persistence = new AEPersistence(Recipient_Session))
 				{
-					Guid recipientOBID = DocumentCommands.DocumentCommands.GetOBIDForAssessment(ird.AssessmentNumber,ird.Originator,
+					Guid recipientOBID = DocumentCommands.GetOBIDForAssessment(ird.AssessmentNumber,ird.Originator,
 										  											persistence);
 					if (recipientOBID == Guid.Empty)
 						throw new SendServiceException(
@@ -110,7 +110,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
 								ird.AssessmentNumber,ird.Originator));
 
 
-					Guid snapshotId = DocumentCommands.DocumentCommands.GetLatestSnapshotIdForOBID(recipientOBID, persistence);
+					Guid snapshotId = DocumentCommands.GetLatestSnapshotIdForOBID(recipientOBID, persistence);
 					// Retrieve Image Header
 					ZendarexImageHeader inHeader = ird.AIH;
 					ZendarexImageHeader tmpIH;

@@ -1,8 +1,7 @@
 using System;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Enterprise.Entities;
-using Garvidor.Enterprise.DocumentSaver;
-using Garvidor.Enterprise.DocumentCommands;
+using Garvidor.Enterprise.Architectural;
 using Garvidor.Enterprise.Database;
 
 
@@ -103,7 +102,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
 							DashboardMail newMail = new DashboardMail();
 							newMail.AssessmentId = eventParent.OID.OBID;
 							newMail.MailDate = mailParent.MailHeader.Created;
-							newMail.CompanyId = DocumentCommands.DocumentCommands.GetCompanyIDFromSessionID(sessionId, persistence);
+							newMail.CompanyId = DocumentCommands.GetCompanyIDFromSessionID(sessionId, persistence);
 							newMail.GrandTotalExcludingVat = mailParent.DamageEstimate.Calculation[0].GrandTotalExcludingVAT;
 							newMail.SnapshotId = snapshotId;
 							persistence.SaveEntity(newMail);

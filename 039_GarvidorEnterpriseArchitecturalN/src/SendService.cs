@@ -5,7 +5,7 @@ using Garvidor.Common.Persistence;
 using Garvidor.Common.Services.EventLogging.Entities;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Database;
-using Garvidor.Enterprise.DocumentCommands;
+using Garvidor.Enterprise.Architectural;
 using Garvidor.Enterprise.Architectural.Networking.Properties;
 using Garvidor.Persistence.OraclePersistence.Queries;
 using Garvidor.Persistence.OraclePersistence.Expressions;

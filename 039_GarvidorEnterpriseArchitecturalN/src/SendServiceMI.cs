@@ -426,10 +426,10 @@ namespace Garvidor.Enterprise.Architectural.Networking
 
                             Garvidor.Enterprise.Entities.DashboardAssessment dashboardAEntity = new Garvidor.Enterprise.Entities.DashboardAssessment();
                             dashboardAEntity.AssessmentId = assesment.OID.OBID;
-                            dashboardAEntity.CompanyId = Garvidor.Enterprise.Architectural.DocumentCommands.DocumentCommands.GetCompanyIDFromSessionID(inSessionID, persistence);
+                            dashboardAEntity.CompanyId = Garvidor.Enterprise.Architectural.DocumentCommands.GetCompanyIDFromSessionID(inSessionID, persistence);
                             Guid userId = Guid.Empty;
                             Guid workgroupId = Guid.Empty;
-                            Garvidor.Enterprise.Architectural.DocumentCommands.DocumentCommands.GetSessionDetails(inSessionID, ref userId, ref workgroupId, persistence);
+                            Garvidor.Enterprise.Architectural.DocumentCommands.GetSessionDetails(inSessionID, ref userId, ref workgroupId, persistence);
                             dashboardAEntity.EstimatorId = userId;
                             dashboardAEntity.CreationDate = sendDateTime;
                             dashboardAEntity.GrandTotalExcludingVat = assesment.DamageEstimate.Calculation[0].GrandTotalExcludingVAT;

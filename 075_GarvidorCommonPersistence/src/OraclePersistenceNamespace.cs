@@ -1,2 +1,4 @@
-// A namespace that the MUAssign import (027) names in a using directive while using no type from it.
+// Namespaces that using lines name (027, 039) while using no type from them.
 namespace Garvidor.Persistence.OraclePersistence { }
+namespace Garvidor.Persistence.OraclePersistence.Queries { }
+namespace Garvidor.Persistence.OraclePersistence.Expressions { }

@@ -13,6 +13,7 @@ namespace Garvidor.Enterprise.Entities
 	[Association("AeeBusRolePermission", "AeeBusRolePermission", 0, AggregationType.None, true)]
 	[Association("TerminalId", "TerminalId", 1, AggregationType.None, true)]
 	[Association("Company", "AeeBusRole", 1, AggregationType.Composition, true)]
+	[Association("CountryState", "CountryState", 1, AggregationType.Composition, true)]
 	public class AeeBusRole : DocumentEntity
 	{
 		private AeeBusRoleIsNull m_IsNull;
@@ -53,6 +54,7 @@ namespace Garvidor.Enterprise.Entities
 			public const string AeeBusRolePermission = "AeeBusRolePermission";
 			public const string TerminalId = "TerminalId";
 			public const string Company = "Company";
+			public const string CountryState = "CountryState";
 		}
 
 		public static class Attribute
@@ -193,6 +195,12 @@ namespace Garvidor.Enterprise.Entities
 		{
 			get { return (AeeBusRole)Associated["Company"].AsObject; }
 			set { Associated["Company"].AsList.Replace(value); }
+		}
+
+		public CountryState CountryState
+		{
+			get { return (CountryState)Associated["CountryState"].AsObject; }
+			set { Associated["CountryState"].AsList.Replace(value); }
 		}
 	}
 }

@@ -71,6 +71,7 @@ namespace Garvidor.Enterprise.Entities
 		SignatureDelete = 116,
 		CopySignatures = 117,
 		AuthStatusRejected = 118,
-		EditImage = 119
+		EditImage = 119,
+		ReportSnapShotSaved = 120
 	} ;
 }

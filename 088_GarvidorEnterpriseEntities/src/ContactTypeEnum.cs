@@ -18,6 +18,8 @@ namespace Garvidor.Enterprise.Entities
 		Owner				= 3,
 
 		Repairer			= 4,
+		RepairerContact		= Repairer,
+		CnttRepairFacility	= Repairer,
 
         [EnumFilter(EnumFilterType.Exclude, CountryCodeEnum.PRT_eu)]
 		Engineer  			= 5,

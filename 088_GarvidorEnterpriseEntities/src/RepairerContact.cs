@@ -1,6 +1,6 @@
 /*
- * The RepairerContact entity: its attributes are the columns its DataObject and IsNull twins carry, its
- * associations the roles the entities beside it declare towards it.
+ * The RepairerContact entity, the repairer's POC (POC names it as its subclass): its attributes are the
+ * columns its DataObject and IsNull twins carry beside POC's contact type.
  */
 using System;
 
@@ -10,10 +10,10 @@ namespace Garvidor.Enterprise.Entities
 {
 	[Serializable]
 	[PersistenceInfo("OBID", "RPRCNT", "LEGACY_NET")]
-	public class RepairerContact : DocumentEntity
+	public class RepairerContact : POC
 	{
 		private RepairerContactIsNull m_IsNull;
-		public RepairerContactIsNull IsNull
+		public new RepairerContactIsNull IsNull
 		{
 			get { return m_IsNull; }
 		}
@@ -25,7 +25,6 @@ namespace Garvidor.Enterprise.Entities
 			AddAttributeInfo("CityCode", 0, typeof(string));
 			AddAttributeInfo("InScheme", 0, typeof(Boolean));
 			AddAttributeInfo("VATRate", 0, typeof(Double));
-			AddAttributeInfo("ContactType", 0, typeof(ContactTypeEnum));
 		}
 
 		public RepairerContact()
@@ -34,11 +33,11 @@ namespace Garvidor.Enterprise.Entities
 			m_IsNull = new RepairerContactIsNull(Attributes);
 		}
 
-		public static class Association
+		public new static class Association
 		{
 		}
 
-		public static class Attribute
+		public new static class Attribute
 		{
 			public const string AbleToAuthorise = "AbleToAuthorise";
 			public const string ApprovalType = "ApprovalType";
@@ -76,12 +75,6 @@ namespace Garvidor.Enterprise.Entities
 		{
 			get { return (Double)Attributes["VATRate"].Value; }
 			set { Attributes["VATRate"].Value = value; }
-		}
-
-		public ContactTypeEnum ContactType
-		{
-			get { return (ContactTypeEnum)Attributes["ContactType"].Value; }
-			set { Attributes["ContactType"].Value = value; }
 		}
 	}
 }
