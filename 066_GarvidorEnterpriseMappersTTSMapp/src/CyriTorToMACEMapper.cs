@@ -22,10 +22,10 @@ namespace Garvidor.Enterprise.Mappers.TTSMappers
 			return false;
 		}
 
-		public static void MapCyriTorToMACE(EntityDocument CyriTor, out EntityDocument MACE)
+		public static void MapCyriTorToMACE(EntityDocument CyriTor, ref EntityDocument MACE)
 		{
 			MACE = new Download_AssessmentDocument();
-			MACE.DeepCopyFrom(CyriTor, DeepCopyFlags.NewDatabaseContext | DeepCopyFlags.CopyPersisted);
+			MACE.DeepCopyFrom(CyriTor, DeepCopyFlags.RetainKeys);
 			Assessment ass = (Assessment)MACE.Root;
 			if (ass.DamageEstimate != null && ass.DamageEstimate.Model != null)
 			{

@@ -96,7 +96,7 @@ namespace Garvidor.Enterprise.Mappers.TTSMappers
 				ATModel atMo = ass.DamageEstimate.Model as ATModel;
 				estimate.AddAssociated("ATModel", atMo);
 
-				Vehicle vehicle = TTSUtils.CreateVehicleFromModel(estimate.ATModel, m_dataDirectory);
+				ATVehicle vehicle = TTSUtils.CreateVehicleFromModel(estimate.ATModel, m_dataDirectory);
 				estimate.AddAssociated("ATVehicle", vehicle);
 
 			}
@@ -254,9 +254,9 @@ namespace Garvidor.Enterprise.Mappers.TTSMappers
 					double paintLabourCost = 0;
 					foreach (ATLabourTotal total in estimate.ATCalculation.ATLabourTotal)
 					{
-						if (total.TotalType == Garvidor.Enterprise.Entities.LabourTotalTypeEnum.Bodywork ||
-							total.TotalType == Garvidor.Enterprise.Entities.LabourTotalTypeEnum.Mechanical ||
-							total.TotalType == Garvidor.Enterprise.Entities.LabourTotalTypeEnum.Assembly)
+						if (total.TotalType == Garvidor.Enterprise.Entities.LabourTotalTypeEnum.Panel ||
+							total.TotalType == Garvidor.Enterprise.Entities.LabourTotalTypeEnum.MET ||
+							total.TotalType == Garvidor.Enterprise.Entities.LabourTotalTypeEnum.JobAllowance)
 						{
 							mechLabourCost = mechLabourCost + total.Cost;
 						}
@@ -362,7 +362,7 @@ namespace Garvidor.Enterprise.Mappers.TTSMappers
 				// Do allow for blending
 				if (l.RepairAction == RepairActionEnum.Paint)
 				{
-					if (l.LabourType == LabourTypeEnum.Blend)
+					if (l.LabourType == LabourTypeEnum.TTSBlend)
 					{
 						// ONLY CREATE BLENDS FOR SELECTED BLENDS 
             // Paint faves cannot deal with auto-detected additional blending not selected.
@@ -371,7 +371,7 @@ namespace Garvidor.Enterprise.Mappers.TTSMappers
 						{
 							Garvidor.Enterprise.Entities.Paint paint =
 								new Garvidor.Enterprise.Entities.Paint();
-							paint.RepairMethod = RepairMethodEnum.BlendingPanels;
+							paint.RepairMethod = RepairMethodEnum.SpotRepair_LS;
 							paint.WUCount = 0;
 							paint.DescriptionText = "Blend " + l.Description;
 							paint.CodeText = "BL";
@@ -385,9 +385,9 @@ namespace Garvidor.Enterprise.Mappers.TTSMappers
 			{
 				switch (total.TotalType)
 				{
-					case LabourTotalTypeEnum.Assembly:
+					case LabourTotalTypeEnum.JobAllowance:
 						Labour assembly = new Labour();
-						assembly.RepairMethod = RepairMethodEnum.ValueLabour;
+						assembly.RepairMethod = RepairMethodEnum.Renew_E;
 						assembly.WUCount = total.TotalTime / 6;
 						assembly.DescriptionText = "Job Allowance";
 						assembly.CodeText = "JA";
@@ -397,7 +397,7 @@ namespace Garvidor.Enterprise.Mappers.TTSMappers
 					case LabourTotalTypeEnum.CorrosionProtection:
 						Garvidor.Enterprise.Entities.Paint corprot =
 							new Garvidor.Enterprise.Entities.Paint();
-						corprot.RepairMethod = RepairMethodEnum.CorrosionProtectionPanels;
+						corprot.RepairMethod = RepairMethodEnum.CorrosionProtection_U;
 						corprot.WUCount = total.TotalTime / 6;
 						corprot.DescriptionText = "Corrosion Protection";
 						corprot.CodeText = "CP";
@@ -412,22 +412,22 @@ namespace Garvidor.Enterprise.Mappers.TTSMappers
 
 		private CalculationItem CreateLabourWorkItem(ATLabour ttsLabour)
 		{
-			CalculationItem item = new Labour();
+			WorkItem item = new Labour();
 			DisplayFigure dispFig = new DisplayFigure(
 				ttsLabour.PanelTime + ttsLabour.METTime, false);
 			item.WUCount = dispFig.WorkUnits;
-			item.WUIndicator = (((ttsLabour.OpinionFlags & LabourOpinionFlagsEnum.OpinionPanel) == LabourOpinionFlagsEnum.OpinionPanel)
-				|| ((ttsLabour.OpinionFlags & LabourOpinionFlagsEnum.OpinionMET) == LabourOpinionFlagsEnum.OpinionMET)) ? "*" : " ";
+			item.WUIndicator = (((ttsLabour.OpinionFlags & OpinionFlagsEnum.Panel) == OpinionFlagsEnum.Panel)
+				|| ((ttsLabour.OpinionFlags & OpinionFlagsEnum.MET) == OpinionFlagsEnum.MET)) ? "*" : " ";
 			item.DescriptionText = ttsLabour.Description;
 
 			switch (ttsLabour.RepairAction)
 			{
-				case RepairActionEnum.NewMaterialMechanical:
-					((Labour)item).RepairMethod = RepairMethodEnum.ValueLabour;
+				case RepairActionEnum.Renew:
+					((Labour)item).RepairMethod = RepairMethodEnum.Renew_E;
 					break;
 
 				case RepairActionEnum.Repair:
-					((Labour)item).RepairMethod = RepairMethodEnum.BodyWork;
+					((Labour)item).RepairMethod = RepairMethodEnum.Repair_I;
 					break;
 
 				default:
@@ -440,13 +440,13 @@ namespace Garvidor.Enterprise.Mappers.TTSMappers
 		private CalculationItem CreatePaintWorkItem(ATLabour ttsLabour)
 		{
 			return CreatePaintItem(ttsLabour, ttsLabour.PaintTime,
-				(ttsLabour.OpinionFlags & LabourOpinionFlagsEnum.OpinionPaintMilage) == LabourOpinionFlagsEnum.OpinionPaintMilage);
+				(ttsLabour.OpinionFlags & OpinionFlagsEnum.Paint) == OpinionFlagsEnum.Paint);
 		}
 
 		private CalculationItem CreateCPWorkItem(ATLabour ttsLabour)
 		{
 			return CreatePaintItem(ttsLabour, ttsLabour.CorprotTime,
-				(ttsLabour.OpinionFlags & LabourOpinionFlagsEnum.OpinionCorrosionProtection) == LabourOpinionFlagsEnum.OpinionCorrosionProtection);
+				(ttsLabour.OpinionFlags & OpinionFlagsEnum.Corprot) == OpinionFlagsEnum.Corprot);
 		}
 
 		private CalculationItem CreatePaintItem(ATLabour ttsLabour, double time, bool IsOpinion)
@@ -455,7 +455,7 @@ namespace Garvidor.Enterprise.Mappers.TTSMappers
 			item = new Garvidor.Enterprise.Entities.Paint();
 			((Garvidor.Enterprise.Entities.Paint)item).AreaCount = (int)ttsLabour.PanelSize;
 			((Garvidor.Enterprise.Entities.Paint)item).AreaIndicator = 
-        ((ttsLabour.OpinionFlags & LabourOpinionFlagsEnum.OpinionPaintPanels) == LabourOpinionFlagsEnum.OpinionPaintPanels) 
+        ((ttsLabour.OpinionFlags & OpinionFlagsEnum.PanelSize) == OpinionFlagsEnum.PanelSize) 
         ? "*" : " ";
 			((Garvidor.Enterprise.Entities.Paint)item).BettermentDeductionPcnt = 0;
 			((Garvidor.Enterprise.Entities.Paint)item).FixedRateAmt = (Currency)0.0;
@@ -466,7 +466,7 @@ namespace Garvidor.Enterprise.Mappers.TTSMappers
 			((Garvidor.Enterprise.Entities.Paint)item).WUIndicator = IsOpinion ? "*" : " ";
 			((Garvidor.Enterprise.Entities.Paint)item).CodeText = ttsLabour.Reference;
 			((Garvidor.Enterprise.Entities.Paint)item).DescriptionText = ttsLabour.Description;
-			((Garvidor.Enterprise.Entities.Paint)item).RepairMethod = RepairMethodEnum.PanelPaintLabour;
+			((Garvidor.Enterprise.Entities.Paint)item).RepairMethod = RepairMethodEnum.SurfacePaint_L;
 
 			return item;
 		}
@@ -488,7 +488,7 @@ namespace Garvidor.Enterprise.Mappers.TTSMappers
 					docPart.GuideNumber = 1001;
 					docPart.PartNumber = ttsPart.PartNumber;
 					docPart.ReferenceSequence = 0;
-					docPart.RepairMethod = RepairMethodEnum.ValueLabour;
+					docPart.RepairMethod = RepairMethodEnum.Renew_E;
 					docCalc.AddAssociated("Part", docPart);
 				}
 			}

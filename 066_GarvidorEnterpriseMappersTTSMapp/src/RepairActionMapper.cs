@@ -14,20 +14,20 @@ namespace Garvidor.Enterprise.Mappers.TTSMappers
         static RepairActionMapper()
         {
             m_actionToMethodMapping = new Hashtable();
-            m_actionToMethodMapping[RepairActionEnum.Paint] = RepairMethodEnum.RepairPaint;
-            m_actionToMethodMapping[RepairActionEnum.Structural] = RepairMethodEnum.UnitReplaceAndStructRepair;
-            m_actionToMethodMapping[RepairActionEnum.Replace] = RepairMethodEnum.UnitReplace;
-            m_actionToMethodMapping[RepairActionEnum.Refinish] = RepairMethodEnum.RepairMetalDamage;
-            m_actionToMethodMapping[RepairActionEnum.Repair] = RepairMethodEnum.RepairNonMetalDamage;
-            m_actionToMethodMapping[RepairActionEnum.MET] = RepairMethodEnum.RepairMetalAndFixedGlassDamage;
+            m_actionToMethodMapping[RepairActionEnum.Paint] = RepairMethodEnum.RepairPaint_LI;
+            m_actionToMethodMapping[RepairActionEnum.ReplaceAssembly] = RepairMethodEnum.Renew_ET;
+            m_actionToMethodMapping[RepairActionEnum.Renew] = RepairMethodEnum.Renew_E;
+            m_actionToMethodMapping[RepairActionEnum.Blend] = RepairMethodEnum.Repair_I;
+            m_actionToMethodMapping[RepairActionEnum.Repair] = RepairMethodEnum.Repair_N;
+            m_actionToMethodMapping[RepairActionEnum.R_O_I] = RepairMethodEnum.Repair_IE;
 
             m_methodToActionMapping = new Hashtable();
-            m_methodToActionMapping[RepairMethodEnum.UnitReplace] = RepairActionEnum.Replace;
-            m_methodToActionMapping[RepairMethodEnum.RepairPaint] = RepairActionEnum.Paint;
-            m_methodToActionMapping[RepairMethodEnum.UnitReplaceAndStructRepair] = RepairActionEnum.Structural;
-            m_methodToActionMapping[RepairMethodEnum.RepairMetalDamage] = RepairActionEnum.Refinish;
-            m_methodToActionMapping[RepairMethodEnum.RepairNonMetalDamage] = RepairActionEnum.Repair;
-            m_methodToActionMapping[RepairMethodEnum.RepairMetalAndFixedGlassDamage] = RepairActionEnum.MET;
+            m_methodToActionMapping[RepairMethodEnum.Renew_E] = RepairActionEnum.Renew;
+            m_methodToActionMapping[RepairMethodEnum.RepairPaint_LI] = RepairActionEnum.Paint;
+            m_methodToActionMapping[RepairMethodEnum.Renew_ET] = RepairActionEnum.ReplaceAssembly;
+            m_methodToActionMapping[RepairMethodEnum.Repair_I] = RepairActionEnum.Blend;
+            m_methodToActionMapping[RepairMethodEnum.Repair_N] = RepairActionEnum.Repair;
+            m_methodToActionMapping[RepairMethodEnum.Repair_IE] = RepairActionEnum.R_O_I;
         }
 
         private static bool Valid()

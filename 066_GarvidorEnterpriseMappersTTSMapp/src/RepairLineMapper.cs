@@ -427,27 +427,27 @@ namespace Garvidor.Enterprise.Mappers.TTSMappers
 
             if (repairLine.OpinionCorprot != 0.0)
             {
-                opinionFlags = opinionFlags | OpinionFlagsEnum.OpinionCorprot;
+                opinionFlags = opinionFlags | OpinionFlagsEnum.Corprot;
             }
             if (repairLine.OpinionMET != 0.0)
             {
-                opinionFlags = opinionFlags | OpinionFlagsEnum.OpinionMET;
+                opinionFlags = opinionFlags | OpinionFlagsEnum.MET;
             }
             if (repairLine.OpinionPaint != 0.0)
             {
-                opinionFlags = opinionFlags | OpinionFlagsEnum.OpinionPaint;
+                opinionFlags = opinionFlags | OpinionFlagsEnum.Paint;
             }
             if (repairLine.OpinionPanel != 0.0)
             {
-                opinionFlags = opinionFlags | OpinionFlagsEnum.OpinionPanel;
+                opinionFlags = opinionFlags | OpinionFlagsEnum.Panel;
             }
             if (repairLine.OpinionPanelSize != 0.0)
             {
-                opinionFlags = opinionFlags | OpinionFlagsEnum.OpinionPanelSize;
+                opinionFlags = opinionFlags | OpinionFlagsEnum.PanelSize;
             }
             if (repairLine.OpinionAmount != 0.0)
             {
-                opinionFlags = opinionFlags | OpinionFlagsEnum.OpinionAmount;
+                opinionFlags = opinionFlags | OpinionFlagsEnum.Price;
             }
 
             repairLine.OpinionFlags = opinionFlags;
