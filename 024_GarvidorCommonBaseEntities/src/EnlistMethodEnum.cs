@@ -16,6 +16,7 @@ namespace Garvidor.Common.BaseEntities
 		Required = RequiresNew,
 		NewTransaction = RequiresNew,
 		BEGIN_TRANSACTION = RequiresNew,
+		Begin = RequiresNew,
 		Suppress,
 		Not_Supported = Suppress
 	}

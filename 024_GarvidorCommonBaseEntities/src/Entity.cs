@@ -23,6 +23,7 @@ namespace Garvidor.Common.BaseEntities
 			PERSISTSTATE_DELETED = Deleted,
 			PERSISTSTATE_UNCHANGED = Browse,
 			Loaded = Browse,
+			NotPersisted = New,
 			Add = New
 		}
 

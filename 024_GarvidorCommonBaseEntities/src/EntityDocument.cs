@@ -77,6 +77,15 @@ namespace Garvidor.Common.BaseEntities
 			CopyFrom(tmpDoc);
 		}
 
+		// loads from database the part of the document that a configured section names
+		public void LoadObjects(Garvidor.Common.Persistence.OraclePersistence Persistence,
+			object key, string section, out Garvidor.Common.Configuration.DataSection uiSection)
+		{
+			EntityDocument tmpDoc = (EntityDocument)Activator.CreateInstance(this.GetType());
+			Persistence.LoadObjects(key, tmpDoc, section, out uiSection);
+			CopyFrom(tmpDoc);
+		}
+
 		public void CopyFrom(EntityDocument copy)
 		{
 			m_Root = (DocumentEntity)copy.Root;

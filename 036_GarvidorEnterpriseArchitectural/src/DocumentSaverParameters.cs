@@ -39,6 +39,8 @@ namespace Garvidor.Enterprise.Architectural {
     public enum DocumentSaverResult {
         Ok,
         AssessmentAlreadyExists,
+        // The name the data importers (061) give Ok.
+        Success = Ok,
     }
 
     public struct DocumentSaverParameters {

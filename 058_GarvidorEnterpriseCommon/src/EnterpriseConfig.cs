@@ -148,7 +148,9 @@ namespace Garvidor.Enterprise.Common
         cyriNiaServer,
         E2DatabaseUser,
         E2DatabasePassword,
-        E2DatabaseSource
+        E2DatabaseSource,
+        // The trace level the data importers (061) go back to after reading a document.
+        ServerLogDiagnostics
     }
 
     /// <summary>

@@ -9,7 +9,13 @@ namespace Garvidor.Enterprise.DataServices
         AdministrationMail_XML,
         InstructionMail_XML,
         InterimAdviceMail_XML,
-        Image
+        Image,
+        // The names the importers' callers (042, 045) give these kinds.
+        MailDocument = Mail_XML,
+        MailInstruction = InstructionMail_XML,
+        SAXIFAssessment = Assessment_XML,
+        Assessment_Soltarex = Assessment_XML,
+        CommonSave = Assessment_XML
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]

@@ -110,7 +110,7 @@ namespace Garvidor.Enterprise.DataServices
 				if (DataKey is OID)
 				{
 					OID oidAssID = (OID)DataKey;
-					Common.Configuration.DataSection section;
+					Garvidor.Common.Configuration.DataSection section;
 					assDoc.LoadObjects(PersistMechanism, oidAssID, SectionToLoad, out section);
 				}
 				else if (DataKey is EntityDocument)

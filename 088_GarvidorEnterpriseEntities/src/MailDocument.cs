@@ -1,7 +1,7 @@
 /*
  * Declares the serializable documents rooted at Assessment that the mail importers, savers and
- * senders load, copy and save: the assessment as it travels in a mail, and the blank shell
- * assessment that a mail saver keeps beside it.
+ * senders load, copy and save: the assessment as it travels in a mail (and as it is packaged for
+ * download), and the blank shell assessment that a mail saver keeps beside it.
  */
 using System;
 using Garvidor.Common.BaseEntities;
@@ -15,6 +15,19 @@ namespace Garvidor.Enterprise.Entities
 		public MailDocument()
 			: base()
 		{
+		}
+	}
+
+	// The mail as 062 packages it for download: without its images and attachments.
+	[DocumentRoot(typeof(Assessment))]
+	[Serializable]
+	public class Download_MailDocument : EntityDocument
+	{
+		public Download_MailDocument()
+			: base()
+		{
+			AddSkippableAssociation(typeof(Assessment), "ZendarexImageHeader");
+			AddSkippableAssociation(typeof(Assessment), "AttachmentHeader");
 		}
 	}
 

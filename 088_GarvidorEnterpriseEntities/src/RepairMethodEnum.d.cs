@@ -60,5 +60,8 @@ namespace Garvidor.Enterprise.Entities
 		Maintenance_M = 49,				//	         'Maintenance
 		N_A = 50,						//	         'No repair method (051's reports)
 		RENOVATE_COMMENT = 51,			//	         'Renew, commented line (051's reports)
+		AddReworkWeld = 52,				//	         'Add rework weld (062 leaves it out for MACE)
+		ReworkWeld = 53,				//	         'Rework weld (062 leaves it out for MACE)
+		TransferShearedWeld = 54,		//	         'Transfer sheared weld (062 leaves it out for MACE)
 	}
 }
