@@ -465,7 +465,7 @@ namespace Garvidor.Enterprise.Business
 
                 returnCode = CheckUserStatus(busRole);
 
-                if (returnCode == ReturnCode.VerificationOK)
+                if (returnCode == ReturnCode.OK)
                 {
                     busRole.IncorrectLoginCount = 0;
                     
@@ -512,7 +512,7 @@ namespace Garvidor.Enterprise.Business
                 }
             }
 
-            if (returnCode == ReturnCode.VerificationOK)
+            if (returnCode == ReturnCode.OK)
             {
                 if (activeSession != null)
                     sessionID = activeSession.OID.OBID;
@@ -593,7 +593,7 @@ namespace Garvidor.Enterprise.Business
 
                 returnCode = CheckUserStatus(busRole);
 
-                if (returnCode == ReturnCode.VerificationOK)
+                if (returnCode == ReturnCode.OK)
                 {
                     GetActiveUserSession(persist, busRole, compOptions, system, out activeSession);
 

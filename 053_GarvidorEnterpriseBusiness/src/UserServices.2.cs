@@ -165,7 +165,7 @@ namespace Garvidor.Enterprise.Business
                             logonResult.RateRelationship.AddEntities(presetRates);
                     }
 
-                    if (result == ReturnCode.LoggedOn)
+                    if (result == ReturnCode.OK)
                     {
                         if (ConfigManager.GetBoolean("SupportCrossCharging", false))
                             logonResult.CrossChargeConfig = GetCrossChargeConfig(persistence, aeeBusRole);
@@ -475,7 +475,7 @@ namespace Garvidor.Enterprise.Business
                             logonResult.RateRelationship.AddEntities(presetRates);
                     }
 
-                    if (result == ReturnCode.LoggedOn)
+                    if (result == ReturnCode.OK)
                     {
                         if (ConfigManager.GetBoolean("SupportCrossCharging", false))
                             logonResult.CrossChargeConfig = GetCrossChargeConfig(persistence, aeeBusRole);
