@@ -12,10 +12,12 @@ namespace Garvidor.Common.BaseEntities
 		// The names the persistence parts give the same ways.
 		EnlistOrRequire = CreateOrEnlist,
 		SupportsTransaction = CreateOrEnlist,
+		Always = CreateOrEnlist,
 		RequireExisting = RequiresExisting,
 		Required = RequiresNew,
 		NewTransaction = RequiresNew,
 		BEGIN_TRANSACTION = RequiresNew,
+		Begin = RequiresNew,
 		Suppress,
 		Not_Supported = Suppress
 	}
