@@ -12,14 +12,16 @@ namespace Garvidor.Common.BaseEntities
 		// The names the persistence parts give the same ways.
 		EnlistOrRequire = CreateOrEnlist,
 		SupportsTransaction = CreateOrEnlist,
+		Always = CreateOrEnlist,
 		RequireExisting = RequiresExisting,
 		Required = RequiresNew,
 		NewTransaction = RequiresNew,
 		BEGIN_TRANSACTION = RequiresNew,
-		User = CreateOrEnlist,
+		Begin = RequiresNew,
 		Suppress,
 		Not_Supported = Suppress,
-		// 042's names
+		// 009's and 042's names
+		User = CreateOrEnlist,
 		OnOpen = CreateOrEnlist,
 		Explicit = RequiresNew
 	}

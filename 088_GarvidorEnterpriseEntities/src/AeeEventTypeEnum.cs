@@ -72,11 +72,12 @@ namespace Garvidor.Enterprise.Entities
 		CopySignatures = 117,
 		AuthStatusRejected = 118,
 		EditImage = 119,
+		ReportSnapShotSaved = 120,
 		// 042's events
 		ImportedAssessment = ImportAssessment,
 		Assigned = InitialAssignment,
-		AssignToAssessment = 120,
-		RepairerAssignment = 121,
-		SalvageReservation = 122
+		AssignToAssessment = 121,
+		RepairerAssignment = 122,
+		SalvageReservation = 123
 	} ;
 }

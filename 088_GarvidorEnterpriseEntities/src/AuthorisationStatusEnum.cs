@@ -38,8 +38,11 @@ namespace Garvidor.Enterprise.Entities
 		TotalLossRejected = 26,
 		AuthPendingAccepted = 27,
 		AuthPendingRejected = 28,
+		// members the x-record mapper (068) uses
+		AuthorisationCancelled = 29,
+		RequireInspection = 30,
 		// 042's statuses
-		authorisedLocalCustom = 29,
-		NotRequired = 30
+		authorisedLocalCustom = 31,
+		NotRequired = 32
 	}
 }

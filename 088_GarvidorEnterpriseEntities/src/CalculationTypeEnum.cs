@@ -10,6 +10,8 @@ namespace Garvidor.Enterprise.Entities
 		Optimised     = 2,
 		EXT1          = 3,
 		Estimate = Normal,
-		DTSCalculationAfterTMCCalculation = 4
+		// members the x-record mapper (068) uses
+		Refinish = 4,
+		DTSCalculationAfterTMCCalculation = 5
 	}
 }

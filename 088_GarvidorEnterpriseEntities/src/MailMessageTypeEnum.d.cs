@@ -25,6 +25,8 @@ namespace Garvidor.Enterprise.Entities
 		AssessorResponse = 16,
 		SupplementaryApproval = 17,
 		SeverityAdvise = 18,
+		// members the x-record mapper (068) uses
+		AIDAReassessment = 19,
 		// 042's mail types
 		Instruction = InstructionForm,
 		requestForAssignment = InstructionForm,

@@ -16,6 +16,10 @@ namespace Garvidor.Enterprise.Entities
 		Viewed=5,
 		Printed=6,
 		Open = Partial,
+		// members the x-record mapper (068) uses
+		Initialized = 7,
+		Attached = 8,
+		Processed = 9,
 		received = Received
 	}
 }
