@@ -37,3 +37,56 @@ CREATE FUNCTION dsl_net.insertqueueprovidertype(inobid bytea, intypestring varch
 RETURNS void LANGUAGE sql AS $$ INSERT INTO queueprovidertype VALUES (inobid, intypestring, inqueuedefinition) $$;
 CREATE FUNCTION dsl_net.updatecompanyconfiguration(inobid bytea, insequencenumber double precision)
 RETURNS void LANGUAGE sql AS $$ UPDATE companyconfiguration SET sequencenumber = insequencenumber WHERE obid = inobid $$;
+
+-- 047 BackOffice: the back-office queues of a company (company_fk null: the queue of that type for every company),
+-- handed out by BACKOFFICEINTEGRATION.GETEXPORTDETAILS/GETIMPORTDETAILS for the company of the caller's session;
+-- each export hands out the next message number of its queue.
+CREATE SCHEMA backofficeintegration;
+CREATE TABLE backofficequeue (obid bytea PRIMARY KEY, company_fk bytea, queuetype integer, connection varchar(255),
+    channelname varchar(255), queuemanager varchar(255), queuename varchar(255), transformlist varchar(4000), messageid integer DEFAULT 0);
+CREATE FUNCTION backofficeintegration.queuefor(insessionid bytea, inqueuetype integer) RETURNS bytea LANGUAGE sql AS $$
+    SELECT q.obid FROM backofficequeue q WHERE q.queuetype = inqueuetype
+        AND (q.company_fk IS NULL OR q.company_fk = (SELECT s.company_fk FROM aeesessionhistory s WHERE s.obid = insessionid))
+    ORDER BY q.company_fk IS NULL LIMIT 1
+$$;
+CREATE FUNCTION backofficeintegration.getexportdetails(insessionid bytea, ingetnextmessageid integer, inqueuetype integer,
+    OUT outconnection varchar, OUT outchannelname varchar, OUT outqueuemanager varchar, OUT outqueuename varchar,
+    OUT outtransformlist varchar, OUT outmessageid integer)
+LANGUAGE sql AS $$
+    UPDATE backofficequeue SET messageid = messageid + ingetnextmessageid
+    WHERE obid = backofficeintegration.queuefor(insessionid, inqueuetype)
+    RETURNING connection, channelname, queuemanager, queuename, transformlist, messageid
+$$;
+CREATE FUNCTION backofficeintegration.getimportdetails(insessionid bytea, inmessagetypeidentifier varchar, inqueuetype integer,
+    OUT outconnection varchar, OUT outchannelname varchar, OUT outqueuemanager varchar, OUT outqueuename varchar)
+LANGUAGE sql AS $$
+    SELECT connection, channelname, queuemanager, queuename FROM backofficequeue
+    WHERE obid = backofficeintegration.queuefor(insessionid, inqueuetype)
+$$;
+
+-- 047 LorbeRexLogger: the log of the back-office messages (entities LorbeRexLog, LorbeRexLogDetail; DSL_NET).
+CREATE TABLE lorberexlog (obid bytea PRIMARY KEY, assessmentnumber varchar(8), boireference varchar(255),
+    claimreferencenumber varchar(50), dateallocated timestamp, datecompleted timestamp, datecreated timestamp, datequeued timestamp,
+    exportedxml text, importedxml text, logtext text, originator varchar(8), registration varchar(30), lorberexlogdetail_fk bytea);
+CREATE TABLE lorberexlogdetail (obid bytea PRIMARY KEY, datereceived timestamp, datesent timestamp, errorcode integer, logtext text,
+    networkto varchar(8), lorberexlog_fk bytea);
+CREATE FUNCTION dsl_net.insertlorberexlog(inobid bytea, inassessmentnumber varchar, inboireference varchar,
+    inclaimreferencenumber varchar, indateallocated timestamp, indatecompleted timestamp, indatecreated timestamp,
+    indatequeued timestamp, inexportedxml text, inimportedxml text, inlogtext text, inoriginator varchar, inregistration varchar,
+    inlorberexlogdetail bytea)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO lorberexlog VALUES (inobid, inassessmentnumber, inboireference, inclaimreferencenumber, indateallocated,
+        indatecompleted, indatecreated, indatequeued, inexportedxml, inimportedxml, inlogtext, inoriginator, inregistration,
+        inlorberexlogdetail)
+$$;
+CREATE FUNCTION dsl_net.updatelorberexlog(inobid bytea, inassessmentnumber varchar, inboireference varchar,
+    inclaimreferencenumber varchar, indateallocated timestamp, indatecompleted timestamp, indatecreated timestamp,
+    indatequeued timestamp, inexportedxml text, inimportedxml text, inlogtext text, inoriginator varchar, inregistration varchar,
+    inlorberexlogdetail bytea)
+RETURNS void LANGUAGE sql AS $$
+    UPDATE lorberexlog SET assessmentnumber = inassessmentnumber, boireference = inboireference,
+        claimreferencenumber = inclaimreferencenumber, dateallocated = indateallocated, datecompleted = indatecompleted,
+        datecreated = indatecreated, datequeued = indatequeued, exportedxml = inexportedxml, importedxml = inimportedxml,
+        logtext = inlogtext, originator = inoriginator, registration = inregistration, lorberexlogdetail_fk = inlorberexlogdetail
+    WHERE obid = inobid
+$$;
