@@ -13,7 +13,8 @@ namespace Garvidor.Architectural.DREPGEntities
         Image,
         // Assessment support
         Assessment,
-        Mail
+        Mail,
+        DataType_Assessment = Assessment
     }
     #endregion enum DrepGenericDataTypeEnum
 
@@ -29,7 +30,8 @@ namespace Garvidor.Architectural.DREPGEntities
         InternalSend,
         MigrateAssessment,
         CopybackAssessment,
-        GenericEmail
+        GenericEmail,
+        SendUpdateBack = CopybackAssessment
     }
     #endregion enum DrepGenericActionEnum
 }

@@ -18,6 +18,8 @@ namespace Garvidor.Common.BaseEntities
 		NewTransaction = RequiresNew,
 		BEGIN_TRANSACTION = RequiresNew,
 		Suppress,
-		Not_Supported = Suppress
+		Not_Supported = Suppress,
+		InRequired = CreateOrEnlist,
+		BeginTransaction = RequiresNew
 	}
 }

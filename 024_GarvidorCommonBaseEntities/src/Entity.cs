@@ -23,7 +23,8 @@ namespace Garvidor.Common.BaseEntities
 			PERSISTSTATE_DELETED = Deleted,
 			PERSISTSTATE_UNCHANGED = Browse,
 			Loaded = Browse,
-			Add = New
+			Add = New,
+			Saved = Browse
 		}
 
 		/// <summary>

@@ -8,7 +8,7 @@ using System.Text;
 namespace Garvidor.Common.BaseEntities
 {
 	[Serializable]
-	public abstract class EntityDocument
+	public abstract class EntityDocument : IDocument
 	{
 		#region Protected Data Members
 		

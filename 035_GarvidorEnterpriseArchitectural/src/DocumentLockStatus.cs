@@ -9,5 +9,11 @@ namespace Garvidor.Enterprise.Architectural
         LockAcquired = 1,
         LockResumed = 2,
         LockedByOther = 3,
+        NewAssessment = DocumentDoesNotExist,
+        DocumentWasLocked = LockAcquired,
+        Locked = LockResumed,
+        AlreadyLocked = LockedByOther,
+        NewBranch = 4,
+        Unknown = 5
     }
 }

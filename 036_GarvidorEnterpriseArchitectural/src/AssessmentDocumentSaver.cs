@@ -177,7 +177,7 @@ namespace Garvidor.Enterprise.Architectural
 
 			if (pendingAssessment != null && pendingAssessment.WorkProvider != null)
 			{
-				if (pendingAssessment.WorkProvider.Attributes[WorkProvider.MembersAttributes.Code].Value != null)
+				if (pendingAssessment.WorkProvider.Attributes[WorkProvider.Attribute.Code].Value != null)
 				{
 					WorkProviderCode = pendingAssessment.WorkProvider.Code;
 
@@ -186,14 +186,14 @@ namespace Garvidor.Enterprise.Architectural
 					// only replace the work provider if it exists
 					if (currentWorkProvider != null && pendingAssessment.WorkProvider.OID.OBID != currentWorkProvider.OID.OBID)
 					{
-						pendingAssessment.Associated[Assessment.MembersAssociated.WorkProvider].AsList.Replace(currentWorkProvider);
+						pendingAssessment.Associated[Assessment.Association.WorkProvider].AsList.Replace(currentWorkProvider);
 					}
 				}
 				else
 				{
 					// XML don't have the work provider tag
 
-					pendingAssessment.Associated[Assessment.MembersAssociated.WorkProvider].AsList.Delete(pendingAssessment.WorkProvider);
+					pendingAssessment.Associated[Assessment.Association.WorkProvider].AsList.Delete(pendingAssessment.WorkProvider);
 
 					String assessmentNumber = "";
 					String originator = "";
@@ -221,9 +221,9 @@ namespace Garvidor.Enterprise.Architectural
 			Authorisation PendingAuthorisation = (m_PendingDocument.Root as Assessment).Authorisation;
 
 			if(PendingAuthorisation == null)
-				PendingAuthorisation = (m_PendingDocument.Root as Assessment).AddAssociated(Assessment.MembersAssociated.Authorisation) as Authorisation;
+				PendingAuthorisation = (m_PendingDocument.Root as Assessment).AddAssociated(Assessment.Association.Authorisation) as Authorisation;
 
-			if(PendingAuthorisation.Attributes[Authorisation.MembersAttributes.AuthorisationStatus].Value == null)
+			if(PendingAuthorisation.Attributes[Authorisation.Attribute.AuthorisationStatus].Value == null)
 				PendingAuthorisation.AuthorisationStatus = AuthorisationStatusEnum.Open;	//default to Open until we hit a transition associated with Prepared
 
 			if(AssessmentServiceCommon.AssessmentHasBeenCalculated(m_PendingDocument.Root as Assessment) && PendingAuthorisation.AuthorisationStatus == AuthorisationStatusEnum.Open)
@@ -266,11 +266,11 @@ namespace Garvidor.Enterprise.Architectural
 				if (CurrentTags != null)
 				{
 					PendingTags = CurrentTags;
-					PendingAssessment.AddAssociated(Assessment.MembersAssociated.AssessmentTag, PendingTags);
+					PendingAssessment.AddAssociated(Assessment.Association.AssessmentTag, PendingTags);
 					PendingAssessment.AssessmentTag.PersistenceHelper.RestoreState(Entity.EntityState.Saved);
 				}
 				else
-					PendingTags = (AssessmentTag)PendingAssessment.AddAssociated(Assessment.MembersAssociated.AssessmentTag);
+					PendingTags = (AssessmentTag)PendingAssessment.AddAssociated(Assessment.Association.AssessmentTag);
 			}
 
 			Assessment vStoredAssessment = null;
@@ -322,14 +322,14 @@ namespace Garvidor.Enterprise.Architectural
 					//if repairer has changed these values
 					if (RootUser.AeeBusRoleType == AeeBusRoleTypeEnum.User)
 					{
-						if (PendingTags.Associated[AssessmentTag.MembersAssociated.RepairerUser].AssociationKey.OBID != m_UserId)
-							PendingTags.Associated[AssessmentTag.MembersAssociated.RepairerUser].AssociationKey = new OID(m_UserId);
+						if (PendingTags.Associated[AssessmentTag.Association.RepairerUser].AssociationKey.OBID != m_UserId)
+							PendingTags.Associated[AssessmentTag.Association.RepairerUser].AssociationKey = new OID(m_UserId);
 						if (PendingTags.EstimatingUserName != RootUser.Description)
 							PendingTags.EstimatingUserName = RootUser.Description;
 					}
 
-					if (PendingTags.Associated[AssessmentTag.MembersAssociated.RepairerSite].AssociationKey.OBID != workingSite.OBID)
-						PendingTags.Associated[AssessmentTag.MembersAssociated.RepairerSite].AssociationKey = new OID(workingSite.OBID);
+					if (PendingTags.Associated[AssessmentTag.Association.RepairerSite].AssociationKey.OBID != workingSite.OBID)
+						PendingTags.Associated[AssessmentTag.Association.RepairerSite].AssociationKey = new OID(workingSite.OBID);
 
 					break;
 
@@ -338,38 +338,38 @@ namespace Garvidor.Enterprise.Architectural
 					//if current selections are not available on reestimate
 					//  RepairerUser
 					//  RepairerSite
-					if (PendingTags.Associated[AssessmentTag.MembersAssociated.RepairerUser].AssociationKey.OBID == Guid.Empty)
+					if (PendingTags.Associated[AssessmentTag.Association.RepairerUser].AssociationKey.OBID == Guid.Empty)
 					{
 						//if repairer has changed these values
 						if (RootUser.AeeBusRoleType == AeeBusRoleTypeEnum.User)
 						{
-							if (PendingTags.Associated[AssessmentTag.MembersAssociated.RepairerUser].AssociationKey.OBID != m_UserId)
-								PendingTags.Associated[AssessmentTag.MembersAssociated.RepairerUser].AssociationKey = new OID(m_UserId);
+							if (PendingTags.Associated[AssessmentTag.Association.RepairerUser].AssociationKey.OBID != m_UserId)
+								PendingTags.Associated[AssessmentTag.Association.RepairerUser].AssociationKey = new OID(m_UserId);
 							if (PendingTags.EstimatingUserName != RootUser.Description)
 								PendingTags.EstimatingUserName = RootUser.Description;
 						}
 
-						if (PendingTags.Associated[AssessmentTag.MembersAssociated.RepairerSite].AssociationKey.OBID != workingSite.OBID)
-							PendingTags.Associated[AssessmentTag.MembersAssociated.RepairerSite].AssociationKey = new OID(workingSite.OBID);
+						if (PendingTags.Associated[AssessmentTag.Association.RepairerSite].AssociationKey.OBID != workingSite.OBID)
+							PendingTags.Associated[AssessmentTag.Association.RepairerSite].AssociationKey = new OID(workingSite.OBID);
 					}
 
 					//if current selections are not available on reestimate
 					//  AssessorUserName
 					//  InsurerSite
-					if (PendingTags.Associated[AssessmentTag.MembersAssociated.AssessorUser].AssociationKey.OBID == Guid.Empty)
+					if (PendingTags.Associated[AssessmentTag.Association.AssessorUser].AssociationKey.OBID == Guid.Empty)
 					{
 						//if assessor changed the user or didn't select one
 						if (RootUser.AeeBusRoleType == AeeBusRoleTypeEnum.User)
 						{
-							if (PendingTags.Associated[AssessmentTag.MembersAssociated.AssessorUser].AssociationKey.OBID != m_UserId)
-								PendingTags.Associated[AssessmentTag.MembersAssociated.AssessorUser].AssociationKey = new OID(m_UserId);
+							if (PendingTags.Associated[AssessmentTag.Association.AssessorUser].AssociationKey.OBID != m_UserId)
+								PendingTags.Associated[AssessmentTag.Association.AssessorUser].AssociationKey = new OID(m_UserId);
 
 							if (PendingTags.AssessorUserName != RootUser.Description)
 								PendingTags.AssessorUserName = RootUser.Description;
 						}
 
-						if (PendingTags.Associated[AssessmentTag.MembersAssociated.InsurerSite].AssociationKey.OBID != workingSite.OBID)
-							PendingTags.Associated[AssessmentTag.MembersAssociated.InsurerSite].AssociationKey = new OID(workingSite.OBID);
+						if (PendingTags.Associated[AssessmentTag.Association.InsurerSite].AssociationKey.OBID != workingSite.OBID)
+							PendingTags.Associated[AssessmentTag.Association.InsurerSite].AssociationKey = new OID(workingSite.OBID);
 					}
 
 
@@ -380,14 +380,14 @@ namespace Garvidor.Enterprise.Architectural
 					//if assessor changed the user or didn't select one
 					if (RootUser.AeeBusRoleType == AeeBusRoleTypeEnum.User)
 					{
-						if (PendingTags.Associated[AssessmentTag.MembersAssociated.AssessorUser].AssociationKey.OBID != m_UserId)
-							PendingTags.Associated[AssessmentTag.MembersAssociated.AssessorUser].AssociationKey = new OID(m_UserId);
+						if (PendingTags.Associated[AssessmentTag.Association.AssessorUser].AssociationKey.OBID != m_UserId)
+							PendingTags.Associated[AssessmentTag.Association.AssessorUser].AssociationKey = new OID(m_UserId);
 						if (PendingTags.AssessorUserName != RootUser.Description)
 							PendingTags.AssessorUserName = RootUser.Description;
 					}
 
-					if (PendingTags.Associated[AssessmentTag.MembersAssociated.InsurerSite].AssociationKey.OBID != workingSite.OBID)
-						PendingTags.Associated[AssessmentTag.MembersAssociated.InsurerSite].AssociationKey = new OID(workingSite.OBID);
+					if (PendingTags.Associated[AssessmentTag.Association.InsurerSite].AssociationKey.OBID != workingSite.OBID)
+						PendingTags.Associated[AssessmentTag.Association.InsurerSite].AssociationKey = new OID(workingSite.OBID);
 
 					break;
 
@@ -396,14 +396,14 @@ namespace Garvidor.Enterprise.Architectural
 					//if assessor changed the user or didn't select one
 					if (RootUser.AeeBusRoleType == AeeBusRoleTypeEnum.User)
 					{
-						if (PendingTags.Associated[AssessmentTag.MembersAssociated.AssessorUser].AssociationKey.OBID != m_UserId)
-							PendingTags.Associated[AssessmentTag.MembersAssociated.AssessorUser].AssociationKey = new OID(m_UserId);
+						if (PendingTags.Associated[AssessmentTag.Association.AssessorUser].AssociationKey.OBID != m_UserId)
+							PendingTags.Associated[AssessmentTag.Association.AssessorUser].AssociationKey = new OID(m_UserId);
 						if (PendingTags.AssessorUserName != RootUser.Description)
 							PendingTags.AssessorUserName = RootUser.Description;
 					}
 
-					if (PendingTags.Associated[AssessmentTag.MembersAssociated.InsurerSite].AssociationKey.OBID != workingSite.OBID)
-						PendingTags.Associated[AssessmentTag.MembersAssociated.InsurerSite].AssociationKey = new OID(workingSite.OBID);
+					if (PendingTags.Associated[AssessmentTag.Association.InsurerSite].AssociationKey.OBID != workingSite.OBID)
+						PendingTags.Associated[AssessmentTag.Association.InsurerSite].AssociationKey = new OID(workingSite.OBID);
 
 					break;
 			}
@@ -420,13 +420,13 @@ namespace Garvidor.Enterprise.Architectural
 				{
 					if (RootUser.AeeBusRoleType == AeeBusRoleTypeEnum.User)
 					{
-						if (PendingTags.Associated[AssessmentTag.MembersAssociated.AuthorisingUser].AssociationKey.OBID != m_UserId)
-							PendingTags.Associated[AssessmentTag.MembersAssociated.AuthorisingUser].AssociationKey = new OID(m_UserId);
+						if (PendingTags.Associated[AssessmentTag.Association.AuthorisingUser].AssociationKey.OBID != m_UserId)
+							PendingTags.Associated[AssessmentTag.Association.AuthorisingUser].AssociationKey = new OID(m_UserId);
 						if (PendingTags.AuthorisingUserName != RootUser.Description)
 							PendingTags.AuthorisingUserName = RootUser.Description;
 					}
-					if (PendingTags.Associated[AssessmentTag.MembersAssociated.AuthorisingSite].AssociationKey.OBID != workingSite.OBID)
-						PendingTags.Associated[AssessmentTag.MembersAssociated.AuthorisingSite].AssociationKey = new OID(workingSite.OBID);
+					if (PendingTags.Associated[AssessmentTag.Association.AuthorisingSite].AssociationKey.OBID != workingSite.OBID)
+						PendingTags.Associated[AssessmentTag.Association.AuthorisingSite].AssociationKey = new OID(workingSite.OBID);
 				}
 			}
 		}
@@ -519,7 +519,7 @@ namespace Garvidor.Enterprise.Architectural
 				//create a copy of the new document
 				EntityDocument NewDocument = new AssessmentDocument();
 				NewDocument.DeepCopyFrom(m_PendingDocument, DeepCopyFlags.Entities);
-				NewDocument.SaveObjects(m_Persistence);
+				NewDocument.Save(m_Persistence);
 
 				Assessment newAssessmentSaved = (Assessment)m_PendingDocument.Root;
 				WorkProvider currentWorkProvider = newAssessmentSaved.WorkProvider;
@@ -1013,7 +1013,7 @@ namespace Garvidor.Enterprise.Architectural
 
 						OID currentOid = new OID(this.DocumentOBID, assessmentVersion);
 						m_CurrentDocument = new CurrentAssessmentDocument();
-						m_CurrentDocument.Load(m_Persistence, currentOid, true);
+						m_CurrentDocument.Load(m_Persistence, currentOid);
 					}
 					foreach (AeeRuleSet item in eList)
 					{
@@ -1108,7 +1108,7 @@ namespace Garvidor.Enterprise.Architectural
 
 				if(LockStatus!= DocumentLockStatus.AlreadyLocked)
 				{
-					Entity assignedUser = DocumentCommands.GetAssessmentSummaryAssociated(this.DocumentOBID,Garvidor.Enterprise.Entities.AssessmentSummary.MembersAssociated.AssignedTo,(OraclePersistence)m_Persistence);
+					Entity assignedUser = DocumentCommands.GetAssessmentSummaryAssociated(this.DocumentOBID,Garvidor.Enterprise.Entities.AssessmentSummary.Association.AssignedTo,(OraclePersistence)m_Persistence);
 					if(assignedUser != null)
 						oidAssignedTo = assignedUser.OID.OBID;
 
@@ -1124,7 +1124,7 @@ namespace Garvidor.Enterprise.Architectural
 					}
 
 
-					object FirstCalculationName = DocumentCommands.GetAssessmentSummaryAttribute(this.DocumentOBID,Assessment.MembersAttributes.FirstCalc,(OraclePersistence)m_Persistence);
+					object FirstCalculationName = DocumentCommands.GetAssessmentSummaryAttribute(this.DocumentOBID,Assessment.Attribute.FirstCalc,(OraclePersistence)m_Persistence);
 					if(FirstCalculationName != null && !Convert.IsDBNull(FirstCalculationName) && FirstCalculationName is string )
 					{
 						String vsFirstCalc = FirstCalculationName as String;
@@ -1195,7 +1195,7 @@ namespace Garvidor.Enterprise.Architectural
 						DocumentCommands.GetCurrentAssessmentDetails(this.DocumentOBID, out AssessmentVersion, out LastModified, (OraclePersistence)m_Persistence);
 						OID currentOid = new OID(this.DocumentOBID, AssessmentVersion); 
 						m_CurrentDocument = new CurrentAssessmentDocument();
-						m_CurrentDocument.Load((OraclePersistence)m_Persistence, currentOid, true);
+						m_CurrentDocument.Load((OraclePersistence)m_Persistence, currentOid);
 
 						m_CriticalDetailsChanged = CheckForCriticalDetailsChange();
 						if((m_Source == DocumentSaverSources.OfflineUpload || m_Source == DocumentSaverSources.OnlineUpload) && m_CriticalDetailsChanged)
@@ -1205,10 +1205,10 @@ namespace Garvidor.Enterprise.Architectural
 						UpdateAssessmentTags();
 
 						Authorisation storedAuthorisation = 
-							(((((IDocument)m_CurrentDocument).Root).Associated[Assessment.MembersAssociated.Authorisation].AsObject) as Authorisation);
+							(((((IDocument)m_CurrentDocument).Root).Associated[Assessment.Association.Authorisation].AsObject) as Authorisation);
 
 						Authorisation pendingAuthorisation =
-							(((((IDocument)m_PendingDocument).Root).Associated[Assessment.MembersAssociated.Authorisation].AsObject) as Authorisation);
+							(((((IDocument)m_PendingDocument).Root).Associated[Assessment.Association.Authorisation].AsObject) as Authorisation);
 
 
 						if(storedAuthorisation == null)
@@ -1218,10 +1218,10 @@ namespace Garvidor.Enterprise.Architectural
 
 
 						//Default the status if isn't set before
-						if(storedAuthorisation.Attributes[Authorisation.MembersAttributes.AuthorisationStatus].Value == null)
+						if(storedAuthorisation.Attributes[Authorisation.Attribute.AuthorisationStatus].Value == null)
 							storedAuthorisation.AuthorisationStatus = AuthorisationStatusEnum.Open;	//default to Open until we hit a transition associated with Prepared
 
-						if(pendingAuthorisation.Attributes[Authorisation.MembersAttributes.AuthorisationStatus].Value == null)
+						if(pendingAuthorisation.Attributes[Authorisation.Attribute.AuthorisationStatus].Value == null)
 							pendingAuthorisation.AuthorisationStatus = AuthorisationStatusEnum.Open;	//default to Open until we hit a transition associated with Prepared
 
 
@@ -1297,7 +1297,7 @@ namespace Garvidor.Enterprise.Architectural
 					|| m_Source == DocumentSaverSources.OfflineUpload ) ) )
 
 					if (userStatus != null && userStatus !="")
-						DocumentCommands.UpdateAssessmentSummaryAttribute( ((Entity)m_PendingDocument.Root).OID.OBID, AssessmentSummary.MembersAttributes.UserStatus, userStatus , (OraclePersistence)m_Persistence);
+						DocumentCommands.UpdateAssessmentSummaryAttribute( ((Entity)m_PendingDocument.Root).OID.OBID, AssessmentSummary.Attribute.UserStatus, userStatus , (OraclePersistence)m_Persistence);
 
 
 				// Patch solves problem with HubReceive sender info via backoffice.
@@ -1486,17 +1486,17 @@ namespace Garvidor.Enterprise.Architectural
 			{
 				if(Action == VersionAction.Special)
 				{
-					Vehicle vehicle = ((((((IDocument)m_PendingDocument).Root).Associated[Assessment.MembersAssociated.Vehicle].AsObject) as Vehicle));
+					Vehicle vehicle = ((((((IDocument)m_PendingDocument).Root).Associated[Assessment.Association.Vehicle].AsObject) as Vehicle));
 
 					// check for post import change 
-					if(vehicle != null && vehicle.Salvage != null && vehicle.Salvage.Attributes[Salvage.MembersAttributes.SalvageCategory].Value != null)
+					if(vehicle != null && vehicle.Salvage != null && vehicle.Salvage.Attributes[Salvage.Attribute.SalvageCategory].Value != null)
 					{
 						//  transition is mission critical
 						Action = VersionAction.Snapshot;
 						
 						//  set the fixed status
 						Authorisation pendingAuthorisation = 
-							(((((IDocument)m_PendingDocument).Root).Associated[Assessment.MembersAssociated.Authorisation].AsObject) as Authorisation);
+							(((((IDocument)m_PendingDocument).Root).Associated[Assessment.Association.Authorisation].AsObject) as Authorisation);
 
 						if ( vehicle.Salvage.SalvageCategory == SalvageCategoryEnum.DatalossTotallossCategory_1 ||
 							vehicle.Salvage.SalvageCategory == SalvageCategoryEnum.DatalossTotalloss_2 || 
@@ -1517,7 +1517,7 @@ namespace Garvidor.Enterprise.Architectural
 						
 						//  set the fixed status
 						Authorisation pendingAuthorisation = 
-							(((((IDocument)m_PendingDocument).Root).Associated[Assessment.MembersAssociated.Authorisation].AsObject) as Authorisation);
+							(((((IDocument)m_PendingDocument).Root).Associated[Assessment.Association.Authorisation].AsObject) as Authorisation);
 						
 						// new status
 						pendingAuthorisation.AuthorisationStatus = AuthorisationStatusEnum.Pre_Pay;
@@ -1553,7 +1553,7 @@ namespace Garvidor.Enterprise.Architectural
 			if (systemSettings != null && systemSettings.Count > 0)
 			{
 				SystemSetting s = (SystemSetting)systemSettings[0];
-				enableCopyback = s.Attributes[SystemSetting.MembersAttributes.Value].Value != null && s.Value == "1";
+				enableCopyback = s.Attributes[SystemSetting.Attribute.Value].Value != null && s.Value == "1";
 			}
 
 			if (enableCopyback)
@@ -1581,7 +1581,7 @@ namespace Garvidor.Enterprise.Architectural
 							//	5. Check Original Environment matches current environment (else it isn't a local create):
 							AeeBusRole createdAt = (AeeBusRole)DocumentCommands.GetBusRoleFromCreatorSiteID((OraclePersistence) m_Persistence, 
 								assessment.CreatorSiteId);
-							if (m_CompanyId != createdAt.Associated[AeeBusRole.AeeBusRoleMembers.Company].AssociationKey.OBID)
+							if (m_CompanyId != createdAt.Associated[AeeBusRole.Association.Company].AssociationKey.OBID)
 							{
 								enableCopybackForTotLoss = 
 									(m_Source != DocumentSaverSources.HubReceive && 

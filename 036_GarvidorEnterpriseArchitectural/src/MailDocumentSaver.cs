@@ -124,7 +124,7 @@ namespace Garvidor.Enterprise.Architectural
                     using (AEPersistence AEPhbPersistence = new AEPersistence(m_SessionId))
                     {
                         AeeBusRole CurrentUser = null;
-                        if (Garvidor.Enterprise.Business.UserServices.IsSessionIdValid(this.m_SessionId, ref CurrentUser, AEPhbPersistence))
+                        if (Garvidor.Enterprise.Business.UserServices.IsSessionIdValid(this.m_SessionId, out CurrentUser, AEPhbPersistence))
                         {
                             AeeCompanyOptions CompanyOptions = Garvidor.Enterprise.Business.UserServices.GetCompanyOptions(CurrentUser, AEPhbPersistence);
                             CurrencyDefinition UserEnteredCurrencyDefinition = CompanyOptions == null ? null : CompanyOptions.DefaultCurrency;

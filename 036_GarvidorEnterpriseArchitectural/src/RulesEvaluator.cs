@@ -224,7 +224,7 @@ namespace Garvidor.Enterprise.Architectural
 
 				// Get the RuleIDs - for all image export rule types:
 				string ruleSetGroupIDs = (string)null;
-				DocumentCommands.GetCompanyRuleGroups(sessionID, (int)RulesTypeEnum.ImageExport, ref ruleSetGroupIDs, persistence);
+				DocumentCommands.GetCompanyRuleGroups(sessionID, (int)RulesTypeEnum.ImageExport, out ruleSetGroupIDs, persistence);
 
 				// Check if any rule sets configured
 				if (ruleSetGroupIDs != null && ruleSetGroupIDs.Length > 0)

@@ -63,7 +63,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
 			AeeEventLog eventLog = new AeeEventLog();
 			eventLog.AeeEventType = AeeEventTypeEnum.AE_IMPORT_ASSESSMENT_END;
 			eventLog.EventDateTime = persistence.DatabaseDateTime;
-			eventLog.AssociationKeyList["AeeSession"].AssociationKey = new OID(persistence.SessionID);
+			eventLog.Associated["AeeSession"].AssociationKey = new OID(persistence.SessionID);
 			eventLog.SnapshotId= snapshotId;
 			
 			AeeEventLogArguments arg = eventLog.AddAssociated("AeeEventLogArguments") as AeeEventLogArguments;

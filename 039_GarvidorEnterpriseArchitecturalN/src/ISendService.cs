@@ -6,7 +6,8 @@ namespace Garvidor.Enterprise.Architectural.Networking
     public enum DispatchingAgent
     {
         AssessmentService = 0,
-        Audit2
+        Audit2,
+        UserInterface
     }
 
     /// <summary>

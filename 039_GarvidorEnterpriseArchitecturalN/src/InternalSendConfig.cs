@@ -34,7 +34,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
 			AeeBusRole sendingUser,
 			IPersistence persistence)
 		{
-			EntityList list = persistence.Search(
+			EntityList list = persistence.LoadEntity(
 					"COMPANY_FK = :OBID",
 					"",
 					typeof(AeeCompanyOptions),
@@ -51,7 +51,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
 				}
 				else
 				{
-					Common.AxTrace.TraceWarning(string.Format("AeeCompanyOptions OR AeeCompanyOptions.UseInternalSend for Company: {0} is null"
+					Garvidor.Common.AxTrace.TraceWarning(string.Format("AeeCompanyOptions OR AeeCompanyOptions.UseInternalSend for Company: {0} is null"
 						, sendingUser.Associated["Company"].AssociationKey.OBID));
 					return false;
 				}

@@ -67,7 +67,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
 			AeeEventLog eventLog = new AeeEventLog();
 			eventLog.AeeEventType = AeeEventTypeEnum.EMAIL_COPIED;
 			eventLog.EventDateTime = persistence.DatabaseDateTime;
-			eventLog.AssociationKeyList["AeeSession"].AssociationKey = new OID(persistence.SessionID);
+			eventLog.Associated["AeeSession"].AssociationKey = new OID(persistence.SessionID);
 			eventLog.SnapshotId = snapshotId;
 
 			AeeEventLogArguments arg = eventLog.AddAssociated("AeeEventLogArguments") as AeeEventLogArguments;

@@ -30,7 +30,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
 				throw new ArgumentNullException("assessment");
 			if (sendingUser == null)
 				throw new ArgumentNullException("sendingUser");
-			if (sendingUser.AeeBusRoleType != BusRoleTypeEnum.User)
+			if (sendingUser.AeeBusRoleType != AeeBusRoleTypeEnum.User)
 				throw new ArgumentException("The sendingUser parameter must be a User AeeBusRole", "sendingUser");
 			
 			if (agent == DispatchingAgent.UserInterface && IsJobBeingSentToAudit(assessment))
@@ -60,7 +60,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
 						retVal = 
 							masterID.Associated["AuditEntry_TerminalID"] != null && 
 							masterID.AuditEntry_TerminalID != null && 
-							masterID.AuditEntry_TerminalID.AuditMode != AuditMode.Live; 
+							masterID.AuditEntry_TerminalID.AuditMode != AuditModeEnum.Disabled; 
 						if (retVal)
 						{
 							break;

@@ -1,3 +1,4 @@
+using System;
 using Garvidor.Architectural.EventLogging;
 using Garvidor.Common;
 using Garvidor.Common.BaseEntities;
@@ -19,6 +20,18 @@ namespace Garvidor.Enterprise.Architectural.Networking
 	{
 		public SendService()
 		{
+		}
+
+		/// <summary>
+		/// A data-service session of the company that the terminal belongs to, or Guid.Empty when none can be made.
+		/// </summary>
+		public static Guid GetSessionIdForTerminalId(string terminalId)
+		{
+			Guid sessionId;
+			LogonData logonResult;
+			if (Garvidor.Enterprise.Business.UserServices.CreateDataServiceSession(terminalId, out sessionId, out logonResult) != Garvidor.Enterprise.Common.ReturnCode.Successful)
+				return Guid.Empty;
+			return sessionId;
 		}
 	}
 }

@@ -91,7 +91,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
 			}
 			catch (Exception e)
 			{
-				throw(new Garvidor.Common.Services.Networking.SendServiceException(e));
+				throw(new SendServiceException(e));
 			}
 			finally
 			{
@@ -155,7 +155,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
             }
             catch (Exception e)
             {
-                throw (new Garvidor.Common.Services.Networking.SendServiceException(e));
+                throw (new SendServiceException(e));
             }
             finally
             {
@@ -184,7 +184,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
             }
             catch (Exception e)
             {
-                throw (new Garvidor.Common.Services.Networking.SendServiceException(e));
+                throw (new SendServiceException(e));
             }
             finally
             {
@@ -304,7 +304,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
                                     outCalcID,
                                     persistence))
                                 {
-                                    throw new Garvidor.Common.Services.Networking.SendServiceException("AAMILOG Generation Failed!");     
+                                    throw new SendServiceException("AAMILOG Generation Failed!");     
                                 }
                             }
                         }
@@ -313,7 +313,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
             }
             else
             {
-                throw (new Garvidor.Common.Services.Networking.SendServiceException("Invalid EntityDocument"));     
+                throw (new SendServiceException("Invalid EntityDocument"));     
             }
  		}
 
@@ -429,7 +429,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
                             dashboardAEntity.CompanyId = Garvidor.Enterprise.Architectural.DocumentCommands.GetCompanyIDFromSessionID(inSessionID, persistence);
                             Guid userId = Guid.Empty;
                             Guid workgroupId = Guid.Empty;
-                            Garvidor.Enterprise.Architectural.DocumentCommands.GetSessionDetails(inSessionID, ref userId, ref workgroupId, persistence);
+                            Garvidor.Enterprise.Architectural.DocumentCommands.GetSessionDetails(inSessionID, out userId, out workgroupId, persistence);
                             dashboardAEntity.EstimatorId = userId;
                             dashboardAEntity.CreationDate = sendDateTime;
                             dashboardAEntity.GrandTotalExcludingVat = assesment.DamageEstimate.Calculation[0].GrandTotalExcludingVAT;
@@ -485,17 +485,17 @@ namespace Garvidor.Enterprise.Architectural.Networking
                     }
                     catch (Exception e)
                     {
-                        throw (new Garvidor.Common.Services.Networking.SendServiceException(e.StackTrace, e));
+                        throw (new SendServiceException(e.StackTrace, e));
                     }
                 }
                 else
                 {
-                    throw (new Garvidor.Common.Services.Networking.SendServiceException("Invalid EntityDocument, missing normal Calculation"));     
+                    throw (new SendServiceException("Invalid EntityDocument, missing normal Calculation"));     
                 }
             }
             else
             {
-                throw (new Garvidor.Common.Services.Networking.SendServiceException("Invalid EntityDocument"));     
+                throw (new SendServiceException("Invalid EntityDocument"));     
             }
 			oNetCode1 = netCode1;
 			oNetCode2 = netCode2;

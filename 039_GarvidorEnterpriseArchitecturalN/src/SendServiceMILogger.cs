@@ -13,7 +13,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
 		private static string APP_AREA = "SendService";
 
 		// Multiple EventLogger objects are allowable.
-		private static readonly EventLogger m_logger; 
+		private static readonly Garvidor.Architectural.EventLogging.EventLogger m_logger; 
 
 		static SendServiceMILogger()
 		{
@@ -21,7 +21,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
 			{
 				try
 				{
-					m_logger = new EventLogger(Settings.Default.LoggingDBConnectionString, LoggingApplicationEnum.SendService);
+					m_logger = new Garvidor.Architectural.EventLogging.EventLogger(Properties.Settings.Default.LoggingDBConnectionString, LoggingApplicationEnum.SendService);
 				}
 				catch(Exception ex)
 				{

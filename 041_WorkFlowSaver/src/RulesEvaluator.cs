@@ -169,7 +169,7 @@ namespace WorkFlowSaver
             {
                 string strRuleOBIDS = null;
 
-                Garvidor.Enterprise.Architectural.DocumentCommands.GetCompanyRuleGroups(sessionID, (int)RulesTypeEnum.Image, ref strRuleOBIDS, persistence);
+                Garvidor.Enterprise.Architectural.DocumentCommands.GetCompanyRuleGroups(sessionID, (int)RulesTypeEnum.Image, out strRuleOBIDS, persistence);
 
                 if (strRuleOBIDS != null && strRuleOBIDS.Length > 0)
                 {

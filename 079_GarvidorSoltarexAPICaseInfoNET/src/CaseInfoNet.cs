@@ -17,7 +17,8 @@ namespace Garvidor.SoltarexAPI.CaseInfoNET
         AssessmentAllocated = 0,
         AlreadyAllocated = 1,
         InvalidAssessment = 2,
-        AssessmentAllocationException = 3
+        AssessmentAllocationException = 3,
+        AllocationDeactivated = 4
     }
 
     /// <summary>

@@ -19,5 +19,7 @@ namespace Garvidor.Enterprise.Entities
 		/// Processed
 		/// </summary>
 		Processed = 2,
+		NoStatus = New,
+		Normal = New
 	}
 }

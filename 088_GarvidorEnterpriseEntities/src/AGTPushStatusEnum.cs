@@ -24,6 +24,10 @@ namespace Garvidor.Enterprise.Entities
         ToBeProcessed = 5,
         Error = 6,
 		// name 003 gives a queued push
-		Pending = ToBeProcessed
+		Pending = ToBeProcessed,
+		NoStatus = New,
+		Normal = New,
+		TextCreated = 7,
+		ReprintReportSnapshot = 8
 	}
 }

@@ -72,6 +72,15 @@ namespace Garvidor.Enterprise.Entities
 		CopySignatures = 117,
 		AuthStatusRejected = 118,
 		EditImage = 119,
-		ReportSnapShotSaved = 120
+		ReportSnapShotSaved = 120,
+		AE_IMPORT_ASSESSMENT_END = ImportAssessment,
+		Assignment = InitialAssignment,
+		AssessmentReceived = ReceiveAssessment,
+		EMAIL_COPIED = 121,
+		AssessmentFinal = 122,
+		AssessmentPrepared = 123,
+		AssessmentReady = 124,
+		CopybackSent = 125,
+		ReopenApproval = 126
 	} ;
 }

@@ -108,6 +108,7 @@ namespace Garvidor.Enterprise.Entities
 
 		public static class Attribute
 		{
+			public const string FirstCalc = "FirstCalc";
 			public const string AssessmentNumber = "AssessmentNumber";
 			public const string AssessmentType = "AssessmentType";
 			public const string BackupCar = "BackupCar";

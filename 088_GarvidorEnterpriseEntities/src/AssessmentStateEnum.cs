@@ -27,5 +27,12 @@ namespace Garvidor.Enterprise.Entities
 		/// Transmitted to HST
 		/// </summary>
 		Transmitted   = 4,
+		Draft = 5,
+		Open = 6,
+		Parked = 7,
+		Final = 8,
+		Closed = 9,
+		OpenClaimed = 10,
+		Interim = 11
 	}
 }

@@ -6,6 +6,7 @@ namespace Garvidor.Enterprise.Entities
 	{
 		Active,
 		Completed,
-        Archived
+        Archived,
+		Downloaded
 	}
 }

@@ -37,6 +37,13 @@ namespace Garvidor.Enterprise.Entities
 		TotalLossAccepted = 25,
 		TotalLossRejected = 26,
 		AuthPendingAccepted = 27,
-		AuthPendingRejected = 28
+		AuthPendingRejected = 28,
+		NoStatus = Uninitialised,
+		AuthorisationStatusNull = Uninitialised,
+		Required = ForAuthorize,
+		Authorisable = ForAuthorize,
+		Reopen = Open,
+		Prepared = 29,
+		Pre_Pay = 30
 	}
 }

@@ -9,6 +9,10 @@ namespace Garvidor.Enterprise.Entities
 		Normal        = 1,
 		Optimised     = 2,
 		EXT1          = 3,
-		Estimate = Normal
+		Estimate = Normal,
+		Garvidor = Normal,
+		DamageEstimate = Normal,
+		MainCalculation = Normal,
+		Original = Normal
 	}
 }

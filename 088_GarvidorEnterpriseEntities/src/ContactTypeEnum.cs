@@ -83,6 +83,8 @@ namespace Garvidor.Enterprise.Entities
 
 		OtherCar			= 28,
 
-		Walker				= 29
+		Walker				= 29,
+		Repair = Repairer,
+		Insurance = Insurer
 	}
 }

@@ -17,6 +17,8 @@ namespace Garvidor.Enterprise.Entities
 		/// <summary>
 		/// 
 		/// </summary>
-		Image = 3
+		Image = 3,
+		Full = Assessment,
+		MailDocument = Mail
 	}
 }

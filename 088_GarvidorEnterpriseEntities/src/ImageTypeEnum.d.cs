@@ -7,6 +7,7 @@ namespace Garvidor.Enterprise.Entities
 	{
 		Uninitialised=0,
 		HubReceive=1,
-		AeUpload=2
+		AeUpload=2,
+		Normal = 3
 	}
 }

@@ -24,6 +24,8 @@ namespace Garvidor.Enterprise.Entities
 		AgreedCostsNote=15,
 		AssessorResponse = 16,
 		SupplementaryApproval = 17,
-		SeverityAdvise = 18
+		SeverityAdvise = 18,
+		OutMail = 19,
+		AdjusterReply = 20
 	}
 }

@@ -15,6 +15,7 @@ namespace Garvidor.Enterprise.Entities
 		Received=4,
 		Viewed=5,
 		Printed=6,
-		Open = Partial
+		Open = Partial,
+		Unread = 7
 	}
 }

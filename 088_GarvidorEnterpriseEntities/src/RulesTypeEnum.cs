@@ -27,6 +27,18 @@ namespace Garvidor.Enterprise.Entities
         CustomGalvoVanPHWS = 19,
         CustomGalvoVanPHFTP = 20,
         Central = 21,
-        B4ChangeStatus = 22
+        B4ChangeStatus = 22,
+		BodyShopCompare = 23,
+		AG = GalvoVan,
+		SendGalvoVanRule = GalvoVan,
+		SendAuditRule = AuditCheck,
+		SendGalvoVanAuditRule = AuditWFRule,
+		NotifyFeedbackRule = ValdeTia,
+		CompareRule = VSCompareRule,
+		Image = ImageExport,
+		RuleType12 = GalvoVan,
+		RuleType13 = AuditCheck,
+		RuleType16 = ValdeTia,
+		RuleType18 = VSCompareRule
 	}
 }

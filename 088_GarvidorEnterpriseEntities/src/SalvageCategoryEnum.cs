@@ -14,6 +14,12 @@ namespace Garvidor.Enterprise.Entities
 		StolenRecovered						= 6,
 		StolenNotRecovered					= 7,
 		NoTotalLoss = 8,
-		ManuallyRepaired = 9
+		ManuallyRepaired = 9,
+		PartialLoss_Category_1 = 10,
+		PartialLoss_Category_2 = 11,
+		PartialLoss_Category_A = 12,
+		DatalossTotallossCategory_1 = 13,
+		DatalossTotalloss_2 = 14,
+		Sold_PreSalvage = 15
 	}
 }

@@ -14,6 +14,7 @@ namespace Garvidor.Enterprise.Entities
 	[Association("InspectionType", "InspectionType", 1, AggregationType.None, true)]
 	[Association("Warranty", "Warranty", 1, AggregationType.None, true)]
 	[Association("WFStatus", "WFStatus", 1, AggregationType.None, true)]
+	[Association("EventType", "EventType", 1, AggregationType.None, true)]
 	public class SnapshotAssessmentSummary : DocumentEntity
 	{
 		private SnapshotAssessmentSummaryIsNull m_IsNull;
@@ -553,6 +554,12 @@ namespace Garvidor.Enterprise.Entities
 		{
 			get { return (WFStatus)Associated["WFStatus"].AsObject; }
 			set { Associated["WFStatus"].AsList.Replace(value); }
+		}
+
+		public EventType EventType
+		{
+			get { return (EventType)Associated["EventType"].AsObject; }
+			set { Associated["EventType"].AsList.Replace(value); }
 		}
 }
 }

@@ -14,6 +14,10 @@ namespace Garvidor.Enterprise.Entities
 		InsurerNote			= 6,
 		InternalNote		= 7,
         General				= 8,
-		AccidentNotes		= 9
+		AccidentNotes		= 9,
+		NetMessage = 10,
+		NotepadLine = 11,
+		WorkProviderNoteToInsurer = 12,
+		WorkProviderNotePrivate = 13
 	}
 }

@@ -11,6 +11,10 @@ namespace Garvidor.Enterprise.Entities
 		ThirdPartyCompany	= 3,
 		AlneTia			= 4,
 		LotHandler			= 5,
-		TPS					= 6
+		TPS					= 6,
+		WorkProvider = 7,
+		WorkProviderInsurer = 8,
+		Assessor = 9,
+		Neither = 10
 	}
 }

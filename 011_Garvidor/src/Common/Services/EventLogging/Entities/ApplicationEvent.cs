@@ -9,7 +9,8 @@ namespace Garvidor.Common.Services.EventLogging.Entities
 	public enum EventVisibilityEnum
 	{
 		ExternallyVisible = 0,
-		InternalOnly = 1
+		InternalOnly = 1,
+		Technical = InternalOnly
 	}
 	[Serializable]
 	public enum LoggingApplicationEnum
@@ -34,7 +35,8 @@ namespace Garvidor.Common.Services.EventLogging.Entities
 		AuditManager = 17,
 		GenericEmail = 18,
 		WFlowSaver = 19,
-		EnterpriseCalcService = 20
+		EnterpriseCalcService = 20,
+		SendService = InternalSend
 	}
 	[Serializable]
 	public enum TraceLevelEnum
