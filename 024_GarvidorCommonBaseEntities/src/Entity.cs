@@ -23,7 +23,9 @@ namespace Garvidor.Common.BaseEntities
 			PERSISTSTATE_DELETED = Deleted,
 			PERSISTSTATE_UNCHANGED = Browse,
 			Loaded = Browse,
+			NotPersisted = New,
 			Add = New,
+			// members the savers (036, 039, 041) use
 			Saved = Browse
 		}
 

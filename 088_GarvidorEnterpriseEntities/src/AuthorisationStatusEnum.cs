@@ -38,12 +38,16 @@ namespace Garvidor.Enterprise.Entities
 		TotalLossRejected = 26,
 		AuthPendingAccepted = 27,
 		AuthPendingRejected = 28,
+		// members the x-record mapper (068) uses
+		AuthorisationCancelled = 29,
+		RequireInspection = 30,
+		// members the savers (036, 039, 041) use
 		NoStatus = Uninitialised,
 		AuthorisationStatusNull = Uninitialised,
 		Required = ForAuthorize,
 		Authorisable = ForAuthorize,
 		Reopen = Open,
-		Prepared = 29,
-		Pre_Pay = 30
+		Prepared = 31,
+		Pre_Pay = 32
 	}
 }

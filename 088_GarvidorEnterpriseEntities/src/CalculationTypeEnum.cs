@@ -10,6 +10,9 @@ namespace Garvidor.Enterprise.Entities
 		Optimised     = 2,
 		EXT1          = 3,
 		Estimate = Normal,
+		// members the x-record mapper (068) uses
+		Refinish = 4,
+		// members the savers (036, 039, 041) use
 		Garvidor = Normal,
 		DamageEstimate = Normal,
 		MainCalculation = Normal,

@@ -25,7 +25,10 @@ namespace Garvidor.Enterprise.Entities
 		AssessorResponse = 16,
 		SupplementaryApproval = 17,
 		SeverityAdvise = 18,
-		OutMail = 19,
-		AdjusterReply = 20
+		// members the x-record mapper (068) uses
+		AIDAReassessment = 19,
+		// members the savers (036, 039, 041) use
+		OutMail = 20,
+		AdjusterReply = 21
 	}
 }

@@ -16,6 +16,11 @@ namespace Garvidor.Enterprise.Entities
 		Viewed=5,
 		Printed=6,
 		Open = Partial,
-		Unread = 7
+		// members the x-record mapper (068) uses
+		Initialized = 7,
+		Attached = 8,
+		Processed = 9,
+		// members the savers (036, 039, 041) use
+		Unread = 10
 	}
 }

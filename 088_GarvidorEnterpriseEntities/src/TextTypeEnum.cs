@@ -15,9 +15,12 @@ namespace Garvidor.Enterprise.Entities
 		InternalNote		= 7,
         General				= 8,
 		AccidentNotes		= 9,
-		NetMessage = 10,
-		NotepadLine = 11,
-		WorkProviderNoteToInsurer = 12,
-		WorkProviderNotePrivate = 13
+		// members the x-record mapper (068) uses
+		Notes = 10,
+		// members the savers (036, 041) use
+		NetMessage = 11,
+		NotepadLine = 12,
+		WorkProviderNoteToInsurer = 13,
+		WorkProviderNotePrivate = 14
 	}
 }
