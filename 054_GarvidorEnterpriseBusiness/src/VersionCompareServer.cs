@@ -69,7 +69,7 @@ namespace Garvidor.Enterprise.Business
             dtDataParts = null;
             try
             {
-                if (UserServices.UserServices.IsSessionIdValid(Persistence.SessionID, Persistence))
+                if (UserServices.IsSessionIdValid(Persistence.SessionID, Persistence))
                 {
                     DataTable dtEvents = DocumentCommands.GetAssessmentEvents(SnapshotId, Persistence);
                     dtDataParts = DocumentCommands.GetAddedParts(SnapshotId, Persistence);
@@ -190,7 +190,7 @@ namespace Garvidor.Enterprise.Business
             Persistence.OpenConnection();
             try
             {
-                if (UserServices.UserServices.IsSessionIdValid(Persistence.SessionID, Persistence))
+                if (UserServices.IsSessionIdValid(Persistence.SessionID, Persistence))
                 {
                     DataTable dtVersions = Persistence.ExecuteQuery(sAVAIL_VER_SQL, 
                                                                     new string[] { "SnapshotId" }, 
@@ -277,7 +277,7 @@ namespace Garvidor.Enterprise.Business
             try
             {
 
-                if (UserServices.UserServices.IsSessionIdValid(SessionId, Persistence))
+                if (UserServices.IsSessionIdValid(SessionId, Persistence))
                 {
                     EntityDocument VersionToCompare = LoadSnapshot(SnapshotId1, Persistence);
                     EntityDocument VersionAfterClosingtheRepair = LoadSnapshot(SnapshotId2, Persistence);
@@ -369,7 +369,7 @@ namespace Garvidor.Enterprise.Business
             try
             {
 
-                if (UserServices.UserServices.IsSessionIdValid(SessionId, Persistence))
+                if (UserServices.IsSessionIdValid(SessionId, Persistence))
                 {
                     EntityDocument VersionToCompare = LoadSnapshot(SnapshotId1, Persistence);
                     EntityDocument VersionAfterClosingtheRepair = LoadSnapshot(SnapshotId2, Persistence);
@@ -408,7 +408,7 @@ namespace Garvidor.Enterprise.Business
             try
             {
 
-                if (UserServices.UserServices.IsSessionIdValid(SessionId, Persistence))
+                if (UserServices.IsSessionIdValid(SessionId, Persistence))
                 {
                     EntityDocument VersionToCompare = LoadSnapshot(SnapshotId1, Persistence);
                     EntityDocument VersionAfterClosingtheRepair = LoadSnapshot(SnapshotId2, Persistence);
