@@ -63,5 +63,7 @@ namespace Garvidor.Enterprise.Entities
 		AddReworkWeld = 52,				//	         'Add rework weld (062 leaves it out for MACE)
 		ReworkWeld = 53,				//	         'Rework weld (062 leaves it out for MACE)
 		TransferShearedWeld = 54,		//	         'Transfer sheared weld (062 leaves it out for MACE)
+		// members the x-record mapper (068) uses
+		ResearchLine = 55
 	}
 }
