@@ -185,7 +185,7 @@ namespace Garvidor.Enterprise.Business
             Stream streamXml = null;
             Stream streamMsgEnvelope = null;
 
-            string sAdmDoc = assessmentDoc.Root.ToXml(XmlOutputFlags.AncestorContext);
+            string sAdmDoc = assessmentDoc.Root.ToXml(XmlOutputFlags.Default);
 
             string xslt = string.Empty;
 
@@ -242,8 +242,8 @@ namespace Garvidor.Enterprise.Business
                 {
                     foreach (SalvagePart sp in r.SalvagePart)
                     {
-                        if ((sp.ReplacementType == PartTypeEnum.Salvage)
-                            && (sp.SalvPartProcStatusEnum == SalvagePartProcessStatusEnum.Quote_Reserved))
+                        if ((sp.ReplacementType == PartTypeEnum.ZendarexSalvage)
+                            && (sp.SalvPartProcStatusEnum == SalvagePartProcessStatusEnum.Reserved))
                         {
                             orderedParts.Add(sp.PartNumber, sp);
                         }

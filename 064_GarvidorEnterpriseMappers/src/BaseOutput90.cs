@@ -151,7 +151,7 @@ namespace Garvidor.Enterprise.Mappers
             if (estimate.Calculation.Count == 0)
             {
                 calculation = (Calculation)estimate.AddAssociated("Calculation");
-                calculation.CalculationType = CalculationTypeEnum.Sale;
+                calculation.CalculationType = CalculationTypeEnum.Normal;
             }
             else
                 calculation = estimate.Calculation[0];
@@ -189,11 +189,11 @@ namespace Garvidor.Enterprise.Mappers
             switch (internalCode.Trim())
             {
                 case "20":
-                    return RepairMethodEnum.Refit;
+                    return RepairMethodEnum.Renew_E;
                 case "30":
-                    return RepairMethodEnum.Replacement;
+                    return RepairMethodEnum.Repair_N;
                 default:
-                    return RepairMethodEnum.Replacement;
+                    return RepairMethodEnum.Repair_N;
 
 
             }
@@ -208,76 +208,76 @@ namespace Garvidor.Enterprise.Mappers
             switch (RmValue)
             {
                 case ("L"):
-                    result = RepairMethodEnum.Labour;
+                    result = RepairMethodEnum.SurfacePaint_L;
                     break;
                 case ("LI"):
-                    result = RepairMethodEnum.LabourPainting;
+                    result = RepairMethodEnum.RepairPaint_LI;
                     break;
                 case ("LI1"):
-                    result = RepairMethodEnum.WorkedIn;
+                    result = RepairMethodEnum.RepairPaint_LI1;
                     break;
                 case ("LE"):
-                    result = RepairMethodEnum.LabourReplacement;
+                    result = RepairMethodEnum.NewPartPaint_LE;
                     break;
                 case ("LE1"):
-                    result = RepairMethodEnum.Absorbed;
+                    result = RepairMethodEnum.NewPartPaint_LE1;
                     break;
                 case ("LE2"):
-                    result = RepairMethodEnum.SparesReconditioning;
+                    result = RepairMethodEnum.NewPartPaint_LE2;
                     break;
                 case ("LE3"):
-                    result = RepairMethodEnum.IgnoreReplacePaintMaterialCost;
+                    result = RepairMethodEnum.NewPartPaint_LE3;
                     break;
                 case ("TE"):
-                    result = RepairMethodEnum.SmartRepairOutsourcing;
+                    result = RepairMethodEnum.RenewPartialPart_TE;
                     break;
                 case ("U"):
-                    result = RepairMethodEnum.Reduction;
+                    result = RepairMethodEnum.CorrosionProtection_U;
                     break;
                 case ("UE"):
-                    result = RepairMethodEnum.Restoration;
+                    result = RepairMethodEnum.CorrosionProtection_UE;
                     break;
                 case ("H"):
-                    result = RepairMethodEnum.Refitting;
+                    result = RepairMethodEnum.CorrosionProtection_H;
                     break;
                 case ("HE"):
-                    result = RepairMethodEnum.Ignore;
+                    result = RepairMethodEnum.CorrosionProtection_HE;
                     break;
                 case ("R"):
-                    result = RepairMethodEnum.Blending;
+                    result = RepairMethodEnum.PossibleDamage_R;
                     break;
                 case ("S"):
-                    result = RepairMethodEnum.Smoothing;
+                    result = RepairMethodEnum.Specialist_S;
                     break;
                 case ("V"):
-                    result = RepairMethodEnum.Cutting;
+                    result = RepairMethodEnum.Alignment_V;
                     break;
                 case ("E"):
-                    result = RepairMethodEnum.Refit;
+                    result = RepairMethodEnum.Renew_E;
                     break;
                 case ("ET"):
-                    result = RepairMethodEnum.RefitAdditional;
+                    result = RepairMethodEnum.Renew_ET;
                     break;
                 case ("I"):
-                    result = RepairMethodEnum.Denting;
+                    result = RepairMethodEnum.Repair_I;
                     break;
                 case ("IT"):
-                    result = RepairMethodEnum.DentingAdditional;
+                    result = RepairMethodEnum.Repair_IT;
                     break;
                 case ("IE"):
-                    result = RepairMethodEnum.DentingExtra;
+                    result = RepairMethodEnum.Repair_IE;
                     break;
                 case ("N"):
-                    result = RepairMethodEnum.Replacement;
+                    result = RepairMethodEnum.Repair_N;
                     break;
                 case ("NE"):
-                    result = RepairMethodEnum.ReplacementExtra;
+                    result = RepairMethodEnum.Repair_NE;
                     break;
                 case ("P"):
-                    result = RepairMethodEnum.Painting;
+                    result = RepairMethodEnum.Check_P;
                     break;
                 case ("PE"):
-                    result = RepairMethodEnum.PaintingExtra;
+                    result = RepairMethodEnum.Check_PE;
                     break;
             }
 

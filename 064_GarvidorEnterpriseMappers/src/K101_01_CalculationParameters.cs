@@ -75,7 +75,7 @@ namespace Garvidor.Enterprise.Mappers
 
                 // Calc types
                 if (calculationRun == 2)
-                    calculation.CalculationType = CalculationTypeEnum.HighEstimateCompany;
+                    calculation.CalculationType = CalculationTypeEnum.Optimised;
 
                 calculation.NonPaintTimeBasis = timeBase;
             }

@@ -63,7 +63,7 @@ namespace Garvidor.Enterprise.Mappers
                 part.AmountIndicator = "";
                 part.ChangeAmount = 0;
 
-                part.RepairMethod = RepairMethodEnum.IRE;
+                part.RepairMethod = RepairMethodEnum.Repair_IRE;
                 part.BettermentDeductionPcnt = 0;
                 calc.Part.Add(part);
             }

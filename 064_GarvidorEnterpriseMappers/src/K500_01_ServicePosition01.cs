@@ -82,7 +82,7 @@ namespace Garvidor.Enterprise.Mappers
 
                 if (this.repairMethod.Trim().Equals("M"))
                 {
-                    labour.RepairMethod = RepairMethodEnum.AirbagDetailMaterial;
+                    labour.RepairMethod = RepairMethodEnum.Maintenance_M;
                 }
                 calculation.CalculationItem.Add(labour);
             }

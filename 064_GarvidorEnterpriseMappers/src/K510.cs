@@ -5,7 +5,6 @@ using Garvidor.Enterprise.Entities;
 using Garvidor.Common.Configuration;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Enterprise.Business.CalcDeductibles;
-using Garvidor.Enterprise.Features.Features.Substitution.Repository;
 
 namespace Garvidor.Enterprise.Mappers
 {
@@ -69,7 +68,7 @@ namespace Garvidor.Enterprise.Mappers
                 labour.Amount = labourPrice;
                 labour.AmountIndicator = AmtIndicator;
                 labour.LabourClass = labourClassification;
-                double nptBasis = !assessment.Root.Assessment.DamageEstimate.Calculation[0].IsNull.NonPaintTimeBasis ? assessment.Root.Assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis : 0;
+                double nptBasis = !assessment.Root.DamageEstimate.Calculation[0].IsNull.NonPaintTimeBasis ? assessment.Root.DamageEstimate.Calculation[0].NonPaintTimeBasis : 0;
                 labour.WHCount = Math.Round(nptBasis > 0 ? (labour.WUCount / nptBasis) : 0, 2, MidpointRounding.AwayFromZero);
                 labour.RepairMethod = GetRepairMethodFromInternalCode(triggerRepairMethod);
                 calculation.CalculationItem.Add(labour);

@@ -2,8 +2,6 @@ using System;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Common;
 using Garvidor.Common.Configuration;
-using Garvidor.Enterprise.Features.Features.Substitution.Entities;
-using Garvidor.Enterprise.Features.Features.Substitution.Repository;
 using Garvidor.Common.EntityContract;
 using Garvidor.Common.UIContract;
 using Garvidor.Common.BaseEntities;
@@ -48,7 +46,7 @@ namespace Garvidor.Enterprise.Mappers
             if (repairMethod.Trim() == "D" || (this.MapFlags & Output90Mapper.MapFlags.Full) == Output90Mapper.MapFlags.Full)
             {
                 Garvidor.Enterprise.Entities.Calculation calculation = GetOrCreateCalculation(assessment);
-                Garvidor.Enterprise.Entities.Assessment assPart = assessment.Root.Assessment;
+                Garvidor.Enterprise.Entities.Assessment assPart = assessment.Root;
 
                 Labour labour = new Labour();
                 labour.CodeText = guideNumber;
@@ -97,7 +95,7 @@ namespace Garvidor.Enterprise.Mappers
                     }
                 }
 
-                double nptBasis = !assessment.Root.Assessment.DamageEstimate.Calculation[0].IsNull.NonPaintTimeBasis ? assessment.Root.Assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis : 0;
+                double nptBasis = !assessment.Root.DamageEstimate.Calculation[0].IsNull.NonPaintTimeBasis ? assessment.Root.DamageEstimate.Calculation[0].NonPaintTimeBasis : 0;
                 labour.WHCount = Math.Round(nptBasis > 0 ? (labour.WUCount / nptBasis) : 0, 2, MidpointRounding.AwayFromZero);
                 
                 

@@ -3,12 +3,9 @@ using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Common;
 using Garvidor.Common.UIContract;
 using Garvidor.Common.EntityContract;
-using Garvidor.Enterprise.Features.Entities;
 using Garvidor.Common.Configuration;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Enterprise.Business.CalcDeductibles;
-using Garvidor.Enterprise.Features.Features.Substitution.Entities;
-using Garvidor.Enterprise.Features.Features.Substitution.Repository;
 
 namespace Garvidor.Enterprise.Mappers
 {
@@ -81,7 +78,7 @@ namespace Garvidor.Enterprise.Mappers
                 labour.Amount = labourPrice;
                 labour.AmountIndicator = fixedLabourFlag;
                 labour.LabourClass = labourClassification;
-                double nptBasis = !assessment.Root.Assessment.DamageEstimate.Calculation[0].IsNull.NonPaintTimeBasis ? assessment.Root.Assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis : 0;
+                double nptBasis = !assessment.Root.DamageEstimate.Calculation[0].IsNull.NonPaintTimeBasis ? assessment.Root.DamageEstimate.Calculation[0].NonPaintTimeBasis : 0;
                 labour.WHCount = Math.Round(nptBasis > 0 ? (labour.WUCount / nptBasis) : 0, 2, MidpointRounding.AwayFromZero);
                 calculation.CalculationItem.Add(labour);
             }
@@ -211,7 +208,7 @@ namespace Garvidor.Enterprise.Mappers
                     wuMutatuionLabour.WUIndicator = wuFlag;
                     wuMutatuionLabour.Amount = wuMutationLabourPrice;
                     wuMutatuionLabour.DescriptionText = repairText + " " + partsDescription;
-                    double nptBasis = !assessment.Root.Assessment.DamageEstimate.Calculation[0].IsNull.NonPaintTimeBasis ? assessment.Root.Assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis : 0;
+                    double nptBasis = !assessment.Root.DamageEstimate.Calculation[0].IsNull.NonPaintTimeBasis ? assessment.Root.DamageEstimate.Calculation[0].NonPaintTimeBasis : 0;
                     wuMutatuionLabour.WHCount = Math.Round(nptBasis > 0 ? (wuMutatuionLabour.WUCount / nptBasis) : 0, 2, MidpointRounding.AwayFromZero);
                     calculation.CalculationItem.Add(wuMutatuionLabour);
                 }

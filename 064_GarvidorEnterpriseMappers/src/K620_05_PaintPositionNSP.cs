@@ -105,16 +105,16 @@ namespace Garvidor.Enterprise.Mappers
                 switch (paintRepairMethod)
                 { 
                     case "LE":
-                        material.RepairMethod = RepairMethodEnum.Height;
+                        material.RepairMethod = RepairMethodEnum.NewPartPaint_LE;
                         break;
                     case "LI1":
-                        material.RepairMethod = RepairMethodEnum.Inlay;
+                        material.RepairMethod = RepairMethodEnum.RepairPaint_LI1;
                         break;
                     case "LI":
-                        material.RepairMethod = RepairMethodEnum.Insert;
+                        material.RepairMethod = RepairMethodEnum.RepairPaint_LI;
                         break;
                     case "L":
-                        material.RepairMethod = RepairMethodEnum.Replace;
+                        material.RepairMethod = RepairMethodEnum.SurfacePaint_L;
                         break;    
                 }
                 material.WUCount = Convert.ToDouble(paintWU);

@@ -75,7 +75,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 Calculation calculation = GetOrCreateCalculation(assessment);
                 Paint material = new Paint();
-                material.RepairMethod = RepairMethodEnum.NoMethod;
+                material.RepairMethod = RepairMethodEnum.N_A;
                 material.GuideNumber = 0;
                 material.CodeText = labourPositionNumber;
                 material.DescriptionText = compositeDescription;

@@ -80,7 +80,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 Calculation calculation = GetOrCreateCalculation(assessment);
                 Paint material = new Paint();
-                material.RepairMethod = RepairMethodEnum.NoMethod;
+                material.RepairMethod = RepairMethodEnum.N_A;
                 material.GuideNumber = 0;
                 material.CodeText = " ";
                 material.DescriptionText = paintDescription2;

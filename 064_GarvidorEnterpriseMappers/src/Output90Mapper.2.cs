@@ -335,7 +335,7 @@ namespace Garvidor.Enterprise.Mappers
                     paintTotals.TotalPaintWU = (double)paintTimeTotNonStd.totalPaintTimeWU;
                     paintTotals.TotalLabourPaintAmt = (Currency)(double)paintTimeTotNonStd.totalPaintTimeAmount;
                     paintTotals.PreparePartsWU = (double)paintTimeTotNonStd.constantTimeWU;
-                    paintTotals.PaintWU = (double)paintTimeTotNonStd.paintTimeWUSheetMetal + paintTimeTotNonStd.paintTimeWUPlaticParts;
+                    paintTotals.PaintWU = (double)(paintTimeTotNonStd.paintTimeWUSheetMetal + paintTimeTotNonStd.paintTimeWUPlaticParts);
                     paintTotals.TotalPaintAmt = paintTotals.TotalLabourPaintAmt + paintTotals.PaintMaterialAmt;
 
                 }

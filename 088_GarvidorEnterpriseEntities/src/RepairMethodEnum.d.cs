@@ -60,5 +60,7 @@ namespace Garvidor.Enterprise.Entities
 		Maintenance_M = 49,				//	         'Maintenance
 		N_A = 50,						//	         'No repair method (051's reports)
 		RENOVATE_COMMENT = 51,			//	         'Renew, commented line (051's reports)
+		ExtraLabour = 52,				//	         'Extra labour line of an IRE plastic material (064's K815/01)
+		NonTable = 53,					//	         'Additional text paint line, fixed by the Output-90 spec (064's K660/02)
 	}
 }

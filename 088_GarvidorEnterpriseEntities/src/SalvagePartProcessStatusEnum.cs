@@ -11,6 +11,7 @@ namespace Garvidor.Enterprise.Entities
 		OutOfStock				= 3,
 		Ignored					= 4,
         Unknown					= 5,
-        Expired                 = 6
+        Expired                 = 6,
+        Deleted_From_PartsNet   = 7     // the partner has deleted the part (049 sends no cancellation for it)
 	}
 }

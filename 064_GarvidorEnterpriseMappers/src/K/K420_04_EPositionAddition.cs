@@ -108,7 +108,7 @@ namespace Garvidor.Enterprise.Mappers.K
                                 if( countryCode != Garvidor.Common.EnumFiltering.CountryCodeEnum.GB)
                                 vp.PosIdSGN = this.posIdSGN; 
                                 if (this.maintPos.Equals("1"))// Repair Method check
-                                    vp.RepairMethod = RepairMethodEnum.Manual;
+                                    vp.RepairMethod = RepairMethodEnum.Maintenance_M;
                             }
                         }
                     }
