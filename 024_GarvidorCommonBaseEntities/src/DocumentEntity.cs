@@ -150,6 +150,11 @@ namespace Garvidor.Common.BaseEntities
         public void OnAssociatedEntityChanged(Association assoc, DocumentEntity newEntity)
         {
             newEntity.SetBranchId(this.OID.BranchID);
+            // A child that holds the key of its composition points it at this entity.
+            if (assoc.IsSource && newEntity != this)
+                foreach (Association back in newEntity.Associated)
+                    if (back.Name == assoc.Name && !back.IsSource && back.Aggregation == AggregationType.Composite)
+                        back.AssociationKey = this.OID;
             if (AssociatedChanged != null)
                 AssociatedChanged(newEntity, assoc);
         }
@@ -814,6 +819,22 @@ namespace Garvidor.Common.BaseEntities
                 DocumentEntity deChildCopy = deChild.CreateDeepCopy(flags, skippableAssociations);
                 docEnt.AddAssociated(assoc.Name, deChildCopy);
             }
+        }
+
+        public DocumentEntity CreateDeepCopy()
+        {
+            return CreateDeepCopy(DeepCopyFlags.Default, null);
+        }
+
+        /// <summary>
+        /// Associates Entity under an association that this entity's type does not declare, declaring it first.
+        /// </summary>
+        public void AddCustomAssociation(string Association, string ClassName, int Multiplicity, AggregationType Agg, bool IsSource, DocumentEntity Entity)
+        {
+            if (Associated.CheckAssociation(Association) == null)
+                Associated.AddCustom(new AssociationAttribute(Association, ClassName, Multiplicity, Agg, IsSource), this);
+            if (Entity != null)
+                Associated[Association, IsSource].AsList.Add(Entity);
         }
 
         public DocumentEntity CreateDeepCopy(DeepCopyFlags flags)

@@ -60,7 +60,10 @@ namespace Garvidor.Enterprise.Entities
 		Maintenance_M = 49,				//	         'Maintenance
 		N_A = 50,						//	         'No repair method (051's reports)
 		RENOVATE_COMMENT = 51,			//	         'Renew, commented line (051's reports)
-		ExtraLabour = 52,				//	         'Extra labour line of an IRE plastic material (064's K815/01)
-		NonTable = 53,					//	         'Additional text paint line, fixed by the Output-90 spec (064's K660/02)
+		AddReworkWeld = 52,				//	         'Add rework weld (062 leaves it out for MACE)
+		ReworkWeld = 53,				//	         'Rework weld (062 leaves it out for MACE)
+		TransferShearedWeld = 54,		//	         'Transfer sheared weld (062 leaves it out for MACE)
+		ExtraLabour = 55,				//	         'Extra labour line of an IRE plastic material (064's K815/01)
+		NonTable = 56,					//	         'Additional text paint line, fixed by the Output-90 spec (064's K660/02)
 	}
 }
