@@ -11,6 +11,11 @@ namespace Garvidor.Enterprise.Entities
 		NonTaxable		= 3,
 		Taxable			= 4,
 		VATRegistered = Taxable,
-		PartiallyRegistered = 5
+		PartiallyRegistered = 5,
+		// members the x-record mapper (068) uses
+		Blank = 6,
+		CompleteSpecification = 7,
+		NotVATRegistered = 8,
+		TotalLoss = 9
 	}
 }
