@@ -63,12 +63,9 @@ namespace Garvidor.Enterprise.Entities
 		AddReworkWeld = 52,				//	         'Add rework weld (062 leaves it out for MACE)
 		ReworkWeld = 53,				//	         'Rework weld (062 leaves it out for MACE)
 		TransferShearedWeld = 54,		//	         'Transfer sheared weld (062 leaves it out for MACE)
-<<<<<<< HEAD
-		ExtraLabour = 55,				//	         'Extra labour line of an IRE plastic material (064's K815/01)
-		NonTable = 56,					//	         'Additional text paint line, fixed by the Output-90 spec (064's K660/02)
-=======
 		// members the x-record mapper (068) uses
-		ResearchLine = 55
->>>>>>> main
+		ResearchLine = 55,
+		ExtraLabour = 56,				//	         'Extra labour line of an IRE plastic material (064's K815/01)
+		NonTable = 57,					//	         'Additional text paint line, fixed by the Output-90 spec (064's K660/02)
 	}
 }
