@@ -20,6 +20,8 @@ namespace Garvidor.Common.BaseEntities
 		Begin = RequiresNew,
 		Suppress,
 		Not_Supported = Suppress,
+		InRequired = CreateOrEnlist,
+		BeginTransaction = RequiresNew,
 		// 009's and 042's names
 		User = CreateOrEnlist,
 		OnOpen = CreateOrEnlist,

@@ -31,6 +31,13 @@ namespace Garvidor.Enterprise.Entities
 		Authorised = 5,
 		Normal = 6,
 		Closed = 7,
-		Salvage = 8
+		Salvage = 8,
+		// members the savers (036, 039, 041) use
+		Draft = 9,
+		Open = 10,
+		Parked = 11,
+		Final = 12,
+		OpenClaimed = 13,
+		Interim = 14
 	}
 }

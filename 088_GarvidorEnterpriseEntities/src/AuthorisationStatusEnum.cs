@@ -41,8 +41,16 @@ namespace Garvidor.Enterprise.Entities
 		// members the x-record mapper (068) uses
 		AuthorisationCancelled = 29,
 		RequireInspection = 30,
+		// members the savers (036, 039, 041) use
+		NoStatus = Uninitialised,
+		AuthorisationStatusNull = Uninitialised,
+		Required = ForAuthorize,
+		Authorisable = ForAuthorize,
+		Reopen = Open,
+		Prepared = 31,
+		Pre_Pay = 32,
 		// 042's statuses
-		authorisedLocalCustom = 31,
-		NotRequired = 32
+		authorisedLocalCustom = 33,
+		NotRequired = 34
 	}
 }

@@ -84,6 +84,8 @@ namespace Garvidor.Enterprise.Entities
 		OtherCar			= 28,
 
 		Walker				= 29,
+		Repair = Repairer,
+		Insurance = Insurer,
 		// 042's contact types
 		Driver = UserDriver,
 		DriverPOC = UserDriver,

@@ -27,6 +27,9 @@ namespace Garvidor.Enterprise.Entities
 		SeverityAdvise = 18,
 		// members the x-record mapper (068) uses
 		AIDAReassessment = 19,
+		// members the savers (036, 039, 041) use
+		OutMail = 20,
+		AdjusterReply = 21,
 		// 042's mail types
 		Instruction = InstructionForm,
 		requestForAssignment = InstructionForm,

@@ -20,6 +20,8 @@ namespace Garvidor.Enterprise.Entities
 		Initialized = 7,
 		Attached = 8,
 		Processed = 9,
+		// members the savers (036, 039, 041) use
+		Unread = 10,
 		received = Received
 	}
 }
