@@ -1,0 +1,94 @@
+-- 042 LorbeRex bridge: the queue jobs of AEE_SCHEDULER, the receive and import procedures of AEE_DREP/AEE_DREP_NET
+-- over 034's DREP batch tables (50_architectural.sql) and the data types DREP imports.
+-- Oracle's RAWTOHEX/HEXTORAW (the same definition as where another part needs them)
+CREATE OR REPLACE FUNCTION rawtohex(bytea) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT upper(encode($1, 'hex')) $$;
+CREATE OR REPLACE FUNCTION hextoraw(text) RETURNS bytea LANGUAGE sql IMMUTABLE AS $$ SELECT decode($1, 'hex') $$;
+CREATE FUNCTION newraw() RETURNS bytea LANGUAGE sql AS $$ SELECT decode(replace(gen_random_uuid()::text, '-', ''), 'hex') $$;
+
+ALTER TABLE drep_import_batch ADD COLUMN session_fk bytea;
+ALTER TABLE drep_import_data ADD COLUMN batch_fk bytea, ADD COLUMN details text;
+
+-- the data types and the order in which they are imported
+CREATE TABLE drep_datatype (datatype varchar(255), category varchar(20), donotprocess integer, processingorder integer);
+INSERT INTO drep_datatype VALUES ('MSGTYPE_MAIL', 'IMPORT', 0, 1), ('MSGTYPE_IND_INSTRMAIL_CB', 'IMPORT', 0, 2),
+    ('MSGTYPE_MAIL_EXT', 'IMPORT', 0, 3), ('MSGTYPE_MAIL_INTADV', 'IMPORT', 0, 4), ('MSGTYPE_MAIL_ADMIN', 'IMPORT', 0, 5),
+    ('MSGTYPE_MAIL_SUPPLEMENTARY_APPROVAL', 'IMPORT', 0, 6), ('MSGTYPE_MAIL_SAXIF', 'IMPORT', 0, 7),
+    ('MSGTYPE_SALVAGE_CONF', 'IMPORT', 0, 8);
+
+-- a queue job: the MQ queue of a terminal whose messages a receive thread loads into a DREP batch; a job is handed to
+-- one thread at a time, the one waiting longest first
+CREATE SCHEMA aee_scheduler;
+CREATE TABLE aee_queuework (obid bytea PRIMARY KEY, company_fk bytea, terminalid varchar(8), queuename varchar(48),
+    queuemanager varchar(48), connectionstring varchar(255), channelname varchar(255), runmachine varchar(255), runthread varchar(255),
+    status_fk integer, importbatch_fk bytea, exportbatch_fk bytea, laststart timestamp, lastend timestamp);
+CREATE FUNCTION aee_scheduler.getqueuework(inmachinename varchar, inthreadid varchar, OUT outjobid bytea, OUT outqueuename varchar,
+    OUT outqueuemanager varchar, OUT outcompany varchar, OUT outterminalid varchar, OUT outconnectionstring varchar,
+    OUT outchannelname varchar)
+LANGUAGE sql AS $$
+    UPDATE aee_queuework SET runmachine = inmachinename, runthread = inthreadid, laststart = localtimestamp
+    WHERE obid = (SELECT obid FROM aee_queuework WHERE runmachine IS NULL ORDER BY lastend NULLS FIRST LIMIT 1 FOR UPDATE SKIP LOCKED)
+    RETURNING obid, queuename, queuemanager, rawtohex(company_fk), terminalid, connectionstring, channelname
+$$;
+CREATE FUNCTION aee_scheduler.finishqueuework(injobid bytea, instatus integer, inimportbatch_fk bytea, inexportbatch_fk bytea,
+    OUT outdata bytea)
+LANGUAGE sql AS $$
+    UPDATE aee_queuework SET runmachine = NULL, runthread = NULL, lastend = localtimestamp, status_fk = instatus,
+        importbatch_fk = inimportbatch_fk, exportbatch_fk = inexportbatch_fk
+    WHERE obid = injobid RETURNING ''::bytea
+$$;
+CREATE FUNCTION aee_scheduler.resetschedulesformachine(inmachinename varchar) RETURNS void LANGUAGE sql AS $$
+    UPDATE aee_queuework SET runmachine = NULL, runthread = NULL WHERE runmachine = inmachinename
+$$;
+
+-- receive: a batch a queue job, a data row a message; ids go in and out as hex text
+CREATE SCHEMA aee_drep;
+CREATE SCHEMA aee_drep_net;
+CREATE FUNCTION aee_drep.getsessionidforterminalid(interminalid varchar, OUT outsessionid varchar) LANGUAGE sql AS $$
+    INSERT INTO aeesessionhistory (obid, clientinformation, starttime, company_fk)
+    SELECT newraw(), 'LorbeRex ' || interminalid, localtimestamp,
+        (SELECT company_fk FROM aee_queuework WHERE terminalid = interminalid LIMIT 1)
+    RETURNING rawtohex(obid)
+$$;
+CREATE FUNCTION aee_drep.receive_createnewbatch(inhubclientmachine varchar, inhubclientthread varchar, interminalid varchar,
+    insession_fk varchar, OUT outnewbatchid varchar)
+LANGUAGE sql AS $$
+    INSERT INTO drep_import_batch (obid, dataimportstatus_fk, hubclientmachine, hubclientthreadid, hubconnectionstart, terminalid, session_fk)
+    VALUES (newraw(), 1, inhubclientmachine, inhubclientthread, localtimestamp, interminalid, hextoraw(insession_fk))
+    RETURNING rawtohex(obid)
+$$;
+CREATE FUNCTION aee_drep_net.receive_adddatatobatch(inbatchid varchar, indatatype varchar, indata bytea, OUT outdataid varchar)
+LANGUAGE sql AS $$
+    INSERT INTO drep_import_data (obid, hub_datatype, creationdate, data, drep_status_fk, sequencenumber, terminalid, batch_fk)
+    SELECT newraw(), indatatype, localtimestamp, indata, 0,
+        (SELECT count(*) + 1 FROM drep_import_data WHERE batch_fk = hextoraw(inbatchid)), b.terminalid, b.obid
+    FROM drep_import_batch b WHERE b.obid = hextoraw(inbatchid)
+    RETURNING rawtohex(obid)
+$$;
+CREATE FUNCTION aee_drep.receive_batchloadcomplete(inbatchid varchar, instatus integer) RETURNS void LANGUAGE sql AS $$
+    UPDATE drep_import_batch SET dataimportstatus_fk = instatus, hubconnectionend = localtimestamp WHERE obid = hextoraw(inbatchid)
+$$;
+
+-- import: a loaded batch goes to one importer thread; each data row gets its status, details and stored key
+CREATE FUNCTION aee_drep.import_getbatchtoimport(inimportermachine varchar, inimporterthread varchar, OUT outbatchid varchar,
+    OUT outterminalid varchar, OUT outsessionid varchar)
+LANGUAGE sql AS $$
+    UPDATE drep_import_batch SET importclientmachine = inimportermachine, importclientthread = inimporterthread, importstart = localtimestamp
+    WHERE obid = (SELECT obid FROM drep_import_batch WHERE dataimportstatus_fk = 2 AND importstart IS NULL
+        ORDER BY hubconnectionend LIMIT 1 FOR UPDATE SKIP LOCKED)
+    RETURNING rawtohex(obid), terminalid, rawtohex(session_fk)
+$$;
+CREATE FUNCTION aee_drep.import_getdatatoimport(indataid varchar, OUT outhubdatatype varchar, OUT outdata bytea) LANGUAGE sql AS $$
+    SELECT hub_datatype, data FROM drep_import_data WHERE obid = hextoraw(indataid)
+$$;
+CREATE FUNCTION aee_drep.import_setdataimportstatus(indataid varchar, inaeedatatype varchar, instatus integer, indetails varchar,
+    instoreddatakey varchar)
+RETURNS void LANGUAGE sql AS $$
+    UPDATE drep_import_data SET aee_datatype = inaeedatatype, drep_status_fk = instatus, details = indetails,
+        storeddatakey = hextoraw(instoreddatakey), importendtime = localtimestamp
+    WHERE obid = hextoraw(indataid)
+$$;
+CREATE FUNCTION aee_drep.import_deletedataimportdata(indataid varchar, inaeedatatype varchar, instoreddatakey varchar)
+RETURNS void LANGUAGE sql AS $$ UPDATE drep_import_data SET data = NULL WHERE obid = hextoraw(indataid) $$;
+CREATE FUNCTION aee_drep.import_setbatchimportcomplete(inbatchid varchar, instatus integer) RETURNS void LANGUAGE sql AS $$
+    UPDATE drep_import_batch SET dataimportstatus_fk = instatus, importend = localtimestamp WHERE obid = hextoraw(inbatchid)
+$$;
