@@ -11,3 +11,5 @@ namespace Garvidor.Common.ExceptionHandling { }
 namespace Garvidor.Common.Log { }
 namespace Garvidor.Common.RelationClasses { }
 namespace Garvidor.Common.Security { }
+namespace Garvidor.Common.SchedulerService { }
+namespace Garvidor.Common.XmlUtilities { }
