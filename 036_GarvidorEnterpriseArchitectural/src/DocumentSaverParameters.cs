@@ -21,6 +21,13 @@ namespace Garvidor.Enterprise.Architectural {
         Import,
         Migration,
         CopyToExistingAssessment,
+        // 042's names for the sources of its imports
+        LorbeRex = BackOfficeInstruction,
+        ReceiveImporter = HubReceive,
+        ExternalReceive = HubReceive,
+        External = HubReceive,
+        DataImportService = Import,
+        Importer = Import
     }
 
     /// <summary>

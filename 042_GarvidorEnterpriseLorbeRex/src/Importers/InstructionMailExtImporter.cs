@@ -133,7 +133,7 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
                     IDataImporter dataImporter = DataImporterFactory.GetDataImporterInstance((ImporterDataType)Garvidor.Enterprise.LorbeRex.DataImporters.ImporterDataTypeEnum.InstructionMail);
 
                     AxTrace.TraceVerbose(string.Format("Importer returned from factory is of type {0}, using it to import data.", dataImporter.GetType().ToString()));
-                    dataImporter.ImportData(null, persistence, mailDoc, DocumentSaverSources.DataImportService, "External Receive", Guid.Empty, Guid.Empty, ref assnapId, ref rtsmap);
+                    dataImporter.ImportData(null, persistence, mailDoc, DocumentSaverSources.DataImportService, "External Receive", Guid.Empty, Guid.Empty, out assnapId, out rtsmap);
 
                     snapshotId = (Guid)assnapId;
                 }
