@@ -12,7 +12,6 @@ using Garvidor.Enterprise.Common.ModuleLogging;
 using Garvidor.Enterprise.Business;
 using Garvidor.Enterprise.Common.Resources;
 using Garvidor.Enterprise.Architectural;
-using Garvidor.Enterprise.Architectural.DocumentSaver;
 using Garvidor.Common;
 using Garvidor.Common.Configuration;
 using Garvidor.Common.BaseEntities;

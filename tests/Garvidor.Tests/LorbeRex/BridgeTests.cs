@@ -92,5 +92,25 @@ namespace Garvidor.Tests.LorbeRex
                 Assert.Equal(0, process.ExitCode);
             }
         }
+        [Fact]
+        public void DataImporterThread_ImportsEachMessageOfABatchByItsType()
+        {
+            Guid session = Guid.NewGuid(), batch = Guid.NewGuid(), noImporter = Guid.NewGuid(), notImported = Guid.NewGuid();
+            LorbeRexServiceTests.Sql("INSERT INTO drep_datatype SELECT 'MSGTYPE_NO_IMPORTER', 'IMPORT', 0, 99 WHERE NOT EXISTS " +
+                "(SELECT 1 FROM drep_datatype WHERE datatype = 'MSGTYPE_NO_IMPORTER')");
+            LorbeRexServiceTests.Sql("UPDATE drep_import_batch SET importstart = localtimestamp WHERE importstart IS NULL");
+            LorbeRexServiceTests.Sql("INSERT INTO drep_import_batch (obid, dataimportstatus_fk, terminalid, session_fk, hubconnectionend) " +
+                "VALUES (@p0, 2, 'T1', @p1, localtimestamp)", batch, session);
+            foreach (Tuple<Guid, int, string> data in new[] { Tuple.Create(noImporter, 1, "MSGTYPE_NO_IMPORTER"), Tuple.Create(notImported, 2, "MSGTYPE_NOT_IMPORTED") })
+                LorbeRexServiceTests.Sql("INSERT INTO drep_import_data (obid, batch_fk, sequencenumber, drep_status_fk, hub_datatype, data) " +
+                    "VALUES (@p0, @p1, @p2, 0, 'Instruction', @p3)", data.Item1, batch, data.Item2, Encoding.Unicode.GetBytes(Mail(data.Item2, data.Item3)));
+
+            Assert.Equal(TriSateEnum.HasMoreWork, new DataImporterThread().DoWorkUnit());
+
+            Assert.Contains("the ImporterFactory does not have a definition for this type of message",
+                (string)LorbeRexServiceTests.Sql("SELECT details FROM drep_import_data WHERE obid = @p0 AND drep_status_fk = 3 AND aee_datatype = 'MSGTYPE_NO_IMPORTER'", noImporter));
+            Assert.Equal(6, Convert.ToInt32(LorbeRexServiceTests.Sql("SELECT drep_status_fk FROM drep_import_data WHERE obid = @p0", notImported)));
+            Assert.Equal(2, Convert.ToInt32(LorbeRexServiceTests.Sql("SELECT dataimportstatus_fk FROM drep_import_batch WHERE obid = @p0 AND importend IS NOT NULL", batch)));
+        }
     }
 }

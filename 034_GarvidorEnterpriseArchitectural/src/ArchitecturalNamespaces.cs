@@ -1,2 +1,0 @@
-// A namespace that 042 names in a using directive while using no type from it.
-namespace Garvidor.Enterprise.Architectural.DocumentSaver { }
