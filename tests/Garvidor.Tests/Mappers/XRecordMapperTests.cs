@@ -1,0 +1,69 @@
+using System.IO;
+using System.Text;
+using Garvidor.Common.Persistence;
+using Garvidor.Enterprise.Entities;
+using Garvidor.Enterprise.Mappers;
+using Garvidor.Tests.Persistence;
+using Xunit;
+
+namespace Garvidor.Tests.Mappers
+{
+    /// <summary>068 XRecordMapper: an assessment written as an x-record request, and the answer read back into it.</summary>
+    [Collection("Database")]
+    public class XRecordMapperTests
+    {
+        private static AssessmentDocument Document()
+        {
+            AssessmentDocument doc = new AssessmentDocument();
+            Assessment assessment = (Assessment)doc.Root;
+            ((Authorisation)assessment.AddAssociated("Authorisation")).AuthorisationStatus = AuthorisationStatusEnum.Authorised;
+            assessment.AddAssociated("Claim");
+            assessment.AddAssociated("Policy");
+            ((WorkProvider)assessment.AddAssociated("WorkProvider")).Code = 42;
+            Vehicle vehicle = (Vehicle)assessment.AddAssociated("Vehicle");
+            vehicle.Registration = "AB12CDE";
+            vehicle.GearBox = VehicleGearBoxEnum.Manual;
+            // the standard vehicle checks every assessment carries
+            foreach (VehicleCheckEnum check in new[] { VehicleCheckEnum.StdDamageCondition01, VehicleCheckEnum.StdDamageCondition02 })
+                ((VehicleCheck)vehicle.AddAssociated("VehicleCheck", typeof(VC_Lookup))).VCType = check;
+            foreach (VehicleCheckEnum check in new[] { VehicleCheckEnum.StdConditionRemarks, VehicleCheckEnum.StdConditionPreAccident, VehicleCheckEnum.StdOverallTyreCondition, VehicleCheckEnum.StdTyres })
+                ((VehicleCheck)vehicle.AddAssociated("VehicleCheck", typeof(VC_StringDesc))).VCType = check;
+            Salvage salvage = (Salvage)vehicle.AddAssociated("Salvage");
+            salvage.CashInLieuFlag = false;
+            salvage.ValueAgreedFlag = true;
+            DamageEstimate estimate = (DamageEstimate)assessment.AddAssociated("DamageEstimate");
+            estimate.AddAssociated("Rate");
+            FullModel model = (FullModel)estimate.AddAssociated("Model", typeof(FullModel));
+            model.VehicleType = VehicleTypeEnum.Insurance;
+            model.ManufDatCode = "123";
+            return doc;
+        }
+
+        [Fact]
+        public void Write_ThenRead_TheAnswerFillsTheAssessmentAgain()
+        {
+            AssessmentDocument doc = Document();
+            MemoryStream stream = new MemoryStream();
+            new XRecordMapper(null).Write(doc, new StreamWriter(stream, Encoding.GetEncoding(1252)), 0);
+            string request = Encoding.GetEncoding(1252).GetString(stream.ToArray());
+
+            Assert.Equal(0, request.Length % 128);
+            Assert.StartsWith("X1", request);
+            Assert.Contains("0123", request.Substring(0, 128));
+            Assert.Contains("XG    2A4", request);
+
+            Assessment assessment = (Assessment)doc.Root;
+            assessment.Vehicle.Registration = "X";
+            assessment.DamageEstimate.Model.ManufDatCode = "999";
+            // XG/O3's repairer-not-known flag is the one field the request leaves blank; the answer carries it
+            string answer = request.Replace("O3T TTT", "O3TFTTT");
+            using (OraclePersistence lookup = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
+                new XRecordMapper(lookup).Read(doc, new MemoryStream(Encoding.GetEncoding(1252).GetBytes(answer)));
+
+            Assert.Equal("AB12CDE", assessment.Vehicle.Registration);
+            Assert.Equal("123", assessment.DamageEstimate.Model.ManufDatCode);
+            Assert.Equal(AuthorisationStatusEnum.Authorised, assessment.Authorisation.AuthorisationStatus);
+            Assert.Equal(AssessmentStateEnum.Received, assessment.State);
+        }
+    }
+}
