@@ -11,6 +11,11 @@ namespace Garvidor.Enterprise.Entities
 		EXT1          = 3,
 		Estimate = Normal,
 		// members the x-record mapper (068) uses
-		Refinish = 4
+		Refinish = 4,
+		// members the savers (036, 039, 041) use
+		Garvidor = Normal,
+		DamageEstimate = Normal,
+		MainCalculation = Normal,
+		Original = Normal
 	}
 }

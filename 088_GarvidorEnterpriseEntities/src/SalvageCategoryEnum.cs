@@ -22,6 +22,13 @@ namespace Garvidor.Enterprise.Entities
 		Transposed = 13,
 		Write_Off = 14,
 		Write_OffCatA = 15,
-		Write_OffCatB = 16
+		Write_OffCatB = 16,
+		// members the savers (036, 039, 041) use
+		PartialLoss_Category_1 = 17,
+		PartialLoss_Category_2 = 18,
+		PartialLoss_Category_A = 19,
+		DatalossTotallossCategory_1 = 20,
+		DatalossTotalloss_2 = 21,
+		Sold_PreSalvage = 22
 	}
 }

@@ -16,6 +16,11 @@ namespace Garvidor.Enterprise.Entities
         General				= 8,
 		AccidentNotes		= 9,
 		// members the x-record mapper (068) uses
-		Notes = 10
+		Notes = 10,
+		// members the savers (036, 041) use
+		NetMessage = 11,
+		NotepadLine = 12,
+		WorkProviderNoteToInsurer = 13,
+		WorkProviderNotePrivate = 14
 	}
 }
