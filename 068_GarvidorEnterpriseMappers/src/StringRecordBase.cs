@@ -227,11 +227,11 @@ namespace Garvidor.Enterprise.Mappers
 
 			// Check the last value fills up the entire record.
 			FieldAttribute lastField = this.m_sequencedFieldAttributes.Values[this.m_sequencedFieldAttributes.Values.Count - 1];
-			if (lastField.StartPosition + lastField.FieldLength < this.MaxRecordLength)
+			if (lastField.StartPosition + lastField.FieldLength <= this.MaxRecordLength)
 			{
 				// Seems that there's a gap at the end. Fill it.
 				int fillerSeq = lastField.FieldSequence + 1;
-				int fillerLength = this.MaxRecordLength - (lastField.StartPosition + lastField.FieldLength);
+				int fillerLength = this.MaxRecordLength + 1 - (lastField.StartPosition + lastField.FieldLength);
 				int fillerStartPos = lastField.StartPosition + lastField.FieldLength;
 				FieldAttribute fillerAttr = new FieldAttribute(fillerSeq, fillerLength, fillerStartPos);
 				fillerAttr.Initialize("FillerFinal", typeof(StringField));
