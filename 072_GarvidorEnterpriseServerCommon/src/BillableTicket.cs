@@ -304,9 +304,9 @@ namespace Garvidor.Enterprise.Server.Common
 
 		#endregion
 
-		private EntityAttributes m_Attributes;
+		private AttributeHashtable m_Attributes;
 
-		internal BillableTicketIsNull(EntityAttributes pvAttributes)
+		internal BillableTicketIsNull(AttributeHashtable pvAttributes)
 		{
 			m_Attributes = pvAttributes;
 		}

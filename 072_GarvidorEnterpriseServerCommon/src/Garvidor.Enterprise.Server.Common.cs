@@ -406,7 +406,7 @@ namespace Garvidor.Enterprise.Server.Common
 	using Garvidor.Enterprise.Database;
 	using Garvidor.Enterprise.Entities;
 	using Garvidor.Common.BaseContracts;
-    using Garvidor.Enterprise.Business.UserServices;
+    using Garvidor.Enterprise.Business;
 
     public class TicketInsert
     {
@@ -423,11 +423,11 @@ namespace Garvidor.Enterprise.Server.Common
                 Guid OBIDTICKET;
                 ticketServiceReturn = InsertTicket(newTicket, out OBIDTICKET);
 
-                if (ticketServiceReturn.ReturnCode == Entities.TicketServiceResult.Success)
+                if (ticketServiceReturn.ReturnCode == TicketServiceResult.Success)
                 {
                     ticketServiceReturn = InsertTicketData(newTicket, OBIDTICKET);
 
-                    if (ticketServiceReturn.ReturnCode == Entities.TicketServiceResult.Success)
+                    if (ticketServiceReturn.ReturnCode == TicketServiceResult.Success)
                     {
                         ticketServiceReturn = InsertTicketDataDetail(newTicket, OBIDTICKET);
                     }

@@ -11,12 +11,19 @@ namespace Garvidor.Enterprise.Server.Common
 	/// as being null
 	/// </summary>
 	[Serializable]
-	public abstract class IsNullHelper
+	public class IsNullHelper
 	{
 		protected AttributeHashtable m_Attributes;
 		public IsNullHelper(AttributeHashtable attributes)
 		{
 			m_Attributes = attributes;
+		}
+
+		// The form the IsNull classes nested in the entity files use: one helper for one attribute's value.
+		private object m_Value;
+		public IsNullHelper(object value)
+		{
+			m_Value = value;
 		}
 	}
 }

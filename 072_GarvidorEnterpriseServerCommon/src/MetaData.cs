@@ -32,9 +32,9 @@ namespace Garvidor.Enterprise.Server.Common
 
 		#endregion
 
-		private EntityAttributes m_Attributes;
+		private AttributeHashtable m_Attributes;
 
-		internal MetaDataIsNull(EntityAttributes pvAttributes)
+		internal MetaDataIsNull(AttributeHashtable pvAttributes)
 		{
 			m_Attributes = pvAttributes;
 		}

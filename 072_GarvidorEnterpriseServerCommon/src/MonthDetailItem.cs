@@ -134,9 +134,9 @@ namespace Garvidor.Enterprise.Server.Common
 
 		#endregion
 
-		private EntityAttributes m_Attributes;
+		private AttributeHashtable m_Attributes;
 
-		internal MonthDetailItemIsNull(EntityAttributes pvAttributes)
+		internal MonthDetailItemIsNull(AttributeHashtable pvAttributes)
 		{
 			m_Attributes = pvAttributes;
 		}

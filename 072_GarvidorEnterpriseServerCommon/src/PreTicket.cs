@@ -253,9 +253,9 @@ namespace Garvidor.Enterprise.Server.Common
 
 		#endregion
 
-		private EntityAttributes m_Attributes;
+		private AttributeHashtable m_Attributes;
 
-		internal PreTicketIsNull(EntityAttributes pvAttributes)
+		internal PreTicketIsNull(AttributeHashtable pvAttributes)
 		{
 			m_Attributes = pvAttributes;
 		}

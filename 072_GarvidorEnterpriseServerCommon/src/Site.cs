@@ -49,9 +49,9 @@ namespace Garvidor.Enterprise.Server.Common
 
 		#endregion
 
-		private EntityAttributes m_Attributes;
+		private AttributeHashtable m_Attributes;
 
-		internal SiteIsNull(EntityAttributes pvAttributes)
+		internal SiteIsNull(AttributeHashtable pvAttributes)
 		{
 			m_Attributes = pvAttributes;
 		}

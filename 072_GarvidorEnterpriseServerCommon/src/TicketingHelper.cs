@@ -1,7 +1,7 @@
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.EnumFiltering;
 using Garvidor.Common.Persistence;
-using Garvidor.Enterprise.Business.UserServices;
+using Garvidor.Enterprise.Business;
 using Garvidor.Enterprise.Common;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Architectural.Services.Ticketing;
@@ -40,7 +40,7 @@ namespace Garvidor.Enterprise.Server.Common
         {
             string ActionName = "";
 
-            switch (calcHistory.CalculationType)
+            switch ((CalculationTypeEnum)calcHistory.CalculationType)
             {
                 case CalculationTypeEnum.MANUFACTURERPRICES: ActionName = "ManufacturersCalculation";
                     break;
@@ -96,7 +96,7 @@ namespace Garvidor.Enterprise.Server.Common
 
             TicketProviderReturn result = ticketProvider.LogTicket(header, extraParams);
 
-            if (result.ReturnCode != TicketReturnEnum.Success)
+            if (result.ReturnCode != TicketProviderResult.Success)
             {
                 AxTrace.Trace(string.Format("Unable to write a billing ticket. ReturnCode = {0}, ReturnMessage = {1}.",
                    result.ReturnCode, result.ReturnMessage));
@@ -313,7 +313,7 @@ namespace Garvidor.Enterprise.Server.Common
                     }
                     else if (assessment.IsManualVehicle())
                     {
-                        if (ConfigHelper.GetManualCalculationType() == ManualCalculationType.Mace && damageEstimate.Model is MACEModel)
+                        if (ConfigHelper.GetManualCalculationType() == ManualCalculationType.MACE && damageEstimate.Model is MACEModel)
                         {
                             MACEModel maceModel = (MACEModel)damageEstimate.Model;
                             eventData.Add("ManualVehicleType", maceModel.ManualVehicleType.ToString());

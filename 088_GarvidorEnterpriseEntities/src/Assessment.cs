@@ -418,5 +418,43 @@ namespace Garvidor.Enterprise.Entities
 			get { return (AeeBusRole)Associated["ThirdEnvolved"].AsObject; }
 			set { Associated["ThirdEnvolved"].AsList.Replace(value); }
 		}
+
+		/// <summary>The salvage parts ordered on the estimate's repairs (072's ticket logging counts them).</summary>
+		public EntityList<SalvagePart> SalvageParts
+		{
+			get
+			{
+				EntityList<SalvagePart> parts = new EntityList<SalvagePart>(0);
+				if (DamageEstimate != null)
+					foreach (Repair repair in DamageEstimate.Repair)
+						if (repair.SalvagePart != null)
+							foreach (SalvagePart part in repair.SalvagePart)
+								parts.Add(part);
+				return parts;
+			}
+		}
+
+		/// <summary>The salvage parts whose supplier has confirmed the reservation.</summary>
+		public EntityList<SalvagePart> ConfirmedSalvageParts
+		{
+			get
+			{
+				EntityList<SalvagePart> parts = new EntityList<SalvagePart>(0);
+				foreach (SalvagePart part in SalvageParts)
+					if (!part.IsNull.SalvPartProcStatusEnum && part.SalvPartProcStatusEnum == SalvagePartProcessStatusEnum.Reserved)
+						parts.Add(part);
+				return parts;
+			}
+		}
+
+		/// <summary>The amount of the salvage parts, or of the confirmed ones only.</summary>
+		public double CalculateSalvagePartsAmount(bool confirmedOnly)
+		{
+			double amount = 0;
+			foreach (SalvagePart part in confirmedOnly ? ConfirmedSalvageParts : SalvageParts)
+				if (!part.IsNull.Amount)
+					amount += part.Amount;
+			return amount;
+		}
 	}
 }

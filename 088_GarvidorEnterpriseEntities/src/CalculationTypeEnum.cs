@@ -11,6 +11,11 @@ namespace Garvidor.Enterprise.Entities
 		EXT1          = 3,
 		Estimate = Normal,
 		// members the x-record mapper (068) uses
-		Refinish = 4
+		Refinish = 4,
+		// kinds of calculation 072's ticket logging names
+		USER = 5,
+		MANUFACTURERPRICES = 6,
+		TABLETSELECTIONPRICES = 7,
+		MANUALCALCULATION = 8
 	}
 }
