@@ -24,7 +24,9 @@ namespace Garvidor.Common.BaseEntities
 			PERSISTSTATE_UNCHANGED = Browse,
 			Loaded = Browse,
 			NotPersisted = New,
-			Add = New
+			Add = New,
+			// members the savers (036, 039, 041) use
+			Saved = Browse
 		}
 
 		/// <summary>

@@ -40,6 +40,14 @@ namespace Garvidor.Enterprise.Entities
 		AuthPendingRejected = 28,
 		// members the x-record mapper (068) uses
 		AuthorisationCancelled = 29,
-		RequireInspection = 30
+		RequireInspection = 30,
+		// members the savers (036, 039, 041) use
+		NoStatus = Uninitialised,
+		AuthorisationStatusNull = Uninitialised,
+		Required = ForAuthorize,
+		Authorisable = ForAuthorize,
+		Reopen = Open,
+		Prepared = 31,
+		Pre_Pay = 32
 	}
 }

@@ -12,6 +12,11 @@ namespace Garvidor.Enterprise.Entities
 		Estimate = Normal,
 		// members the x-record mapper (068) uses
 		Refinish = 4,
+		// members the savers (036, 039, 041) use
+		Garvidor = Normal,
+		DamageEstimate = Normal,
+		MainCalculation = Normal,
+		Original = Normal,
 		// kinds of calculation 072's ticket logging names
 		USER = 5,
 		MANUFACTURERPRICES = 6,

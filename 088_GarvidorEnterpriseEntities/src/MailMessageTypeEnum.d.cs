@@ -26,6 +26,9 @@ namespace Garvidor.Enterprise.Entities
 		SupplementaryApproval = 17,
 		SeverityAdvise = 18,
 		// members the x-record mapper (068) uses
-		AIDAReassessment = 19
+		AIDAReassessment = 19,
+		// members the savers (036, 039, 041) use
+		OutMail = 20,
+		AdjusterReply = 21
 	}
 }

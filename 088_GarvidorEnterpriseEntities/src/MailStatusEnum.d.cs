@@ -19,6 +19,8 @@ namespace Garvidor.Enterprise.Entities
 		// members the x-record mapper (068) uses
 		Initialized = 7,
 		Attached = 8,
-		Processed = 9
+		Processed = 9,
+		// members the savers (036, 039, 041) use
+		Unread = 10
 	}
 }
