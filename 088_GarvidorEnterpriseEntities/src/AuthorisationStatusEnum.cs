@@ -48,6 +48,9 @@ namespace Garvidor.Enterprise.Entities
 		Authorisable = ForAuthorize,
 		Reopen = Open,
 		Prepared = 31,
-		Pre_Pay = 32
+		Pre_Pay = 32,
+		// 042's statuses
+		authorisedLocalCustom = 33,
+		NotRequired = 34
 	}
 }

@@ -12,6 +12,7 @@ namespace Garvidor.Enterprise.Entities
 		Ignored					= 4,
         Unknown					= 5,
         Expired                 = 6,
-        Deleted_From_PartsNet   = 7     // the partner has deleted the part (049 sends no cancellation for it)
+        Deleted_From_PartsNet   = 7,     // the partner has deleted the part (049 sends no cancellation for it)
+		Rejected = 8
 	}
 }
