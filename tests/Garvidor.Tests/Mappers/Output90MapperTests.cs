@@ -1,0 +1,71 @@
+using System.IO;
+using System.Linq;
+using System.Text;
+using Garvidor.Enterprise.Entities;
+using Garvidor.Enterprise.Mappers;
+using Xunit;
+
+namespace Garvidor.Tests.Mappers
+{
+    public class Output90MapperTests
+    {
+        // One 128-character Output-90 record: the 18-character key, then each field at its position.
+        private static string Record(string blockAndLine, params object[] fieldsAtPositions)
+        {
+            char[] line = ("K1234301" + blockAndLine + "  ").PadRight(128).ToCharArray();
+            for (int i = 0; i < fieldsAtPositions.Length; i += 2)
+            {
+                string field = (string)fieldsAtPositions[i + 1];
+                field.CopyTo(0, line, (int)fieldsAtPositions[i], field.Length);
+            }
+            return new string(line);
+        }
+
+        [Fact]
+        public void Read_MapsThePartsAndWorksOutTheVatAndTotalsOfTheCalculation()
+        {
+            string output90 = string.Join("\r\n",
+                Record("42000101", 18, "E  ", 21, "0123", 25, "WING FRONT LEFT     ", 45, "1J0821021         ", 63, "000012000 ", 115, "00100 "),
+                Record("21000101", 18, "000012000 ", 28, "000012000 "),
+                // total without VAT 150.00 and 20.0 % VAT; the VAT and the total with it are the mapper's to work out
+                Record("29000101", 18, "000015000 ", 28, "0200", 32, "000000000 ", 42, "000000000 "),
+                Record("99900101"));
+            AssessmentDocument document = new AssessmentDocument();
+            document.Root.AddAssociated("Claim");
+            Output90Mapper mapper = new Output90Mapper();
+
+            mapper.Read(document, new MemoryStream(Encoding.UTF8.GetBytes(output90)), Output90Mapper.MapFlags.Full,
+                Output90Mapper.ValueToUseForDeductibles.ComercialValue);
+
+            Calculation calculation = Assert.Single(document.Root.DamageEstimate.Calculation);
+            ValidPart part = Assert.IsType<ValidPart>(Assert.Single(calculation.Part));
+            Assert.Equal(123, part.GuideNumber);
+            Assert.Equal("1J0821021", part.PartNumber.Trim());
+            Assert.Equal(120m, (decimal)part.Amount);
+            Assert.Equal(120m, (decimal)calculation.GeneralCosts.TotalPartsAmt);
+            Assert.Equal(150m, (decimal)calculation.GrandTotalExcludingVAT);
+            Assert.Equal(30m, (decimal)calculation.VATAmt);
+            Assert.Equal(180m, (decimal)calculation.GrandTotalIncludingVAT);
+            Assert.Equal(1, mapper.UnhandledRecords["999/1"]);
+        }
+
+        [Fact]
+        public void GenerateVehicleIdentificationOutput_WritesTheVehiclesK135Line()
+        {
+            AssessmentDocument document = new AssessmentDocument();
+            Vehicle vehicle = (Vehicle)document.Root.AddAssociated("Vehicle");
+            vehicle.VIN = "WVWZZZ1JZXW000001";
+            vehicle.Registration = "AB12CDE";
+            vehicle.Odometer = 45210;
+            vehicle.OdometerTBA = false;
+
+            string line = Output90Mapper.GenerateVehicleIdentificationOutput(document);
+
+            Assert.Equal(128, line.Length);
+            Assert.StartsWith("K    20113599901  ", line);
+            Assert.Equal("WVWZZZ1JZXW000001", line.Substring(18, 21).Trim());
+            Assert.Equal("AB12CDE", line.Substring(48, 12).Trim());
+            Assert.Equal("45210", line.Substring(97, 6).Trim());
+        }
+    }
+}
