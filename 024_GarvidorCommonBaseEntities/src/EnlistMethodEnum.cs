@@ -21,6 +21,10 @@ namespace Garvidor.Common.BaseEntities
 		Suppress,
 		Not_Supported = Suppress,
 		InRequired = CreateOrEnlist,
-		BeginTransaction = RequiresNew
+		BeginTransaction = RequiresNew,
+		// 009's and 042's names
+		User = CreateOrEnlist,
+		OnOpen = CreateOrEnlist,
+		Explicit = RequiresNew
 	}
 }

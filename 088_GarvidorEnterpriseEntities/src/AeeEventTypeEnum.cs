@@ -81,6 +81,12 @@ namespace Garvidor.Enterprise.Entities
 		AssessmentPrepared = 123,
 		AssessmentReady = 124,
 		CopybackSent = 125,
-		ReopenApproval = 126
+		ReopenApproval = 126,
+		// 042's events
+		ImportedAssessment = ImportAssessment,
+		Assigned = InitialAssignment,
+		AssignToAssessment = 127,
+		RepairerAssignment = 128,
+		SalvageReservation = 129
 	} ;
 }

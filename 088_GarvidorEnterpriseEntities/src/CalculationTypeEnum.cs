@@ -16,6 +16,7 @@ namespace Garvidor.Enterprise.Entities
 		Garvidor = Normal,
 		DamageEstimate = Normal,
 		MainCalculation = Normal,
-		Original = Normal
+		Original = Normal,
+		DTSCalculationAfterTMCCalculation = 5
 	}
 }

@@ -85,6 +85,10 @@ namespace Garvidor.Enterprise.Entities
 
 		Walker				= 29,
 		Repair = Repairer,
-		Insurance = Insurer
+		Insurance = Insurer,
+		// 042's contact types
+		Driver = UserDriver,
+		DriverPOC = UserDriver,
+		Authorised = 30
 	}
 }

@@ -29,6 +29,11 @@ namespace Garvidor.Enterprise.Entities
 		AIDAReassessment = 19,
 		// members the savers (036, 039, 041) use
 		OutMail = 20,
-		AdjusterReply = 21
+		AdjusterReply = 21,
+		// 042's mail types
+		Instruction = InstructionForm,
+		requestForAssignment = InstructionForm,
+		adminMailMessage = AdministrationMessage,
+		sfrd = SupplementaryApproval
 	}
 }
