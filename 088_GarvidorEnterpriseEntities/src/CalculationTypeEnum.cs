@@ -16,6 +16,12 @@ namespace Garvidor.Enterprise.Entities
 		Garvidor = Normal,
 		DamageEstimate = Normal,
 		MainCalculation = Normal,
-		Original = Normal
+		Original = Normal,
+		DTSCalculationAfterTMCCalculation = 5,
+		// kinds of calculation 072's ticket logging names
+		USER = 6,
+		MANUFACTURERPRICES = 7,
+		TABLETSELECTIONPRICES = 8,
+		MANUALCALCULATION = 9
 	}
 }
