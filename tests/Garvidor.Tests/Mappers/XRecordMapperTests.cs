@@ -65,5 +65,27 @@ namespace Garvidor.Tests.Mappers
             Assert.Equal(AuthorisationStatusEnum.Authorised, assessment.Authorisation.AuthorisationStatus);
             Assert.Equal(AssessmentStateEnum.Received, assessment.State);
         }
+
+        [Fact]
+        public void Graphics_WriteThenRead_TheModelComesBack()
+        {
+            AssessmentDocument doc = Document();
+            MemoryStream stream = new MemoryStream();
+            XRecordMapper writer = new XRecordMapper(null);
+            writer.MapType = XRecordMapTypeEnum.ZendarexGraphics;
+            writer.WriteNewGraphics(doc, new StreamWriter(stream, Encoding.UTF8));
+            string[] lines = Encoding.UTF8.GetString(stream.ToArray()).TrimStart('\uFEFF').Split(new[] { "\r\n" }, System.StringSplitOptions.RemoveEmptyEntries);
+
+            Assert.StartsWith("X1", lines[0]);
+            Assert.All(lines, line => Assert.Equal(128, line.Length));
+            Assert.Contains(lines, line => line.StartsWith("XT    203") && line.Contains("AB12CDE"));
+
+            Assessment assessment = (Assessment)doc.Root;
+            assessment.DamageEstimate.Model.ManufDatCode = "999";
+            XRecordMapper reader = new XRecordMapper(null);
+            reader.MapType = XRecordMapTypeEnum.ZendarexGraphics;
+            reader.ReadNewGraphics(doc, new MemoryStream(stream.ToArray()));
+            Assert.Equal("123", assessment.DamageEstimate.Model.ManufDatCode);
+        }
     }
 }
