@@ -66,7 +66,7 @@ namespace Garvidor.Enterprise.DataServices
 				if (isCyriTorJob)
 				{
 					EntityDocument tempAssDoc = null;
-					CyriTorToMACEMapper.MapCyriTorToMACE(assDoc, out tempAssDoc);
+					CyriTorToMACEMapper.MapCyriTorToMACE(assDoc, ref tempAssDoc);
 
                     tempAssDoc.Save(outputPersist);
 				}

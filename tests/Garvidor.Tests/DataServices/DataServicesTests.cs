@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using Garvidor.Common;
+using Garvidor.Common.BaseEntities;
+using Garvidor.Common.Persistence;
+using Garvidor.Enterprise.Database;
+using Garvidor.Enterprise.DataServices;
+using Garvidor.Enterprise.Entities;
+using Garvidor.Tests.Persistence;
+using Xunit;
+
+namespace Garvidor.Tests.DataServices
+{
+    /// <summary>062: an assessment and a mail packaged for download and unpacked again.</summary>
+    [Collection("Database")]
+    public class DataServicesTests
+    {
+        public DataServicesTests()
+        {
+            ProgramConfiguration.Restore();
+        }
+
+        private static T Unpack<T>(byte[] packaged) where T : EntityDocument, new()
+        {
+            MemoryStream ms = new MemoryStream();
+            StreamWriter writer = new StreamWriter(ms);
+            writer.Write((string)Compression.UncompressAndDeserialise(packaged));
+            writer.Flush();
+            ms.Seek(0, SeekOrigin.Begin);
+            T document = new T();
+            document.Load(new XmlPersistence(ms), ms);
+            return document;
+        }
+
+        [Fact]
+        public void AnAssessmentAndAMailArePackagedForDownloadAndUnpackedAsTheyWere()
+        {
+            string number = Guid.NewGuid().ToString("N").Substring(0, 12);
+            AssessmentDocument document = new AssessmentDocument();
+            Assessment assessment = (Assessment)document.Root;
+            assessment.AssessmentNumber = number;
+            assessment.Originator = "T0000001";
+            assessment.State = AssessmentStateEnum.Entered;
+            DamageEstimate estimate = (DamageEstimate)assessment.AddAssociated("DamageEstimate");
+            estimate.EstimateDescription = "Front damage";
+
+            MailDocument mail = new MailDocument();
+            ((Assessment)mail.Root).AssessmentNumber = number;
+            MailHeader header = (MailHeader)mail.Root.AddAssociated("MailHeader");
+            header.MessageType = MailMessageTypeEnum.InterimAdvice;
+            header.Status = MailStatusEnum.Completed;
+
+            byte[] packagedAssessment, packagedMail;
+            using (AEPersistence p = new AEPersistence())
+            {
+                Assert.True(p.Save(document));
+                Assert.Equal(PackagerResult.OK, DataPackagerFactory.GetDataPackagerInstance(PackagerDataType.Assessment_XML)
+                    .PackageForDownload(new OID(assessment.OBID), p, out packagedAssessment));
+                Assert.Equal(PackagerResult.OK, DataPackagerFactory.GetDataPackagerInstance(PackagerDataType.Mail_XML)
+                    .PackageForDownload(mail, p, out packagedMail));
+            }
+
+            Assessment back = (Assessment)Unpack<AssessmentDocument>(packagedAssessment).Root;
+            Assert.Equal(assessment.OBID, back.OBID);
+            Assert.Equal(number, back.AssessmentNumber);
+            Assert.Equal(AssessmentStateEnum.Entered, back.State);
+            Assert.Equal("Front damage", back.DamageEstimate.EstimateDescription);
+            // the packager gives a downloaded assessment the defaults it lacks
+            Assert.Equal(AuthorisationStatusEnum.Initial, back.Authorisation.AuthorisationStatus);
+
+            Assessment mailBack = (Assessment)Unpack<MailDocument>(packagedMail).Root;
+            Assert.Equal(number, mailBack.AssessmentNumber);
+            Assert.Equal(MailMessageTypeEnum.InterimAdvice, mailBack.MailHeader.MessageType);
+            Assert.Equal(MailStatusEnum.Completed, mailBack.MailHeader.Status);
+        }
+    }
+}
