@@ -24,6 +24,11 @@ namespace Garvidor.Enterprise.Entities
 		AgreedCostsNote=15,
 		AssessorResponse = 16,
 		SupplementaryApproval = 17,
-		SeverityAdvise = 18
+		SeverityAdvise = 18,
+		// members the x-record mapper (068) uses
+		AIDAReassessment = 19,
+		// members the savers (036, 039, 041) use
+		OutMail = 20,
+		AdjusterReply = 21
 	}
 }

@@ -14,6 +14,13 @@ namespace Garvidor.Enterprise.Entities
 		InsurerNote			= 6,
 		InternalNote		= 7,
         General				= 8,
-		AccidentNotes		= 9
+		AccidentNotes		= 9,
+		// members the x-record mapper (068) uses
+		Notes = 10,
+		// members the savers (036, 041) use
+		NetMessage = 11,
+		NotepadLine = 12,
+		WorkProviderNoteToInsurer = 13,
+		WorkProviderNotePrivate = 14
 	}
 }
