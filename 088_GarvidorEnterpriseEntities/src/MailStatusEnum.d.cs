@@ -21,6 +21,7 @@ namespace Garvidor.Enterprise.Entities
 		Attached = 8,
 		Processed = 9,
 		// members the savers (036, 039, 041) use
-		Unread = 10
+		Unread = 10,
+		received = Received
 	}
 }
