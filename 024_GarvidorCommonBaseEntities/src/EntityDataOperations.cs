@@ -42,7 +42,10 @@ namespace Garvidor.Common.BaseEntities
 		SetClean = 0x40,
 		All = RetainKeys,
 		// 042's flag; the deep copy here copies the children always
-		CheckoutChildren = 0x80
+		CheckoutChildren = 0x80,
+		// 048's names: the copy keeps the keys (OBIDs); version history is not acted on by the deep copy here
+		WithOBIDs = RetainKeys,
+		IncludeVersionHistory = 0x100
 	}
 	#endregion
 }

@@ -14,8 +14,8 @@ using Garvidor.Enterprise.Common;
 using System.Linq;
 using System.IO;
 using Garvidor.Common.BaseServices;
-using Garvidor.Enterprise.Mappers.XRecordMapper;
-using Garvidor.Enterprise.Mappers.Output90Mapper;
+using static Garvidor.Enterprise.Mappers.XRecordMapper;
+using static Garvidor.Enterprise.Mappers.Output90Mapper;
 using Garvidor.Enterprise.Common.Configuration;
 
 

@@ -785,7 +785,7 @@ namespace Garvidor.Enterprise.Business
             bool result = false;
             foreach (Repair assessmentRepair in repairlList)
             {
-                if ((assessmentRepair.GuideNumber != 1000) && (assessmentRepair.RepairMethod == RepairMethodEnum.Replace || assessmentRepair.RepairMethod == RepairMethodEnum.Exchange || assessmentRepair.RepairMethod == RepairMethodEnum.SubletBody) && (assessmentRepair.MutationCode == "EM" || assessmentRepair.MutationCode == "SM"))
+                if ((assessmentRepair.GuideNumber != 1000) && (assessmentRepair.RepairMethod == RepairMethodEnum.Renew_E || assessmentRepair.RepairMethod == RepairMethodEnum.Exchange || assessmentRepair.RepairMethod == RepairMethodEnum.SubletBody) && (assessmentRepair.MutationCode == "EM" || assessmentRepair.MutationCode == "SM"))
                 {
                     if (part != null)
                     {

@@ -19,7 +19,7 @@ namespace Garvidor.Enterprise.Business
          m_supplierCodeMap.Add(PartTypeEnum.New,                        'H');
          m_supplierCodeMap.Add(PartTypeEnum.Retained,                   'A');
          m_supplierCodeMap.Add(PartTypeEnum.Reconditioned,              'I');
-         m_supplierCodeMap.Add(PartTypeEnum.Secondhand,                 'C');
+         m_supplierCodeMap.Add(PartTypeEnum.SecondHand,                 'C');
          m_supplierCodeMap.Add(PartTypeEnum.Surplus,                    'U');
          m_supplierCodeMap.Add(PartTypeEnum.OnlineSelected,             'O');
          m_supplierCodeMap.Add(PartTypeEnum.Repair,                     'F');

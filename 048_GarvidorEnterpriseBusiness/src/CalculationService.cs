@@ -74,38 +74,38 @@ namespace Garvidor.Enterprise.Business
 				VehicleTypeEnum vehicleType = (document.Root as Assessment).DamageEstimate.Model.VehicleType;
 				switch (vehicleType)
 				{
-				case VehicleTypeEnum.Unknown:
-				case VehicleTypeEnum.ManualPassengerCar:
-				case VehicleTypeEnum.ManualVan:
+				case VehicleTypeEnum.AXFullCar:
+				case VehicleTypeEnum.AXFullCV:
+				case VehicleTypeEnum.AXFullMotorcycle:
 					type = CalculationType.Manufacturer;
 					break;
-				case VehicleTypeEnum.PCMA:
-				case VehicleTypeEnum.HCMA:
-				case VehicleTypeEnum.VCMA:
+				case VehicleTypeEnum.AXMaceCar:
+				case VehicleTypeEnum.AXMaceCV:
+				case VehicleTypeEnum.AXMaceMotorcycle:
 					type = CalculationType.Mace;
 					break;
-				case VehicleTypeEnum.PCTTS:
-				case VehicleTypeEnum.VCTTS:
+				case VehicleTypeEnum.TTSCar:
+				case VehicleTypeEnum.TTSLCV:
 					type = CalculationType.TTS;
 					break;
-				case VehicleTypeEnum.PCAP:
-				case VehicleTypeEnum.HCAP:
-				case VehicleTypeEnum.VCAP:
+				case VehicleTypeEnum.APFullCar:
+				case VehicleTypeEnum.APFullCV:
+				case VehicleTypeEnum.APFullMotorcycle:
 					type = CalculationType.ZendarexPlus;
 					break;
-				case VehicleTypeEnum.ManualAP:
-				case VehicleTypeEnum.ManualHCMA:
-				case VehicleTypeEnum.ManualVCMA:
+				case VehicleTypeEnum.APMaceCar:
+				case VehicleTypeEnum.APMaceCV:
+				case VehicleTypeEnum.APMaceMotorCycle:
 					type = CalculationType.ZendarexPlusMace;
 					break;
-				case VehicleTypeEnum.MolicarManufacturer:
-				case VehicleTypeEnum.MolicarHistoric:
-				case VehicleTypeEnum.MolicarVMF:
+				case VehicleTypeEnum.MCFullCar:
+				case VehicleTypeEnum.MCFullCV:
+				case VehicleTypeEnum.MCFullMotorCycle:
 					type = CalculationType.Molicar;
 					break;
-				case VehicleTypeEnum.ManualMolicarMace:
-				case VehicleTypeEnum.ManualHeavyMolicarMace:
-				case VehicleTypeEnum.ManualVanMolicarMace:
+				case VehicleTypeEnum.MCMaceCar:
+				case VehicleTypeEnum.MCMaceCV:
+				case VehicleTypeEnum.MCMaceMotorCycle:
 					type = CalculationType.MolicarMace;
 					break;
 
@@ -149,7 +149,7 @@ namespace Garvidor.Enterprise.Business
 			{
 				//set last updated by and date fields of the Repair Order block code to authprised or not authorised
 				// this is only done in normal, non-class report , calcs
-                bool manDetailsAreTheOnlyCalcOutput = (document.Root as Assessment).IsManualVehicle()&&Enterprise.Common.ConfigHelper.GetManualCalculationType()==Enterprise.Common.ManualCalculationType.ManualCalculation;
+                bool manDetailsAreTheOnlyCalcOutput = (document.Root as Assessment).IsManualVehicle()&&Enterprise.Common.ConfigHelper.GetManualCalculationType()==Enterprise.Common.ManualCalculationType.Simple;
 				this.CheckAndUpdateAuthStatus(document);
 				try
 				{
@@ -244,7 +244,7 @@ namespace Garvidor.Enterprise.Business
 
                     Repair repairOp = new Repair();
                     repairOp.GuideNumber = salvagePart.GuideNumber;
-                    repairOp.RepairMethod = RepairMethodEnum.Repair;
+                    repairOp.RepairMethod = RepairMethodEnum.Repair_I;
                     repairOp.OperationType = repair.OperationType;
 
                     SalvagePart partCopy = (SalvagePart)salvagePart.CreateCopy();
@@ -256,7 +256,7 @@ namespace Garvidor.Enterprise.Business
                     foreach (Repair rep in damageEstimate.Repair)
                     {
                         if (rep.GuideNumber == salvagePart.GuideNumber &&
-                            rep.RepairMethod == RepairMethodEnum.Repair)
+                            rep.RepairMethod == RepairMethodEnum.Repair_I)
                         {
                             operationExists = true;
                         }
@@ -319,7 +319,7 @@ namespace Garvidor.Enterprise.Business
 
                                     ValidPart parent = null;
                                     Calculation calc = damageEstimate.Calculation.FindEntity("CalculationType",
-                                        CalculationTypeEnum.Manufacturer);
+                                        CalculationTypeEnum.Normal);
                                     if (calc != null)
                                     {
                                         //provides the parent part
@@ -457,7 +457,7 @@ namespace Garvidor.Enterprise.Business
 			}
 
 			//get the calc
-			Calculation calc = assessment.DamageEstimate.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Manufacturer);
+			Calculation calc = assessment.DamageEstimate.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Normal);
 			if (calc != null && calc.GeneralCosts != null)
 			{
                 //Enumerate the parts lists and rebuild with the new part types
@@ -490,7 +490,7 @@ namespace Garvidor.Enterprise.Business
 			//update the database associated list to reflect the new prices reuested
 			//so that if they run simulation the part priced figures are retained
 			DamageEstimate estimate = (document.Root as Assessment).DamageEstimate;
-			Calculation calc = estimate.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Manufacturer);
+			Calculation calc = estimate.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Normal);
 			if (calc != null)
 			{
 				foreach (Part part in calc.Part)
@@ -576,7 +576,7 @@ namespace Garvidor.Enterprise.Business
 			{
 			// build the new calculation record
 			Calculation calc =
-					((Assessment)document.Root).DamageEstimate.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Manufacturer);
+					((Assessment)document.Root).DamageEstimate.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Normal);
 				Calculation newCalc = (Calculation)calc.CreateDeepCopy(BaseEntities.DeepCopyFlags.WithOBIDs); 
 				if (newCalc != null)
 				{
@@ -780,7 +780,7 @@ namespace Garvidor.Enterprise.Business
 					repair.WorkUnits = 0;
 					repair.WorkText = "";
 					repair.MutationCode = "";
-					repair.RepairMethod = RepairMethodEnum.Repair;
+					repair.RepairMethod = RepairMethodEnum.Repair_I;
 
 					Repairs.Add(repair);
 				}
@@ -1398,7 +1398,7 @@ namespace Garvidor.Enterprise.Business
 						Repair tmpRepair = new Repair();
 						tmpRepair.GuideNumber = rep.IsNull.GuideNumber == true ? 0 : rep.GuideNumber;
 						tmpRepair.GXCoordinates = rep.IsNull.GXCoordinates == true ? string.Empty : rep.GXCoordinates;
-						tmpRepair.RepairMethod = rep.IsNull.RepairMethod == true ? RepairMethodEnum.Unknown : rep.RepairMethod;	
+						tmpRepair.RepairMethod = rep.IsNull.RepairMethod == true ? RepairMethodEnum.Uninitialised : rep.RepairMethod;	
 						tmpRepair.OperationType = rep.IsNull.OperationType == true ? 0 : rep.OperationType;
 						tmpRepair.Zone = rep.IsNull.Zone == true ? 0 : rep.Zone;
 						repairOpList.Add(tmpRepair);
@@ -1425,7 +1425,7 @@ namespace Garvidor.Enterprise.Business
 						Repair tmpRepair = new Repair();
 						tmpRepair.GuideNumber = r.IsNull.GuideNumber == true? 0 : r.GuideNumber;
 						tmpRepair.GXCoordinates = r.IsNull.GXCoordinates == true ? string.Empty : r.GXCoordinates;
-						tmpRepair.RepairMethod = r.IsNull.RepairMethod == true ? RepairMethodEnum.Unknown : r.RepairMethod;
+						tmpRepair.RepairMethod = r.IsNull.RepairMethod == true ? RepairMethodEnum.Uninitialised : r.RepairMethod;
 						tmpRepair.OperationType = r.IsNull.OperationType == true ? 0 : r.OperationType;
 						tmpRepair.Zone = r.IsNull.Zone == true ? 0 : r.Zone;
 						tmpRepair.MutationCode = null;
@@ -1497,14 +1497,14 @@ namespace Garvidor.Enterprise.Business
 												double tempPaintUtsCnt = 0.0;
                                                 if (calcItem is Labour)
 												{
-													item.RepairMethod = calcItem.IsNull.RepairMethod == true?RepairMethodEnum.Unknown : calcItem.RepairMethod;
+													item.RepairMethod = calcItem.IsNull.RepairMethod == true?RepairMethodEnum.Uninitialised : calcItem.RepairMethod;
 													tempLabourUtsCnt = (calcItem as Labour).IsNull.WUCount == true? 0.0 : (calcItem as Labour).WUCount;
 													workUnitsLabour = workUnitsLabour + tempLabourUtsCnt;
 													tempLabourUtsCnt = 0.0;
 												}
 												if (calcItem is Paint)
 												{
-													item.RepairMethod = calcItem.IsNull.RepairMethod == true ? RepairMethodEnum.Unknown : calcItem.RepairMethod;
+													item.RepairMethod = calcItem.IsNull.RepairMethod == true ? RepairMethodEnum.Uninitialised : calcItem.RepairMethod;
 													tempPaintUtsCnt = (calcItem as Paint).IsNull.WUCount == true? 0.0 : (calcItem as Paint).WUCount;
 													workUnitsPaint = workUnitsPaint + tempPaintUtsCnt;
 

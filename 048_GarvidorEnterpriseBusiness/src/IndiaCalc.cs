@@ -18,7 +18,7 @@ namespace Garvidor.Enterprise.Business
             DamageEstimate damageEst = assessment.DamageEstimate;
             Rate rate = damageEst.Rate;
             Policy policy = assessment.Policy;
-            IndiaClaim claim = assessment.IndiaClaim;
+            IndiaClaim claim = assessment.IndiaClaim.Count > 0 ? assessment.IndiaClaim[0] : null;
 
             if (rate.Attributes["LabourVATRate"].Value != null && rate.Attributes["MaterialVATRate"].Value != null && rate.Attributes["PaintMatVATRate"].Value != null)
             {
@@ -52,10 +52,10 @@ namespace Garvidor.Enterprise.Business
                     calc.LabourVATAmount = ((labourOnly + calc.PCLabourOverDisc - calc.PCPaintMatOverDisc) * calc.LabourVATPcnt);
                     calc.PCTotalLabIncVATDisc = calc.PCTotalLabPostDisc + calc.LabourVATAmount + calc.PaintMatVATAmount;
 
-                    gen.DepOtherAmt = materialDepAmount[(int)MaterialTypeEnum.Other];
+                    gen.DepOtherAmt = materialDepAmount[(int)MaterialTypeEnum.Unknown];
                     gen.DepMetalAmt = materialDepAmount[(int)MaterialTypeEnum.Metal];
                     gen.DepGlassAmt = materialDepAmount[(int)MaterialTypeEnum.Glass];
-                    gen.DepFiberglassAmt = materialDepAmount[(int)MaterialTypeEnum.Fiberglass];
+                    gen.DepFiberglassAmt = materialDepAmount[(int)MaterialTypeEnum.Fibreglass];
                     gen.DepPlasticAmt = materialDepAmount[(int)MaterialTypeEnum.Plastic];
 
                     //	PC.24 - Total Material, Incl. Additional

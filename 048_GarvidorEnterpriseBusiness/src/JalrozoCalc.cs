@@ -149,7 +149,7 @@ namespace Garvidor.Enterprise.Business
             {
                 plist = (EntityList<JalrozoPanelPrice>)persist.Search("marutimodelcode_fk in (select obid from JalrozoModelCode where ModelNo ="
                     + QueryParameterChar + "modelno)", null,
-                        typeof(JalrozoPanelPrice), new string[] { "modelno" }, new object[] { modelno });
+                        typeof(JalrozoPanelPrice), new string[] { "modelno" }, new object[] { modelno }, 0);
             }
 
 

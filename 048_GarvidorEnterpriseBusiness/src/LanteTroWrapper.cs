@@ -46,7 +46,7 @@ namespace Garvidor.Enterprise.Business
             bool useCurrencyConversion = false;
             if (ConfigManager.TryGet<bool>("UseCurrencyConversion",out useCurrencyConversion)
                 && useCurrencyConversion)
-                inputMapper.MapOptions |= XRecordMapOptionsEnum.CurrencyConversion;
+                inputMapper.MapOptions |= XRecordMapOptionsEnum.UseCurrencyConversion;
 
             string customerNumber;
             if (ConfigManager.TryGet<string>("CustomerNumber", out customerNumber)

@@ -44,9 +44,9 @@ namespace Garvidor.Enterprise.Business
                     foreach (Repair repair in repairs)
                     {
                         if ((repair.IsNull.MutationPcnt || repair.MutationPcnt == 0) &&
-                            (repair.RepairMethod == RepairMethodEnum.Replace ||
-                            repair.RepairMethod == RepairMethodEnum.Refinish ||
-                            repair.RepairMethod == RepairMethodEnum.Repair) &&
+                            (repair.RepairMethod == RepairMethodEnum.Renew_E ||
+                            repair.RepairMethod == RepairMethodEnum.CorrosionProtection_H ||
+                            repair.RepairMethod == RepairMethodEnum.Repair_I) &&
                             (repair.IsNull.MutationCode || string.IsNullOrEmpty(repair.MutationCode.Trim())))
                         {
                             if (repair.SalvagePart.Count > 0)

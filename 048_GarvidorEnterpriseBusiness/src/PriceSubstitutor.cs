@@ -7,7 +7,7 @@ using Garvidor.Common.BaseEntities;
 using Garvidor.Common.Configuration;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Mappers;
-using Garvidor.Enterprise.Mappers.Output90Mapper;
+using static Garvidor.Enterprise.Mappers.Output90Mapper;
 using Garvidor.Enterprise.Mappers.TTSMappers;
 
 namespace Garvidor.Enterprise.Business
@@ -57,9 +57,9 @@ namespace Garvidor.Enterprise.Business
                 // does not already have a mutation code of EM or IM will have code of SM assigned to the repairs in the in-xmlrecord
                 foreach (Repair repair in repairList)
                 {
-                    bool part = (repair.RepairMethod == RepairMethodEnum.Replace);
+                    bool part = (repair.RepairMethod == RepairMethodEnum.Renew_E);
                     bool refurb = (repair.RepairMethod == RepairMethodEnum.Reconditioning);
-                    bool paint = (repair.RepairMethod == RepairMethodEnum.Paint);
+                    bool paint = (repair.RepairMethod == RepairMethodEnum.SurfacePaint_L);
 
                     string mutationCode = repair.IsNull.MutationCode == true ? string.Empty : repair.MutationCode;
                     bool emCode1 = mutationCode != AssessmentCodeListCommon.MutationCodeEnum.EM.ToString();
@@ -94,7 +94,7 @@ namespace Garvidor.Enterprise.Business
                                     Repair packagedPart = new Repair();
                                     packagedPart = packagedParts.FindEntity("GuideNumber", assmRepair.GuideNumber);
 
-                                    if (packagedPart != null && (packagedPart.RepairMethod == RepairMethodEnum.Replace || packagedPart.RepairMethod == RepairMethodEnum.Reconditioning || packagedPart.RepairMethod == RepairMethodEnum.Paint) && packagedPart.MutationCode == AssessmentCodeListCommon.MutationCodeEnum.EM.ToString())
+                                    if (packagedPart != null && (packagedPart.RepairMethod == RepairMethodEnum.Renew_E || packagedPart.RepairMethod == RepairMethodEnum.Reconditioning || packagedPart.RepairMethod == RepairMethodEnum.SurfacePaint_L) && packagedPart.MutationCode == AssessmentCodeListCommon.MutationCodeEnum.EM.ToString())
                                     {
                                         assmRepair.MutationCode = packagedPart.MutationCode;
                                         assmRepair.PriceAmt = packagedPart.PriceAmt;
@@ -178,9 +178,9 @@ namespace Garvidor.Enterprise.Business
                 // does not already have a mutation code of EM or IM will have code of SM assigned to the repairs in the in-xmlrecord
                 foreach (Garvidor.Enterprise.Entities.Repair repair in repairList)
                 {
-                    bool part = (repair.RepairMethod == RepairMethodEnum.Replace);
+                    bool part = (repair.RepairMethod == RepairMethodEnum.Renew_E);
                     bool refurb = (repair.RepairMethod == RepairMethodEnum.Reconditioning);
-                    bool paint = (repair.RepairMethod == RepairMethodEnum.Paint);
+                    bool paint = (repair.RepairMethod == RepairMethodEnum.SurfacePaint_L);
 
                     string mutationCode = repair.IsNull.MutationCode == true ? string.Empty : repair.MutationCode;
                     bool emCode1 = mutationCode != AssessmentCodeListCommon.MutationCodeEnum.EM.ToString();
@@ -222,7 +222,7 @@ namespace Garvidor.Enterprise.Business
                                     Repair packagedPart = new Repair();
                                     packagedPart = packagedParts.FindEntity("GuideNumber", assmRepair.GuideNumber);
 
-                                    if (packagedPart != null && (packagedPart.RepairMethod == RepairMethodEnum.Replace || packagedPart.RepairMethod == RepairMethodEnum.Reconditioning || packagedPart.RepairMethod == RepairMethodEnum.Paint) && packagedPart.MutationCode == AssessmentCodeListCommon.MutationCodeEnum.EM.ToString())
+                                    if (packagedPart != null && (packagedPart.RepairMethod == RepairMethodEnum.Renew_E || packagedPart.RepairMethod == RepairMethodEnum.Reconditioning || packagedPart.RepairMethod == RepairMethodEnum.SurfacePaint_L) && packagedPart.MutationCode == AssessmentCodeListCommon.MutationCodeEnum.EM.ToString())
                                     {
                                         assmRepair.MutationCode = packagedPart.MutationCode;
                                         assmRepair.PriceAmt = packagedPart.PriceAmt;

@@ -45,7 +45,7 @@ namespace Garvidor.Enterprise.Business
 						{
 							bool addToPartList = false;
 
-							if (salvagePart.ReplacementType != PartTypeEnum.Inserted && salvagePart.ReplacementType != PartTypeEnum.IsNull)
+							if (salvagePart.ReplacementType != PartTypeEnum.Inserted && salvagePart.ReplacementType != PartTypeEnum.Uninitialised)
 							{
 								addToPartList = true;
 							}

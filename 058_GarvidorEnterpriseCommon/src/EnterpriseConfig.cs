@@ -150,7 +150,10 @@ namespace Garvidor.Enterprise.Common
         E2DatabasePassword,
         E2DatabaseSource,
         // The trace level the data importers (061) go back to after reading a document.
-        ServerLogDiagnostics
+        ServerLogDiagnostics,
+        // Whether and where the calculation service (048) writes each calculation's XML
+        CalculationXmlLogging,
+        CalculationXmlLoggingPath
     }
 
     /// <summary>
@@ -212,6 +215,8 @@ namespace Garvidor.Enterprise.Common
             AddConfigurationValue(ConfigurationValue.LogLevel, "Logging", false);
             AddConfigurationValue(ConfigurationValue.LogPath, "Logging", false);
             AddConfigurationValue(ConfigurationValue.DisableCalcHistory, "Logging", false);
+            AddConfigurationValue(ConfigurationValue.CalculationXmlLogging, "Logging", false);
+            AddConfigurationValue(ConfigurationValue.CalculationXmlLoggingPath, "Logging", false);
             AddConfigurationValue(ConfigurationValue.LogZendarexSource, "Logging", false);
             AddConfigurationValue(ConfigurationValue.ZendarexSourceLogPath, "Logging", false);
 

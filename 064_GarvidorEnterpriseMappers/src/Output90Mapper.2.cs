@@ -35,7 +35,8 @@ namespace Garvidor.Enterprise.Mappers
         public enum ValueToUseForDeductibles 
         {
             ComercialValue,
-            InsuredValue
+            InsuredValue,
+            AuthorisedThreshold
         }
 
         internal MapFlags MappingFlags
@@ -49,7 +50,8 @@ namespace Garvidor.Enterprise.Mappers
         {
             Uninitialised = 0,
             Full = 1,
-            SupplementUK = 2
+            SupplementUK = 2,
+            MapCategoryToJobType = 4
         }
         public EntityList<ValidBlockCode> ValidBlockCodes { get; set; }
         private Dictionary<string, int> unhandledRecords = new Dictionary<string, int>();

@@ -19,7 +19,7 @@ namespace Garvidor.Enterprise.Entities
 	[Association("Calculation", "Calculation", 0, AggregationType.None, true)]
 	[Association("Rate", "Rate", 1, AggregationType.None, true)]
 	[Association("Model", "Model", 1, AggregationType.None, true)]
-	[Association("ItemDepreciation", "ItemDepreciation", 1, AggregationType.None, true)]
+	[Association("ItemDepreciation", "ItemDepreciation", 0, AggregationType.None, true)]
 	[Association("DamageEstimate", "Assessment", 1, AggregationType.Composition, false)]
 	[Association("Repair", "Repair", 0, AggregationType.None, true)]
 	[Association("DamageType", "DamageType", 1, AggregationType.Composition, true)]
@@ -194,10 +194,9 @@ namespace Garvidor.Enterprise.Entities
 			set { Associated["Model"].AsList.Replace(value); }
 		}
 
-		public ItemDepreciation ItemDepreciation
+		public EntityList<ItemDepreciation> ItemDepreciation
 		{
-			get { return (ItemDepreciation)Associated["ItemDepreciation"].AsObject; }
-			set { Associated["ItemDepreciation"].AsList.Replace(value); }
+			get { return (EntityList<ItemDepreciation>)Associated["ItemDepreciation"].AsList; }
 		}
 
 		public EntityList<Repair> Repair

@@ -26,6 +26,18 @@ namespace Garvidor.Enterprise.Entities
 		[EnumFilter(EnumFilterType.Include, (CountryCodeEnum)272)] OemParts=10,
 		[EnumFilter(EnumFilterType.Include, (CountryCodeEnum)272)] Inpart=11,
 		Autosurtido=12,
-		SalvagePart = ZendarexSalvage
+		SalvagePart = ZendarexSalvage,
+		// the supplier kinds the calculation service (048) maps to amount-indicator characters
+		Aftermarket = 13,
+		Approved = 14,
+		LabourOnly = 15,
+		New = 16,
+		Retained = 17,
+		Reconditioned = 18,
+		Surplus = 19,
+		OnlineSelected = 20,
+		Repair = 21,
+		Used = 22,
+		Inserted = 23
 	}
 }

@@ -67,5 +67,19 @@ namespace Garvidor.Enterprise.Entities
 		ResearchLine = 55,
 		ExtraLabour = 56,				//	         'Extra labour line of an IRE plastic material (064's K815/01)
 		NonTable = 57,					//	         'Additional text paint line, fixed by the Output-90 spec (064's K660/02)
+		// members the calculation service (048: price substitution, manual and Jalrozo paint calculation) uses
+		Reconditioning = 58,
+		Exchange = 59,
+		SubletBody = 60,
+		NewOperationSuppliedCash = 61,
+		AdditionalLabelPaint = 62,
+		FlushAdjacentPanel = 63,
+		OPRFirstOperation = 64,
+		OPRFullBlend = 65,
+		OPRInFurthestPanel = 66,
+		OPRInNearestPanel = 67,
+		OPRInTheSamePanel = 68,
+		OPRSecondAndSubsequentOperations = 69,
+		ZoneRateApproach = 70,
 	}
 }

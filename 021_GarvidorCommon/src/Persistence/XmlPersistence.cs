@@ -69,6 +69,14 @@ namespace Garvidor.Common.Persistence
 			Load(oKey, ref Document);
 		}
 
+		/// <summary>
+		/// The document as Save writes it, as a string (the calculation service logs it).
+		/// </summary>
+		public static string PackageDocumentToString(EntityDocument document)
+		{
+			return document.ToXml(DocumentFlags | XmlOutputFlags.IncludeNullElements);
+		}
+
 		public static string SerialiseObjectToString(DocumentEntity entity)
 		{
 			return entity.ToXml(DocumentFlags | XmlOutputFlags.ForceXMLNSDef);
