@@ -74,12 +74,21 @@ namespace Garvidor.Common.BaseEntities
         }
 
         /// <summary>
-        /// The entities of the list by their OBID.
+        /// The entities of the list by their OBID; in a hashed list, the hash: each value of the hash
+        /// index with the list of its entities (052's assembly check reads it so).
         /// </summary>
         public Hashtable Hashtable
         {
             get
             {
+                if (m_HashIndex != null)
+                {
+                    GetEntitiesFromHash(null);
+                    Hashtable buckets = new Hashtable(m_AttributeHash.Count);
+                    foreach (DictionaryEntry bucket in m_AttributeHash)
+                        buckets[bucket.Key] = GetEntitiesFromHash((string)bucket.Key);
+                    return buckets;
+                }
                 Hashtable table = new Hashtable(m_Entities.Count);
                 foreach (DocumentEntity entity in m_Entities)
                     table[entity.OID.OBID] = entity;
@@ -304,10 +313,12 @@ namespace Garvidor.Common.BaseEntities
                     bucket.Add(entity);
                 }
             }
-            EntityList result = NewResultList();
+            // no entity with that value: null, as 052's callers test for
             ArrayList found = (ArrayList)m_AttributeHash[hashedAttributeValue == null ? string.Empty : hashedAttributeValue];
-            if (found != null)
-                result.m_Entities.AddRange(found);
+            if (found == null)
+                return null;
+            EntityList result = NewResultList();
+            result.m_Entities.AddRange(found);
             return result;
         }
 

@@ -39,6 +39,8 @@ namespace VistaDB
         /// <summary>The file named by DataSource, opened read-write without creating it.</summary>
         internal static SqliteConnection OpenFile(string path)
         {
+            // the callers name the file with backslashes; the native SQLite wants this system's separator
+            path = path.Replace('\\', System.IO.Path.DirectorySeparatorChar);
             SqliteConnection c = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = path, Mode = SqliteOpenMode.ReadWrite }.ToString());
             c.Open();
             return c;
