@@ -30,10 +30,19 @@ namespace Garvidor.Common.BaseEntities
 		SetStateToNew = 0x04,
 		SkipDeleted = 0x08,
 		Default = RetainKeys,
+		DeepCopyEntityLists = RetainKeys,
+		Entities = RetainKeys | SetStateToNew,
+		Documents = RetainKeys,
+		DigitalImages = SetStateToNew,
+		NonDigitalImages = SetStateToNew,
+		EstimateSummaries = CheckSkippableAssociations,
+		CloneMinus = SetStateToNew | SkipDeleted,
 		ExcludeDocumentAttributes = 0x10,
 		ExcludeEntityState = 0x20,
 		SetClean = 0x40,
-		All = RetainKeys
+		All = RetainKeys,
+		// 042's flag; the deep copy here copies the children always
+		CheckoutChildren = 0x80
 	}
 	#endregion
 }

@@ -8,7 +8,7 @@ using System.Text;
 namespace Garvidor.Common.BaseEntities
 {
 	[Serializable]
-	public abstract class EntityDocument
+	public abstract class EntityDocument : IDocument
 	{
 		#region Protected Data Members
 		
@@ -74,6 +74,15 @@ namespace Garvidor.Common.BaseEntities
 			// load entity
 			Persistence.Load(key, ref tmpDoc);
 			// make a copy
+			CopyFrom(tmpDoc);
+		}
+
+		// loads from database the part of the document that a configured section names
+		public void LoadObjects(Garvidor.Common.Persistence.OraclePersistence Persistence,
+			object key, string section, out Garvidor.Common.Configuration.DataSection uiSection)
+		{
+			EntityDocument tmpDoc = (EntityDocument)Activator.CreateInstance(this.GetType());
+			Persistence.LoadObjects(key, tmpDoc, section, out uiSection);
 			CopyFrom(tmpDoc);
 		}
 
@@ -189,6 +198,11 @@ namespace Garvidor.Common.BaseEntities
 		public DocumentEntity Root
 		{
 			get {return m_Root;}
+		}
+
+		public void SetRoot(DocumentEntity Root)
+		{
+			m_Root = Root;
 		}
 
 		public int BranchID

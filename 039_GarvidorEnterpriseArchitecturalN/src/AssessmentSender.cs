@@ -2,8 +2,7 @@ using System;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Database;
-using Garvidor.Enterprise.DocumentSaver;
-using Garvidor.Enterprise.DocumentCommands;
+using Garvidor.Enterprise.Architectural;
 
 namespace Garvidor.Enterprise.Architectural.Networking
 {
@@ -64,7 +63,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
 			AeeEventLog eventLog = new AeeEventLog();
 			eventLog.AeeEventType = AeeEventTypeEnum.AE_IMPORT_ASSESSMENT_END;
 			eventLog.EventDateTime = persistence.DatabaseDateTime;
-			eventLog.AssociationKeyList["AeeSession"].AssociationKey = new OID(persistence.SessionID);
+			eventLog.Associated["AeeSession"].AssociationKey = new OID(persistence.SessionID);
 			eventLog.SnapshotId= snapshotId;
 			
 			AeeEventLogArguments arg = eventLog.AddAssociated("AeeEventLogArguments") as AeeEventLogArguments;

@@ -20,8 +20,20 @@ namespace Garvidor.Enterprise.Entities
         SellerUser,
         DocumentHandlerUser,
         Unknown,
+		// types 053 uses that no member above stands for
+		Broker,
+		AmcProvisioningUser,
+		AeeBusRoleTypeEnumInsurance,
+		AeeBusRoleTypeEnumRepairer,
+		AeeBusRoleTypeEnumHota,
+		AeeBusRoleTypeEnumInsurer,
+		AeeBusRoleTypeEnumVehicleSupplier,
+		AeeBusRoleTypeEnumInsurerVehicleSupplier,
+		AeeBusRoleTypeEnumManual,
 		// name 078 uses
 		AeeUser = User,
-		None = -1
+		None = -1,
+        // 042's role type
+        BusinessManager = 25
 	}
 }

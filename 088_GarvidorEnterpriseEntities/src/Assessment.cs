@@ -35,7 +35,7 @@ namespace Garvidor.Enterprise.Entities
 	[Association("CurrencyDefinition", "CurrencyDefinition", 1, AggregationType.Composition, true)]
 	[Association("Owner", "AeeBusRole", 1, AggregationType.Composition, true)]
 	[Association("ThirdEnvolved", "AeeBusRole", 1, AggregationType.Composition, true)]
-	public class Assessment : DocumentEntity
+	public partial class Assessment : DocumentEntity
 	{
 		private AssessmentIsNull m_IsNull;
 		public AssessmentIsNull IsNull
@@ -108,6 +108,7 @@ namespace Garvidor.Enterprise.Entities
 
 		public static class Attribute
 		{
+			public const string FirstCalc = "FirstCalc";
 			public const string AssessmentNumber = "AssessmentNumber";
 			public const string AssessmentType = "AssessmentType";
 			public const string BackupCar = "BackupCar";
@@ -417,6 +418,44 @@ namespace Garvidor.Enterprise.Entities
 		{
 			get { return (AeeBusRole)Associated["ThirdEnvolved"].AsObject; }
 			set { Associated["ThirdEnvolved"].AsList.Replace(value); }
+		}
+
+		/// <summary>The salvage parts ordered on the estimate's repairs (072's ticket logging counts them).</summary>
+		public EntityList<SalvagePart> SalvageParts
+		{
+			get
+			{
+				EntityList<SalvagePart> parts = new EntityList<SalvagePart>(0);
+				if (DamageEstimate != null)
+					foreach (Repair repair in DamageEstimate.Repair)
+						if (repair.SalvagePart != null)
+							foreach (SalvagePart part in repair.SalvagePart)
+								parts.Add(part);
+				return parts;
+			}
+		}
+
+		/// <summary>The salvage parts whose supplier has confirmed the reservation.</summary>
+		public EntityList<SalvagePart> ConfirmedSalvageParts
+		{
+			get
+			{
+				EntityList<SalvagePart> parts = new EntityList<SalvagePart>(0);
+				foreach (SalvagePart part in SalvageParts)
+					if (!part.IsNull.SalvPartProcStatusEnum && part.SalvPartProcStatusEnum == SalvagePartProcessStatusEnum.Reserved)
+						parts.Add(part);
+				return parts;
+			}
+		}
+
+		/// <summary>The amount of the salvage parts, or of the confirmed ones only.</summary>
+		public double CalculateSalvagePartsAmount(bool confirmedOnly)
+		{
+			double amount = 0;
+			foreach (SalvagePart part in confirmedOnly ? ConfirmedSalvageParts : SalvageParts)
+				if (!part.IsNull.Amount)
+					amount += part.Amount;
+			return amount;
 		}
 	}
 }

@@ -27,5 +27,17 @@ namespace Garvidor.Enterprise.Entities
 		/// Transmitted to HST
 		/// </summary>
 		Transmitted   = 4,
+		// members the x-record mapper (068) uses
+		Authorised = 5,
+		Normal = 6,
+		Closed = 7,
+		Salvage = 8,
+		// members the savers (036, 039, 041) use
+		Draft = 9,
+		Open = 10,
+		Parked = 11,
+		Final = 12,
+		OpenClaimed = 13,
+		Interim = 14
 	}
 }

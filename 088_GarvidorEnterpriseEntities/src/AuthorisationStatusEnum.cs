@@ -37,6 +37,20 @@ namespace Garvidor.Enterprise.Entities
 		TotalLossAccepted = 25,
 		TotalLossRejected = 26,
 		AuthPendingAccepted = 27,
-		AuthPendingRejected = 28
+		AuthPendingRejected = 28,
+		// members the x-record mapper (068) uses
+		AuthorisationCancelled = 29,
+		RequireInspection = 30,
+		// members the savers (036, 039, 041) use
+		NoStatus = Uninitialised,
+		AuthorisationStatusNull = Uninitialised,
+		Required = ForAuthorize,
+		Authorisable = ForAuthorize,
+		Reopen = Open,
+		Prepared = 31,
+		Pre_Pay = 32,
+		// 042's statuses
+		authorisedLocalCustom = 33,
+		NotRequired = 34
 	}
 }

@@ -18,6 +18,8 @@ namespace Garvidor.Enterprise.Entities
 		Owner				= 3,
 
 		Repairer			= 4,
+		RepairerContact		= Repairer,
+		CnttRepairFacility	= Repairer,
 
         [EnumFilter(EnumFilterType.Exclude, CountryCodeEnum.PRT_eu)]
 		Engineer  			= 5,
@@ -81,6 +83,12 @@ namespace Garvidor.Enterprise.Entities
 
 		OtherCar			= 28,
 
-		Walker				= 29
+		Walker				= 29,
+		Repair = Repairer,
+		Insurance = Insurer,
+		// 042's contact types
+		Driver = UserDriver,
+		DriverPOC = UserDriver,
+		Authorised = 30
 	}
 }
