@@ -10,6 +10,7 @@ namespace Garvidor.Enterprise.Entities
 {
 	[Serializable]
 	[PersistenceInfo("OBID", "FEATUR", "LEGACY_NET")]
+	[Association("Features", "FeaturesByCompany", 0, AggregationType.Aggregation, false)]
 	public class Features : DocumentEntity
 	{
 		private FeaturesIsNull m_IsNull;

@@ -1,0 +1,15 @@
+-- 080 CommonTools: the summary and snapshot views its look-ups read (T_ASSESSMENTSUMMARY, T_ASSESSMENTSNAPSHOT,
+-- T_SNAPSHOTASSESSMENTSUMMARY) and the insurer/repairer relation, in their plainest form: tables holding the columns
+-- the callers read.
+CREATE TABLE t_assessmentsummary (assessment_fk bytea, wan varchar(20), secure_company_fk bytea, currentworker_fk bytea);
+CREATE TABLE t_assessmentsnapshot (vid bytea, documentid bytea, secure_company_fk bytea);
+CREATE TABLE t_snapshotassessmentsummary (snapshotid bytea, documentid bytea, claimreferencenumber varchar(50));
+CREATE TABLE insurerrepairer (insurer_fk bytea, repairer_fk bytea);
+-- Oracle's NVL, which the given SQL uses.
+CREATE OR REPLACE FUNCTION nvl(a anycompatible, b anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
+-- company features (063 FeaturesByCompanyResolver, read by 080's calculation settings and VIN length): a feature's
+-- definition and its value for one company (AEEBUSROLE_FK) or for all (AEEBUSROLE_FK null)
+CREATE TABLE IF NOT EXISTS features (obid bytea PRIMARY KEY, code varchar(100), comments text, country varchar(10), isactive integer,
+    ispublic integer, name varchar(200), variabletype varchar(50));
+CREATE TABLE IF NOT EXISTS featuresbycompany (obid bytea PRIMARY KEY, customdata varchar(500), isactive integer, features_fk bytea,
+    aeebusrole_fk bytea);
