@@ -17,6 +17,11 @@ namespace Garvidor.Enterprise.Entities
 		DamageEstimate = Normal,
 		MainCalculation = Normal,
 		Original = Normal,
-		DTSCalculationAfterTMCCalculation = 5
+		DTSCalculationAfterTMCCalculation = 5,
+		// kinds of calculation 072's ticket logging names
+		USER = 6,
+		MANUFACTURERPRICES = 7,
+		TABLETSELECTIONPRICES = 8,
+		MANUALCALCULATION = 9
 	}
 }
