@@ -74,6 +74,8 @@ namespace Garvidor.Tests.Mappers
             Assert.Equal(5, ((Labour)items.Single(i => i.DescriptionText == "Job Allowance")).WUCount);
             Assert.Equal(RepairMethodEnum.SpotRepair_LS, items.Single(i => i.DescriptionText == "Blend Front wing").RepairMethod);
             Assert.Equal(250, (double)((ValidPart)calc.Part[0]).Amount, 2);
+            Assert.Equal(new[] { RepairMethodEnum.Renew_E, RepairMethodEnum.Repair_I, RepairMethodEnum.Repair_N },
+                ((Assessment)doc.Root).DamageEstimate.Repair.Select(r => r.RepairMethod).ToArray());
         }
 
         [Fact]

@@ -59,6 +59,36 @@ namespace Garvidor.Tests.Business.TTSEngine
         }
 
         [Fact]
+        public void Calculate_TakesTheOpinionPriceAndAddsTheOpinionTime()
+        {
+            RepairLine door = TTSData.Line("DOOR01", RepairActionEnum.Renew);
+            door.OpinionFlags = OpinionFlagsEnum.Price | OpinionFlagsEnum.MET;
+            door.OpinionAmount = 300;
+            door.OpinionMET = 12;
+            TTSEstimate estimate = TTSData.NewEstimate(door);
+
+            new TTSCalculator(TTSData.Directory).Calculate(estimate);
+
+            ATPart part = (ATPart)estimate.ATCalculation.ATPart[0];
+            Assert.True(part.IsOpinion);
+            Assert.Equal(300, estimate.ATCalculation.TotalCosts.Parts, 2);
+            ATLabourTotal met = estimate.ATCalculation.ATLabourTotal.Cast<ATLabourTotal>().Single(l => l.TotalType == LabourTotalTypeEnum.MET);
+            Assert.Equal(12, met.Opinion);
+            Assert.Equal(54, met.TotalTime);
+            Assert.Equal(12, estimate.ATCalculation.ATLabour.Cast<ATLabour>().Single(l => l.LabourType == LabourTypeEnum.Opinion).METTime);
+        }
+
+        [Fact]
+        public void UnknownProjectAndBadBillingData_AreRefused()
+        {
+            TTSEstimate estimate = TTSData.NewEstimate(TTSData.Line("DOOR01", RepairActionEnum.Renew));
+            estimate.ATModel.ProjectReference = "P9";
+            Assert.Throws<TTSEngineException>(() => new TTSCalculator(TTSData.Directory).Calculate(estimate));
+            Assert.Throws<TTSEngineException>(() => TTSBilling.CreateXRecords(null, "A1", "R25", "O", "C", "1", 0, 0));
+            Assert.Throws<TTSEngineException>(() => TTSBilling.CreateXRecords("C1", "A1", "R25", "O", "C", "1", 100, 0));
+        }
+
+        [Fact]
         public void CreateXRecords_WritesTheX1XGA4AndXGO2BillingRecords()
         {
             string records = TTSBilling.CreateXRecords("C12345", "A000000042", "R25", "ORIG", "CREATOR", "7.1", 3, 2);
