@@ -45,3 +45,16 @@ BEGIN
     END IF;
 END
 $$;
+
+-- 027/070 MUAssign: a company's assignment rules (MUACOMPANY -> MUARULE -> MUAEXPRESSION, whose LHS/RHS may point
+-- at sub-expressions), the business roles each rule assigns to (MUARULERESULTS), and the assessments a role owns,
+-- counted for its workload. HEXTORAW and NVL as Oracle has them.
+CREATE FUNCTION hextoraw(text) RETURNS bytea LANGUAGE sql IMMUTABLE AS $$ SELECT decode($1, 'hex') $$;
+CREATE FUNCTION nvl(anyelement, anyelement) RETURNS anyelement LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce($1, $2) $$;
+CREATE TABLE muacompany (obid bytea PRIMARY KEY, company_fk bytea, catchall_fk bytea);
+CREATE TABLE muarule (obid bytea PRIMARY KEY, muacompany_fk bytea, description text, ruleorder integer);
+CREATE TABLE muaexpression (obid bytea PRIMARY KEY, muarule_fk bytea, exprorder integer, description text, expressiontype integer,
+    casesensitive integer, comparison integer, operation integer, lhsfield text, lhsvalue text, rhsfield text, rhsvalue text,
+    rhslist text, lhs_fk bytea, rhs_fk bytea);
+CREATE TABLE muaruleresults (obid bytea PRIMARY KEY, muarule_fk bytea, aeebusrole_fk bytea);
+ALTER TABLE assessment ADD COLUMN owner_fk bytea;

@@ -12,8 +12,6 @@ using Garvidor.Enterprise.Architectural.WorkFlowNet;
 using Garvidor.Enterprise.Business.AssessmentStorageCommon;
 using Garvidor.Enterprise.Business.AssessmentStorageCommon.Save;
 using Garvidor.Enterprise.Business.CalcServices.ServerFunction;
-using Garvidor.Enterprise.Business.ServerCalculationService.Report;
-using Garvidor.Enterprise.Business.UserServices;
 using Garvidor.Enterprise.CentralPersistance;
 using Garvidor.Enterprise.Common;
 using Garvidor.Enterprise.Common.Constants;

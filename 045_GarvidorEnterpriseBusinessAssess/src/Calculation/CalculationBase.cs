@@ -17,8 +17,6 @@ using Garvidor.Enterprise.Business.AssessmentStorageCommon.Functionality;
 using Garvidor.Enterprise.Business.AssessmentStorageCommon.Save;
 using Garvidor.Enterprise.Business.CalcServices;
 using Garvidor.Enterprise.Common;
-using Garvidor.Enterprise.Mappers.Output90Mapper;
-using WFTerminateException = Garvidor.Enterprise.Features.WFTerminateException;
 using Garvidor.Enterprise.Business.AssessmentStorageCommon.Batch;
 
 

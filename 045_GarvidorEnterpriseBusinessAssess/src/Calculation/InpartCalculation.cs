@@ -19,8 +19,6 @@ using Garvidor.Enterprise.Business.AssessmentStorageCommon.Enumerations;
 using Garvidor.Enterprise.Business.AssessmentStorageCommon.Functionality;
 using Garvidor.Enterprise.Business.AssessmentStorageCommon.Save;
 using Garvidor.Enterprise.Common;
-using Garvidor.Enterprise.Mappers.Output90Mapper;
-using WFTerminateException = Garvidor.Enterprise.Features.WFTerminateException;
 using Garvidor.Enterprise.Business.AssessmentStorageCommon.Batch;
 using INP_ITEM = Garvidor.Enterprise.Entities.INP_ITEM;
 using Garvidor.Enterprise.Business.AssessmentStorageCommon.Logic;

@@ -6,7 +6,6 @@ using Garvidor.Common.BaseEntities;
 using Garvidor.Common.Persistence;
 using Garvidor.Enterprise.Architectural.LorsaFen;
 using Garvidor.Enterprise.Architectural.XmlCommands;
-using Garvidor.Enterprise.Business.AssessmentServiceCommon.Logic;
 using Garvidor.Enterprise.Business.AssessmentStorageCommon;
 using Garvidor.Enterprise.Business.AssessmentStorageCommon.Calculation;
 using Garvidor.Enterprise.Business.AssessmentStorageCommon.Enumerations;
@@ -20,7 +19,6 @@ using Garvidor.Enterprise.Common;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Entities.Utilities;
 using Garvidor.Enterprise.Features;
-using Garvidor.Enterprise.Mappers.Output90Mapper;
 using Garvidor.Persistence.OraclePersistence;
 using Garvidor.Persistence.XmlPersistence;
 

@@ -21,9 +21,7 @@ using System.Reflection;
 
 using Garvidor.Common.Bll;
 
-using Garvidor.Enterprise.Architectural.DocumentSaver;
 
-using Garvidor.Enterprise.Business.UserServices;
 
 using Garvidor.Enterprise.LorbeRexPlugin;
 

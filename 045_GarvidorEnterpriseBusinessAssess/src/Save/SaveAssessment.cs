@@ -2,7 +2,6 @@ using Garvidor.Common.BaseEntities;
 using Garvidor.Common.Persistence;
 using Garvidor.Enterprise.Architectural;
 using Garvidor.Enterprise.Architectural.WorkFlowNet;
-using Garvidor.Enterprise.Business.UserServices;
 using Garvidor.Enterprise.Common;
 using Garvidor.Enterprise.Database;
 using Garvidor.Enterprise.Entities;

@@ -1,8 +1,9 @@
 // Part of the ODP.NET stand-in: turns the Oracle SQL that the code writes into PostgreSQL SQL.
 // Bind variables ":name" become Npgsql parameters; ROWNUM limits become LIMIT; SYSDATE, a table in parentheses,
-// subqueries without an alias, one-call PL/SQL blocks and ALTER SESSION SET CURRENT_SCHEMA get their
-// PostgreSQL form. Tables, views (such as DUAL) and functions come from database/.
+// subqueries without an alias, one-call PL/SQL blocks, ALTER SESSION SET CURRENT_SCHEMA and "(+)" outer joins
+// get their PostgreSQL form. Tables, views (such as DUAL) and functions come from database/.
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -28,6 +29,7 @@ namespace Oracle.DataAccess.Client
             s = s.TrimEnd(';');
 
             s = BindVariables(s, names);
+            s = OuterJoins(s);
             s = Regex.Replace(s, @"\bFROM\s*\(\s*(\w+)\s*\)", "FROM $1", Opt);
             s = Regex.Replace(s, @"\bSYSDATE\b", "LOCALTIMESTAMP", Opt);
             s = Regex.Replace(s, @"\bSYSTIMESTAMP\b", "CURRENT_TIMESTAMP", Opt);
@@ -107,6 +109,43 @@ namespace Oracle.DataAccess.Client
                 s = s.Substring(0, k) + " LIMIT " + limit + s.Substring(k);
             }
             return s;
+        }
+
+        /// <summary>
+        /// A query "FROM a x, b y WHERE ... AND x.k = y.k(+) ..." becomes "FROM a x LEFT JOIN b y ON x.k = y.k":
+        /// each table marked with (+) is left-joined on its marked conditions, the other tables are cross-joined
+        /// and the other conditions stay in WHERE.
+        /// </summary>
+        private static string OuterJoins(string s)
+        {
+            Match m = Regex.Match(s, @"^(SELECT\b.*?\bFROM\s+)(.*?)\s+WHERE\s+(.*?)(\s+(?:ORDER|GROUP)\s+BY\b.*)?$", Opt);
+            if (s.IndexOf("(+)") < 0 || !m.Success)
+                return s;
+            Dictionary<string, List<string>> on = new Dictionary<string, List<string>>(System.StringComparer.OrdinalIgnoreCase);
+            List<string> where = new List<string>();
+            foreach (string condition in Regex.Split(m.Groups[3].Value, @"\s+AND\s+", Opt))
+            {
+                Match outer = Regex.Match(condition, @"(\w+)\.\w+\s*\(\+\)");
+                if (!outer.Success)
+                    where.Add(condition);
+                else if (on.ContainsKey(outer.Groups[1].Value))
+                    on[outer.Groups[1].Value].Add(condition.Replace("(+)", ""));
+                else
+                    on[outer.Groups[1].Value] = new List<string> { condition.Replace("(+)", "") };
+            }
+            string[] tables = m.Groups[2].Value.Split(',').Select(t => t.Trim()).ToArray();
+            StringBuilder sb = new StringBuilder(m.Groups[1].Value).Append(tables[0]);
+            foreach (string table in tables.Skip(1))
+            {
+                string alias = Regex.Match(table, @"(\w+)$").Groups[1].Value;
+                if (on.ContainsKey(alias))
+                    sb.Append(" LEFT JOIN ").Append(table).Append(" ON ").Append(string.Join(" AND ", on[alias]));
+                else
+                    sb.Append(" CROSS JOIN ").Append(table);
+            }
+            if (where.Count > 0)
+                sb.Append(" WHERE ").Append(string.Join(" AND ", where));
+            return sb.Append(m.Groups[4].Value).ToString();
         }
 
         /// <summary>PostgreSQL wants an alias on every subquery in FROM.</summary>
