@@ -2,9 +2,12 @@ using System;
 using System.Collections;
 using System.Data;
 using Garvidor.Common.MUAssign.Import;
+using Garvidor.Enterprise.Database;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Server.Business.MUAssign;
 using Garvidor.Enterprise.Server.Business.MUAssign.Entities;
+using Garvidor.Tests.Persistence;
+using Npgsql;
 using Xunit;
 
 namespace Garvidor.Tests.MUAssign
@@ -59,6 +62,48 @@ namespace Garvidor.Tests.MUAssign
             BusRoleResultSet other = MUAssignServices.AssignmentOptions(ruleSet, doc, "T2");
             Assert.Empty(other.BusRoles);
             Assert.Equal(CatchAll, other.DefaultBusRole.BusRoleID);
+        }
+    }
+
+    /// <summary>070 AssignDocument: the company's rules read from the database, the agency chosen by workload.</summary>
+    [Collection("Database")]
+    public class MUAssignDatabaseTests
+    {
+        public MUAssignDatabaseTests()
+        {
+            ProgramConfiguration.Restore();
+        }
+
+        private static void Sql(string sql, params Guid[] keys)
+        {
+            using (NpgsqlConnection c = new NpgsqlConnection("Host=localhost;Username=postgres;Password=postgres;Database=enterprise"))
+            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, c))
+            {
+                c.Open();
+                for (int i = 0; i < keys.Length; i++)
+                    cmd.Parameters.AddWithValue("p" + i, keys[i].ToByteArray());
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void AssignDocument_PicksTheLeastLoadedAgencyOfTheMatchingRule_ElseTheCatchAll()
+        {
+            Guid company = Guid.NewGuid(), busy = Guid.NewGuid(), free = Guid.NewGuid(), catchAll = Guid.NewGuid();
+            Guid muaCompany = Guid.NewGuid(), rule = Guid.NewGuid();
+            Sql("INSERT INTO aeebusrole (obid, description) VALUES (@p0, 'Insurer'), (@p1, 'Busy'), (@p2, 'Free'), (@p3, 'Catch all')", company, busy, free, catchAll);
+            Sql("INSERT INTO muacompany VALUES (@p0, @p1, @p2)", muaCompany, company, catchAll);
+            Sql("INSERT INTO muarule VALUES (@p0, @p1, 'By terminal', 1)", rule, muaCompany);
+            Sql("INSERT INTO muaexpression (obid, muarule_fk, exprorder, casesensitive, comparison, lhsfield, rhsvalue) VALUES (@p0, @p1, 1, 1, " +
+                (int)MUAssignCompEnum.EqualsTo + ", 'Terminal ID', 'T1')", Guid.NewGuid(), rule);
+            Sql("INSERT INTO muaruleresults VALUES (@p0, @p1, @p2), (@p3, @p1, @p4)", Guid.NewGuid(), rule, busy, Guid.NewGuid(), free);
+            Sql("INSERT INTO assessment (obid, owner_fk) VALUES (@p0, @p1)", Guid.NewGuid(), busy);
+
+            using (AEPersistence p = new AEPersistence())
+            {
+                Assert.Equal(free, MUAssignServices.AssignDocument(company, new AssessmentDocument(), "T1", p));
+                Assert.Equal(catchAll, MUAssignServices.AssignDocument(company, new AssessmentDocument(), "T2", p));
+            }
         }
     }
 }
