@@ -19,6 +19,8 @@ namespace Garvidor.Common.BaseEntities
 		BEGIN_TRANSACTION = RequiresNew,
 		Begin = RequiresNew,
 		Suppress,
-		Not_Supported = Suppress
+		Not_Supported = Suppress,
+		UseNewConnection = RequiresNew,
+		Delegate = CreateOrEnlist
 	}
 }

@@ -34,6 +34,8 @@ namespace Garvidor.Common.BaseEntities
 		ExcludeDocumentAttributes = 0x10,
 		ExcludeEntityState = 0x20,
 		SetClean = 0x40,
+		Root = 0x80,
+		ResetNullFKs = 0x100,
 		All = RetainKeys
 	}
 	#endregion

@@ -34,7 +34,7 @@ namespace Garvidor.Common.RulesEngine
         /// </summary>
         private int m_nRootTokenIndex = 0;
 
-        public enum EvaluationModeEnum { Expressions, Reporting, HTMLReporting, Data, Document = Expressions, BreadthFirst = Expressions }
+        public enum EvaluationModeEnum { Expressions, Reporting, HTMLReporting, Data, Document = Expressions, BreadthFirst = Expressions, Module = Expressions }
 		private EvaluationModeEnum evaluationMode;
         public delegate void EntityCreatedEventHandler(EntityCreatedEventArgs e);
         public event EntityCreatedEventHandler EntityCreated;

@@ -67,6 +67,11 @@ namespace Garvidor.Common.RulesEngine
             return EvaluateExpression(szExpr, Type.GetType("System." + varType.ToString()), bFormula, htValues);
         }
 
+        public object EvaluateExpression(string szExpr, Type varType)
+        {
+            return EvaluateExpression(szExpr, varType, false, null);
+        }
+
         /// <summary>
         /// Evaluates the expression. With bFormula, operands named in htValues take their values from it.
         /// Returns a bool for comparisons and logical operators, else a value of varType.

@@ -14,6 +14,11 @@ namespace Garvidor.Enterprise.Business
 		SendAllImages				= 0x0040,
 		SendNoAttachments			= 0x0080,
 		SendSelectedAttachments		= 0x0100,
-		SendAllAttachments			= 0x0200
+		SendAllAttachments			= 0x0200,
+		// options 045 names
+		KeepParkedStatus			= 0x0400,
+		CleanData					= 0x0800,
+		SaveAssessment				= 0x1000,
+		UPLOAD						= NoFlags
 	}
 }

@@ -12,6 +12,17 @@ namespace Garvidor.Enterprise.Business
 		CopiedAssessment	= 3, 
 		ImportAssessment	= 4,
 		// MigrateAssessment will include all types of assessment migration, this will include v1 - v2 migration and CRDT,CRDA migration
-		MigrateAssessment	= 5
+		MigrateAssessment	= 5,
+		// the uploads 045 names: the kinds of estimate it saves, and its own create and save
+		RegularEstimate		= 6,
+		LiabilityEstimate	= 7,
+		LiabilityWorkshopEstimate = 8,
+		WorkshopEstimate	= 9,
+		SalvageEstimate		= 10,
+		AccessoriesDocument	= 11,
+		UploadProgramAssessment = 12,
+		Save				= 13,
+		UPLOAD				= OnlineUpload,
+		Create				= NewAssessment
 	}
 }

@@ -26,7 +26,11 @@ namespace Garvidor.Enterprise.Common
         /// How many concurrent executions of the filter are taking place
         /// Based on NEW: events raised by the filter
         /// </description>
-        ConcurrentFilterExecutions
+        ConcurrentFilterExecutions,
+        /// <description>
+        /// How many logons have taken place
+        /// </description>
+        NumberOfLogons
     }
 
 

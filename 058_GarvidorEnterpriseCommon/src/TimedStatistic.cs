@@ -10,6 +10,7 @@ namespace Garvidor.Enterprise.Common
         UploadTime = 0,
         DownloadTime = 1,
         CalculationTime = 2,
-        FilterExecutionTime = 3
+        FilterExecutionTime = 3,
+        AverageLogonTime = 4
     }
 }

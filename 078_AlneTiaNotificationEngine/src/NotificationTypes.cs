@@ -4,6 +4,8 @@ namespace AlneTia.NotificationEngine
     {
         Status,
         LocationInventory,
-        Appointment
+        Appointment,
+        // 045's notice of an AO event: the status notification
+        EventOccurred = Status
     }
 }

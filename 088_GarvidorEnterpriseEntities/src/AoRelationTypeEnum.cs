@@ -11,6 +11,9 @@ namespace Garvidor.Enterprise.Entities
 		ResponsibleInsurerUser = 1,
 		// names 078 uses
 		Expert = ResponsibleAoUser,
-		Insurer = ResponsibleInsurerUser
+		Insurer = ResponsibleInsurerUser,
+		// names 045 uses: the AO user a case is given to, and the user who created it
+		Responsible = ResponsibleAoUser,
+		Creator = 2
 	}
 }

@@ -37,6 +37,16 @@ namespace Garvidor.Enterprise.Entities
 		TotalLossAccepted = 25,
 		TotalLossRejected = 26,
 		AuthPendingAccepted = 27,
-		AuthPendingRejected = 28
+		AuthPendingRejected = 28,
+		// the approval levels 045's AuthorizedLevels moves through, and its names for the ends
+		NeedsManagerApproval = 29,
+		NeedsSeniorManagerApproval = 30,
+		NeedsExecutiveManagerApproval = 31,
+		NeedsSegmentApproval = 32,
+		NeedsOfficeApproval = 33,
+		NeedsOfficerApproval = 34,
+		AUTHORISED = Authorised,
+		FinallyAuthorized = Authorised,
+		NotAuthorized = NotAuthorised
 	}
 }

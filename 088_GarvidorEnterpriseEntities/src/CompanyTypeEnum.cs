@@ -13,6 +13,8 @@ namespace Garvidor.Enterprise.Entities
 		ThirdPartyCompany		= 3,
 		AlneTia              = 4,
         LotHandler              = 5,
-        TPS                     = 6
+        TPS                     = 6,
+        // 045's name for a repairer company
+        DamageRepairer          = StdRepairer
 	}
 }

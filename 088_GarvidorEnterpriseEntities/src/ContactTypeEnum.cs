@@ -83,6 +83,11 @@ namespace Garvidor.Enterprise.Entities
 
 		OtherCar			= 28,
 
-		Walker				= 29
+		Walker				= 29,
+		// the contact types 045 gives a case's POCs
+		BodyShop			= 30,
+		BoardAgent			= 31,
+		RepReception		= 32,
+		RepairerAdmin		= 33
 	}
 }

@@ -27,6 +27,10 @@ namespace Garvidor.Enterprise.Entities
         CustomGalvoVanPHWS = 19,
         CustomGalvoVanPHFTP = 20,
         Central = 21,
-        B4ChangeStatus = 22
+        B4ChangeStatus = 22,
+        // the audit work-flow rules 045 applies first
+        HighPriority = 23,
+        // the authorisation-level rule sets 045 reads
+        AuthorisationRule = 24
 	}
 }

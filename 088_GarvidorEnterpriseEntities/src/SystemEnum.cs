@@ -35,6 +35,10 @@ namespace Garvidor.Enterprise.Entities
         Ace              = 36,
         JudgementUK      = 37,
         Default          = 38,
-        ZendarexCapture  = 39
+        ZendarexCapture  = 39,
+        // The systems that 045 names: none, and the two that hold an assessment's images.
+        NotSpecified     = NotSet,
+        SoltaRexEnterprise = 40,
+        AxVehicleDevelopment = 41
 	}
 }

@@ -69,6 +69,14 @@ namespace Garvidor.Common.Persistence
 			Load(oKey, ref Document);
 		}
 
+		/// <summary>
+		/// Reads into the document the XML that Save wrote.
+		/// </summary>
+		public static void ReconstructDocumentFromString(string xml, ref EntityDocument Document)
+		{
+			Document.Root.LoadFromXml(xml);
+		}
+
 		public static string SerialiseObjectToString(DocumentEntity entity)
 		{
 			return entity.ToXml(DocumentFlags | XmlOutputFlags.ForceXMLNSDef);

@@ -84,7 +84,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.AlneTia
                         aoAssessment.CalculationTotal = calculation.IsNull.GrandTotalIncludingVAT ? new Currency(0d) : calculation.GrandTotalIncludingVAT;
                         aoAssessment.CalculationTotalIVA = calculation.IsNull.GrandTotalExcludingVAT ? new Currency(0d) : calculation.GrandTotalExcludingVAT;
                         aoAssessment.ClaimDate = claim.IsNull.DateOfIncident ? DateTime.MinValue : claim.DateOfIncident;
-                        DocumentCommands.GetCreationDateByAssessment(persistence, assessmentObid, ref creationDate);
+                        DocumentCommands.GetCreationDateByAssessment(persistence, assessmentObid, out creationDate);
                         aoAssessment.CreationDate = creationDate;
                         aoAssessment.ClaimType = default(AoClaimTypeEnum);
                         aoAssessment.DoorsNumber = model.IsNull.NumDoors ? 0 : model.NumDoors;
@@ -272,7 +272,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.AlneTia
         {
             if (assessment.DamageEstimate != null && assessment.DamageEstimate.Calculation != null)
             {
-                var calculation = assessment.DamageEstimate.Calculation.FirstOrDefault(c => c.CalculationType == CalculationTypeEnum.Repair);
+                var calculation = assessment.DamageEstimate.Calculation.FirstOrDefault(c => c.CalculationType == CalculationTypeEnum.Normal);
                 if (calculation == null)
                 {
                     throw new ApplicationException("Unable to find the calculation information for this AssessmentNumber: " + assessment.AssessmentNumber);

@@ -48,7 +48,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Batch
             obid = Guid.NewGuid();
             try
             {
-                Garvidor.Enterprise.Architectural.LorsaFen.EditorialPersistence w = new EditorialPersistence();
+                Garvidor.Enterprise.Architectural.LorsaFen.EditorialPersistence w = new Garvidor.Enterprise.Architectural.LorsaFen.EditorialPersistence();
                 result = PackageBatch.InsertBatchProcess(obid, aeeBusRoleObid, createDate, emailConfirmation, finalProcessDate, initialProcessDate, processOriginObid, processStatusObid, processTargetObid, w);
             }
             catch (Exception ex)
@@ -67,7 +67,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Batch
             bool result = false;
             try
             {
-                Garvidor.Enterprise.Architectural.LorsaFen.EditorialPersistence w = new EditorialPersistence();
+                Garvidor.Enterprise.Architectural.LorsaFen.EditorialPersistence w = new Garvidor.Enterprise.Architectural.LorsaFen.EditorialPersistence();
                 result = PackageBatch.UpdateBatchProcess(obid, aeeBusRoleObid, createDate, emailConfirmation, finalProcessDate, initialProcessDate, processOriginObid, processStatusObid, processTargetObid, w);
             }
             catch (Exception ex)
@@ -87,7 +87,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Batch
             obid = Guid.NewGuid();
             try
             {
-                Garvidor.Enterprise.Architectural.LorsaFen.EditorialPersistence w = new EditorialPersistence();
+                Garvidor.Enterprise.Architectural.LorsaFen.EditorialPersistence w = new Garvidor.Enterprise.Architectural.LorsaFen.EditorialPersistence();
                 result = PackageBatch.InsertBatchRecord(obid, assessmentNumber, claimReferenceNumber, dateOfIncident, errors, insuredName, insuredSureName, policyNumber, processDate, registration, telephoneContact, vin, yearManufacture, processObid, processStatusObid, w);
             }
             catch (Exception ex)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Garvidor.Soltarex.Business;
 using Garvidor.Soltarex.Entities;
+using Garvidor.Common;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.Persistence;
 using Garvidor.Enterprise.Architectural.LorsaFen;

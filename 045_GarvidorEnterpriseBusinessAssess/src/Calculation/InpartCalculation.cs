@@ -6,6 +6,7 @@ using Garvidor.Architectural.WFAssignedTo.Core;
 using Garvidor.Architectural.WFAssignedTo.Core.Functionality;
 using Garvidor.Soltarex.Business;
 using Garvidor.Soltarex.Entities;
+using Garvidor.Common;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.Persistence;
 using Garvidor.Enterprise.Architectural.LorsaFen;

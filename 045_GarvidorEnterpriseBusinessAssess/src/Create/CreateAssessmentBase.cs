@@ -162,12 +162,12 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Create
             Guid sessionCompanyId = Guid.Empty;
             if (this.InitialStatus == Guid.Empty)
             {
-                t = UserServices.CreateDataServiceSession(AssignedCompanyId, ref companySessionId, ref logon);
+                t = UserServices.CreateDataServiceSession(AssignedCompanyId, out companySessionId, out logon);
                 sessionCompanyId = AssignedCompanyId;
             }
             else
             {
-                t = UserServices.CreateDataServiceSession(BridgeUser.Company.OBID, ref companySessionId, ref logon);
+                t = UserServices.CreateDataServiceSession(BridgeUser.Company.OBID, out companySessionId, out logon);
                 sessionCompanyId = BridgeUser.Company.OBID;
             }
 
@@ -261,8 +261,8 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Create
         {
             Guid newAssessment = Guid.Empty;
 
-            Middleware.FinishAssessmentCreation(NewSnapshotId, AssignedUserId, BridgeUser.Company.OBID, InitialStatus, aePersist, ref newAssessment);
-            Transactions transaction = new Transactions();
+            Middleware.FinishAssessmentCreation(NewSnapshotId, AssignedUserId, BridgeUser.Company.OBID, InitialStatus, aePersist, out newAssessment);
+            AssessmentStorageCommon.Events.Transactions transaction = new AssessmentStorageCommon.Events.Transactions();
 
             if (EventUser != null)
                 transaction.SaveTransaction(newAssessment, CreateEvent, EventUser);

@@ -260,7 +260,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Create
             if (!String.IsNullOrEmpty(CreateEvent))
             {
 
-                Events tmpEvent = new Events();
+                Garvidor.Enterprise.Entities.Events tmpEvent = new Garvidor.Enterprise.Entities.Events();
                 EventType eType = null;
                 EntityList<EventType> evtList = (EntityList<EventType>)inPersistence.LoadEntity("CODE =: evtCode", "", typeof(EventType), new string[] { "evtCode" }, new object[] { CreateEvent });
                 if (evtList.Count > 0)
@@ -315,7 +315,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Create
                     {
                         DataRow admDataRow = admPartner.Rows[0];
                         int companyType = Convert.ToInt32(admDataRow["COMPANYTYPE_FK"].ToString());
-                        if (companyType == (int)CompanyType.DamageRepairer)
+                        if (companyType == (int)CompanyTypeEnum.DamageRepairer)
                         {
                             Assessment assessment = ((Assessment)NewAssessmentDocument.Root);
                             RepairerContact repairerContact = new RepairerContact();

@@ -812,7 +812,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Create
         {
             if (!string.IsNullOrEmpty(CreateEvent))
             {
-                Events eventEntity = new Events();
+                Garvidor.Enterprise.Entities.Events eventEntity = new Garvidor.Enterprise.Entities.Events();
                 EventType evntType = null;
 
                 EntityList<EventType> listEvtType = (EntityList<EventType>)inPersistence.LoadEntity("CODE =: evtCode", "", typeof(Enterprise.Entities.EventType), new string[] { "evtCode" }, new object[] { CreateEvent });

@@ -9,7 +9,7 @@ namespace Garvidor.Architectural.WFAssignedTo.Core
     /// <summary>Picks the pool an assessment is assigned to on a status change.</summary>
     public interface IWFAssignedToBase
     {
-        string WorkProviderCode { get; set; }
+        int WorkProviderCode { get; set; }
         Assessment Assessment { get; set; }
         Guid SessionUser { get; set; }
         AEPersistence AePersistence { get; set; }
@@ -21,7 +21,7 @@ namespace Garvidor.Architectural.WFAssignedTo.Core
     /// <summary>Runs after an assessment has been sent on to its new status.</summary>
     public interface IWFAfterChange
     {
-        string WorkProviderCode { get; set; }
+        int WorkProviderCode { get; set; }
         Assessment Assessment { get; set; }
         Guid SessionUser { get; set; }
         Guid SessionToUse { get; set; }

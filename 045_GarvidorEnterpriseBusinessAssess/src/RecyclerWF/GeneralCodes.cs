@@ -8,7 +8,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.RecyclerWF
             System.Guid wfDefinitionId = System.Guid.Empty;
             using (Garvidor.Enterprise.Database.AEPersistence persistence = new Garvidor.Enterprise.Database.AEPersistence())
             {
-                Garvidor.Enterprise.Architectural.WorkFlowNet.PackageWorkFlowNet.GetWfDefinitionForRecyclerOrder(persistence, ref wfDefinitionId);
+                Garvidor.Enterprise.Architectural.WorkFlowNet.PackageWorkFlowNet.GetWfDefinitionForRecyclerOrder(persistence, out wfDefinitionId);
                 rules = GetWFRulesForSourceStatus(wfStatus, wfDefinitionId, persistence);
             }
             return rules;
@@ -20,7 +20,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.RecyclerWF
             System.Guid wfDefinitionId = System.Guid.Empty;
             using (Garvidor.Enterprise.Database.AEPersistence persistence = new Garvidor.Enterprise.Database.AEPersistence())
             {
-                Garvidor.Enterprise.Architectural.WorkFlowNet.PackageWorkFlowNet.GetWfDefinitionForRecyclerOrder(persistence, ref wfDefinitionId);
+                Garvidor.Enterprise.Architectural.WorkFlowNet.PackageWorkFlowNet.GetWfDefinitionForRecyclerOrder(persistence, out wfDefinitionId);
                 Garvidor.Common.BaseEntities.EntityList<Garvidor.Enterprise.Entities.INP_ORDER> orders = (Garvidor.Common.BaseEntities.EntityList<Garvidor.Enterprise.Entities.INP_ORDER>)persistence.Search("INP_ORDER.OBID = :key", string.Empty, typeof(Garvidor.Enterprise.Entities.INP_ORDER), new string[] { "WFStatus" }, new string[] { "key" }, new object[] { orderId.ToByteArray() }, 0);
                 if (orders.Count > 0)
                     rules = GetWFRulesForSourceStatus(orders[0].WFStatus.OBID, wfDefinitionId, persistence);
@@ -34,7 +34,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.RecyclerWF
             System.Guid wfDefinitionId = System.Guid.Empty;
             using (Garvidor.Enterprise.Database.AEPersistence persistence = new Garvidor.Enterprise.Database.AEPersistence())
             {
-                Garvidor.Enterprise.Architectural.WorkFlowNet.PackageWorkFlowNet.GetWfDefinitionForRecyclerItem(persistence, ref wfDefinitionId);
+                Garvidor.Enterprise.Architectural.WorkFlowNet.PackageWorkFlowNet.GetWfDefinitionForRecyclerItem(persistence, out wfDefinitionId);
                 rules = GetWFRulesForSourceStatus(wfStatus, wfDefinitionId, persistence);
             }
             return rules;
@@ -46,7 +46,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.RecyclerWF
             System.Guid wfDefinitionId = System.Guid.Empty;
             using (Garvidor.Enterprise.Database.AEPersistence persistence = new Garvidor.Enterprise.Database.AEPersistence())
             {
-                Garvidor.Enterprise.Architectural.WorkFlowNet.PackageWorkFlowNet.GetWfDefinitionForRecyclerItem(persistence, ref wfDefinitionId);
+                Garvidor.Enterprise.Architectural.WorkFlowNet.PackageWorkFlowNet.GetWfDefinitionForRecyclerItem(persistence, out wfDefinitionId);
                 Garvidor.Common.BaseEntities.EntityList<Garvidor.Enterprise.Entities.INP_ITEM> items = (Garvidor.Common.BaseEntities.EntityList<Garvidor.Enterprise.Entities.INP_ITEM>)persistence.Search("INP_ITEM.OBID = :key", string.Empty, typeof(Garvidor.Enterprise.Entities.INP_ITEM), new string[] { "WFStatus" }, new string[] { "key" }, new object[] { itemId.ToByteArray() }, 0);
                 if (items.Count > 0)
                     rules = GetWFRulesForSourceStatus(items[0].WFStatus.OBID, wfDefinitionId, persistence);

@@ -631,9 +631,9 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Save
                 Garvidor.Enterprise.Entities.LogonData logonData = null;
 
                 // Check if the Workprovider has a WFD and retreive the respective BusShopId
-                Garvidor.Enterprise.Architectural.WorkFlowNet.PackageWorkFlowNet.DetermineIfWPHasWFD(((Assessment)docToSave.Root).WorkProvider.Code, persist, ref busShopId, ref localSnapshotId, ref busShopCode);
+                Garvidor.Enterprise.Architectural.WorkFlowNet.PackageWorkFlowNet.DetermineIfWPHasWFD(((Assessment)docToSave.Root).WorkProvider.Code, persist, out busShopId, out localSnapshotId, out busShopCode);
                 if (busShopId != Guid.Empty)
-                    localReturnCode = UserServices.CreateDataServiceSession(busShopId, ref lockingSessionId, ref logonData);
+                    localReturnCode = UserServices.CreateDataServiceSession(busShopId, out lockingSessionId, out logonData);
             }
             // ------ BEGIN TRANSACTION ------
             Persistance = new AEPersistence(lockingSessionId);

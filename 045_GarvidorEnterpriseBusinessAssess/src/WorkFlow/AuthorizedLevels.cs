@@ -146,7 +146,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.WorkFlow {
 
             using (AEPersistence persistence = new AEPersistence()) {
                 EntityQuery query = new EntityQuery(typeof(AeeRuleSet), "WORKPROVIDER_FK = :DataKeyParam " +
-                                                                      " AND RULETYPE_FK=" + (int)AeeRuleTypeEnum.AuthorisationRule, new string[] { "DataKeyParam" }, new object[] { workProviderString });
+                                                                      " AND RULETYPE_FK=" + (int)RulesTypeEnum.AuthorisationRule, new string[] { "DataKeyParam" }, new object[] { workProviderString });
 
                 query.AddAssociation(new QueryAssociation(typeof(AeeRuleSet), null, "RuleSetGroup", "RSG"));
                 query.AddAssociation(new QueryAssociation(typeof(RuleSetGroup), "RSG", "AeeRuleGroup", "AERG"));
@@ -294,7 +294,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.WorkFlow {
                 assessmentToSave.Root.Events.AeeBusRole.Delete();
                 assessmentToSave.Root.Events.EventType.Delete();
             } else {
-                Events events = new Events();
+                Garvidor.Enterprise.Entities.Events events = new Garvidor.Enterprise.Entities.Events();
                 assessmentToSave.Root.AddAssociated("Events", events);
             } 
             assessmentToSave.Root.Events.AddAssociated("AeeBusRole", aeeBusRolerequested);

@@ -349,7 +349,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.WorkFlow
             Guid companyId = Guid.Empty, sLicenseFK = Guid.Empty;
             string messageLog = null;
 
-            PackageWorkFlowNet.DetermineIfWPHasWFD(workProviderCode, aePersistence, ref companyId, ref sLicenseFK, ref messageLog);
+            PackageWorkFlowNet.DetermineIfWPHasWFD(workProviderCode, aePersistence, out companyId, out sLicenseFK, out messageLog);
 
             // Obtener Session Para Claim Or Insurance
             Guid newLogSession = Guid.Empty;
@@ -561,7 +561,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.WorkFlow
             }
             else
             {
-                var eventL = new Events();
+                var eventL = new Garvidor.Enterprise.Entities.Events();
                 assessmentToSave.Root.AddAssociated("Events", eventL);
             }
             assessmentToSave.Root.Events.AddAssociated(
