@@ -58,3 +58,13 @@ CREATE TABLE muaexpression (obid bytea PRIMARY KEY, muarule_fk bytea, exprorder 
     rhslist text, lhs_fk bytea, rhs_fk bytea);
 CREATE TABLE muaruleresults (obid bytea PRIMARY KEY, muarule_fk bytea, aeebusrole_fk bytea);
 ALTER TABLE assessment ADD COLUMN owner_fk bytea;
+
+-- 003 PelveVo: a rule group's push actions (RuleGroupAction) and, for each insurer, the web service that receives
+-- them (AGTPushConfigINS) with its binding and credentials (AGTPushConfigHDR).
+CREATE TABLE rulegroupaction (obid bytea PRIMARY KEY, action_fk integer, enabled integer, system_fk integer, aeerulegroup_fk bytea,
+    agtpushconfigftp_fk bytea, agtpushconfigins_fk bytea);
+CREATE TABLE agtpushconfighdr (obid bytea PRIMARY KEY, clientcredentials text, endpointpassword varchar(255), endpointuser varchar(255),
+    isrest integer, networkcredential text, wsbinding text, agtpushconfigins_fk bytea);
+CREATE TABLE agtpushconfigins (obid bytea PRIMARY KEY, isvaldetiacompany integer, isvalidconfiguration integer, message varchar(255),
+    methodname varchar(255), servicename varchar(255), typewebservices_fk integer, urlcompany varchar(2000), rulegroupaction_fk bytea,
+    aeebusrole_fk bytea);

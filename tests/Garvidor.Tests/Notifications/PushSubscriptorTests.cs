@@ -1,15 +1,114 @@
 using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.IO;
+using System.Text;
+using System.Threading;
+using System.Xml.Linq;
+using Garvidor.Architectural.WebServiceUtilities;
 using Garvidor.Enterprise.Database;
 using Garvidor.Enterprise.Entities;
+using Garvidor.Tests.Persistence;
+using Npgsql;
 using PelveVo;
 using Xunit;
 
 namespace Garvidor.Tests.Notifications
 {
-    /// <summary>003 PelveVo: queueing a push notification.</summary>
+    /// <summary>003 PelveVo: queueing a push notification, and the insurer's web service it is pushed to.</summary>
     [Collection("Database")]
     public class PushSubscriptorTests
     {
+        public PushSubscriptorTests()
+        {
+            ProgramConfiguration.Restore();
+        }
+
+        private static void Sql(string sql, params object[] values)
+        {
+            using (NpgsqlConnection c = new NpgsqlConnection("Host=localhost;Username=postgres;Password=postgres;Database=enterprise"))
+            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, c))
+            {
+                c.Open();
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("p" + i, values[i] is Guid ? ((Guid)values[i]).ToByteArray() : values[i]);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        private const string Wsdl = @"<?xml version=""1.0"" encoding=""utf-8""?>
+<wsdl:definitions xmlns:wsdl=""http://schemas.xmlsoap.org/wsdl/"" xmlns:soap=""http://schemas.xmlsoap.org/wsdl/soap/"" xmlns:xs=""http://www.w3.org/2001/XMLSchema"" xmlns:tns=""http://tempuri.org/"" name=""InsurerService"" targetNamespace=""http://tempuri.org/"">
+<wsdl:types><xs:schema elementFormDefault=""qualified"" targetNamespace=""http://tempuri.org/"">
+<xs:element name=""Notify""><xs:complexType><xs:sequence><xs:element minOccurs=""0"" name=""assessmentNumber"" nillable=""true"" type=""xs:string"" /></xs:sequence></xs:complexType></xs:element>
+<xs:element name=""NotifyResponse""><xs:complexType><xs:sequence><xs:element minOccurs=""0"" name=""NotifyResult"" nillable=""true"" type=""xs:string"" /></xs:sequence></xs:complexType></xs:element>
+</xs:schema></wsdl:types>
+<wsdl:message name=""NotifyIn""><wsdl:part name=""parameters"" element=""tns:Notify"" /></wsdl:message>
+<wsdl:message name=""NotifyOut""><wsdl:part name=""parameters"" element=""tns:NotifyResponse"" /></wsdl:message>
+<wsdl:portType name=""IInsurerService""><wsdl:operation name=""Notify""><wsdl:input message=""tns:NotifyIn"" /><wsdl:output message=""tns:NotifyOut"" /></wsdl:operation></wsdl:portType>
+<wsdl:binding name=""BasicHttpBinding_IInsurerService"" type=""tns:IInsurerService""><soap:binding transport=""http://schemas.xmlsoap.org/soap/http"" />
+<wsdl:operation name=""Notify""><soap:operation soapAction=""http://tempuri.org/IInsurerService/Notify"" style=""document"" /><wsdl:input><soap:body use=""literal"" /></wsdl:input><wsdl:output><soap:body use=""literal"" /></wsdl:output></wsdl:operation></wsdl:binding>
+<wsdl:service name=""InsurerService""><wsdl:port name=""BasicHttpBinding_IInsurerService"" binding=""tns:BasicHttpBinding_IInsurerService""><soap:address location=""{0}"" /></wsdl:port></wsdl:service>
+</wsdl:definitions>";
+
+        /// <summary>An insurer's SOAP service on loopback: its WSDL on GET, and Notify answering "received " and the number.</summary>
+        private static HttpListener InsurerService(Uri address)
+        {
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add(address.GetLeftPart(UriPartial.Authority) + "/");
+            listener.Start();
+            new Thread(() =>
+            {
+                while (listener.IsListening)
+                {
+                    HttpListenerContext context;
+                    try { context = listener.GetContext(); } catch (HttpListenerException) { return; } catch (ObjectDisposedException) { return; }
+                    string reply = string.Format(Wsdl, address);
+                    if (context.Request.HttpMethod == "POST")
+                    {
+                        XNamespace ns = "http://tempuri.org/";
+                        string number = (string)XDocument.Load(context.Request.InputStream).Descendants(ns + "assessmentNumber").Single();
+                        reply = "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><NotifyResponse xmlns=\"http://tempuri.org/\">" +
+                            "<NotifyResult>received " + number + "</NotifyResult></NotifyResponse></s:Body></s:Envelope>";
+                    }
+                    byte[] body = Encoding.UTF8.GetBytes(reply);
+                    context.Response.ContentType = "text/xml; charset=utf-8";
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
+            return listener;
+        }
+
+        [Fact]
+        public void GetWebServiceInvokerByCompanyId_CallsTheInsurersConfiguredServiceOnly()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            Uri address = new Uri("http://localhost:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/insurer");
+            probe.Stop();
+            Guid insurer = Guid.NewGuid(), ruleGroup = Guid.NewGuid(), action = Guid.NewGuid(), header = Guid.NewGuid();
+            Sql("INSERT INTO rulegroupaction VALUES (@p0, @p1, -1, @p2, @p3)", action, (int)AGTActionEnum.SendWebServices, (int)SystemEnum.ZendarexPad, ruleGroup);
+            Guid configuration = Guid.NewGuid();
+            Sql("INSERT INTO agtpushconfigins (obid, typewebservices_fk, urlcompany, rulegroupaction_fk, aeebusrole_fk) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                configuration, (int)AGTTypeWebServicesEnum.CustomWebServices, address.ToString(), action, insurer);
+            Sql("INSERT INTO agtpushconfighdr (obid, wsbinding, agtpushconfigins_fk) VALUES (@p0, @p1, @p2)", header,
+                "<GalvoVanBasicHttpBinding><binding sendTimeout=\"00:00:30\"><security mode=\"None\" /></binding></GalvoVanBasicHttpBinding>", configuration);
+
+            HttpListener service = InsurerService(address);
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                PushSubscriptorHelper helper = new PushSubscriptorHelper();
+
+                WebServiceInvoker invoker = helper.GetWebServiceInvokerByCompanyId(persistence, insurer, ruleGroup, AGTTypeWebServicesEnum.CustomWebServices, AGTActionEnum.SendWebServices);
+
+                Assert.Equal("received A1", invoker.InvokeMethod(invoker.AvailableServices[0], "Notify", "A1"));
+                Assert.Throws<ApplicationException>(() => helper.GetWebServiceInvokerByCompanyId(persistence, Guid.NewGuid(), ruleGroup,
+                    AGTTypeWebServicesEnum.CustomWebServices, AGTActionEnum.SendWebServices));
+            }
+            service.Close();
+        }
+
         [Fact]
         public void Enqueve_QueuesAPendingAGTPushRowForAConfiguredSystemOnly()
         {

@@ -611,7 +611,7 @@ namespace Garvidor.Architectural.WebServiceUtilities
 
             using (CodeDomProvider compiler = CodeDomProvider.CreateProvider("CSharp"))
             {
-                string[] references = { "System.Web.Services.dll", "System.Xml.dll", "System.ServiceModel.dll", "System.configuration.dll", "System.Runtime.Serialization.dll" };
+                string[] references = { "System.dll", "System.Web.Services.dll", "System.Xml.dll", "System.ServiceModel.dll", "System.Configuration.dll", "System.Runtime.Serialization.dll" };
                 CompilerParameters parameters = new CompilerParameters(references);
                 CompilerResults results = compiler.CompileAssemblyFromDom(parameters, serviceContractGenerator.TargetCompileUnit);
 
