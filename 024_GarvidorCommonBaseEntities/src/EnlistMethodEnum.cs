@@ -20,6 +20,8 @@ namespace Garvidor.Common.BaseEntities
 		Begin = RequiresNew,
 		Suppress,
 		Not_Supported = Suppress,
+		InRequired = CreateOrEnlist,
+		BeginTransaction = RequiresNew,
 		UseNewConnection = RequiresNew,
 		Delegate = CreateOrEnlist
 	}

@@ -84,6 +84,8 @@ namespace Garvidor.Enterprise.Entities
 		OtherCar			= 28,
 
 		Walker				= 29,
+		Repair = Repairer,
+		Insurance = Insurer,
 		// the contact types 045 gives a case's POCs
 		BodyShop			= 30,
 		BoardAgent			= 31,

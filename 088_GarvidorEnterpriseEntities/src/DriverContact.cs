@@ -1,6 +1,6 @@
 /*
- * The DriverContact entity: its attributes are the columns its DataObject and IsNull twins carry, its
- * associations the roles the entities beside it declare towards it.
+ * The DriverContact entity, the driver's POC (POC names it as its subclass): its attributes are the columns
+ * its DataObject and IsNull twins carry beside POC's contact type.
  */
 using System;
 
@@ -10,10 +10,10 @@ namespace Garvidor.Enterprise.Entities
 {
 	[Serializable]
 	[PersistenceInfo("OBID", "DRIVER", "LEGACY_NET")]
-	public class DriverContact : DocumentEntity
+	public class DriverContact : POC
 	{
 		private DriverContactIsNull m_IsNull;
-		public DriverContactIsNull IsNull
+		public new DriverContactIsNull IsNull
 		{
 			get { return m_IsNull; }
 		}
@@ -31,7 +31,6 @@ namespace Garvidor.Enterprise.Entities
 			AddAttributeInfo("DriverOccupation", 0, typeof(string));
 			AddAttributeInfo("DriverPolicySeen", 0, typeof(bool));
 			AddAttributeInfo("IsUsualDriver", 0, typeof(bool));
-			AddAttributeInfo("ContactType", 0, typeof(ContactTypeEnum));
 		}
 
 		public DriverContact()
@@ -40,11 +39,11 @@ namespace Garvidor.Enterprise.Entities
 			m_IsNull = new DriverContactIsNull(Attributes);
 		}
 
-		public static class Association
+		public new static class Association
 		{
 		}
 
-		public static class Attribute
+		public new static class Attribute
 		{
 			public const string DriverDateLicenceExpires = "DriverDateLicenceExpires";
 			public const string DriverDateLicenceIssued = "DriverDateLicenceIssued";
@@ -124,12 +123,6 @@ namespace Garvidor.Enterprise.Entities
 		{
 			get { return (bool)Attributes["IsUsualDriver"].Value; }
 			set { Attributes["IsUsualDriver"].Value = value; }
-		}
-
-		public ContactTypeEnum ContactType
-		{
-			get { return (ContactTypeEnum)Attributes["ContactType"].Value; }
-			set { Attributes["ContactType"].Value = value; }
 		}
 	}
 }

@@ -28,9 +28,21 @@ namespace Garvidor.Enterprise.Entities
         CustomGalvoVanPHFTP = 20,
         Central = 21,
         B4ChangeStatus = 22,
+		BodyShopCompare = 23,
+		AG = GalvoVan,
+		SendGalvoVanRule = GalvoVan,
+		SendAuditRule = AuditCheck,
+		SendGalvoVanAuditRule = AuditWFRule,
+		NotifyFeedbackRule = ValdeTia,
+		CompareRule = VSCompareRule,
+		Image = ImageExport,
+		RuleType12 = GalvoVan,
+		RuleType13 = AuditCheck,
+		RuleType16 = ValdeTia,
+		RuleType18 = VSCompareRule,
         // the audit work-flow rules 045 applies first
-        HighPriority = 23,
+        HighPriority = 24,
         // the authorisation-level rule sets 045 reads
-        AuthorisationRule = 24
+        AuthorisationRule = 25
 	}
 }
