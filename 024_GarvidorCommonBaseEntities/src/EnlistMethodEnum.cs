@@ -22,6 +22,10 @@ namespace Garvidor.Common.BaseEntities
 		Not_Supported = Suppress,
 		InRequired = CreateOrEnlist,
 		BeginTransaction = RequiresNew,
+		// 009's and 042's names
+		User = CreateOrEnlist,
+		OnOpen = CreateOrEnlist,
+		Explicit = RequiresNew,
 		UseNewConnection = RequiresNew,
 		Delegate = CreateOrEnlist
 	}

@@ -40,9 +40,11 @@ namespace Garvidor.Common.BaseEntities
 		ExcludeDocumentAttributes = 0x10,
 		ExcludeEntityState = 0x20,
 		SetClean = 0x40,
-		Root = 0x80,
-		ResetNullFKs = 0x100,
-		All = RetainKeys
+		All = RetainKeys,
+		// 042's flag; the deep copy here copies the children always
+		CheckoutChildren = 0x80,
+		Root = 0x100,
+		ResetNullFKs = 0x200
 	}
 	#endregion
 }

@@ -32,6 +32,8 @@ namespace Garvidor.Enterprise.Entities
 		AeeBusRoleTypeEnumManual,
 		// name 078 uses
 		AeeUser = User,
-		None = -1
+		None = -1,
+        // 042's role type
+        BusinessManager = 25
 	}
 }

@@ -49,13 +49,16 @@ namespace Garvidor.Enterprise.Entities
 		Reopen = Open,
 		Prepared = 31,
 		Pre_Pay = 32,
+		// 042's statuses
+		authorisedLocalCustom = 33,
+		NotRequired = 34,
 		// the approval levels 045's AuthorizedLevels moves through, and its names for the ends
-		NeedsManagerApproval = 33,
-		NeedsSeniorManagerApproval = 34,
-		NeedsExecutiveManagerApproval = 35,
-		NeedsSegmentApproval = 36,
-		NeedsOfficeApproval = 37,
-		NeedsOfficerApproval = 38,
+		NeedsManagerApproval = 35,
+		NeedsSeniorManagerApproval = 36,
+		NeedsExecutiveManagerApproval = 37,
+		NeedsSegmentApproval = 38,
+		NeedsOfficeApproval = 39,
+		NeedsOfficerApproval = 40,
 		AUTHORISED = Authorised,
 		FinallyAuthorized = Authorised,
 		NotAuthorized = NotAuthorised

@@ -86,10 +86,14 @@ namespace Garvidor.Enterprise.Entities
 		Walker				= 29,
 		Repair = Repairer,
 		Insurance = Insurer,
+		// 042's contact types
+		Driver = UserDriver,
+		DriverPOC = UserDriver,
+		Authorised = 30,
 		// the contact types 045 gives a case's POCs
-		BodyShop			= 30,
-		BoardAgent			= 31,
-		RepReception		= 32,
-		RepairerAdmin		= 33
+		BodyShop			= 31,
+		BoardAgent			= 32,
+		RepReception		= 33,
+		RepairerAdmin		= 34
 	}
 }
