@@ -70,6 +70,14 @@ namespace Garvidor.Common.Persistence
 		}
 
 		/// <summary>
+		/// The document as Save writes it, as a string (the calculation service logs it).
+		/// </summary>
+		public static string PackageDocumentToString(EntityDocument document)
+		{
+			return document.ToXml(DocumentFlags | XmlOutputFlags.IncludeNullElements);
+		}
+
+		/// <summary>
 		/// Reads into the document the XML that Save wrote.
 		/// </summary>
 		public static void ReconstructDocumentFromString(string xml, ref EntityDocument Document)
