@@ -13,7 +13,7 @@ using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Features;
 using Garvidor.Enterprise.Persistence;
 using Garvidor.Enterprise.Business.CalcServices;
-using Garvidor.Enterprise.Business.UserServices;
+using static Garvidor.Enterprise.Business.UserServices;
 using Garvidor.CyriNia.Entities;
 using Garvidor.CyriNia.Persistence;
 using Garvidor.Enterprise.Mappers.SplitCalcMapper;

@@ -14,11 +14,11 @@ namespace Garvidor.Enterprise.Business
     using Garvidor.Common.RulesEngine;
     using System.Text;
     using Garvidor.Enterprise.Mappers.SplitCalcMapper;
-    using Garvidor.Enterprise.Mappers.Output90Mapper;
+    using static Garvidor.Enterprise.Mappers.Output90Mapper;
     using Document;
     using Database;
     using Exchange.Document;
-    using Garvidor.Enterprise.Mappers.XRecordMapper;
+    using static Garvidor.Enterprise.Mappers.XRecordMapper;
     using RulesEngine.AeeRulesEngine.Document.Rules;
     using RulesEngine.AeeRulesEngine.Rules;
     using RulesEngine.AeeRulesEngine.Parameters;
@@ -83,22 +83,6 @@ namespace Garvidor.Enterprise.Business
         public bool UseInpRuleQuoteFOFinalized = false;
 
         private Dictionary<string, object> _calculationSettings = new Dictionary<string, object>();
-
-        public class BrcItem
-        {
-            public string brcKey;
-            public string mode;
-            public BrcItem()
-            {
-
-            }
-
-            public BrcItem(string s, string m)
-            {
-                brcKey = s;
-                mode = m;
-            }
-        }
 
         public List<BrcItem> BrcItems = new List<BrcItem>();
 

@@ -50,6 +50,24 @@ namespace Garvidor.Tests.Mappers
         }
 
         [Fact]
+        public void Read_AppliesTheClaimsFixedDeductibleBeforeVat()
+        {
+            string output90 = Record("29000101", 18, "000015000 ", 28, "0200", 32, "000000000 ", 42, "000000000 ");
+            AssessmentDocument document = new AssessmentDocument();
+            Claim claim = (Claim)document.Root.AddAssociated("Claim");
+            // FIRNumber from position 3: the deductible code (FA, a fixed amount before VAT) and its amount
+            claim.FIRNumber = "000FA    0000050000000000000000".Substring(0, 30);
+
+            new Output90Mapper().Read(document, new MemoryStream(Encoding.UTF8.GetBytes(output90)), Output90Mapper.MapFlags.Full,
+                Output90Mapper.ValueToUseForDeductibles.ComercialValue);
+
+            Calculation calculation = document.Root.DamageEstimate.Calculation[0];
+            Assert.Equal(50m, (decimal)calculation.GeneralCosts.DeductionCBeforeVatAmt);
+            Assert.Equal(50m, (decimal)calculation.ExcessAmt);
+            Assert.Equal(180m, (decimal)calculation.GrandTotalIncludingVAT);
+        }
+
+        [Fact]
         public void GenerateVehicleIdentificationOutput_WritesTheVehiclesK135Line()
         {
             AssessmentDocument document = new AssessmentDocument();
