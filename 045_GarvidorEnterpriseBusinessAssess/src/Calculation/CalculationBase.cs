@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Garvidor.Soltarex.Business;
 using Garvidor.Soltarex.Entities;
+using Garvidor.Common;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.Persistence;
 using Garvidor.Enterprise.Architectural.LorsaFen;
@@ -17,8 +18,6 @@ using Garvidor.Enterprise.Business.AssessmentStorageCommon.Functionality;
 using Garvidor.Enterprise.Business.AssessmentStorageCommon.Save;
 using Garvidor.Enterprise.Business.CalcServices;
 using Garvidor.Enterprise.Common;
-using Garvidor.Enterprise.Mappers.Output90Mapper;
-using WFTerminateException = Garvidor.Enterprise.Features.WFTerminateException;
 using Garvidor.Enterprise.Business.AssessmentStorageCommon.Batch;
 
 
