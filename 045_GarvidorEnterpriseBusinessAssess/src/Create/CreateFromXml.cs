@@ -7,10 +7,8 @@ using Garvidor.Common;
 using Garvidor.Enterprise.LorbeRex;
 using Garvidor.Enterprise.LorbeRex.Mappers;
 using Garvidor.Enterprise.Architectural;
-using Garvidor.Enterprise.Architectural.DocumentSaver;
 using Garvidor.Enterprise.Architectural.Output90Mapper;
 using Garvidor.Enterprise.Business.AssessmentService;
-using Garvidor.Enterprise.Business.AssessmentServiceCommon.Update;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Features;
 using Garvidor.Common.Configuration;
@@ -814,7 +812,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Create
         {
             if (!string.IsNullOrEmpty(CreateEvent))
             {
-                Events eventEntity = new Events();
+                Garvidor.Enterprise.Entities.Events eventEntity = new Garvidor.Enterprise.Entities.Events();
                 EventType evntType = null;
 
                 EntityList<EventType> listEvtType = (EntityList<EventType>)inPersistence.LoadEntity("CODE =: evtCode", "", typeof(Enterprise.Entities.EventType), new string[] { "evtCode" }, new object[] { CreateEvent });
