@@ -39,6 +39,15 @@ namespace Garvidor.Enterprise.Business.ServerReports
 
         }
 
+        /// <summary>
+        /// As above, reading the extra information through a persistence of its own (the form 045 and 060 call).
+        /// </summary>
+        public AssessmentDocument GetAssessmentForReport(AssessmentDocument document)
+        {
+            using (Garvidor.Enterprise.Database.AEPersistence persistence = new Garvidor.Enterprise.Database.AEPersistence())
+                return GetAssessmentForReport(document, persistence);
+        }
+
         private void AddAttributesForreport()
         {
             if (!DocumentForReport.Root.Attributes.Contains("DocumentType"))

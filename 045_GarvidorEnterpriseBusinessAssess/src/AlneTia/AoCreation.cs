@@ -135,7 +135,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.AlneTia
                                 }
                             }
 
-                            if (valueToUse == DeductibleValue.InsuredAmount)
+                            if (valueToUse == DeductibleValue.InsuredValue)
                             {
                                 baseValue = claim.IsNull.InsuredAmount ? (Currency)0 : claim.InsuredAmount;
                             }
