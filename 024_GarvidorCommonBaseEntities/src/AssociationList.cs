@@ -101,7 +101,13 @@ namespace Garvidor.Common.BaseEntities
 						if (associatedASList != null && associatedASList.Count > 0)
 						{
 							foreach (DocumentEntity de in associatedASList)
-								de.Associated[a.Name, false].AssociationKey.CopyFrom(Parent.OID);
+								foreach (Association back in de.Associated)
+									if (back.Name == a.Name && !back.IsSource)
+									{
+										// a self reference (AeeBusRole.Company) has no back role on the associated entity
+										back.AssociationKey.CopyFrom(Parent.OID);
+										break;
+									}
 						}
 					}
 

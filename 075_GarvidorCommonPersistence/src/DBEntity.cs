@@ -705,7 +705,8 @@ namespace Garvidor.Common.Persistence
                 }
                 else
                 {
-                    if (srcAssoc.Aggregation == AggregationType.IsAggregatedAt)
+                    // No role on the target: the source holds the key (a self reference such as AeeBusRole.Company), whatever its aggregation.
+                    if (srcAssoc != null)
                     {
                         bIsAggregated = true;
                         fkName = srcAssoc.ForeignKeyName;
@@ -943,6 +944,9 @@ namespace Garvidor.Common.Persistence
                             break;
                         }
                     }
+                    // No role on the target: the source holds the key (a self reference such as AeeBusRole.Company).
+                    if (fkName.Length == 0)
+                        bIsAggregated = true;
 
                     String insDBName = Ins.ClassName;
                     //Associated Data May be in a History Table as well
@@ -1089,6 +1093,9 @@ namespace Garvidor.Common.Persistence
                             break;
                         }
                     }
+                    // No role on the target: the source holds the key (a self reference such as AeeBusRole.Company).
+                    if (fkName.Length == 0)
+                        bIsAggregated = true;
 
                     String insDBName = Ins.ClassName;
                     //Associated Data May be in a History Table as well

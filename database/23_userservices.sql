@@ -1,0 +1,16 @@
+-- 053 UserServices: the AE tables its logons, sessions and data-service sessions read and write, and the
+-- functions of the packages it calls (ADMIN_NET entity procedures, AE_USERSERVICES, AMC_SERVICES).
+ALTER TABLE aeebusrole ADD COLUMN company_fk bytea, ADD COLUMN countrystate_fk bytea;
+
+CREATE TABLE aeecompanyoptions (obid bytea, activationdate timestamp, allmailnonaxavailable integer, archiveafter integer, archiveonlycompleted integer, attachmentmaxcount integer, attachmentmaxsize integer, bridgeemailenabled integer, bridgeemailreplyto integer, buscategory_fk integer, companycode text, companyname text, companyprefix text, companytype_fk integer, defaultvaluationguide_fk integer, disableexpressarchiveaccess integer, disablereceiveparking integer, enablecopybackforauth integer, enablecopybackfortotloss integer, enablevaluationref integer, externalcode text, groupcreation integer, legalcertificate text, maxcalculationoffline integer, maxdaysoffline integer, maxloginretryattempts integer, passwordexpirynotification integer, passwordvalidity integer, reassignaction_fk integer, status_fk integer, tmissubscriber integer, usezendarexvinregsearch integer, usecompanyonauthoritynote integer, useinternalsend integer, usesoftwareupdates integer, workprovidercode integer, workprovidername text, company_fk bytea, defaultcurrency_fk bytea, wfdefinition_fk bytea, standardfilterset_fk bytea);
+
+CREATE TABLE aeeactivesession (obid bytea, clientinformation text, clientip text, datecreated timestamp, lastaccessed timestamp, system_fk integer, token text, tokenexpdate timestamp, aeebusrole_fk bytea, company_fk bytea, sso_aeeactivesession_fk bytea);
+CREATE FUNCTION admin_net.insertaeeactivesession(inobid bytea, inclientinformation text, inclientip text, indatecreated timestamp, inlastaccessed timestamp, insystem double precision, intoken text, intokenexpdate timestamp, insso_aeeactivesession bytea)
+RETURNS void LANGUAGE sql AS $$ INSERT INTO aeeactivesession (obid, clientinformation, clientip, datecreated, lastaccessed, system_fk, token, tokenexpdate, sso_aeeactivesession_fk) VALUES (inobid, inclientinformation, inclientip, indatecreated, inlastaccessed, insystem, intoken, intokenexpdate, insso_aeeactivesession) $$;
+CREATE FUNCTION admin_net.updateaeeactivesession(inobid bytea, inclientinformation text, inclientip text, indatecreated timestamp, inlastaccessed timestamp, insystem double precision, intoken text, intokenexpdate timestamp, insso_aeeactivesession bytea)
+RETURNS void LANGUAGE sql AS $$ UPDATE aeeactivesession SET clientinformation = inclientinformation, clientip = inclientip, datecreated = indatecreated, lastaccessed = inlastaccessed, system_fk = insystem, token = intoken, tokenexpdate = intokenexpdate, sso_aeeactivesession_fk = insso_aeeactivesession WHERE obid = inobid $$;
+CREATE FUNCTION admin_net.deleteaeeactivesession(inobid bytea)
+RETURNS void LANGUAGE sql AS $$ DELETE FROM aeeactivesession WHERE obid = inobid $$;
+
+-- The versions of the client's motor API that the server supports; the logon wants the client's at least at the newest.
+CREATE TABLE changeshistory (motorapiversion text, changedate timestamp, description text);
