@@ -17,6 +17,8 @@ namespace Garvidor.Enterprise.Entities
 		// 042's company types
 		Repairer = StdRepairer,
 		Insurer = 7,
-		SalvageRecoverer = 8
+		SalvageRecoverer = 8,
+        // 045's name for a repairer company
+        DamageRepairer          = StdRepairer
 	}
 }

@@ -89,6 +89,11 @@ namespace Garvidor.Enterprise.Entities
 		// 042's contact types
 		Driver = UserDriver,
 		DriverPOC = UserDriver,
-		Authorised = 30
+		Authorised = 30,
+		// the contact types 045 gives a case's POCs
+		BodyShop			= 31,
+		BoardAgent			= 32,
+		RepReception		= 33,
+		RepairerAdmin		= 34
 	}
 }

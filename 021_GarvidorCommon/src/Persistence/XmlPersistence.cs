@@ -77,6 +77,14 @@ namespace Garvidor.Common.Persistence
 			return document.ToXml(DocumentFlags | XmlOutputFlags.IncludeNullElements);
 		}
 
+		/// <summary>
+		/// Reads into the document the XML that Save wrote.
+		/// </summary>
+		public static void ReconstructDocumentFromString(string xml, ref EntityDocument Document)
+		{
+			Document.Root.LoadFromXml(xml);
+		}
+
 		public static string SerialiseObjectToString(DocumentEntity entity)
 		{
 			return entity.ToXml(DocumentFlags | XmlOutputFlags.ForceXMLNSDef);

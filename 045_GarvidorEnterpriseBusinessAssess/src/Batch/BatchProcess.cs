@@ -16,18 +16,14 @@ using Garvidor.Enterprise.Business.AssessmentStorageCommon.FileValidator;
 using Garvidor.Enterprise.Business.AssessmentStorageCommon.FileHeaderValidator;
 using Garvidor.Enterprise.Business.AssessmentStorageCommon.Logic;
 using Garvidor.Enterprise.Business.AssessmentStorageCommon.Validator;
-using WFTerminateException = Garvidor.Enterprise.Features.WFTerminateException;
 using Garvidor.Architectural.WFAssignedTo.Core;
 using Garvidor.Architectural.WFAssignedTo.Core.Functionality;
 using Garvidor.Soltarex.Business;
 using Garvidor.Soltarex.Entities;
 using Garvidor.Enterprise.Common;
-using Garvidor.Enterprise.Architectural.DocumentSaver;
 using Garvidor.Enterprise.Architectural.SavePolicies;
-using Garvidor.Enterprise.Mappers.Output90Mapper;
 using Garvidor.Soltarex.BridgePlugin;
 using Garvidor.Enterprise.Architectural.WorkFlowNet;
-using Garvidor.Enterprise.Architectural.DocumentSaver.SaveClasses;
 using Garvidor.Enterprise.Business.ServerReports;
 using Garvidor.GalvoVan.Api;
 using Garvidor.Soltarex.Contracts;
@@ -52,7 +48,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Batch
             obid = Guid.NewGuid();
             try
             {
-                Garvidor.Enterprise.Architectural.LorsaFen.EditorialPersistence w = new EditorialPersistence();
+                Garvidor.Enterprise.Architectural.LorsaFen.EditorialPersistence w = new Garvidor.Enterprise.Architectural.LorsaFen.EditorialPersistence();
                 result = PackageBatch.InsertBatchProcess(obid, aeeBusRoleObid, createDate, emailConfirmation, finalProcessDate, initialProcessDate, processOriginObid, processStatusObid, processTargetObid, w);
             }
             catch (Exception ex)
@@ -71,7 +67,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Batch
             bool result = false;
             try
             {
-                Garvidor.Enterprise.Architectural.LorsaFen.EditorialPersistence w = new EditorialPersistence();
+                Garvidor.Enterprise.Architectural.LorsaFen.EditorialPersistence w = new Garvidor.Enterprise.Architectural.LorsaFen.EditorialPersistence();
                 result = PackageBatch.UpdateBatchProcess(obid, aeeBusRoleObid, createDate, emailConfirmation, finalProcessDate, initialProcessDate, processOriginObid, processStatusObid, processTargetObid, w);
             }
             catch (Exception ex)
@@ -91,7 +87,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Batch
             obid = Guid.NewGuid();
             try
             {
-                Garvidor.Enterprise.Architectural.LorsaFen.EditorialPersistence w = new EditorialPersistence();
+                Garvidor.Enterprise.Architectural.LorsaFen.EditorialPersistence w = new Garvidor.Enterprise.Architectural.LorsaFen.EditorialPersistence();
                 result = PackageBatch.InsertBatchRecord(obid, assessmentNumber, claimReferenceNumber, dateOfIncident, errors, insuredName, insuredSureName, policyNumber, processDate, registration, telephoneContact, vin, yearManufacture, processObid, processStatusObid, w);
             }
             catch (Exception ex)
