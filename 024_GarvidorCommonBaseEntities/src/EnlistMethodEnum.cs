@@ -12,11 +12,21 @@ namespace Garvidor.Common.BaseEntities
 		// The names the persistence parts give the same ways.
 		EnlistOrRequire = CreateOrEnlist,
 		SupportsTransaction = CreateOrEnlist,
+		Always = CreateOrEnlist,
 		RequireExisting = RequiresExisting,
 		Required = RequiresNew,
 		NewTransaction = RequiresNew,
 		BEGIN_TRANSACTION = RequiresNew,
+		Begin = RequiresNew,
 		Suppress,
-		Not_Supported = Suppress
+		Not_Supported = Suppress,
+		InRequired = CreateOrEnlist,
+		BeginTransaction = RequiresNew,
+		// 009's and 042's names
+		User = CreateOrEnlist,
+		OnOpen = CreateOrEnlist,
+		Explicit = RequiresNew,
+		UseNewConnection = RequiresNew,
+		Delegate = CreateOrEnlist
 	}
 }

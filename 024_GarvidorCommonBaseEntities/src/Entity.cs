@@ -23,7 +23,10 @@ namespace Garvidor.Common.BaseEntities
 			PERSISTSTATE_DELETED = Deleted,
 			PERSISTSTATE_UNCHANGED = Browse,
 			Loaded = Browse,
-			Add = New
+			NotPersisted = New,
+			Add = New,
+			// members the savers (036, 039, 041) use
+			Saved = Browse
 		}
 
 		/// <summary>

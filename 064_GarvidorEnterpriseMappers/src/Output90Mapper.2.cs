@@ -35,7 +35,8 @@ namespace Garvidor.Enterprise.Mappers
         public enum ValueToUseForDeductibles 
         {
             ComercialValue,
-            InsuredValue
+            InsuredValue,
+            AuthorisedThreshold
         }
 
         internal MapFlags MappingFlags
@@ -49,7 +50,8 @@ namespace Garvidor.Enterprise.Mappers
         {
             Uninitialised = 0,
             Full = 1,
-            SupplementUK = 2
+            SupplementUK = 2,
+            MapCategoryToJobType = 4
         }
         public EntityList<ValidBlockCode> ValidBlockCodes { get; set; }
         private Dictionary<string, int> unhandledRecords = new Dictionary<string, int>();
@@ -335,7 +337,7 @@ namespace Garvidor.Enterprise.Mappers
                     paintTotals.TotalPaintWU = (double)paintTimeTotNonStd.totalPaintTimeWU;
                     paintTotals.TotalLabourPaintAmt = (Currency)(double)paintTimeTotNonStd.totalPaintTimeAmount;
                     paintTotals.PreparePartsWU = (double)paintTimeTotNonStd.constantTimeWU;
-                    paintTotals.PaintWU = (double)paintTimeTotNonStd.paintTimeWUSheetMetal + paintTimeTotNonStd.paintTimeWUPlaticParts;
+                    paintTotals.PaintWU = (double)(paintTimeTotNonStd.paintTimeWUSheetMetal + paintTimeTotNonStd.paintTimeWUPlaticParts);
                     paintTotals.TotalPaintAmt = paintTotals.TotalLabourPaintAmt + paintTotals.PaintMaterialAmt;
 
                 }

@@ -71,6 +71,22 @@ namespace Garvidor.Enterprise.Entities
 		SignatureDelete = 116,
 		CopySignatures = 117,
 		AuthStatusRejected = 118,
-		EditImage = 119
+		EditImage = 119,
+		ReportSnapShotSaved = 120,
+		AE_IMPORT_ASSESSMENT_END = ImportAssessment,
+		Assignment = InitialAssignment,
+		AssessmentReceived = ReceiveAssessment,
+		EMAIL_COPIED = 121,
+		AssessmentFinal = 122,
+		AssessmentPrepared = 123,
+		AssessmentReady = 124,
+		CopybackSent = 125,
+		ReopenApproval = 126,
+		// 042's events
+		ImportedAssessment = ImportAssessment,
+		Assigned = InitialAssignment,
+		AssignToAssessment = 127,
+		RepairerAssignment = 128,
+		SalvageReservation = 129
 	} ;
 }

@@ -60,5 +60,26 @@ namespace Garvidor.Enterprise.Entities
 		Maintenance_M = 49,				//	         'Maintenance
 		N_A = 50,						//	         'No repair method (051's reports)
 		RENOVATE_COMMENT = 51,			//	         'Renew, commented line (051's reports)
+		AddReworkWeld = 52,				//	         'Add rework weld (062 leaves it out for MACE)
+		ReworkWeld = 53,				//	         'Rework weld (062 leaves it out for MACE)
+		TransferShearedWeld = 54,		//	         'Transfer sheared weld (062 leaves it out for MACE)
+		// members the x-record mapper (068) uses
+		ResearchLine = 55,
+		ExtraLabour = 56,				//	         'Extra labour line of an IRE plastic material (064's K815/01)
+		NonTable = 57,					//	         'Additional text paint line, fixed by the Output-90 spec (064's K660/02)
+		// members the calculation service (048: price substitution, manual and Jalrozo paint calculation) uses
+		Reconditioning = 58,
+		Exchange = 59,
+		SubletBody = 60,
+		NewOperationSuppliedCash = 61,
+		AdditionalLabelPaint = 62,
+		FlushAdjacentPanel = 63,
+		OPRFirstOperation = 64,
+		OPRFullBlend = 65,
+		OPRInFurthestPanel = 66,
+		OPRInNearestPanel = 67,
+		OPRInTheSamePanel = 68,
+		OPRSecondAndSubsequentOperations = 69,
+		ZoneRateApproach = 70,
 	}
 }

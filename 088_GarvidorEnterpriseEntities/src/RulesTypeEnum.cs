@@ -27,6 +27,22 @@ namespace Garvidor.Enterprise.Entities
         CustomGalvoVanPHWS = 19,
         CustomGalvoVanPHFTP = 20,
         Central = 21,
-        B4ChangeStatus = 22
+        B4ChangeStatus = 22,
+		BodyShopCompare = 23,
+		AG = GalvoVan,
+		SendGalvoVanRule = GalvoVan,
+		SendAuditRule = AuditCheck,
+		SendGalvoVanAuditRule = AuditWFRule,
+		NotifyFeedbackRule = ValdeTia,
+		CompareRule = VSCompareRule,
+		Image = ImageExport,
+		RuleType12 = GalvoVan,
+		RuleType13 = AuditCheck,
+		RuleType16 = ValdeTia,
+		RuleType18 = VSCompareRule,
+        // the audit work-flow rules 045 applies first
+        HighPriority = 24,
+        // the authorisation-level rule sets 045 reads
+        AuthorisationRule = 25
 	}
 }
