@@ -14,3 +14,6 @@ RETURNS void LANGUAGE sql AS $$ DELETE FROM aeeactivesession WHERE obid = inobid
 
 -- The versions of the client's motor API that the server supports; the logon wants the client's at least at the newest.
 CREATE TABLE changeshistory (motorapiversion text, changedate timestamp, description text);
+
+-- A company's licence for a system, with its seat count (022 AdminServices refuses a logon to a company without one).
+CREATE TABLE systemlicense (obid bytea, dategranted timestamp, numberoflicenses integer, system_fk integer, company_fk bytea);

@@ -20,7 +20,7 @@ namespace Garvidor.Tests.UserServicesJobs
             ProgramConfiguration.Restore();
         }
 
-        private static void Sql(string sql, params object[] values)
+        internal static void Sql(string sql, params object[] values)
         {
             using (NpgsqlConnection c = new NpgsqlConnection(Db))
             {
@@ -49,7 +49,7 @@ namespace Garvidor.Tests.UserServicesJobs
         }
 
         /// <summary>A company row and a user row of the given type in AEEBUSROLE, and the company's options.</summary>
-        private static Guid NewCompanyWithUser(string companyCode, string login, AeeBusRoleTypeEnum type, out Guid userId)
+        internal static Guid NewCompanyWithUser(string companyCode, string login, AeeBusRoleTypeEnum type, out Guid userId)
         {
             Guid company = Guid.NewGuid();
             userId = Guid.NewGuid();
@@ -57,7 +57,7 @@ namespace Garvidor.Tests.UserServicesJobs
                 company.ToByteArray(), (int)AeeBusRoleTypeEnum.Company, companyCode);
             Sql("INSERT INTO aeebusrole (obid, aeebusroletype_fk, aeebusrolestatus_fk, description, login_name, email, incorrectlogincount, passwordexpiry, company_fk) VALUES (@p0, @p1, 0, 'Ann Smith', @p2, 'ann@garage.example', 0, @p3, @p4)",
                 userId.ToByteArray(), (int)type, login, DateTime.Now.AddDays(30), company.ToByteArray());
-            Sql("INSERT INTO aeecompanyoptions (obid, companycode, passwordexpirynotification, company_fk) VALUES (@p0, @p1, 5, @p2)",
+            Sql("INSERT INTO aeecompanyoptions (obid, companycode, passwordexpirynotification, maxloginretryattempts, company_fk) VALUES (@p0, @p1, 5, 3, @p2)",
                 Guid.NewGuid().ToByteArray(), companyCode, company.ToByteArray());
             return company;
         }
