@@ -30,7 +30,7 @@ namespace Garvidor.Tests.AllaTia
 
         // Serves one "Software" update (tool.txt, installed below the %InstallDir% parameter) and
         // downloads it the way the ClaimsCentre update thread does.
-        private static void DownloadSoftwareUpdate(string updatePath, byte[] content, out UpdateProgressEventArgs last, out Guid[] offered)
+        internal static void DownloadSoftwareUpdate(string updatePath, byte[] content, out UpdateProgressEventArgs last, out Guid[] offered)
         {
             string served = NewFolder("allatia-served");
             Directory.CreateDirectory(Path.Combine(served, "Software", "%InstallDir%"));

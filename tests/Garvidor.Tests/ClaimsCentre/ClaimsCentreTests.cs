@@ -21,6 +21,8 @@ using Garvidor.ClaimsCentre.Integration;
 using Garvidor.Common.Services.Authentication;
 using Garvidor.Common.Services.Authentication.Entities;
 using Garvidor.Common.Services.Messaging;
+using Garvidor.Architectural.Services.AllaTia.Client;
+using Garvidor.Tests.AllaTia;
 using Garvidor.Tests.Authentication;
 using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
@@ -294,6 +296,30 @@ namespace Garvidor.Tests.ClaimsCentre
             }
         }
 
+        private static volatile bool answered;
+
+        [Fact]
+        public void AtStart_ADownloadedUpdateIsOfferedAndKeptWhenDeclined()
+        {
+            string location = (string)typeof(AllaTiaManager).GetField("UpdateDataLocation", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            UpdateProgressEventArgs last;
+            Guid[] offered;
+            AllaTiaUpdateTests.DownloadSoftwareUpdate(location, new byte[] { 1, 2, 3 }, out last, out offered);
+            try
+            {
+                answered = false;
+                Answer("Global Claims Centre: Updates available", "No");
+                Assert.False((bool)Call(typeof(AllaTiaManager), "CheckForUpdatesAndOfferToInstall"));
+                Assert.True(answered);
+                Assert.NotEmpty(new UpdateManager(location).GetAvailableUpdates("Software"));
+            }
+            finally
+            {
+                Directory.Delete(location, true);
+                Directory.CreateDirectory(location);
+            }
+        }
+
         // Presses a button of the dialog with the given title once it opens (the program's message boxes are modal).
         private static void Answer(string title, string button)
         {
@@ -306,6 +332,7 @@ namespace Garvidor.Tests.ClaimsCentre
                     if (dialog == null) continue;
                     dialog.BeginInvoke((MethodInvoker)delegate
                     {
+                        answered = true;
                         Controls(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
                     });
                     return;
