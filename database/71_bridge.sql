@@ -92,3 +92,13 @@ RETURNS void LANGUAGE sql AS $$ UPDATE drep_import_data SET data = NULL WHERE ob
 CREATE FUNCTION aee_drep.import_setbatchimportcomplete(inbatchid varchar, instatus integer) RETURNS void LANGUAGE sql AS $$
     UPDATE drep_import_batch SET dataimportstatus_fk = instatus, importend = localtimestamp WHERE obid = hextoraw(inbatchid)
 $$;
+
+-- 035 GetInitialAssessmentDetails, for a case the instruction mail importer creates: the originator (terminal) of the
+-- user and the next assessment number it hands out
+CREATE TABLE assessmentnumbering (aeebusrole_fk bytea, originator varchar(8), nextnumber integer);
+CREATE FUNCTION documentcommands.getinitialassessmentdetails(inbusroleid bytea, OUT outterminalid varchar,
+    OUT outassessmentnumber varchar)
+LANGUAGE sql AS $$
+    UPDATE assessmentnumbering SET nextnumber = nextnumber + 1 WHERE aeebusrole_fk = inbusroleid
+    RETURNING originator, lpad((nextnumber - 1)::text, 8, '0')
+$$;
