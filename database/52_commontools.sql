@@ -3,7 +3,7 @@
 -- the callers read.
 CREATE TABLE t_assessmentsummary (assessment_fk bytea, wan varchar(20), secure_company_fk bytea, currentworker_fk bytea);
 CREATE TABLE t_assessmentsnapshot (vid bytea, documentid bytea, secure_company_fk bytea);
-CREATE TABLE t_snapshotassessmentsummary (snapshotid bytea, documentid bytea, claimreferencenumber varchar(50));
+CREATE TABLE t_snapshotassessmentsummary (snapshotid bytea, documentid bytea, claimreferencenumber varchar(50), secure_company_fk bytea);
 CREATE TABLE insurerrepairer (insurer_fk bytea, repairer_fk bytea);
 -- Oracle's NVL, which the given SQL uses.
 CREATE OR REPLACE FUNCTION nvl(a anycompatible, b anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
@@ -13,3 +13,21 @@ CREATE TABLE IF NOT EXISTS features (obid bytea PRIMARY KEY, code varchar(100), 
     ispublic integer, name varchar(200), variabletype varchar(50));
 CREATE TABLE IF NOT EXISTS featuresbycompany (obid bytea PRIMARY KEY, customdata varchar(500), isactive integer, features_fk bytea,
     aeebusrole_fk bytea);
+-- 080 ReportUtilities.Save: the report headers of an assessment (entity ReportHeader, package Reports_NET) and the
+-- assessment key of a snapshot (DOCUMENTCOMMANDS.GETCOMPOSITEKEYFORSNAPSHOTID, DVC as yyyymmddhh24miss).
+CREATE SCHEMA IF NOT EXISTS reports_net;
+CREATE TABLE IF NOT EXISTS reportheader (obid bytea PRIMARY KEY, assessment_fk bytea, comments varchar(1024), creationdate timestamp,
+    deletiondate timestamp, originalfilename varchar(512), sequencenumber integer, reportcontent_fk bytea);
+CREATE OR REPLACE FUNCTION reports_net.insertreportheader(inobid bytea, inassessment_fk bytea, incomments varchar, increationdate timestamp,
+    indeletiondate timestamp, inoriginalfilename varchar, insequencenumber double precision, inreportcontent bytea)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO reportheader VALUES (inobid, inassessment_fk, incomments, increationdate, indeletiondate, inoriginalfilename, insequencenumber,
+        inreportcontent)
+$$;
+CREATE OR REPLACE FUNCTION documentcommands.getcompositekeyforsnapshotid(insnapshotid bytea, OUT outobid bytea, OUT outbranchid integer,
+    OUT outdvc varchar) LANGUAGE sql AS $$
+    SELECT documentid, branchid, to_char(coalesce(dvc, localtimestamp), 'YYYYMMDDHH24MISS') FROM assessmentsnapshot WHERE vid = insnapshotid
+$$;
+CREATE TABLE IF NOT EXISTS reportcontent (obid bytea PRIMARY KEY, creationdate timestamp, data text, reporttype integer);
+CREATE OR REPLACE FUNCTION reports_net.insertreportcontent(inobid bytea, increationdate timestamp, indata text, inreporttype double precision)
+RETURNS void LANGUAGE sql AS $$ INSERT INTO reportcontent VALUES (inobid, increationdate, indata, inreporttype) $$;

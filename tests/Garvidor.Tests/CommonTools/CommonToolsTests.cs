@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using CommonTools;
+using Garvidor.Enterprise.Common;
+using Garvidor.Enterprise.Entities;
 using Garvidor.Tests.Persistence;
+using Garvidor.Tests.UserServicesJobs;
 using Npgsql;
 using Xunit;
 
@@ -16,7 +19,7 @@ namespace Garvidor.Tests.CommonTools
             ProgramConfiguration.Restore();
         }
 
-        private static void Sql(string sql, params object[] args)
+        private static object Sql(string sql, params object[] args)
         {
             using (NpgsqlConnection c = new NpgsqlConnection("Host=localhost;Username=postgres;Password=postgres;Database=enterprise"))
             {
@@ -25,7 +28,7 @@ namespace Garvidor.Tests.CommonTools
                 {
                     for (int i = 0; i < args.Length; i++)
                         cmd.Parameters.AddWithValue("p" + i, args[i] is Guid ? ((Guid)args[i]).ToByteArray() : args[i]);
-                    cmd.ExecuteNonQuery();
+                    return cmd.ExecuteScalar();
                 }
             }
         }
@@ -100,6 +103,47 @@ namespace Garvidor.Tests.CommonTools
             Assert.True(utilities.isNonCustomerBs(Guid.NewGuid()));
             Assert.False(utilities.isNonCustomerBs(snapshot, repairer));
             Assert.True(utilities.isNonCustomerBs(snapshot, Guid.NewGuid()));
+        }
+
+        /// <summary>A report as the report services (060) hand it to ReportUtilities.Save.</summary>
+        private static ReportHeader Header()
+        {
+            ReportHeader header = new ReportHeader();
+            header.Assessment_FK = Guid.Empty;
+            header.Comments = "estimate";
+            header.CreationDate = DateTime.Now;
+            header.OriginalFilename = "estimate.pdf";
+            ReportContent content = header.AddAssociated("ReportContent") as ReportContent;
+            content.CreationDate = DateTime.Now;
+            content.Data = "PDF";
+            content.ReportType = ReportTypeEnum.Assessment;
+            return header;
+        }
+
+        [Fact]
+        public void ReportUtilities_Save_NumbersTheReportsOfTheSnapshotsAssessmentAndLogsTheSave()
+        {
+            Guid user;
+            Guid insurer = UserServicesTests.NewCompanyWithUser("RP" + Guid.NewGuid().ToString("N").Substring(0, 8), "internal" + Guid.NewGuid().ToString("N").Substring(0, 8), AeeBusRoleTypeEnum.InternalUser, out user);
+            Guid assessment = Guid.NewGuid(), snapshot = Guid.NewGuid();
+            Sql("INSERT INTO assessmentsnapshot (vid, branchid, documentid, documenttype_fk, dvc) VALUES (@p0, 1, @p1, 1, localtimestamp)", snapshot, assessment);
+            Sql("INSERT INTO t_snapshotassessmentsummary (snapshotid, documentid, secure_company_fk) VALUES (@p0, @p1, @p2)", snapshot, assessment, insurer);
+
+            // the insurer's data-service session (resumed by ReportUtilities through UserServices.CreateDataServiceSession)
+            Sql("INSERT INTO aeeactivesession (obid, datecreated, lastaccessed, system_fk, aeebusrole_fk, company_fk) VALUES (@p0, now(), now(), @p1, @p2, @p3)",
+                Guid.NewGuid(), (int)SystemEnum.ABSServer, user, insurer);
+
+            int first, second;
+            Assert.Equal(ReturnCode.Successful, new ReportUtilities().Save(Guid.Empty, snapshot, Header(), out first));
+            Assert.Equal(ReturnCode.Successful, new ReportUtilities().Save(Guid.Empty, snapshot, Header(), out second));
+            Assert.Equal(1, first);
+            Assert.Equal(2, second);
+            Assert.Equal(2L, Sql("SELECT count(*) FROM aeeeventlog WHERE snapshotid = @p0 AND aeeeventtype_fk = @p1", snapshot, (int)AeeEventTypeEnum.ReportSnapShotSaved));
+
+            // a snapshot that does not exist saves nothing
+            int none;
+            Assert.Equal(ReturnCode.Failed, new ReportUtilities().Save(Guid.Empty, Guid.NewGuid(), Header(), out none));
+            Assert.Throws<Exception>(() => new ReportUtilities().Save(Guid.Empty, Guid.Empty, Header(), out none));
         }
     }
 }
