@@ -101,13 +101,19 @@ namespace Garvidor.Common.BaseEntities
 						if (associatedASList != null && associatedASList.Count > 0)
 						{
 							foreach (DocumentEntity de in associatedASList)
+							{
+								bool hasBackRole = false;
 								foreach (Association back in de.Associated)
 									if (back.Name == a.Name && !back.IsSource)
 									{
-										// a self reference (AeeBusRole.Company) has no back role on the associated entity
 										back.AssociationKey.CopyFrom(Parent.OID);
+										hasBackRole = true;
 										break;
 									}
+								// A self reference (AeeBusRole.Company) has no back role: this side holds the key of the one it names.
+								if (!hasBackRole)
+									a.AssociationKey.CopyFrom(de.OID);
+							}
 						}
 					}
 

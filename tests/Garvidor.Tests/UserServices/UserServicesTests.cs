@@ -101,6 +101,7 @@ namespace Garvidor.Tests.UserServicesJobs
                 Assert.True(UserServices.IsSessionIdValid(sessionId, out user, p));
                 Assert.Equal(userId, user.OBID);
                 Assert.Equal(company, user.Company.OBID);
+                Assert.Equal(company, user.Associated["Company"].AssociationKey.OBID);
                 Assert.False(UserServices.IsSessionIdValid(Guid.NewGuid(), p));
             }
 
