@@ -21,6 +21,13 @@ namespace Garvidor.Enterprise.Architectural {
         Import,
         Migration,
         CopyToExistingAssessment,
+        // the kinds of estimate 045 saves
+        Estimate,
+        LiabilityEstimate,
+        LiabilityWorkshopEstimate,
+        EstimateWorkshop,
+        EstimateSalvage,
+        Accessory,
     }
 
     /// <summary>
@@ -41,6 +48,9 @@ namespace Garvidor.Enterprise.Architectural {
         AssessmentAlreadyExists,
         // The name the data importers (061) give Ok.
         Success = Ok,
+        // the results 045 tests for
+        LockLost,
+        Error,
     }
 
     public struct DocumentSaverParameters {
