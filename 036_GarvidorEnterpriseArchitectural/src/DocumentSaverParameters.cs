@@ -29,12 +29,12 @@ namespace Garvidor.Enterprise.Architectural {
         DataImportService = Import,
         Importer = Import,
         // the kinds of estimate 045 saves
-        Estimate,
-        LiabilityEstimate,
-        LiabilityWorkshopEstimate,
-        EstimateWorkshop,
-        EstimateSalvage,
-        Accessory,
+        Estimate = 12,
+        LiabilityEstimate = 13,
+        LiabilityWorkshopEstimate = 14,
+        EstimateWorkshop = 15,
+        EstimateSalvage = 16,
+        Accessory = 17,
     }
 
     /// <summary>
@@ -56,8 +56,8 @@ namespace Garvidor.Enterprise.Architectural {
         // The name the data importers (061) give Ok.
         Success = Ok,
         // the results 045 tests for
-        LockLost,
-        Error,
+        LockLost = 2,
+        Error = 3,
     }
 
     public struct DocumentSaverParameters {
