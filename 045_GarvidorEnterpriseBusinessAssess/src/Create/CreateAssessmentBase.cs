@@ -219,7 +219,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Create
                                 }
                                 else
                                 {
-                                    Garvidor.Enterprise.Architectural.DocumentSaverResult saveResult = importer.ImportData(null, aePersist1, NewAssessmentDocument, AssessmentStorageHelper.MapUploadType(doUploadType), CheckedAEEBusRole.Description, Guid.Empty, BridgeSessionId, ref snapId, ref docXML);
+                                    Garvidor.Enterprise.Architectural.DocumentSaverResult saveResult = importer.ImportData(null, aePersist1, NewAssessmentDocument, AssessmentStorageHelper.MapUploadType(doUploadType), CheckedAEEBusRole.Description, Guid.Empty, BridgeSessionId, out snapId, out docXML);
                                     NewSnapshotId = (Guid)snapId;
                                     SavedDocumentXML = docXML as string;
                                     if (saveResult == Garvidor.Enterprise.Architectural.DocumentSaverResult.Error)

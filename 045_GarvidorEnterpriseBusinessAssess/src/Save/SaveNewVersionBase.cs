@@ -282,8 +282,8 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Save
                                                           busRole.Description,
                                                           lockingSessionId,
                                                           downloadedSnapshotId,
-                                                          ref snapshotId,
-                                                          ref changedInformation);
+                                                          out snapshotId,
+                                                          out changedInformation);
 
     
 
@@ -421,8 +421,8 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Save
                                                       busRole.Description,
                                                       lockingSessionId,
                                                       downloadedSnapshotId,
-                                                      ref snapshotId,
-                                                      ref changedInformation);
+                                                      out snapshotId,
+                                                      out changedInformation);
                     newSnapshotId = (Guid)snapshotId;
                     savedDocumentXml = changedInformation as string;
 
