@@ -1,0 +1,148 @@
+using System;
+using System.Data;
+using Garvidor.Common;
+using Garvidor.Common.BaseEntities;
+using Garvidor.Common.Persistence;
+using Garvidor.Enterprise.Business;
+using Garvidor.Enterprise.Database;
+using Garvidor.Enterprise.Entities;
+using Garvidor.Tests.Persistence;
+using Npgsql;
+using Xunit;
+
+namespace Garvidor.Tests.Reports
+{
+    /// <summary>054: two saved versions of an assessment compared through their snapshots, for a signed-on session
+    /// (database/62_versioncompare.sql).</summary>
+    [Collection("Database")]
+    public class VersionCompareServerTests
+    {
+        public VersionCompareServerTests()
+        {
+            ProgramConfiguration.Restore();
+        }
+
+        private static void Sql(string sql, params object[] args)
+        {
+            using (NpgsqlConnection c = new NpgsqlConnection("Host=localhost;Username=postgres;Password=postgres;Database=enterprise"))
+            {
+                c.Open();
+                using (NpgsqlCommand cmd = new NpgsqlCommand(sql, c))
+                {
+                    for (int i = 0; i < args.Length; i++)
+                        cmd.Parameters.AddWithValue("p" + i, args[i] is Guid ? ((Guid)args[i]).ToByteArray() : args[i]);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        private static Guid SignedOnSession()
+        {
+            Guid busRole = Guid.NewGuid(), session = Guid.NewGuid();
+            Sql("INSERT INTO aeebusrole (obid, login_name) VALUES (@p0, 'vcuser')", busRole);
+            Sql("INSERT INTO aeeactivesession (obid, aeebusrole_fk) VALUES (@p0, @p1)", session, busRole);
+            return session;
+        }
+
+        // An assessment version saved, and a snapshot of it taken.
+        private static Guid Version(string number, double labourRate, out Assessment assessment)
+        {
+            AssessmentDocument document = new AssessmentDocument();
+            assessment = (Assessment)document.Root;
+            assessment.AssessmentNumber = number;
+            DamageEstimate estimate = (DamageEstimate)assessment.AddAssociated("DamageEstimate");
+            ((Rate)estimate.AddAssociated("Rate")).LabourRate = labourRate;
+            // saved as the document savers do, through the package that holds the versioned entities' functions
+            using (OraclePersistence p = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "LEGACY_NET"))
+                Assert.True(p.Save(document));
+            // the rate's key to its estimate, which the version is loaded by and which 075's save does not write yet
+            Sql("UPDATE h_rate SET damageestimate_fk = @p0 WHERE obid = @p1", estimate.OBID, estimate.Rate.OBID);
+            return Snapshot(assessment.OBID, document.BranchID, 1);
+        }
+
+        // A snapshot of the document's branch, taken the given seconds from now; the one before it is closed then.
+        private static Guid Snapshot(Guid documentId, int branch, int seconds)
+        {
+            Guid snapshot = Guid.NewGuid();
+            Sql("UPDATE assessmentsnapshot SET dvs = now() + @p1 * interval '1 second' WHERE documentid = @p0 AND dvs > now()", documentId, seconds);
+            Sql("INSERT INTO assessmentsnapshot (vid, documentid, branchid, documenttype_fk, criticalchanges, parked, dvc, dvs) "
+                + "VALUES (@p0, @p1, @p2, 1, 1, 0, now() + @p3 * interval '1 second', '9999-12-31')", snapshot, documentId, branch, seconds);
+            Sql("INSERT INTO t_assessmentsnapshot (vid, documentid) VALUES (@p0, @p1)", snapshot, documentId);
+            return snapshot;
+        }
+
+        private static void Report(string code, string template)
+        {
+            Guid definition = Guid.NewGuid(), element = Guid.NewGuid();
+            Sql("DELETE FROM reportdefinition WHERE reportcode = @p0", code);
+            Sql("INSERT INTO reportelement (obid, sequencenumber) VALUES (@p0, 1)", element);
+            Sql("INSERT INTO reportdefinition (obid, reportcode, description, reportelement_fk) VALUES (@p0, @p1, @p1, @p2)", definition, code, element);
+            Sql("INSERT INTO systemreport (obid, reportcode, bodytemplate, reportelement_fk) VALUES (@p0, @p1, @p2, @p3)", Guid.NewGuid(), code, template, element);
+            Sql("INSERT INTO reportstylesheet (obid, sheetcode, stylesheet, reportdefinition_fk) VALUES (@p0, 'S', @p1, @p2)", Guid.NewGuid(), "." + code + " {}", definition);
+        }
+
+        [Fact]
+        public void TheFullSummaryAdditionalAndXmlComparisonsOfTwoVersionsShowWhatChanged()
+        {
+            Guid session = SignedOnSession();
+            string parts = "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\"><xsl:output method=\"html\"/>"
+                + "<xsl:template match=\"/\"><p><xsl:for-each select=\"//rates//LabourRate\"><xsl:value-of select=\".\"/>;</xsl:for-each></p></xsl:template></xsl:stylesheet>";
+            Report("VCOMPAREFULL", parts);
+            Report("ADDITIONALPARTS", parts);
+            Report("VCOMPARESUMMARY", parts.Replace("//rates//LabourRate", "//*[@diff='y']"));
+
+            string number = Guid.NewGuid().ToString("N").Substring(0, 12);
+            Assessment assessment;
+            Guid first = Version(number, 30, out assessment), second = Version(number, 35, out assessment);
+            VersionCompareServer server = new VersionCompareServer();
+
+            string xml;
+            Assert.Equal(ServerCompareResult.Ok, server.GetComparison_XmlReport(first, second, session, out xml));
+            Assert.Contains("<LabourRate diff='y'>30.00,GBP</LabourRate>", xml);
+            Assert.Contains("<LabourRate diff='y'>35.00,GBP</LabourRate>", xml);
+            Assert.Contains("<AssessmentNumber diff='n'>" + number, xml);
+
+            byte[] report;
+            Assert.Equal(ServerCompareResult.Ok, server.GetComparison_FullReport(first, second, session, 0, new EntityList<ValidBlockCode>(0), out report));
+            Assert.Equal("<style type=\"text/css\">.VCOMPAREFULL {}</style><p>30.00,GBP;35.00,GBP;</p>", ((string)Compression.UncompressAndDeserialise(report)).Trim());
+            Assert.Equal(ServerCompareResult.Ok, server.GetComparison_AdditionalReport(first, second, session, 0, new EntityList<ValidBlockCode>(0), out report));
+            Assert.Contains(".ADDITIONALPARTS {}</style><p>30.00,GBP;35.00,GBP;</p>", (string)Compression.UncompressAndDeserialise(report));
+            Assert.Equal(ServerCompareResult.Ok, server.GetComparison_SummaryReport(first, second, session, 0, out report));
+            Assert.Contains(".VCOMPARESUMMARY {}</style><p>", (string)Compression.UncompressAndDeserialise(report));
+
+            // a session that is not signed on gets nothing
+            Assert.Equal(ServerCompareResult.InvalidSessionId, server.GetComparison_FullReport(first, second, Guid.NewGuid(), 0, new EntityList<ValidBlockCode>(0), out report));
+            Assert.Null(report);
+        }
+
+        [Fact]
+        public void GetAvailableVersions_ListsTheSnapshotsOfTheAssessmentNewestFirst()
+        {
+            Guid session = SignedOnSession();
+            Assessment assessment;
+            Guid first = Version(Guid.NewGuid().ToString("N").Substring(0, 12), 30, out assessment);
+            Guid assessmentId = assessment.OBID;
+            Guid second = Snapshot(assessmentId, 1, 2);
+            Sql("INSERT INTO authorisationstatusenum (id, description) VALUES (@p0, 'Initial') ON CONFLICT DO NOTHING", (int)AuthorisationStatusEnum.Initial);
+            for (int branch = 0; branch < 2; branch++)
+            {
+                Sql("INSERT INTO h_authorisation (obid, branchid, authorisationstatus_fk, assessment_fk, dvc, dvs) "
+                    + "VALUES (@p0, @p1, @p2, @p3, '-infinity', 'infinity')", Guid.NewGuid(), branch, (int)AuthorisationStatusEnum.Initial, assessmentId);
+                Sql("INSERT INTO h_calculation (obid, branchid, calculationtype_fk, grandtotalincludingvat, damageestimate_fk, dvc, dvs) "
+                    + "VALUES (@p0, @p1, 0, @p2, @p3, '-infinity', 'infinity')", Guid.NewGuid(), branch, 100.0 + 50 * branch, assessment.DamageEstimate.OBID);
+            }
+
+            byte[] versions;
+            using (AEPersistence p = new AEPersistence(session))
+                Assert.Equal(ServerCompareResult.Ok, new VersionCompareServer().GetAvailableVersions(p, first, out versions));
+            DataTable table = (DataTable)Compression.UncompressAndDeserialise(versions);
+            Assert.Equal(2, table.Rows.Count);
+            Assert.Equal(second, new Guid((byte[])table.Rows[0]["snapshotid"]));
+            Assert.Equal(150.0, Convert.ToDouble(table.Rows[0]["grandtotalincludingvat"]));
+            Assert.Equal(1, Convert.ToInt32(table.Rows[0]["active"]));
+            Assert.Equal(first, new Guid((byte[])table.Rows[1]["snapshotid"]));
+            Assert.Equal(0, Convert.ToInt32(table.Rows[1]["active"]));
+            Assert.Equal("Initial", table.Rows[1]["authstatus"]);
+        }
+    }
+}
