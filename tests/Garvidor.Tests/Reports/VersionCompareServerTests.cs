@@ -13,7 +13,7 @@ using Xunit;
 namespace Garvidor.Tests.Reports
 {
     /// <summary>054: two saved versions of an assessment compared through their snapshots, for a signed-on session
-    /// (database/62_versioncompare.sql).</summary>
+    /// (database/80_versioncompare.sql).</summary>
     [Collection("Database")]
     public class VersionCompareServerTests
     {
@@ -75,7 +75,7 @@ namespace Garvidor.Tests.Reports
         {
             Guid definition = Guid.NewGuid(), element = Guid.NewGuid();
             Sql("DELETE FROM reportdefinition WHERE reportcode = @p0", code);
-            Sql("INSERT INTO reportelement (obid, sequencenumber) VALUES (@p0, 1)", element);
+            Sql("INSERT INTO reportelement (obid, sequencenumber, reportdefinition_fk) VALUES (@p0, 1, @p1)", element, definition);
             Sql("INSERT INTO reportdefinition (obid, reportcode, description, reportelement_fk) VALUES (@p0, @p1, @p1, @p2)", definition, code, element);
             Sql("INSERT INTO systemreport (obid, reportcode, bodytemplate, reportelement_fk) VALUES (@p0, @p1, @p2, @p3)", Guid.NewGuid(), code, template, element);
             Sql("INSERT INTO reportstylesheet (obid, sheetcode, stylesheet, reportdefinition_fk) VALUES (@p0, 'S', @p1, @p2)", Guid.NewGuid(), "." + code + " {}", definition);
