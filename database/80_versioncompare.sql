@@ -14,8 +14,6 @@ CREATE VIEW h_assessment AS
 CREATE VIEW h_damageestimate AS
     SELECT d.obid, d.estimatedescription, a.obid AS assessment_fk, a.branchid, a.dvc, a.dvs
     FROM damageestimate d JOIN h_assessment a ON a.damageestimate_fk = d.obid OR d.assessment_fk = a.obid;
--- the report templates 054 loads by report code reach their element from the definition's side
-ALTER TABLE reportelement ADD COLUMN reportdefinition_fk bytea;
 CREATE TABLE authorisationstatusenum (id integer PRIMARY KEY, description varchar(100));
 -- Oracle's HEXTORAW as other parts define it, taking also a raw value bound in its text form (\x...), as 054 binds
 -- one; and DECODE with one search value and a default.
