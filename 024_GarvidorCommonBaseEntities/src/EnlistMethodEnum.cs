@@ -25,6 +25,8 @@ namespace Garvidor.Common.BaseEntities
 		// 009's and 042's names
 		User = CreateOrEnlist,
 		OnOpen = CreateOrEnlist,
-		Explicit = RequiresNew
+		Explicit = RequiresNew,
+		UseNewConnection = RequiresNew,
+		Delegate = CreateOrEnlist
 	}
 }

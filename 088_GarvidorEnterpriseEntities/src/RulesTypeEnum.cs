@@ -39,6 +39,10 @@ namespace Garvidor.Enterprise.Entities
 		RuleType12 = GalvoVan,
 		RuleType13 = AuditCheck,
 		RuleType16 = ValdeTia,
-		RuleType18 = VSCompareRule
+		RuleType18 = VSCompareRule,
+        // the audit work-flow rules 045 applies first
+        HighPriority = 24,
+        // the authorisation-level rule sets 045 reads
+        AuthorisationRule = 25
 	}
 }

@@ -69,6 +69,22 @@ namespace Garvidor.Common.Persistence
 			Load(oKey, ref Document);
 		}
 
+		/// <summary>
+		/// The document as Save writes it, as a string (the calculation service logs it).
+		/// </summary>
+		public static string PackageDocumentToString(EntityDocument document)
+		{
+			return document.ToXml(DocumentFlags | XmlOutputFlags.IncludeNullElements);
+		}
+
+		/// <summary>
+		/// Reads into the document the XML that Save wrote.
+		/// </summary>
+		public static void ReconstructDocumentFromString(string xml, ref EntityDocument Document)
+		{
+			Document.Root.LoadFromXml(xml);
+		}
+
 		public static string SerialiseObjectToString(DocumentEntity entity)
 		{
 			return entity.ToXml(DocumentFlags | XmlOutputFlags.ForceXMLNSDef);
