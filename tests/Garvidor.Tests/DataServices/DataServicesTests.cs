@@ -3,6 +3,7 @@ using System.IO;
 using Garvidor.Common;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.Persistence;
+using Garvidor.Enterprise.Architectural;
 using Garvidor.Enterprise.Database;
 using Garvidor.Enterprise.DataServices;
 using Garvidor.Enterprise.Entities;
@@ -11,7 +12,8 @@ using Xunit;
 
 namespace Garvidor.Tests.DataServices
 {
-    /// <summary>062: an assessment and a mail packaged for download and unpacked again.</summary>
+    /// <summary>061: an image imported; 062: an assessment and a mail packaged for download
+    /// and unpacked again.</summary>
     [Collection("Database")]
     public class DataServicesTests
     {
@@ -72,6 +74,22 @@ namespace Garvidor.Tests.DataServices
             Assert.Equal(number, mailBack.AssessmentNumber);
             Assert.Equal(MailMessageTypeEnum.InterimAdvice, mailBack.MailHeader.MessageType);
             Assert.Equal(MailStatusEnum.Completed, mailBack.MailHeader.Status);
+        }
+    
+        [Fact]
+        public void AnImageIsImportedAsANewImageHeaderWithItsContent()
+        {
+            byte[] image = { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 };
+            object imageKey, stored;
+            using (AEPersistence p = new AEPersistence())
+            {
+                Assert.Equal(DocumentSaverResult.Ok, DataImporterFactory.GetDataImporterInstance(ImporterDataType.Image)
+                    .ImportData(null, p, new MemoryStream(image), DocumentSaverSources.Import, "Import", Guid.Empty, Guid.Empty, out imageKey, out stored));
+                Assert.NotNull(p.Find<ZendarexImageHeader>(new OID((Guid)imageKey), false));
+                // anything but a stream is refused
+                Assert.Throws<ArgumentException>(() => DataImporterFactory.GetDataImporterInstance(ImporterDataType.Image)
+                    .ImportData(null, p, image, DocumentSaverSources.Import, "Import", Guid.Empty, Guid.Empty, out imageKey, out stored));
+            }
         }
     }
 }
