@@ -13,8 +13,8 @@ CREATE TABLE IF NOT EXISTS features (obid bytea PRIMARY KEY, code varchar(100), 
     ispublic integer, name varchar(200), variabletype varchar(50));
 CREATE TABLE IF NOT EXISTS featuresbycompany (obid bytea PRIMARY KEY, customdata varchar(500), isactive integer, features_fk bytea,
     aeebusrole_fk bytea);
--- 080 ReportUtilities.Save: the report headers of an assessment (entity ReportHeader, package Reports_NET) and the
--- assessment key of a snapshot (DOCUMENTCOMMANDS.GETCOMPOSITEKEYFORSNAPSHOTID, DVC as yyyymmddhh24miss).
+-- 080 ReportUtilities.Save: the report headers of an assessment (entity ReportHeader, package Reports_NET); the
+-- assessment key of a snapshot is 80_versioncompare.sql's DOCUMENTCOMMANDS.GETCOMPOSITEKEYFORSNAPSHOTID.
 CREATE SCHEMA IF NOT EXISTS reports_net;
 CREATE TABLE IF NOT EXISTS reportheader (obid bytea PRIMARY KEY, assessment_fk bytea, comments varchar(1024), creationdate timestamp,
     deletiondate timestamp, originalfilename varchar(512), sequencenumber integer, reportcontent_fk bytea);
@@ -23,10 +23,6 @@ CREATE OR REPLACE FUNCTION reports_net.insertreportheader(inobid bytea, inassess
 RETURNS void LANGUAGE sql AS $$
     INSERT INTO reportheader VALUES (inobid, inassessment_fk, incomments, increationdate, indeletiondate, inoriginalfilename, insequencenumber,
         inreportcontent)
-$$;
-CREATE OR REPLACE FUNCTION documentcommands.getcompositekeyforsnapshotid(insnapshotid bytea, OUT outobid bytea, OUT outbranchid integer,
-    OUT outdvc varchar) LANGUAGE sql AS $$
-    SELECT documentid, branchid, to_char(coalesce(dvc, localtimestamp), 'YYYYMMDDHH24MISS') FROM assessmentsnapshot WHERE vid = insnapshotid
 $$;
 CREATE TABLE IF NOT EXISTS reportcontent (obid bytea PRIMARY KEY, creationdate timestamp, data text, reporttype integer);
 CREATE OR REPLACE FUNCTION reports_net.insertreportcontent(inobid bytea, increationdate timestamp, indata text, inreporttype double precision)
