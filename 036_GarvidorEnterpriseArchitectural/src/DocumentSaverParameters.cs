@@ -27,7 +27,14 @@ namespace Garvidor.Enterprise.Architectural {
         ExternalReceive = HubReceive,
         External = HubReceive,
         DataImportService = Import,
-        Importer = Import
+        Importer = Import,
+        // the kinds of estimate 045 saves
+        Estimate = 12,
+        LiabilityEstimate = 13,
+        LiabilityWorkshopEstimate = 14,
+        EstimateWorkshop = 15,
+        EstimateSalvage = 16,
+        Accessory = 17,
     }
 
     /// <summary>
@@ -48,6 +55,9 @@ namespace Garvidor.Enterprise.Architectural {
         AssessmentAlreadyExists,
         // The name the data importers (061) give Ok.
         Success = Ok,
+        // the results 045 tests for
+        LockLost = 2,
+        Error = 3,
     }
 
     public struct DocumentSaverParameters {
