@@ -18,6 +18,10 @@ namespace Garvidor.Common.BaseEntities
         {
             m_entityList = new EntityList(maxNumber, typeof(T), owner);
         }
+        public EntityList()
+            : this(0, null)
+        {
+        }
         public EntityList(int MaxNumber)
             : this(MaxNumber, null)
         {

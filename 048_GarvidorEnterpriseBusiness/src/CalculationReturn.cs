@@ -10,6 +10,7 @@ namespace Garvidor.Enterprise.Business
 		InvalidInputData,
 		LanteTroSecurityFailed,
 		LanteTroDataExpired,
-		CalculationServerBusy
+		CalculationServerBusy,
+		AuthorisationFailed
 	}
 }

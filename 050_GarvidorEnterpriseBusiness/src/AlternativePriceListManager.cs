@@ -4,7 +4,6 @@ using Garvidor.Common.Persistence;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Database;
 using Garvidor.Enterprise.Architectural;
-using Garvidor.Enterprise.Business.CalcServices;
 using Garvidor.Enterprise.Architectural.WorkFlowNet;
 
 

@@ -4,55 +4,25 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using Garvidor.Architectural.Caching.CacheProviders;
-using Garvidor.Architectural.Caching.CacheProviders.Contracts;
 using Garvidor.Common;
 
 using Garvidor.Common.BaseContracts;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.RulesEngine;
-using Garvidor.Enterprise.Business.Import.DataWizardPlugins;
 using Garvidor.Enterprise.Common;
-using Garvidor.Enterprise.Common.Reporting;
-using Garvidor.Enterprise.Common.Reporting.FENSALIX;
-using Garvidor.Enterprise.Common.Reporting.UK;
 using Garvidor.Enterprise.Contracts;
 
 using Garvidor.Enterprise.Entities;
-using Garvidor.Enterprise.Features.Audit;
-using Garvidor.Enterprise.Features.RoleService;
-using Garvidor.Enterprise.Features.UserService;
 using static Garvidor.Enterprise.Mappers.Output90Mapper;
-using Garvidor.Enterprise.Mappers.SplitCalcMapper;
-using Garvidor.Enterprise.Mappers.XMLDXFile;
 
 using static Garvidor.Enterprise.Mappers.XRecordMapper;
 using Garvidor.Enterprise.Persistence;
-using Garvidor.Enterprise.Common.Helpers;
-using Garvidor.Enterprise.Mappers.XMLDXFile.DXAcknowledgement;
-using Garvidor.Enterprise.Common.Reporting.GarvidorClaimManage;
-using Garvidor.Enterprise.Common.Reporting.Specification;
-using Garvidor.Enterprise.Common.Reporting.Nabs;
-using Garvidor.Enterprise.Common.Enums.FENSALIX;
 using static Garvidor.Enterprise.Architectural.DocumentCommands;
-using FENSALIX.CalculationServiceExtender;
-using FENSALIX.CalculationServiceExtender.Sharing;
-using CoverTypeEntity = Garvidor.Enterprise.Entities.CoverType;
-using CoverTypeEnum = Garvidor.Enterprise.Entities.CoverTypeEnum;
-using CurrentDocumentSorceEnum = Garvidor.Enterprise.Entities.CurrentDocumentSorceEnum;
-using Garvidor.Enterprise.Entities.Extensions;
-using Garvidor.Enterprise.Common.Reporting.Interfaces;
-using Garvidor.Enterprise.Common.Reporting.ZendarexPhoto;
-using XmlUtil = FENSALIX.CalculationServiceExtender.Sharing.XmlUtil;
-using MathUtil = FENSALIX.CalculationServiceExtender.Sharing.MathUtil;
 using System.IO.Compression;
-using Garvidor.Enterprise.Common.Reporting.Enterprise;
 using static Garvidor.Enterprise.Architectural.EventLogger;
 using static Garvidor.Enterprise.Business.UserServices;
 using Newtonsoft.Json;
 using Garvidor.Enterprise.Architectural.WorkFlowNet;
-using Garvidor.Enterprise.Common.Tools.Configuration;
-using Garvidor.Enterprise.Architectural.WorkFlowNet.Entities;
 
 namespace Garvidor.Enterprise.Business
 {
@@ -79,8 +49,8 @@ namespace Garvidor.Enterprise.Business
                     Currency time = 0;
                     Currency amount = 0;
 
-                    IEnumerable<CalculationItem> calculationItemsL1 = assessment.DamageEstimate.Calculation[0].CalculationItem.Where(x => x is Labour && !x.IsNull.RepairMethod && (!(x.RepairMethod != RepairMethodEnum.R && x.RepairMethod != RepairMethodEnum.M && x.RepairMethod != RepairMethodEnum.L && x.RepairMethod != RepairMethodEnum.T
-                            && x.RepairMethod != RepairMethodEnum.A && x.RepairMethod != RepairMethodEnum.P && x.RepairMethod != RepairMethodEnum.V) || x.RepairMethod == RepairMethodEnum.U));
+                    IEnumerable<CalculationItem> calculationItemsL1 = assessment.DamageEstimate.Calculation[0].CalculationItem.Where(x => x is Labour && !x.IsNull.RepairMethod && (!(x.RepairMethod != RepairMethodEnum.PossibleDamage_R && x.RepairMethod != RepairMethodEnum.Maintenance_M && x.RepairMethod != RepairMethodEnum.SurfacePaint_L && x.RepairMethod != RepairMethodEnum.T
+                            && x.RepairMethod != RepairMethodEnum.A && x.RepairMethod != RepairMethodEnum.Check_P && x.RepairMethod != RepairMethodEnum.Alignment_V) || x.RepairMethod == RepairMethodEnum.CorrosionProtection_U));
 
                     if (calculationItemsL1 != null && !assessment.DamageEstimate.Calculation[0].IsNull.NonPaintTimeBasis && assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis > 0)
                     {
@@ -113,8 +83,8 @@ namespace Garvidor.Enterprise.Business
                         totalAmount += time;
                     }
 
-                    IEnumerable<CalculationItem> calculationItems6 = assessment.DamageEstimate.Calculation[0].CalculationItem.Where(x => x is Labour && !x.IsNull.RepairMethod && (x.RepairMethod != RepairMethodEnum.R && x.RepairMethod != RepairMethodEnum.M && x.RepairMethod != RepairMethodEnum.L && x.RepairMethod != RepairMethodEnum.T
-                            && x.RepairMethod != RepairMethodEnum.A && x.RepairMethod != RepairMethodEnum.P && x.RepairMethod != RepairMethodEnum.V && x.RepairMethod != RepairMethodEnum.U));
+                    IEnumerable<CalculationItem> calculationItems6 = assessment.DamageEstimate.Calculation[0].CalculationItem.Where(x => x is Labour && !x.IsNull.RepairMethod && (x.RepairMethod != RepairMethodEnum.PossibleDamage_R && x.RepairMethod != RepairMethodEnum.Maintenance_M && x.RepairMethod != RepairMethodEnum.SurfacePaint_L && x.RepairMethod != RepairMethodEnum.T
+                            && x.RepairMethod != RepairMethodEnum.A && x.RepairMethod != RepairMethodEnum.Check_P && x.RepairMethod != RepairMethodEnum.Alignment_V && x.RepairMethod != RepairMethodEnum.CorrosionProtection_U));
                     IEnumerable<CalculationItem> calculationItems2 = assessment.DamageEstimate.Calculation[0].CalculationItem.Where(x => x is Labour && x.IsNull.RepairMethod && !x.IsNull.AmountIndicator
                             && x.AmountIndicator.Equals("*"));
 

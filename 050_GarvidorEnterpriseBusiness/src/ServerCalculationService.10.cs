@@ -12,7 +12,6 @@ using Garvidor.Common.BaseEntities;
 using Garvidor.Common.RulesEngine;
 using Garvidor.Enterprise.Architectural.WorkFlowNet;
 using Garvidor.Enterprise.Common;
-using Garvidor.Enterprise.Mappers.XMLDXFile;
 using Garvidor.Enterprise.Features;
 using Garvidor.CyriNia.Persistence;
 using Garvidor.CyriNia.Entities;

@@ -31,7 +31,7 @@ namespace Garvidor.Enterprise.Business
             Garvidor.Common.AxTrace.TraceEnter();
 
             var calculationResult = new CalculationResult();
-            calculationResult.CalculationReturn = CalculationReturn.Status0;
+            calculationResult.CalculationReturn = CalculationReturn.OK;
 
             var hasDamageList = false;
             List<ValidPart> oldPartList;
@@ -391,8 +391,8 @@ namespace Garvidor.Enterprise.Business
                     ZendarexSourceFilterResultEnum m_enumResultFilter = zendarexSourceManager.IsZendarexSourceApplicable(
                         m_sessionID, document);
 
-                    if (m_enumResultFilter == ZendarexSourceFilterResultEnum.Valid
-                        || m_enumResultFilter == ZendarexSourceFilterResultEnum.ValidWithoutRates)
+                    if (m_enumResultFilter == ZendarexSourceFilterResultEnum.Substitute
+                        || m_enumResultFilter == ZendarexSourceFilterResultEnum.ExportOnly)
                     {
                         try
                         {
@@ -400,7 +400,7 @@ namespace Garvidor.Enterprise.Business
                             string fString;
                             try
                             {
-                                fString = EnterpriseConfig.GetStringValue(ConfigurationValue.GSEstimorphFailureCount, false);
+                                fString = EnterpriseConfig.GetStringValue(ConfigurationValue.ZendarexSourceMaxTimeouts, false);
                                 failsafe = Int32.Parse(fString);
                             }
                             catch
@@ -596,7 +596,7 @@ namespace Garvidor.Enterprise.Business
                     {
                         string sql = String.Format("SELECT * FROM AfterMarketParts WHERE sheetnumber = {0}", sheetNumber);
 
-                        var aftermarketPartsList = ((OraclePersistence)persistence).Search("SheetNumber = :SN", null, typeof(AfterMarketPart), new string[] { "SN" }, new object[] { sheetNumber }, 0) as EntityList<AfterMarketPart>;
+                        var aftermarketPartsList = (EntityList<AfterMarketPart>)((OraclePersistence)persistence).Search("SheetNumber = :SN", null, typeof(AfterMarketPart), new string[] { "SN" }, new object[] { sheetNumber }, 0);
                         AfterMarketPartsList.Instance.AfterMarketParts = aftermarketPartsList;
                     }
                     else

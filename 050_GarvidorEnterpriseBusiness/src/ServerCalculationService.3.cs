@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Garvidor.Enterprise.Database;
 using Garvidor.Enterprise.Entities;
+using Garvidor.Common.BaseEntities;
 using System.IO;
 
 

@@ -282,16 +282,16 @@ namespace Garvidor.Enterprise.Business
                                     bool opcValue = ((repair.IsNull.MutationCode1 == false && repair.MutationCode1.Equals("FO") == true) || (repair.IsNull.MutationCode2 == false && repair.MutationCode2.Equals("FO") == true));
                                     if (opcValue == false)
                                     {
-                                        totalPartsMut += part.Amount;
+                                        totalPartsMut += validpart.Amount;
                                     }
 
                                     if (isOPPF == true)
                                     {
                                         bettermentPercent = idBlockCode.IsNull.Value == true ? 0 : idBlockCode.Value;
-                                        if (part.IsNull.PosIdSGN == false && 
-                                             part.PosIdSGN.Trim().Contains("F") == false && 
-                                            part.PosIdSGN.Trim().Equals("ES") == false && part.PosIdSGN.Trim().Contains("N") == false &&
-                                             isNSPPart(part) == false && hasClass1Wu == false)
+                                        if (validpart.IsNull.PosIdSGN == false && 
+                                             validpart.PosIdSGN.Trim().Contains("F") == false && 
+                                            validpart.PosIdSGN.Trim().Equals("ES") == false && validpart.PosIdSGN.Trim().Contains("N") == false &&
+                                             isNSPPart(validpart) == false && hasClass1Wu == false)
                                         {
                                             //betterment
                                             if (validpart.IsNull.BettermentDeductionPcnt == false && validpart.BettermentDeductionPcnt > 0
@@ -337,10 +337,10 @@ namespace Garvidor.Enterprise.Business
                                     if (isOPPF == true)
                                     {
                                         bettermentPercent = idBlockCode.IsNull.Value == true ? 0 : idBlockCode.Value;
-                                        if (part.IsNull.PosIdSGN == false && 
-                                            part.PosIdSGN.Trim().Contains("F") == false && 
-                                            part.PosIdSGN.Trim().Equals("ES") == false && part.PosIdSGN.Trim().Contains("N") == false && 
-                                            isNSPPart(part) == false && hasClass1Wu == false)
+                                        if (validpart.IsNull.PosIdSGN == false && 
+                                            validpart.PosIdSGN.Trim().Contains("F") == false && 
+                                            validpart.PosIdSGN.Trim().Equals("ES") == false && validpart.PosIdSGN.Trim().Contains("N") == false && 
+                                            isNSPPart(validpart) == false && hasClass1Wu == false)
                                         {
                                             //betterment
                                             if (validpart.IsNull.BettermentDeductionPcnt == false && validpart.BettermentDeductionPcnt > 0
@@ -384,9 +384,9 @@ namespace Garvidor.Enterprise.Business
                                             }
                                         }
                                     }
-                                    if (isNSPPart(validpart) == false && part.IsNull.PosIdSGN == false && 
-                                        part.PosIdSGN.Trim().Contains("F") == false && 
-                                        part.PosIdSGN.Trim().Equals("ES") == false)
+                                    if (isNSPPart(validpart) == false && validpart.IsNull.PosIdSGN == false && 
+                                        validpart.PosIdSGN.Trim().Contains("F") == false && 
+                                        validpart.PosIdSGN.Trim().Equals("ES") == false)
                                     {
                                         totalNonSpecialPartsAmt += validpart.Amount;
                                     }
@@ -399,8 +399,8 @@ namespace Garvidor.Enterprise.Business
                                     }
 
                                     //si el part no es NSP, no existía en inParts, no es ES y además SI es F
-                                    if (isNSPPart(validpart) == false && hasClass1Wu == false && part.IsNull.PosIdSGN == false && 
-                                        validpart.PosIdSGN.Trim().Equals("ES") == false && part.PosIdSGN.Trim().Contains("F") == true)
+                                    if (isNSPPart(validpart) == false && hasClass1Wu == false && validpart.IsNull.PosIdSGN == false && 
+                                        validpart.PosIdSGN.Trim().Equals("ES") == false && validpart.PosIdSGN.Trim().Contains("F") == true)
                                     {
                                         //betterment*
                                         if (isNSPPart(validpart) == false && validpart.IsNull.Amount == false && validpart.IsNull.BettermentDeductionPcnt == false && 
@@ -411,8 +411,8 @@ namespace Garvidor.Enterprise.Business
                                         }
                                     }
                                     //si el part no es NSP, no existía en inParts, no es F y además SI es N
-                                    if (isNSPPart(validpart) == false && hasClass1Wu == false && part.IsNull.PosIdSGN == false && 
-                                        validpart.PosIdSGN.Trim().Contains("N") == true && part.PosIdSGN.Trim().Contains("F") == false)
+                                    if (isNSPPart(validpart) == false && hasClass1Wu == false && validpart.IsNull.PosIdSGN == false && 
+                                        validpart.PosIdSGN.Trim().Contains("N") == true && validpart.PosIdSGN.Trim().Contains("F") == false)
                                     {
                                         //betterment*
                                         if (isNSPPart(validpart) == false && validpart.IsNull.Amount == false && validpart.IsNull.BettermentDeductionPcnt == false 
@@ -426,7 +426,7 @@ namespace Garvidor.Enterprise.Business
                                     {
                                         //si el part no existía en inParts, no es X, 0, F, ES, no es NSP 
                                         if (isNSPPart(validpart) == false && hasClass1Wu == false && 
-                                            part.IsNull.PosIdSGN == false && 
+                                            validpart.IsNull.PosIdSGN == false && 
                                             validpart.PosIdSGN.Trim().Contains("N") == false && 
                                             validpart.PosIdSGN.Trim().Contains("F") == false && 
                                             validpart.PosIdSGN.Trim().Contains("ES") == false && 

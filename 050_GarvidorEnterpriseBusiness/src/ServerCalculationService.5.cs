@@ -4,16 +4,10 @@ using System.Text.RegularExpressions;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Persistence;
-using Garvidor.Enterprise.Architectural.LaunchPad;
 using System.Xml.XPath;
-using ComplexMutationEnum = Garvidor.Enterprise.Common.ComplexMutationEnum;
 using Garvidor.Enterprise.Common;
-using SplitCalcMapper;
 using System.Linq.Expressions;
-using Timer = Garvidor.Enterprise.Features.Utilities.Timer;
-using Output90Mapper.Mapper.Out90;
 using System.Runtime.Remoting.Contexts;
-using Garvidor.Enterprise.Architectural.AuditLogger;
 using Garvidor.Architectural.Services.Ticketing.TicketingProviders;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
@@ -202,7 +196,7 @@ namespace Garvidor.Enterprise.Business
                             if (labour != null)
                             {
                                 isSubletMethod = !labour.IsNull.RepairMethod 
-                                    && labour.RepairMethod == RepairMethodEnum.Sublet;
+                                    && labour.RepairMethod == RepairMethodEnum.SubletBody;
                                 
                                 if(!isSubletMethod)
                                 {
@@ -428,12 +422,12 @@ namespace Garvidor.Enterprise.Business
 
                 if (estRate != null)
                 {
-                    mechanicalLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate : 0.0;
-                    electricalLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate2 : 0.0;
-                    electronicLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate3 : 0.0;
-                    bodyworkLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate4 : 0.0;
-                    paintingLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate5 : 0.0;
-                    allLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate6 : 0.0;
+                    mechanicalLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate : (Currency)0.0;
+                    electricalLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate2 : (Currency)0.0;
+                    electronicLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate3 : (Currency)0.0;
+                    bodyworkLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate4 : (Currency)0.0;
+                    paintingLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate5 : (Currency)0.0;
+                    allLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate6 : (Currency)0.0;
                 }
                 
                 //Labour UTs
@@ -580,12 +574,12 @@ namespace Garvidor.Enterprise.Business
 
                 if (estRate != null)
                 {
-                    mechanicalLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate : 0.0;
-                    electricalLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate2 : 0.0;
-                    electronicLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate3 : 0.0;
-                    bodyworkLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate4 : 0.0;
-                    paintingLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate5 : 0.0;
-                    allLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate6 : 0.0;
+                    mechanicalLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate : (Currency)0.0;
+                    electricalLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate2 : (Currency)0.0;
+                    electronicLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate3 : (Currency)0.0;
+                    bodyworkLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate4 : (Currency)0.0;
+                    paintingLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate5 : (Currency)0.0;
+                    allLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate6 : (Currency)0.0;
                 }
 
                 //Labour UTs
@@ -723,12 +717,12 @@ namespace Garvidor.Enterprise.Business
 
                 if (estRate != null)
                 {
-                    mechanicalLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate : 0.0;
-                    electricalLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate2 : 0.0;
-                    electronicLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate3 : 0.0;
-                    bodyworkLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate4 : 0.0;
-                    paintingLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate5 : 0.0;
-                    allLabourRate = (!estRate.IsNull.LabourRate6) ? estRate.LabourRate6 : 0.0;
+                    mechanicalLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate : (Currency)0.0;
+                    electricalLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate2 : (Currency)0.0;
+                    electronicLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate3 : (Currency)0.0;
+                    bodyworkLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate4 : (Currency)0.0;
+                    paintingLabourRate = (!estRate.IsNull.LabourRate) ? estRate.LabourRate5 : (Currency)0.0;
+                    allLabourRate = (!estRate.IsNull.LabourRate6) ? estRate.LabourRate6 : (Currency)0.0;
                 }
 
                 //Labour UTs

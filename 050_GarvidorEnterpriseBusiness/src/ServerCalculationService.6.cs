@@ -11,33 +11,19 @@ using Garvidor.Common.Persistence;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.BaseContracts;
 using Garvidor.Enterprise.Common;
-using Garvidor.Enterprise.Common.NamedColParamCmd;
-using Garvidor.Common.Persistence.Query;
 using Garvidor.Enterprise.Database;
 using Garvidor.Enterprise.Entities;
-using Garvidor.Enterprise.TestTools;
 using Garvidor.Enterprise.Features;
 using Garvidor.Enterprise.Mappers;
-using Garvidor.Enterprise.Business.AuditServices;
-using Garvidor.Enterprise.Mappers.XRecordMapper.XRecord;
 using Garvidor.Architectural.Services.Ticketing.TicketingProviders;
 using Garvidor.CyriNia.Persistence;
 using Garvidor.CyriNia.Entities;
-using Garvidor.Common.CrossChargePersistence;
-using Garvidor.Enterprise.Database.CrossChargePersistence;
 using static CommonTools.Utils;
-using Garvidor.Common.WorkFlowNetwork.DataContracts;
 using System.Text.RegularExpressions;
-using Garvidor.Common.WorkFlowNetwork;
 using static Garvidor.Enterprise.Architectural.DocumentCommands;
 using static Garvidor.Enterprise.Architectural.EventLogger;
-using Garvidor.Enterprise.Architectural.CommonSvcProxyWrapper;
 using Garvidor.Persistence.OraclePersistence;
-using Garvidor.Common.Simulation;
 using Newtonsoft.Json;
-using Dapper;
-using Garvidor.Enterprise.Business.PVCalculation;
-using Garvidor.Enterprise.Mappers.SplitCalcMapper;
 
 namespace Garvidor.Enterprise.Business
 {
@@ -354,7 +340,7 @@ namespace Garvidor.Enterprise.Business
             inStream.Seek(0, SeekOrigin.Begin);
             calcResult = CalculationEngine.Calculate(inStream, outStream);
 
-            if (calcResult.CalculationReturn == CalculationReturn.CalculationSuccessfull)
+            if (calcResult.CalculationReturn == CalculationReturn.OK)
             {
                 if (outStream.Length > 0)
                 {
@@ -396,7 +382,7 @@ namespace Garvidor.Enterprise.Business
                 {
                     case "Full": output90Type = Output90Mapper.MapFlags.Full; break;
                     case "SupplementUK": output90Type = Output90Mapper.MapFlags.SupplementUK; break;
-                    default: output90Type = Output90Mapper.MapFlags.None; break;
+                    default: output90Type = Output90Mapper.MapFlags.Uninitialised; break;
                 }
             }
 
@@ -495,19 +481,19 @@ namespace Garvidor.Enterprise.Business
         protected CalculationResult DoCyriTorCalculation(AssessmentDocument document)
         {
             CalculationResult calcResult = new CalculationResult();
-            calcResult.CalculationReturn = CalculationReturn.CalculationSuccessfull;
+            calcResult.CalculationReturn = CalculationReturn.OK;
             CyriTorCalculationEngine CalculationEngine = new CyriTorCalculationEngine();
 
             using (AEPersistence persistence = new AEPersistence())
             {
                 CalculationEngine.Persistence = persistence;
-                CalculationEngine.VehicleDataDir = EnterpriseConfig.GetStringValue(ConfigurationValue.VariantSelectionDataDirectory);
+                CalculationEngine.VehicleDataDir = EnterpriseConfig.GetStringValue(ConfigurationValue.CyriTorDataPath, false);
 
                 base.m_InputStream = new MemoryStream();
                 base.m_OutputStream = new MemoryStream();
                 base.m_BillingStream = new MemoryStream();
 
-                calcResult = CalculationEngine.Calculate(document, base.m_InputStream, base.m_OutputStream, base.m_BillingStream);
+                calcResult = CalculationEngine.Calculate(document, base.m_InputStream, base.m_OutputStream, base.m_BillingStream, null);
             }
             return calcResult;
         }

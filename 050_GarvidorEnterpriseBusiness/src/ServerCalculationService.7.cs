@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Garvidor.Common.BaseEntities;
-using Garvidor.Enterprise.Business.CalcServices;
 using Garvidor.Enterprise.Entities;
 using Newtonsoft.Json;
 
@@ -112,10 +111,10 @@ namespace Garvidor.Enterprise.Business
             string[] references = new string[Enum.GetNames(typeof(ReferenceEnum)).Length];
             DateTime dateTimeNow = DateTime.UtcNow;
 
-            references[(int)ReferenceEnum.Article] = string.Format("0000{0}0000", dateTimeNow.ToString("yyMMdd"));
-            references[(int)ReferenceEnum.LetterZ] = string.Format("DSCT{0}0000", dateTimeNow.ToString("yyMMdd"));
-            references[(int)ReferenceEnum.LetterI] = string.Format("INPA{0}0000", dateTimeNow.ToString("yyMMdd"));
-            references[(int)ReferenceEnum.Others] = string.Format("CONV{0}0000", dateTimeNow.ToString("yyMMdd"));
+            references[(int)ReferenceEnum.GeneralReference] = string.Format("0000{0}0000", dateTimeNow.ToString("yyMMdd"));
+            references[(int)ReferenceEnum.DiscountReference] = string.Format("DSCT{0}0000", dateTimeNow.ToString("yyMMdd"));
+            references[(int)ReferenceEnum.InpartReference] = string.Format("INPA{0}0000", dateTimeNow.ToString("yyMMdd"));
+            references[(int)ReferenceEnum.ConvenioReference] = string.Format("CONV{0}0000", dateTimeNow.ToString("yyMMdd"));
 
 
             if (!calculationExist && !usePriceList)
@@ -266,7 +265,7 @@ namespace Garvidor.Enterprise.Business
 
             if (assessment != null)
             {
-                Calculation calculation = assessment.GetOrCreateCalculation();
+                Calculation calculation = Garvidor.Enterprise.Mappers.BaseOutput90Record.GetOrCreateCalculation(document);
                 foreach (CalculationItem calcItem in calculation.CalculationItem)
                 {
                     if (calcItem is Labour)
@@ -479,13 +478,13 @@ namespace Garvidor.Enterprise.Business
                 case "U":
                 case "W":
                 case "Y":
-                    return references[(int)ReferenceEnum.Others];
+                    return references[(int)ReferenceEnum.ConvenioReference];
                 case "Z":
-                    return references[(int)ReferenceEnum.LetterZ];
+                    return references[(int)ReferenceEnum.DiscountReference];
                 case "i":
-                    return references[(int)ReferenceEnum.LetterI];
+                    return references[(int)ReferenceEnum.InpartReference];
                 default:
-                    return references[(int)ReferenceEnum.Article];
+                    return references[(int)ReferenceEnum.GeneralReference];
             }
         }
 

@@ -4,24 +4,16 @@ using System.Data;
 using System.Linq;
 using Garvidor.Common;
 using Garvidor.Common.BaseEntities;
-using Garvidor.Common.Business.CalcServices;
 using Garvidor.Common.Configuration;
 using Garvidor.Enterprise.Architectural;
-using Garvidor.Enterprise.Architectural.EventLogger.Events;
-using Garvidor.Enterprise.Business.CalcServices;
 using Garvidor.Enterprise.Database;
-using Garvidor.Enterprise.DocumentCommands.Handlers;
-using Garvidor.Enterprise.DocumentCommands.Table.Creator;
 using Garvidor.Enterprise.Features;
-using Garvidor.Enterprise.Mappers.SplitCalcMapper;
 using Garvidor.Enterprise.Persistence;
-using Garvidor.UA.Common.Services;
 using Garvidor.Enterprise;
 using Garvidor.Enterprise.Entities;
 using static Garvidor.Enterprise.Mappers.XRecordMapper;
 using Garvidor.Enterprise.Architectural.WorkFlowNet;
 using static Garvidor.Enterprise.Mappers.Output90Mapper;
-using Garvidor.Enterprise.Mappers.XMLDXFile;
 using Garvidor.Enterprise.Common;
 using System.Text.RegularExpressions;
 using Garvidor.CyriNia;
@@ -324,7 +316,7 @@ namespace Garvidor.Enterprise.Business
             var eventType = new EventType();
             if ((Assessment)document.Root != null && ((Assessment)document.Root).WFDefinition != null)
             {
-                PackageWorkFlowNet.GetSnapshotAssessmentSummaryWFStatus(((Assessment)document.Root).OBID, ref wfStatus, ref eventType, persist);
+                PackageWorkFlowNet.GetSnapshotAssessmentSummaryWFStatus(((Assessment)document.Root).OBID, out wfStatus, out eventType, persist);
                 if (eventType.Code == "AUT" || eventType.Code == "ATS")
                 {
                     return true;
@@ -332,7 +324,7 @@ namespace Garvidor.Enterprise.Business
             }
             else
             {
-                if (authorisationStatus != AuthorisationStatusEnum.Accepted)
+                if (authorisationStatus != AuthorisationStatusEnum.AuthAccepted)
                     return true;
             }
 
@@ -491,7 +483,7 @@ namespace Garvidor.Enterprise.Business
                 pnsFinal = pns || pns100;
 
                 if (pnsFinal)
-                    if ((mr.RepairMethod == RepairMethodEnum.R || mr.RepairMethod == RepairMethodEnum.PO ||
+                    if ((mr.RepairMethod == RepairMethodEnum.PossibleDamage_R || mr.RepairMethod == RepairMethodEnum.Check_PO ||
                         mr.RepairMethod == RepairMethodEnum.RMJ) && (mr.MutationCode == "EM" || mr.MutationCode == "SM"))
                         foreach (var p in assessment.DamageEstimate.Calculation[0].Part)
                             if (p is ValidPart)

@@ -12,11 +12,9 @@ using Garvidor.Enterprise.Common;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Features;
 using Garvidor.Enterprise.Persistence;
-using Garvidor.Enterprise.Business.CalcServices;
 using static Garvidor.Enterprise.Business.UserServices;
 using Garvidor.CyriNia.Entities;
 using Garvidor.CyriNia.Persistence;
-using Garvidor.Enterprise.Mappers.SplitCalcMapper;
 
 namespace Garvidor.Enterprise.Business
 {
@@ -39,7 +37,7 @@ namespace Garvidor.Enterprise.Business
             List<Repair> spareParts = new List<Repair>();
             foreach (Repair repair in damageEstimate.Repair)
             {
-                if (repair.RepairMethod == RepairMethodEnum.None ||
+                if (repair.RepairMethod == RepairMethodEnum.Uninitialised ||
                     repair.RepairMethod == RepairMethodEnum.Dismantle ||
                     repair.RepairMethod == RepairMethodEnum.DismantleRepair)
                 {
@@ -501,7 +499,7 @@ namespace Garvidor.Enterprise.Business
             {
                 foreach (Repair repairPart in assessment.DamageEstimate.Repair)
                 {
-                    bool TypeOne = (repairPart.RepairMethod == RepairMethodEnum.None);
+                    bool TypeOne = (repairPart.RepairMethod == RepairMethodEnum.Uninitialised);
                     bool TypeTwo = (repairPart.RepairMethod == RepairMethodEnum.Dismantle);
                     bool TypeThree = (repairPart.RepairMethod == RepairMethodEnum.DismantleRepair);
 

@@ -9,27 +9,17 @@ namespace Garvidor.Enterprise.Business
     using Garvidor.Common.Persistence;
     using Garvidor.Enterprise.Architectural;
     using Garvidor.Enterprise.Entities;
-    using Garvidor.Enterprise.Mappers.XMLDXFile;
     using Garvidor.Enterprise.Persistence;
     using Garvidor.Common.RulesEngine;
     using System.Text;
-    using Garvidor.Enterprise.Mappers.SplitCalcMapper;
     using static Garvidor.Enterprise.Mappers.Output90Mapper;
-    using Document;
     using Database;
-    using Exchange.Document;
     using static Garvidor.Enterprise.Mappers.XRecordMapper;
-    using RulesEngine.AeeRulesEngine.Document.Rules;
-    using RulesEngine.AeeRulesEngine.Rules;
-    using RulesEngine.AeeRulesEngine.Parameters;
-    using Tools;
     using Common;
     using Features;
     using Garvidor.Architectural.Services.Ticketing;
     using CommonTools;
     using System.IO;
-    using Entities.AssessmentSplitCalcGroup;
-    using Garvidor.Enterprise.Business.CalcServices;
 
     public partial class ServerCalculationService : CalculationService
     {
@@ -117,7 +107,7 @@ namespace Garvidor.Enterprise.Business
         protected override void SaveCalculationHistory(CalculationHistory calcHistory)
         {
             AxTrace.TraceEnter();
-            string swOptimisticConcurrencyApplied = EnterpriseConfig.GetStringValue(ConfigurationValue.OptimisticConcurrencyChecksApplied, false);
+            string swOptimisticConcurrencyApplied = EnterpriseConfig.GetStringValue(ConfigurationValue.DisableCalcHistory, false);
             if (swOptimisticConcurrencyApplied == null || swOptimisticConcurrencyApplied != "1")
             {
                 using (AEPersistence aPersistence = new AEPersistence(m_sessionID))
@@ -143,7 +133,7 @@ namespace Garvidor.Enterprise.Business
             AxTrace.TraceEnter();
             if (document != null)
             {
-                string swOptimisticConcurrencyApplied = EnterpriseConfig.GetStringValue(ConfigurationValue.OptimisticConcurrencyChecksAppliedSplit, false);
+                string swOptimisticConcurrencyApplied = EnterpriseConfig.GetStringValue(ConfigurationValue.DisableSplitCalcHistory, false);
                 if (swOptimisticConcurrencyApplied == null || swOptimisticConcurrencyApplied != "1")
                 {
                     using (AEPersistence aPersistence = new AEPersistence(m_sessionID))
@@ -194,9 +184,9 @@ namespace Garvidor.Enterprise.Business
             AxTrace.TraceEnter();
 
             CalculationResult result = new CalculationResult();
-            result.CalculationReturn = CalculationReturn.Success;
+            result.CalculationReturn = CalculationReturn.OK;
             CalculationResult splitCalcResult = new CalculationResult();
-            splitCalcResult.CalculationReturn = CalculationReturn.Success;
+            splitCalcResult.CalculationReturn = CalculationReturn.OK;
 
             bool swIsSplitCalculation = Garvidor.Common.Configuration.ConfigManager.GetBoolean("SplitCalculation.Execute", false);
             bool swIsSeparateRepair = Garvidor.Common.Configuration.ConfigManager.GetBoolean("PostCalculation.SeparateRepMO", false);
@@ -206,17 +196,17 @@ namespace Garvidor.Enterprise.Business
             
             switch (calcType)
             {
-                case CalculationType.ZendarexManualPartsCalculation:    //Kept for backwards compatibility, all calcs are LanteTro
-                case CalculationType.LanteTroCalculation:
-                    if (((Assessment)document.Root).IsManualVehicle() && ConfigHelper.GetManualCalculationType() == ManualCalculationType.Manual)
+                case CalculationType.Manufacturer:    //Kept for backwards compatibility, all calcs are LanteTro
+                case CalculationType.Mace:
+                    if (((Assessment)document.Root).IsManualVehicle() && ConfigHelper.GetManualCalculationType() == ManualCalculationType.Simple)
                     {   // Manual calculation
                         assessmenttype = "Manual";
                         result = DoManualVehicleCalculation(document);
-                        EventLogger.LogEvent(AeeEventTypeEnum.Calculation, m_snapshotID, m_sessionID, "Calculation Type", "Manual");
+                        EventLogger.LogEvent(AeeEventTypeEnum.CalculateAssessment, m_snapshotID, m_sessionID, "Calculation Type", "Manual");
                     }
                     else
                     {   // MACE or Manufacturers feed
-                        assessmenttype = (calcType == CalculationType.LanteTroCalculation) ? "Mace" : "Manufacturers";
+                        assessmenttype = (calcType == CalculationType.Mace) ? "Mace" : "Manufacturers";
                         result = DoLanteTroCalculation(calcType, document, additionalData);
                         if (swIsSplitCalculation)
                         {
@@ -230,15 +220,15 @@ namespace Garvidor.Enterprise.Business
                         {
                             var saveSep = SeparateRepairMO(document);
                         }
-                        EventLogger.LogEvent(AeeEventTypeEnum.Calculation, m_snapshotID, m_sessionID, "Calculation Type", "LanteTro");
+                        EventLogger.LogEvent(AeeEventTypeEnum.CalculateAssessment, m_snapshotID, m_sessionID, "Calculation Type", "LanteTro");
                     }
                     break;
-                case CalculationType.CyriTorCalculation:
+                case CalculationType.TTS:
                     assessmenttype = "TTS";
                     if ((((AssessmentDocument)document).Root as Assessment).DamageEstimate.Model is TTSModel)
                         throw new CalculationException("Legacy TTS Calculation no longer supported by ZendarexEnterprise, please upgrade the assessment to CyriTor");
                     result = DoCyriTorCalculation(document);
-                    EventLogger.LogEvent(AeeEventTypeEnum.Calculation, m_snapshotID, m_sessionID, "Calculation Type", "CyriTor");
+                    EventLogger.LogEvent(AeeEventTypeEnum.CalculateAssessment, m_snapshotID, m_sessionID, "Calculation Type", "CyriTor");
                     break;
                 default:
                     throw new CalculationException("Unsupported calculation type " + calcType.ToString() + " in ServerCalcService");

@@ -28,7 +28,7 @@ namespace Garvidor.Enterprise.Business
       AxTrace.TraceEnter();
       ZendarexSourceFilterResultEnum retVal;
 
-      retVal = ZendarexSourceFilterResultEnum.Undefined;
+      retVal = ZendarexSourceFilterResultEnum.Uninitialised;
 
       Assessment assessment = document.Root as Assessment;
       DamageEstimate de = assessment.DamageEstimate;
@@ -51,7 +51,7 @@ namespace Garvidor.Enterprise.Business
     
       ZendarexSourceFilterResultEnum retVal, localRetVal;
 
-      retVal = localRetVal = ZendarexSourceFilterResultEnum.Undefined;
+      retVal = localRetVal = ZendarexSourceFilterResultEnum.Uninitialised;
 
       AEPersistence db = new AEPersistence( sessionID);
       EntityQuery query = new EntityQuery( typeof( ZendarexSourceFilterRule));
@@ -61,7 +61,7 @@ namespace Garvidor.Enterprise.Business
       try
       {
         query.OrderBy = "ZendarexSourceFilterGroup_FK, Depth";
-        query.AddAssociation( new QueryAssociation( typeof(ZendarexSourceFilterRule),"ZendarexSourceFilterField","ASFF"));
+        query.AddAssociation( new QueryAssociation( typeof(ZendarexSourceFilterRule), null, "ZendarexSourceFilterField","ASFF"));
         rules = db.ExecuteQuery( query);
       }
       catch( Exception exc)
@@ -96,7 +96,7 @@ namespace Garvidor.Enterprise.Business
       {
         using( AEPersistence adb = new AEPersistence( sessionID))
         {
-          DocumentCommands.GetIDsForSessionID( sessionID, adb, ref senderTerminal, ref senderSite, ref customerNumber);
+          DocumentCommands.GetIDsForSessionID( sessionID, adb, out senderTerminal, out senderSite, out customerNumber);
         }
       }
       catch( Exception exc)
@@ -147,7 +147,7 @@ namespace Garvidor.Enterprise.Business
           {
             if ( rule.Depth > curDepth)
             { 
-              localRetVal = ZendarexSourceFilterResultEnum.Undefined;      // pretend we don't have a result for this group
+              localRetVal = ZendarexSourceFilterResultEnum.Uninitialised;      // pretend we don't have a result for this group
               break;
             }
 
@@ -183,30 +183,30 @@ namespace Garvidor.Enterprise.Business
 
                 switch( rule.FilterResult)
                 {
-                  case ZendarexSourceFilterResultEnum.Undefined:
+                  case ZendarexSourceFilterResultEnum.Uninitialised:
                     break;
 
-                  case ZendarexSourceFilterResultEnum.ZendarexSource:
-                    localRetVal = ZendarexSourceFilterResultEnum.ZendarexSource;   
+                  case ZendarexSourceFilterResultEnum.Substitute:
+                    localRetVal = ZendarexSourceFilterResultEnum.Substitute;   
                     break;
 
-                  case ZendarexSourceFilterResultEnum.Review:
-                    if ( localRetVal == ZendarexSourceFilterResultEnum.Undefined)
-                      localRetVal = ZendarexSourceFilterResultEnum.Review;
+                  case ZendarexSourceFilterResultEnum.ExportOnly:
+                    if ( localRetVal == ZendarexSourceFilterResultEnum.Uninitialised)
+                      localRetVal = ZendarexSourceFilterResultEnum.ExportOnly;
                                             
                     gotReview = true;
                     break;
 
-                  case ZendarexSourceFilterResultEnum.ZendarexSourceReview:
-                    if (( localRetVal == ZendarexSourceFilterResultEnum.ZendarexSource) && gotReview)
-                      localRetVal = ZendarexSourceFilterResultEnum.Review;
-                    else if ( localRetVal == ZendarexSourceFilterResultEnum.ZendarexSource)
-                      localRetVal = ZendarexSourceFilterResultEnum.Undefined;
+                  case ZendarexSourceFilterResultEnum.DontSubstitute:
+                    if (( localRetVal == ZendarexSourceFilterResultEnum.Substitute) && gotReview)
+                      localRetVal = ZendarexSourceFilterResultEnum.ExportOnly;
+                    else if ( localRetVal == ZendarexSourceFilterResultEnum.Substitute)
+                      localRetVal = ZendarexSourceFilterResultEnum.Uninitialised;
                        
                     break;
 
-                  case ZendarexSourceFilterResultEnum.NoZendarexSource:
-                    localRetVal = ZendarexSourceFilterResultEnum.NoZendarexSource;
+                  case ZendarexSourceFilterResultEnum.DontUseZendarexSource:
+                    localRetVal = ZendarexSourceFilterResultEnum.DontUseZendarexSource;
                     break;
 
                   default:
@@ -224,10 +224,10 @@ namespace Garvidor.Enterprise.Business
             }
           }
 
-          if ( localRetVal != ZendarexSourceFilterResultEnum.Undefined)
+          if ( localRetVal != ZendarexSourceFilterResultEnum.Uninitialised)
             retVal = localRetVal;
 
-          if ( localRetVal == ZendarexSourceFilterResultEnum.NoZendarexSource)
+          if ( localRetVal == ZendarexSourceFilterResultEnum.DontUseZendarexSource)
           {
             // nothing more to do, can bail here
             break;
@@ -240,8 +240,8 @@ namespace Garvidor.Enterprise.Business
         throw new CalculationException( "EvaluateZendarexSourceFilter - loading filter rules", exc);
       }
 
-      if (( retVal == ZendarexSourceFilterResultEnum.Undefined || retVal == ZendarexSourceFilterResultEnum.ZendarexSourceReview) && gotReview)
-        retVal = ZendarexSourceFilterResultEnum.Review;
+      if (( retVal == ZendarexSourceFilterResultEnum.Uninitialised || retVal == ZendarexSourceFilterResultEnum.DontSubstitute) && gotReview)
+        retVal = ZendarexSourceFilterResultEnum.ExportOnly;
 
       // in the case that we have both a review & source, but the last result was undefined, set review
       AxTrace.TraceExit( retVal.ToString());
@@ -260,7 +260,7 @@ namespace Garvidor.Enterprise.Business
         CalculationService.LogWrite(sessionID, snapshotID, ".eapinput.xml", eapInputXml);
 
         // Log
-        EventLogger.LogEvent(AeeEventTypeEnum.ZendarexSourceStart, snapshotID, sessionID, "", "");
+        EventLogger.LogEvent(AeeEventTypeEnum.ZendarexSourceExport, snapshotID, sessionID, "", "");
 
         // Stream Modified for Estimorph
         string modifiedDot90OutputStr = ModifyOutput90ForEstimorph(outputStream, document);
@@ -306,7 +306,7 @@ namespace Garvidor.Enterprise.Business
 
         // Now we perform the part substitutions, if applicable
 
-        if (filterResult == ZendarexSourceFilterResultEnum.ZendarexSource)
+        if (filterResult == ZendarexSourceFilterResultEnum.Substitute)
         {
           DamageEstimate estimate = (document.Root as Assessment).DamageEstimate;
           EntityList repairs = (EntityList)estimate.Repair;
@@ -324,7 +324,7 @@ namespace Garvidor.Enterprise.Business
             int substitutionsCount = 0;
             foreach (Repair repair in repairs)
             {
-              if ((repair.Attributes["MutationPcnt"].Value == null || repair.MutationPcnt == 0) && repair.RepairMethod == RepairMethodEnum.Replace && (repair.Attributes["MutationCode"].Value == null || repair.MutationCode == "  " || repair.MutationCode == ""))
+              if ((repair.Attributes["MutationPcnt"].Value == null || repair.MutationPcnt == 0) && repair.RepairMethod == RepairMethodEnum.Renew_E && (repair.Attributes["MutationCode"].Value == null || repair.MutationCode == "  " || repair.MutationCode == ""))
               {
                 int newMutationPcnt = partsList.GetMutation(repair.GuideNumber);
                 if (newMutationPcnt != 0)
@@ -360,7 +360,7 @@ namespace Garvidor.Enterprise.Business
                   newRepair.GuideNumber = record.GuideNumber;
                   newRepair.MutationCode = "SM";
                   newRepair.MutationPcnt = 9.19;
-                  newRepair.RepairMethod = RepairMethodEnum.Replace;
+                  newRepair.RepairMethod = RepairMethodEnum.Renew_E;
                   newRepair.OperationType = 71; // stealth replace
                   newRepair.WorkUnitsAdditional = false;
                   AxTrace.Trace(string.Format("New repair operation, G#: {0}", record.GuideNumber));
@@ -415,10 +415,10 @@ namespace Garvidor.Enterprise.Business
               }
             }
 
-            EventLogger.LogEvent(AeeEventTypeEnum.ZendarexSourceFinish, snapshotID, sessionID, "Parts Substituted", substitutionsCount.ToString());
+            EventLogger.LogEvent(AeeEventTypeEnum.ZendarexSourceSubstitution, snapshotID, sessionID, "Parts Substituted", substitutionsCount.ToString());
           }
           else
-            EventLogger.LogEvent(AeeEventTypeEnum.ZendarexSourceFinish, snapshotID, sessionID, "No parts matched for substitution", "");
+            EventLogger.LogEvent(AeeEventTypeEnum.ZendarexSourceSubstitution, snapshotID, sessionID, "No parts matched for substitution", "");
         }
       }
       catch (Exception exc)
@@ -721,7 +721,7 @@ namespace Garvidor.Enterprise.Business
       string senderTerminal = "", senderSite = "", customerNumber = "";
       using( AEPersistence db = new AEPersistence( sessionID))
       {
-        DocumentCommands.GetIDsForSessionID( sessionID, db, ref senderTerminal, ref senderSite, ref customerNumber);
+        DocumentCommands.GetIDsForSessionID( sessionID, db, out senderTerminal, out senderSite, out customerNumber);
       }
 
       if ( senderTerminal.Length > 0)

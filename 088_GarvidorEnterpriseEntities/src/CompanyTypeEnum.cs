@@ -19,6 +19,8 @@ namespace Garvidor.Enterprise.Entities
 		Insurer = 7,
 		SalvageRecoverer = 8,
         // 045's name for a repairer company
-        DamageRepairer          = StdRepairer
+        DamageRepairer          = StdRepairer,
+        // 050's local operation distributor (valid parts supplier)
+        LocalOperationDistributor = 9
 	}
 }

@@ -81,5 +81,21 @@ namespace Garvidor.Enterprise.Entities
 		OPRInTheSamePanel = 68,
 		OPRSecondAndSubsequentOperations = 69,
 		ZoneRateApproach = 70,
+		// members the server calculation (050: labour selection, part origin, hand-calculated lines, galvanised parts, mutations) uses
+		T = 71,
+		A = 72,
+		OEM = 73,
+		OEMReplaceable = 74,
+		OEMThirdPlace = 75,
+		HCOF = 76,
+		HCTD = 77,
+		Hand = 78,
+		SubLab = 79,
+		GalvanizedRepair = 80,
+		FilmProtectedPartRepair = 81,
+		GalvanizedPartText = 82,
+		RMJ = 83,
+		Dismantle = 84,
+		DismantleRepair = 85,
 	}
 }

@@ -53,6 +53,7 @@ namespace Garvidor.Common.BaseEntities
         {
             innerValue = value;
         }
+        public static Currency Zero { get { return new Currency(0.0); } }
         #region operator overrides
         public static implicit operator Currency(double value)
         {
