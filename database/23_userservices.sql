@@ -17,3 +17,13 @@ CREATE TABLE changeshistory (motorapiversion text, changedate timestamp, descrip
 
 -- A company's licence for a system, with its seat count (022 AdminServices refuses a logon to a company without one).
 CREATE TABLE systemlicense (obid bytea, dategranted timestamp, numberoflicenses integer, system_fk integer, company_fk bytea);
+
+-- What a desktop logon reads beside the user: the user's terminal and its customer number, the company's currency
+-- and work providers, the global settings and the VAT rate.
+CREATE TABLE masterlist_terminalid (obid bytea, pelrilorname text, dateadded timestamp, hexid text, ispelriloraddress integer, terminalid text, terminalidstatus_fk integer, terminalid_fk bytea, siteid_fk bytea, customernumber_fk bytea, auditentry_terminalid_fk bytea);
+CREATE TABLE masterlist_customernumber (obid bytea, addressline1 text, addressline2 text, addressline3 text, addressline4 text, customernumber text, dateadded timestamp);
+CREATE TABLE aeebusrole_workprovider (aeebusrole_fk bytea, workprovider_fk bytea);
+CREATE TABLE systemsetting (obid bytea, setting_fk integer, system_fk integer, value text);
+CREATE TABLE genericconfig (obid bytea, data text, name text);
+CREATE TABLE workprovideroptions (obid bytea, allowassessmentcreation integer, attachmentmaxcount integer, attachmentmaxsize integer, attachmentrestrictmime text, attachmentrestricttype text, authlevel integer, autoname integer, bsprefix text, labeladmina text, labeladminb text, labeladminc text, labeladmind text, mandatevinregsearch integer, manualestimateenabled integer, pearlescentupliftpcnt double precision, pearlrateeditallowed integer, referencesequence integer, signatureenabled integer, useauthlevel integer, usebsprefix integer, writeoffindenabled integer, writeoffpercentage double precision, usertype_fk integer, logondata_fk bytea);
+ALTER TABLE workprovider ADD COLUMN workprovideroptions_fk bytea;

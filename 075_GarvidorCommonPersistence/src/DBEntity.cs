@@ -872,7 +872,8 @@ namespace Garvidor.Common.Persistence
                             PopulateAttributesFromReader(child, reader, qa.Alias, null);
                             PopulateKeysFromReader(child, reader, qa.Alias);
                             Parent.AddAssociated(qa.RoleName, child);
-
+                            // as Search does: the parent's keys are refreshed once its associated entity is in
+                            Parent.OnAfterLoad(false);
                         }
                         ReadEntityQueryResults(reader, child, qa.Alias, qas);
                         child.OnAfterLoad(false);

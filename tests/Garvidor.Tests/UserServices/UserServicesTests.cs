@@ -128,5 +128,36 @@ namespace Garvidor.Tests.UserServicesJobs
             Assert.Equal(ReturnCode.InvalidUser, UserServices.LogonWithPermission("nobody", Garvidor.Common.Encryption.EncryptString("pw", "nobody"),
                 "127.0.0.1", string.Format(client, "3.2.0"), false, SystemEnum.ZendarexPad, ref sessionId, out logon, out message));
         }
+
+        [Fact]
+        public void LogonWithPermission_GoodCredentials_WritesAnActiveSession_AWrongPasswordIsRefused()
+        {
+            Sql("INSERT INTO changeshistory (motorapiversion, changedate) VALUES ('3.2.0', now())");
+            string login = Unique("ann");
+            string code = Garvidor.Tests.Authentication.AXAuthServicesTests.NewCompanyWithUser(login);
+            Guid admin = Guid.NewGuid();
+            Assert.Equal(Garvidor.Common.Services.Authentication.AuthResult.Success, Garvidor.Common.Services.Authentication.AXAuthServices.SetCompanyLicenceCount(admin, code, "ZendarexPad", 5));
+            Assert.Equal(Garvidor.Common.Services.Authentication.AuthResult.Success, Garvidor.Common.Services.Authentication.AXAuthServices.GrantUserAccessToApplication(admin, code, login, "ZendarexPad"));
+            Guid userId;
+            Guid company = NewCompanyWithUser(code, login, AeeBusRoleTypeEnum.User, out userId);
+            Guid terminal = Guid.NewGuid(), master = Guid.NewGuid();
+            Sql("INSERT INTO terminalid (obid, isactive, aeebusrole_fk) VALUES (@p0, 1, @p1)", terminal.ToByteArray(), userId.ToByteArray());
+            Guid customer = Guid.NewGuid();
+            Sql("INSERT INTO masterlist_customernumber (obid, customernumber, addressline1) VALUES (@p0, 'C0042', 'Garage Road 1')", customer.ToByteArray());
+            Sql("INSERT INTO masterlist_terminalid (obid, terminalid, terminalid_fk, customernumber_fk) VALUES (@p0, 'T0042', @p1, @p2)", master.ToByteArray(), terminal.ToByteArray(), customer.ToByteArray());
+
+            string client = "<ClientMachineInfo><LocalData><MotorApiVersion>3.2.0</MotorApiVersion></LocalData></ClientMachineInfo>";
+            Guid sessionId = Guid.Empty;
+            LogonData logon;
+            string message;
+            Assert.Equal(ReturnCode.InvalidUser, UserServices.LogonWithPermission(login, Garvidor.Common.Encryption.EncryptString("Wrong1234", login),
+                "127.0.0.1", client, false, SystemEnum.ZendarexPad, ref sessionId, out logon, out message));
+            Assert.Equal(ReturnCode.LoggedOn, UserServices.LogonWithPermission(login, Garvidor.Common.Encryption.EncryptString(Garvidor.Tests.Authentication.AXAuthServicesTests.GoodPassword, login),
+                "127.0.0.1", client, false, SystemEnum.ZendarexPad, ref sessionId, out logon, out message));
+            Assert.Equal(1L, Scalar("SELECT count(*) FROM aeeactivesession WHERE obid = @p0", sessionId.ToByteArray()));
+            Assert.Equal(userId, logon.AeeBusRole.OBID);
+            Assert.Equal("C0042", logon.CustomerNumber);
+            Assert.Equal("T0042", logon.TerminalId);
+        }
     }
 }
