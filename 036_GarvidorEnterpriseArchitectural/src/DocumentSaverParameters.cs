@@ -21,6 +21,20 @@ namespace Garvidor.Enterprise.Architectural {
         Import,
         Migration,
         CopyToExistingAssessment,
+        // 042's names for the sources of its imports
+        LorbeRex = BackOfficeInstruction,
+        ReceiveImporter = HubReceive,
+        ExternalReceive = HubReceive,
+        External = HubReceive,
+        DataImportService = Import,
+        Importer = Import,
+        // the kinds of estimate 045 saves
+        Estimate = 12,
+        LiabilityEstimate = 13,
+        LiabilityWorkshopEstimate = 14,
+        EstimateWorkshop = 15,
+        EstimateSalvage = 16,
+        Accessory = 17,
     }
 
     /// <summary>
@@ -41,6 +55,9 @@ namespace Garvidor.Enterprise.Architectural {
         AssessmentAlreadyExists,
         // The name the data importers (061) give Ok.
         Success = Ok,
+        // the results 045 tests for
+        LockLost = 2,
+        Error = 3,
     }
 
     public struct DocumentSaverParameters {
