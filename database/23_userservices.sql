@@ -27,3 +27,6 @@ CREATE TABLE systemsetting (obid bytea, setting_fk integer, system_fk integer, v
 CREATE TABLE genericconfig (obid bytea, data text, name text);
 CREATE TABLE workprovideroptions (obid bytea, allowassessmentcreation integer, attachmentmaxcount integer, attachmentmaxsize integer, attachmentrestrictmime text, attachmentrestricttype text, authlevel integer, autoname integer, bsprefix text, labeladmina text, labeladminb text, labeladminc text, labeladmind text, mandatevinregsearch integer, manualestimateenabled integer, pearlescentupliftpcnt double precision, pearlrateeditallowed integer, referencesequence integer, signatureenabled integer, useauthlevel integer, usebsprefix integer, writeoffindenabled integer, writeoffpercentage double precision, usertype_fk integer, logondata_fk bytea);
 ALTER TABLE workprovider ADD COLUMN workprovideroptions_fk bytea;
+
+-- Oracle's RAWTOGUID as the given SQL uses it (063 FeaturesByCompanyResolver): the raw key as hex text.
+CREATE FUNCTION rawtoguid(raw bytea) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT upper(encode(raw, 'hex')) $$;
