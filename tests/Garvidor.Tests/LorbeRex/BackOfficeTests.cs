@@ -121,5 +121,16 @@ namespace Garvidor.Tests.LorbeRex
             Assert.Contains(LorbeRexLogger.GetCompletedLogEntries(m_session, DateTime.Now.AddHours(-1), DateTime.Now.AddHours(1)), l => l.OID.OBID == log.OID.OBID);
             Assert.Null(LorbeRexLogger.ReadLog(m_session, "NOSUCH", "ORG1", null, true));
         }
+
+        [Fact]
+        public void SessionManager_RejectsAnUnknownBackOfficeUser()
+        {
+            Guid session = Guid.Empty;
+            string error = null;
+            int code = new SessionManager().LogonBackOffice("MSGTYPE_MAIL", "srv", "C1", "nosuchuser" + Unique(), "pw", ref session, ref error);
+            Assert.Equal((int)ERRORCODE.BOI_USER_LOGON_REJECTED, code);
+            Assert.Equal("BOI_LOGON_REJECTED - UsernameOrPasswordIncorrect", error);
+            Assert.Equal(Guid.Empty, session);
+        }
     }
 }
