@@ -13,7 +13,8 @@ namespace Garvidor.Tests.Business
     /// <summary>
     /// 050 ServerCalculationService through 048's CalculateAssessment: a TTS vehicle goes the TTS path
     /// (048's CyriTorCalculationEngine on 052 with TTSData's data directory, which the registry setting
-    /// CyriTorDataPath names), the totals come back into the document and the calculation history is saved.
+    /// CyriTorDataPath names), the totals come back into the document and the calculation history is saved;
+    /// the Estimorph (ZendarexSource) output becomes the alternative-part records that go to the engine.
     /// </summary>
     [Collection("Database")]
     public class ServerCalculationServiceTests
@@ -82,6 +83,50 @@ namespace Garvidor.Tests.Business
                         key.DeleteValue("CyriTorDataPath", false);
                     else
                         key.SetValue("CyriTorDataPath", previous);
+                }
+            }
+        }
+            [Fact]
+        public void EstimorphPartsList_ReadsTheEstimorphOutputIntoAlternativePartRecords()
+        {
+            Guid supplier = Guid.NewGuid();
+            using (NpgsqlConnection c = new NpgsqlConnection("Host=localhost;Username=postgres;Password=postgres;Database=enterprise"))
+            {
+                c.Open();
+                using (NpgsqlCommand cmd = new NpgsqlCommand("INSERT INTO partsupplier (obid, code, reference) VALUES (@o, '17', 'SUP1')", c))
+                {
+                    cmd.Parameters.AddWithValue("o", supplier.ToByteArray());
+                    cmd.ExecuteNonQuery();
+                }
+                try
+                {
+                    string output = "<AssessmentInfo><PartList>" +
+                        "<Part><GuideNb>120</GuideNb><Description>Door</Description><PartNb>DR100</PartNb><SelectionIndicator>X</SelectionIndicator><Price>250.00</Price></Part>" +
+                        "<Part><GuideNb>120</GuideNb><Description>Door</Description><PartNb>AL200</PartNb><SupplierCode>SUP1</SupplierCode><SelectionIndicator>S</SelectionIndicator><Price>180.50</Price></Part>" +
+                        "<Part><GuideNb>130</GuideNb><Description>Wing</Description><PartNb>WG300</PartNb><SupplierCode>OTHER</SupplierCode><SelectionIndicator>S</SelectionIndicator><Price>90</Price></Part>" +
+                        "</PartList></AssessmentInfo>";
+                    string output90 = ("70    " + "DOOR".PadRight(20) + "DR100".PadRight(18)).PadRight(128);
+                    EstimorphPartsList parts = new EstimorphPartsList();
+                    parts.ManufDatCode = "AB12";
+
+                    Assert.Equal(3, parts.LoadFromXML(output, output90));
+
+                    P8003Collection records = parts.GetAsP8003Collection();
+                    Assert.Equal(1, records.Count);
+                    Assert.Equal("AL200".PadRight(18), records[0].PartNumber);
+                    Assert.Equal(17, records[0].SupplierCode);
+                    Assert.Equal(180.5, records[0].PartPrice, 2);
+                    Assert.Equal("DR100".PadRight(18), records[0].OEMPartNumber);
+                    Assert.Equal(250, records[0].OEMPartPrice, 2);
+                    Assert.Equal(120, records[0].GuideNumber);
+                }
+                finally
+                {
+                    using (NpgsqlCommand cmd = new NpgsqlCommand("DELETE FROM partsupplier WHERE obid = @o", c))
+                    {
+                        cmd.Parameters.AddWithValue("o", supplier.ToByteArray());
+                        cmd.ExecuteNonQuery();
+                    }
                 }
             }
         }
