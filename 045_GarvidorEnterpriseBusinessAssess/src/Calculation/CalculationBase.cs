@@ -180,7 +180,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Calculation
                 serverCalculationService.UseInpRuleQuoteFOFinalized = UseInpRuleQuoteFOFinalized;
 
                 AxTrace.TraceInformation("serverCalculationService.CalculateAssessment");
-                serverCalculationService.CalculateAssessment(SessionId, SnapShotId, OldAssessmentDocument);
+                serverCalculationService.CalculateAssessment(SessionId, SnapShotId, OldAssessmentDocument, null);
 
             }
             catch (Exception ex)
