@@ -11,7 +11,7 @@ using Garvidor.Common;
 using Garvidor.Common.BaseContracts;
 using Garvidor.Common.Persistence;
 using Garvidor.Common.BaseEntities;
-using Garvidor.Enterprise.Business.AssessmentServiceCommon;
+using static Garvidor.Enterprise.Business.AssessmentServiceCommon;
 using Garvidor.Enterprise.Business.VersionCompare;
 using Garvidor.Enterprise.Architectural;
 using Garvidor.Enterprise.Architectural.RulesWrappers;

@@ -2,7 +2,7 @@ using Garvidor.Common;
 using Garvidor.Common.BaseContracts;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.Persistence;
-using Garvidor.Enterprise.Business.AssessmentServiceCommon;
+using static Garvidor.Enterprise.Business.AssessmentServiceCommon;
 using Garvidor.Enterprise.Business.VersionCompare;
 using Garvidor.Enterprise.Common.Properties;
 using Garvidor.Enterprise.Common.ReportClass.AssessmentService;

@@ -1,5 +1,5 @@
 using Garvidor.Enterprise.Business;
-using Garvidor.Enterprise.Business.AssessmentServiceCommon;
+using static Garvidor.Enterprise.Business.AssessmentServiceCommon;
 using Garvidor.Enterprise.Common.Properties;
 using Garvidor.Enterprise.Entities;
 using System;
