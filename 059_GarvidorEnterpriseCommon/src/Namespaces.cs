@@ -1,4 +1,5 @@
 // Namespaces that using lines in 059 name and of which no type is used; each is declared here once, empty.
+// (Its using of Garvidor.Enterprise.Business.Utils is dropped instead: that namespace would hide CommonTools.Utils from 050.)
 namespace Garvidor.Common.CommandsSpecification { }
 namespace Garvidor.Common.Settings { }
 namespace Garvidor.Common.UtilityServices { }
@@ -7,7 +8,6 @@ namespace Garvidor.Enterprise.Business.AssessmentServices { }
 namespace Garvidor.Enterprise.Business.ImageManagement { }
 namespace Garvidor.Enterprise.Business.JobManagement { }
 namespace Garvidor.Enterprise.Business.NoteManaging { }
-namespace Garvidor.Enterprise.Business.Utils { }
 namespace Garvidor.Enterprise.Business.UtilityServices { }
 namespace Garvidor.Enterprise.Business.VersionCompare { }
 namespace Garvidor.Enterprise.Common.BusinessComponent { }

@@ -9,7 +9,6 @@ using Garvidor.Enterprise.Entities;
 
 using Garvidor.Enterprise.Business.AssessmentServices;
 using Garvidor.Enterprise.Business.JobManagement;
-using Garvidor.Enterprise.Business.Utils;
 
 using Garvidor.Enterprise.Common;
 using Garvidor.Enterprise.Common.ReportClass.Utils;
