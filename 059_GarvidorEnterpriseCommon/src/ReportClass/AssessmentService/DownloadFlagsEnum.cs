@@ -13,7 +13,6 @@ using Garvidor.Enterprise.Business.ImageManagement;
 
 using Garvidor.Persistence.CommonPersistence;
 
-using Garvidor.Enterprise.Business.Utils;
 using Garvidor.Enterprise.Business.UtilityServices;
 
 using Garvidor.Enterprise.Common.Properties;

@@ -4,7 +4,6 @@
  */
 using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Persistence;
-using Garvidor.Enterprise.Business.Utils;
 using Garvidor.Enterprise.Business.AssessmentServices;
 
 namespace Garvidor.Enterprise.Common.ReportClass.Utils
