@@ -34,7 +34,7 @@ namespace Garvidor.Tests.UserServicesJobs
             }
         }
 
-        private static object Scalar(string sql, params object[] values)
+        internal static object Scalar(string sql, params object[] values)
         {
             using (NpgsqlConnection c = new NpgsqlConnection(Db))
             {
