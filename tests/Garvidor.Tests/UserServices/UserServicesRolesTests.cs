@@ -74,15 +74,16 @@ namespace Garvidor.Tests.UserServicesJobs
             Guid userId;
             string code = NewUser(out login, out userId);
             string current = Garvidor.Common.Encryption.EncryptString(AXAuthServicesTests.GoodPassword, login);
-            string next = Garvidor.Common.Encryption.EncryptString("Lorry7741Qz", login);
+            string fresh = "Lorry7" + Guid.NewGuid().ToString("N").Substring(0, 6) + "Qz";
+            string next = Garvidor.Common.Encryption.EncryptString(fresh, login);
 
             Assert.Equal(ReturnCode.UserServicesPasswordsDoNotMatch, UserServices.ResetPassword(login, current, next, current));
             Assert.Equal(ReturnCode.UserServicesAuthenticationFailed, UserServices.ResetPassword(login, next, next, next));
             Assert.Equal(ReturnCode.Successful, UserServices.ResetPassword(login, current, next, next));
 
             BusinessRole busRole;
-            Assert.Equal(AuthResult.Success, AXAuthServices.ValidateUser(code, login, "Lorry7741Qz", null, out busRole));
-            Assert.Equal(1L, UserServicesTests.Scalar("SELECT count(*) FROM aeepasswordhistory WHERE password = @p0", EncryptIt.Encrypt("Lorry7741Qz")));
+            Assert.Equal(AuthResult.Success, AXAuthServices.ValidateUser(code, login, fresh, null, out busRole));
+            Assert.Equal(1L, UserServicesTests.Scalar("SELECT count(*) FROM aeepasswordhistory WHERE password = @p0", EncryptIt.Encrypt(fresh)));
             Assert.True((bool)UserServicesTests.Scalar("SELECT passwordexpiry > now() + interval '29 days' AND incorrectlogincount = 0 FROM aeebusrole WHERE obid = @p0", userId.ToByteArray()));
         }
 
