@@ -11,6 +11,8 @@ namespace Garvidor.Enterprise.Entities
 	[Serializable]
 	[PersistenceInfo("OBID", "CSATTR", "LEGACY_NET")]
 	[Association("CsElement", "CsElement", 1, AggregationType.Aggregation, true)]
+	[Association("Permission", "Permission", 1, AggregationType.Aggregation, true)]
+	[Association("Entities_Permission", "Entities_Permission", 1, AggregationType.Aggregation, true)]
 	public class CsAttributes : DocumentEntity
 	{
 		private CsAttributesIsNull m_IsNull;

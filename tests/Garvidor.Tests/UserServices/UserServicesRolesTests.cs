@@ -68,6 +68,25 @@ namespace Garvidor.Tests.UserServicesJobs
         }
 
         [Fact]
+        public void GetControlSetByRole_GivesTheElementAttributesOfTheRolesPermissions()
+        {
+            Guid role = Guid.NewGuid(), grant = Guid.NewGuid(), element = Guid.NewGuid();
+            UserServicesTests.Sql("INSERT INTO entities_permission (obid, allow, permission_fk, aexpressrole_fk) VALUES (@p0, -1, @p1, @p2)", grant.ToByteArray(), NewPermission("EditClaims").ToByteArray(), role.ToByteArray());
+            UserServicesTests.Sql("INSERT INTO cselement (obid, elementtype_fk, label, parenturl, selector) VALUES (@p0, @p1, 'Save', '/claims/edit', '#save')", element.ToByteArray(), (int)CsElementTypeEnum.Button);
+            UserServicesTests.Sql("INSERT INTO csattributes (obid, attributename, attributevalue, cselement_fk, entities_permission_fk) VALUES (@p0, 'disabled', 'true', @p1, @p2)", Guid.NewGuid().ToByteArray(), element.ToByteArray(), grant.ToByteArray());
+
+            using (AEPersistence p = new AEPersistence())
+            {
+                p.OpenConnection();
+                var set = Assert.Single(UserServices.GetControlSetByRole(role, p));
+                Assert.Equal("disabled", set.AttributeName);
+                Assert.Equal("#save", set.Selector);
+                Assert.Equal(CsElementTypeEnum.Button, set.ElementType);
+                Assert.Empty(UserServices.GetControlSetByRole(Guid.NewGuid(), p));
+            }
+        }
+
+        [Fact]
         public void ResetPassword_WithTheCurrentPassword_ChangesItInBothStoresAndKeepsHistory()
         {
             string login;
