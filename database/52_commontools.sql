@@ -5,8 +5,11 @@ CREATE TABLE t_assessmentsummary (assessment_fk bytea, wan varchar(20), secure_c
 CREATE TABLE t_assessmentsnapshot (vid bytea, documentid bytea, secure_company_fk bytea);
 CREATE TABLE t_snapshotassessmentsummary (snapshotid bytea, documentid bytea, claimreferencenumber varchar(50), secure_company_fk bytea);
 CREATE TABLE insurerrepairer (insurer_fk bytea, repairer_fk bytea);
--- Oracle's NVL, which the given SQL uses.
-CREATE OR REPLACE FUNCTION nvl(a anycompatible, b anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
+-- Oracle's NVL and HEXTORAW, which the given SQL uses, for every part below; HEXTORAW also takes a raw value bound in
+-- its text form (\x...), as 054 binds one.
+CREATE FUNCTION hextoraw(text) RETURNS bytea LANGUAGE sql IMMUTABLE AS
+    $$ SELECT decode(CASE WHEN left($1, 2) = '\x' THEN substr($1, 3) ELSE $1 END, 'hex') $$;
+CREATE FUNCTION nvl(a anycompatible, b anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
 -- company features (063 FeaturesByCompanyResolver, read by 080's calculation settings and VIN length): a feature's
 -- definition and its value for one company (AEEBUSROLE_FK) or for all (AEEBUSROLE_FK null)
 CREATE TABLE IF NOT EXISTS features (obid bytea PRIMARY KEY, code varchar(100), comments text, country varchar(10), isactive integer,

@@ -1,8 +1,7 @@
 -- 042 LorbeRex bridge: the queue jobs of AEE_SCHEDULER, the receive and import procedures of AEE_DREP/AEE_DREP_NET
 -- over 034's DREP batch tables (50_architectural.sql) and the data types DREP imports.
--- Oracle's RAWTOHEX/HEXTORAW (the same definition as where another part needs them)
-CREATE OR REPLACE FUNCTION rawtohex(bytea) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT upper(encode($1, 'hex')) $$;
-CREATE OR REPLACE FUNCTION hextoraw(text) RETURNS bytea LANGUAGE sql IMMUTABLE AS $$ SELECT decode($1, 'hex') $$;
+-- Oracle's RAWTOHEX (HEXTORAW is in 52_commontools.sql)
+CREATE FUNCTION rawtohex(bytea) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT upper(encode($1, 'hex')) $$;
 CREATE FUNCTION newraw() RETURNS bytea LANGUAGE sql AS $$ SELECT decode(replace(gen_random_uuid()::text, '-', ''), 'hex') $$;
 
 ALTER TABLE drep_import_batch ADD COLUMN session_fk bytea;

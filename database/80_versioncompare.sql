@@ -15,9 +15,6 @@ CREATE VIEW h_damageestimate AS
     SELECT d.obid, d.estimatedescription, a.obid AS assessment_fk, a.branchid, a.dvc, a.dvs
     FROM damageestimate d JOIN h_assessment a ON a.damageestimate_fk = d.obid OR d.assessment_fk = a.obid;
 CREATE TABLE authorisationstatusenum (id integer PRIMARY KEY, description varchar(100));
--- Oracle's HEXTORAW as other parts define it, taking also a raw value bound in its text form (\x...), as 054 binds
--- one; and DECODE with one search value and a default.
-CREATE OR REPLACE FUNCTION hextoraw(text) RETURNS bytea LANGUAGE sql IMMUTABLE AS
-    $$ SELECT decode(CASE WHEN left($1, 2) = '\x' THEN substr($1, 3) ELSE $1 END, 'hex') $$;
+-- Oracle's DECODE with one search value and a default (HEXTORAW is in 52_commontools.sql).
 CREATE FUNCTION decode(text, text, integer, integer) RETURNS integer LANGUAGE sql IMMUTABLE AS
     $$ SELECT CASE WHEN $1 = $2 THEN $3 ELSE $4 END $$;
