@@ -9,18 +9,19 @@ CREATE TABLE appdefinition (
     applicationtype_fk integer,
     applicationworkingdirectory varchar(512),
     isavailable integer,
-    priority integer
+    priority integer,
+    appicon_fk bytea
 );
 
-CREATE FUNCTION authdsl.insertappdefinition(inobid bytea, inapplicationinfourl varchar(512), inapplicationname varchar(32), inapplicationpath varchar(512), inapplicationtype integer, inapplicationworkingdirectory varchar(512), inisavailable integer, inpriority integer)
+CREATE FUNCTION authdsl.insertappdefinition(inobid bytea, inapplicationinfourl varchar(512), inapplicationname varchar(32), inapplicationpath varchar(512), inapplicationtype integer, inapplicationworkingdirectory varchar(512), inisavailable integer, inpriority integer, inappicon bytea)
 RETURNS void LANGUAGE sql AS $$
-    INSERT INTO appdefinition (obid, applicationinfourl, applicationname, applicationpath, applicationtype_fk, applicationworkingdirectory, isavailable, priority)
-    VALUES (inobid, inapplicationinfourl, inapplicationname, inapplicationpath, inapplicationtype, inapplicationworkingdirectory, inisavailable, inpriority)
+    INSERT INTO appdefinition (obid, applicationinfourl, applicationname, applicationpath, applicationtype_fk, applicationworkingdirectory, isavailable, priority, appicon_fk)
+    VALUES (inobid, inapplicationinfourl, inapplicationname, inapplicationpath, inapplicationtype, inapplicationworkingdirectory, inisavailable, inpriority, inappicon)
 $$;
 
-CREATE FUNCTION authdsl.updateappdefinition(inobid bytea, inapplicationinfourl varchar(512), inapplicationname varchar(32), inapplicationpath varchar(512), inapplicationtype integer, inapplicationworkingdirectory varchar(512), inisavailable integer, inpriority integer)
+CREATE FUNCTION authdsl.updateappdefinition(inobid bytea, inapplicationinfourl varchar(512), inapplicationname varchar(32), inapplicationpath varchar(512), inapplicationtype integer, inapplicationworkingdirectory varchar(512), inisavailable integer, inpriority integer, inappicon bytea)
 RETURNS void LANGUAGE sql AS $$
-    UPDATE appdefinition SET applicationinfourl = inapplicationinfourl, applicationname = inapplicationname, applicationpath = inapplicationpath, applicationtype_fk = inapplicationtype, applicationworkingdirectory = inapplicationworkingdirectory, isavailable = inisavailable, priority = inpriority
+    UPDATE appdefinition SET applicationinfourl = inapplicationinfourl, applicationname = inapplicationname, applicationpath = inapplicationpath, applicationtype_fk = inapplicationtype, applicationworkingdirectory = inapplicationworkingdirectory, isavailable = inisavailable, priority = inpriority, appicon_fk = inappicon
     WHERE obid = inobid
 $$;
 

@@ -77,12 +77,12 @@ END $$;
 -- 037 EventLogger: AeeEventLog and its arguments (package DSL_NET, made by 011's file); the persistence layer hands
 -- each insert the key of the association that the entity's children are reached by
 CREATE TABLE aeeeventlog (obid bytea PRIMARY KEY, aeeeventtype_fk integer, eventdatetime timestamp, eventtimestamp timestamp,
-    snapshotid bytea, aeeeventlogarguments_fk bytea);
+    snapshotid bytea, aeeeventlogarguments_fk bytea, aeesession_fk bytea);
 CREATE TABLE aeeeventlogarguments (obid bytea PRIMARY KEY, argumentname varchar(255), argumentvalue varchar(1024), sequencenumber integer,
     aeeeventlog_fk bytea);
 CREATE FUNCTION dsl_net.insertaeeeventlog(inobid bytea, inaeeeventtype integer, ineventdatetime timestamp, ineventtimestamp timestamp,
-    insnapshotid bytea, inaeeeventlogarguments bytea)
-RETURNS void LANGUAGE sql AS $$ INSERT INTO aeeeventlog VALUES (inobid, inaeeeventtype, ineventdatetime, ineventtimestamp, insnapshotid, inaeeeventlogarguments) $$;
+    insnapshotid bytea, inaeeeventlogarguments bytea, inaeesession bytea)
+RETURNS void LANGUAGE sql AS $$ INSERT INTO aeeeventlog VALUES (inobid, inaeeeventtype, ineventdatetime, ineventtimestamp, insnapshotid, inaeeeventlogarguments, inaeesession) $$;
 CREATE FUNCTION dsl_net.insertaeeeventlogarguments(inobid bytea, inargumentname varchar, inargumentvalue varchar, insequencenumber integer,
     inaeeeventlog bytea)
 RETURNS void LANGUAGE sql AS $$ INSERT INTO aeeeventlogarguments VALUES (inobid, inargumentname, inargumentvalue, insequencenumber, inaeeeventlog) $$;
@@ -90,28 +90,28 @@ RETURNS void LANGUAGE sql AS $$ INSERT INTO aeeeventlogarguments VALUES (inobid,
 -- 034 DataRepository: import batches and their data (package DREP_Net)
 CREATE TABLE drep_import_batch (obid bytea PRIMARY KEY, dataimportstatus_fk integer, hubclientmachine varchar(255), hubclientthreadid varchar(255),
     hubconnectionend timestamp, hubconnectionstart timestamp, hubconnectionstatus_fk integer, importclientmachine varchar(255),
-    importclientthread varchar(255), importend timestamp, importstart timestamp, terminalid varchar(8), drep_import_data_fk bytea);
+    importclientthread varchar(255), importend timestamp, importstart timestamp, terminalid varchar(8), drep_import_data_fk bytea, company_fk bytea, session_fk bytea);
 CREATE TABLE drep_import_data (obid bytea PRIMARY KEY, aee_datatype varchar(255), creationdate timestamp, data bytea, drep_status_fk integer,
     hub_datatype varchar(255), importendtime timestamp, importstarttime timestamp, sequencenumber integer, statisticsrecorded integer,
-    storeddatakey bytea, terminalid varchar(8), drep_import_log_fk bytea);
+    storeddatakey bytea, terminalid varchar(8), drep_import_log_fk bytea, batch_fk bytea);
 CREATE FUNCTION drep_net.insertdrep_import_batch(inobid bytea, indataimportstatus integer, inhubclientmachine varchar, inhubclientthreadid varchar,
     inhubconnectionend timestamp, inhubconnectionstart timestamp, inhubconnectionstatus integer, inimportclientmachine varchar,
-    inimportclientthread varchar, inimportend timestamp, inimportstart timestamp, interminalid varchar, indrep_import_data bytea)
+    inimportclientthread varchar, inimportend timestamp, inimportstart timestamp, interminalid varchar, indrep_import_data bytea, incompany bytea, insession bytea)
 RETURNS void LANGUAGE sql AS $$ INSERT INTO drep_import_batch VALUES (inobid, indataimportstatus, inhubclientmachine, inhubclientthreadid,
     inhubconnectionend, inhubconnectionstart, inhubconnectionstatus, inimportclientmachine, inimportclientthread, inimportend, inimportstart,
-    interminalid, indrep_import_data) $$;
+    interminalid, indrep_import_data, incompany, insession) $$;
 CREATE FUNCTION drep_net.insertdrep_import_data(inobid bytea, inaee_datatype varchar, increationdate timestamp, indata bytea, indrep_status integer,
     inhub_datatype varchar, inimportendtime timestamp, inimportstarttime timestamp, insequencenumber integer, instatisticsrecorded integer,
-    instoreddatakey bytea, interminalid varchar, indrep_import_log bytea)
+    instoreddatakey bytea, interminalid varchar, indrep_import_log bytea, inbatch bytea)
 RETURNS void LANGUAGE sql AS $$ INSERT INTO drep_import_data VALUES (inobid, inaee_datatype, increationdate, indata, indrep_status, inhub_datatype,
-    inimportendtime, inimportstarttime, insequencenumber, instatisticsrecorded, instoreddatakey, interminalid, indrep_import_log) $$;
+    inimportendtime, inimportstarttime, insequencenumber, instatisticsrecorded, instoreddatakey, interminalid, indrep_import_log, inbatch) $$;
 CREATE FUNCTION drep_net.updatedrep_import_data(inobid bytea, inaee_datatype varchar, increationdate timestamp, indata bytea, indrep_status integer,
     inhub_datatype varchar, inimportendtime timestamp, inimportstarttime timestamp, insequencenumber integer, instatisticsrecorded integer,
-    instoreddatakey bytea, interminalid varchar, indrep_import_log bytea)
+    instoreddatakey bytea, interminalid varchar, indrep_import_log bytea, inbatch bytea)
 RETURNS void LANGUAGE sql AS $$ UPDATE drep_import_data SET aee_datatype = inaee_datatype, creationdate = increationdate, data = indata,
     drep_status_fk = indrep_status, hub_datatype = inhub_datatype, importendtime = inimportendtime, importstarttime = inimportstarttime,
     sequencenumber = insequencenumber, statisticsrecorded = instatisticsrecorded, storeddatakey = instoreddatakey, terminalid = interminalid,
-    drep_import_log_fk = indrep_import_log WHERE obid = inobid $$;
+    drep_import_log_fk = indrep_import_log, batch_fk = inbatch WHERE obid = inobid $$;
 
 -- 040 WorkFlowPackage_NET: the status transitions that offer an event type (the EventType entity's table), the
 -- transactions logged, the company and user models
@@ -143,7 +143,7 @@ $$;
 
 -- 038 InpartPackage: Inpart orders of an assessment and the calculation queue
 CREATE TABLE inp_order (obid bytea PRIMARY KEY, wan varchar(20), assessmentnumber varchar(40), partnumber varchar(40), description varchar(255),
-    price double precision, idstatus integer, statusinpart integer);
+    price double precision, idstatus integer, statusinpart integer, inp_vehicle_fk bytea, inp_bodyshop_fk bytea, inpartprocesslog_fk bytea, inp_sinister_fk bytea);
 CREATE TABLE inpqueuecalc (obid bytea PRIMARY KEY, assessment_fk bytea, createddate timestamp, queuestatus_fk integer, wan varchar(20),
     assessmentnumber varchar(40), claimreferencenumber varchar(40), modified timestamp, retrycount integer);
 CREATE FUNCTION inpartpackage.getinpartassessment(inwan varchar)

@@ -2,13 +2,13 @@
 -- 003 PelveVo: the AGTPush queue (entity AGTPush, DSL package GalvoVan_NET).
 CREATE SCHEMA IF NOT EXISTS galvovan_net;
 CREATE TABLE agtpsh (obid bytea PRIMARY KEY, assessmentnumber varchar(8), claimreferencenumber varchar(50), created timestamp,
-    modified timestamp, processed timestamp, pushstatus integer, requestxml text, retrycount integer, wan varchar(20));
+    modified timestamp, processed timestamp, pushstatus integer, requestxml text, retrycount integer, wan varchar(20), aeebusrole_fk bytea, aeerulegroup_fk bytea, workprovider_fk bytea);
 CREATE FUNCTION galvovan_net.insertagtpush(inobid bytea, inassessmentnumber varchar, inclaimreferencenumber varchar, increated timestamp,
     inmodified timestamp, inprocessed timestamp, inpushstatus double precision, inrequestxml text, inretrycount double precision,
-    inwan varchar)
+    inwan varchar, inaeebusrole bytea, inaeerulegroup bytea, inworkprovider bytea)
 RETURNS void LANGUAGE sql AS $$
     INSERT INTO agtpsh VALUES (inobid, inassessmentnumber, inclaimreferencenumber, increated, inmodified, inprocessed, inpushstatus,
-        inrequestxml, inretrycount, inwan)
+        inrequestxml, inretrycount, inwan, inaeebusrole, inaeerulegroup, inworkprovider)
 $$;
 
 -- 079 CaseInfoNET: the CaseInfo database's assessment XML store, its version keys and the allocation request.
@@ -55,7 +55,7 @@ CREATE TABLE muaexpression (obid bytea PRIMARY KEY, muarule_fk bytea, exprorder 
     casesensitive integer, comparison integer, operation integer, lhsfield text, lhsvalue text, rhsfield text, rhsvalue text,
     rhslist text, lhs_fk bytea, rhs_fk bytea);
 CREATE TABLE muaruleresults (obid bytea PRIMARY KEY, muarule_fk bytea, aeebusrole_fk bytea);
-ALTER TABLE assessment ADD COLUMN owner_fk bytea;
+ALTER TABLE assessment ADD COLUMN IF NOT EXISTS owner_fk bytea;
 
 -- 003 PelveVo: a rule group's push actions (RuleGroupAction) and, for each insurer, the web service that receives
 -- them (AGTPushConfigINS) with its binding and credentials (AGTPushConfigHDR).
@@ -65,4 +65,4 @@ CREATE TABLE agtpushconfighdr (obid bytea PRIMARY KEY, clientcredentials text, e
     isrest integer, networkcredential text, wsbinding text, agtpushconfigins_fk bytea);
 CREATE TABLE agtpushconfigins (obid bytea PRIMARY KEY, isvaldetiacompany integer, isvalidconfiguration integer, message varchar(255),
     methodname varchar(255), servicename varchar(255), typewebservices_fk integer, urlcompany varchar(2000), rulegroupaction_fk bytea,
-    aeebusrole_fk bytea);
+    aeebusrole_fk bytea, agtpushconfighdr_fk bytea);

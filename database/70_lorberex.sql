@@ -5,12 +5,12 @@ CREATE SCHEMA IF NOT EXISTS dsl_net;
 
 CREATE TABLE xsltransformdefinition (obid bytea PRIMARY KEY, description varchar(255), name varchar(25), transform text,
     version varchar(25));
-CREATE TABLE datatypedefqueuedef (obid bytea PRIMARY KEY);
+CREATE TABLE datatypedefqueuedef (obid bytea PRIMARY KEY, queuedefinition_fk bytea);
 CREATE TABLE datatypedefinition (obid bytea PRIMARY KEY, category_fk integer, datatype varchar(255), donotprocess integer,
     handlertype varchar(255), messageenvelopetype varchar(255), messagetemplate text, processingorder integer, ticketable integer,
     xsltransformdefinition_fk bytea, companyconfiguration_fk bytea, datatypedefqueuedef_fk bytea);
 CREATE TABLE queuedefinition (obid bytea PRIMARY KEY, connectionstring varchar(255), name varchar(255),
-    schedulenextruntime timestamp, schedulerunmachine varchar(255), companyconfiguration_fk bytea, datatypedefqueuedef_fk bytea);
+    schedulenextruntime timestamp, schedulerunmachine varchar(255), companyconfiguration_fk bytea, datatypedefqueuedef_fk bytea, queueprovidertype_fk bytea);
 CREATE TABLE queueprovidertype (obid bytea PRIMARY KEY, typestring varchar(255), queuedefinition_fk bytea);
 CREATE TABLE systemdefinition (obid bytea PRIMARY KEY, systemname varchar(255), companyconfiguration_fk bytea);
 -- CompanyDefinition shares its table with the AuthDB's entity of that name (30_authdb.sql): one database here.
@@ -28,15 +28,15 @@ RETURNS void LANGUAGE sql AS $$
         inmessagetemplate, inprocessingorder, inticketable, inxsltransformdefinition, incompanyconfiguration, indatatypedefqueuedef)
 $$;
 CREATE FUNCTION dsl_net.insertqueuedefinition(inobid bytea, inconnectionstring varchar, inname varchar,
-    inschedulenextruntime timestamp, inschedulerunmachine varchar, incompanyconfiguration bytea, indatatypedefqueuedef bytea)
+    inschedulenextruntime timestamp, inschedulerunmachine varchar, incompanyconfiguration bytea, indatatypedefqueuedef bytea, inqueueprovidertype bytea)
 RETURNS void LANGUAGE sql AS $$
     INSERT INTO queuedefinition VALUES (inobid, inconnectionstring, inname, inschedulenextruntime, inschedulerunmachine,
-        incompanyconfiguration, indatatypedefqueuedef)
+        incompanyconfiguration, indatatypedefqueuedef, inqueueprovidertype)
 $$;
 CREATE FUNCTION dsl_net.insertqueueprovidertype(inobid bytea, intypestring varchar, inqueuedefinition bytea)
 RETURNS void LANGUAGE sql AS $$ INSERT INTO queueprovidertype VALUES (inobid, intypestring, inqueuedefinition) $$;
-CREATE FUNCTION dsl_net.updatecompanyconfiguration(inobid bytea, insequencenumber double precision)
-RETURNS void LANGUAGE sql AS $$ UPDATE companyconfiguration SET sequencenumber = insequencenumber WHERE obid = inobid $$;
+CREATE FUNCTION dsl_net.updatecompanyconfiguration(inobid bytea, insequencenumber double precision, incompanydefinition bytea, indatatypedefinition bytea, insystemdefinition bytea, inqueuedefinition bytea)
+RETURNS void LANGUAGE sql AS $$ UPDATE companyconfiguration SET sequencenumber = insequencenumber, companydefinition_fk = incompanydefinition, datatypedefinition_fk = indatatypedefinition, systemdefinition_fk = insystemdefinition, queuedefinition_fk = inqueuedefinition WHERE obid = inobid $$;
 
 -- 047 BackOffice: the back-office queues of a company (company_fk null: the queue of that type for every company),
 -- handed out by BACKOFFICEINTEGRATION.GETEXPORTDETAILS/GETIMPORTDETAILS for the company of the caller's session;
@@ -67,26 +67,26 @@ $$;
 -- 047 LorbeRexLogger: the log of the back-office messages (entities LorbeRexLog, LorbeRexLogDetail; DSL_NET).
 CREATE TABLE lorberexlog (obid bytea PRIMARY KEY, assessmentnumber varchar(8), boireference varchar(255),
     claimreferencenumber varchar(50), dateallocated timestamp, datecompleted timestamp, datecreated timestamp, datequeued timestamp,
-    exportedxml text, importedxml text, logtext text, originator varchar(8), registration varchar(30), lorberexlogdetail_fk bytea);
+    exportedxml text, importedxml text, logtext text, originator varchar(8), registration varchar(30), lorberexlogdetail_fk bytea, assessmentsummary_fk bytea);
 CREATE TABLE lorberexlogdetail (obid bytea PRIMARY KEY, datereceived timestamp, datesent timestamp, errorcode integer, logtext text,
     networkto varchar(8), lorberexlog_fk bytea);
 CREATE FUNCTION dsl_net.insertlorberexlog(inobid bytea, inassessmentnumber varchar, inboireference varchar,
     inclaimreferencenumber varchar, indateallocated timestamp, indatecompleted timestamp, indatecreated timestamp,
     indatequeued timestamp, inexportedxml text, inimportedxml text, inlogtext text, inoriginator varchar, inregistration varchar,
-    inlorberexlogdetail bytea)
+    inlorberexlogdetail bytea, inassessmentsummary bytea)
 RETURNS void LANGUAGE sql AS $$
     INSERT INTO lorberexlog VALUES (inobid, inassessmentnumber, inboireference, inclaimreferencenumber, indateallocated,
         indatecompleted, indatecreated, indatequeued, inexportedxml, inimportedxml, inlogtext, inoriginator, inregistration,
-        inlorberexlogdetail)
+        inlorberexlogdetail, inassessmentsummary)
 $$;
 CREATE FUNCTION dsl_net.updatelorberexlog(inobid bytea, inassessmentnumber varchar, inboireference varchar,
     inclaimreferencenumber varchar, indateallocated timestamp, indatecompleted timestamp, indatecreated timestamp,
     indatequeued timestamp, inexportedxml text, inimportedxml text, inlogtext text, inoriginator varchar, inregistration varchar,
-    inlorberexlogdetail bytea)
+    inlorberexlogdetail bytea, inassessmentsummary bytea)
 RETURNS void LANGUAGE sql AS $$
     UPDATE lorberexlog SET assessmentnumber = inassessmentnumber, boireference = inboireference,
         claimreferencenumber = inclaimreferencenumber, dateallocated = indateallocated, datecompleted = indatecompleted,
         datecreated = indatecreated, datequeued = indatequeued, exportedxml = inexportedxml, importedxml = inimportedxml,
-        logtext = inlogtext, originator = inoriginator, registration = inregistration, lorberexlogdetail_fk = inlorberexlogdetail
+        logtext = inlogtext, originator = inoriginator, registration = inregistration, lorberexlogdetail_fk = inlorberexlogdetail, assessmentsummary_fk = inassessmentsummary
     WHERE obid = inobid
 $$;

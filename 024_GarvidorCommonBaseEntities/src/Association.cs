@@ -134,7 +134,7 @@ namespace Garvidor.Common.BaseEntities
 		{
 			m_AssociationData = attrData;
 			m_EntityAssociated = new EntityList(attrData.Multiplicity, typeof(DocumentEntity), this);
-			if( attrData.Aggregation == AggregationType.Shared)
+			if( attrData.Aggregation == AggregationType.Shared || (attrData.IsSource && attrData.Multiplicity == 1))
 				m_AssociationKey = new OID();
 			else
 				m_AssociationKey = new OID(AssociationKey);

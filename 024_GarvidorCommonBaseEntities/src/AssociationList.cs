@@ -96,7 +96,9 @@ namespace Garvidor.Common.BaseEntities
 					if (a.Aggregation != AggregationType.Shared)
 					{
 						Garvidor.Common.AxTrace.TraceMessage(a.ClassName + " : OLD = " + a.AssociationKey.ToString() + " NEW: " + Parent.OID.ToString());
-						a.AssociationKey.CopyFrom(Parent.OID);
+						// A single composite holds the key of the entity it names (as a shared one does), loaded or set.
+						if (a.Multiplicity != 1)
+							a.AssociationKey.CopyFrom(Parent.OID);
 						EntityList associatedASList = Parent.Associated[a.Name].AsList;
 						if (associatedASList != null && associatedASList.Count > 0)
 						{
@@ -111,7 +113,7 @@ namespace Garvidor.Common.BaseEntities
 										break;
 									}
 								// A self reference (AeeBusRole.Company) has no back role: this side holds the key of the one it names.
-								if (!hasBackRole)
+								if (!hasBackRole || a.Multiplicity == 1)
 									a.AssociationKey.CopyFrom(de.OID);
 							}
 						}

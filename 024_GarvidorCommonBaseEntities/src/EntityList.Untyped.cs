@@ -169,7 +169,7 @@ namespace Garvidor.Common.BaseEntities
             }
             m_Entities.Clear();
             m_AttributeHash = null;
-            if (IsSharedKeyHolder)
+            if (IsKeyHolder)
                 m_Owner.AssociationKey = new OID(Guid.Empty);
         }
 
@@ -200,7 +200,7 @@ namespace Garvidor.Common.BaseEntities
             {
                 m_Entities.RemoveAt(index);
                 m_AttributeHash = null;
-                if (IsSharedKeyHolder && m_Entities.Count == 0)
+                if (IsKeyHolder && m_Entities.Count == 0)
                     m_Owner.AssociationKey = new OID(Guid.Empty);
             }
         }
@@ -376,17 +376,17 @@ namespace Garvidor.Common.BaseEntities
             get { return m_Owner != null && m_Owner.IsSource && m_Owner.Aggregation != AggregationType.Shared; }
         }
 
-        // A shared association holds the key of the entity it refers to in its own entity.
-        private bool IsSharedKeyHolder
+        // A shared association, or a single composite one, holds the key of the entity it refers to in its own entity.
+        private bool IsKeyHolder
         {
-            get { return m_Owner != null && m_Owner.IsSource && m_Owner.Aggregation == AggregationType.Shared; }
+            get { return m_Owner != null && m_Owner.IsSource && (m_Owner.Aggregation == AggregationType.Shared || m_Owner.Multiplicity == 1); }
         }
 
         private void OnAdded(DocumentEntity entity)
         {
             if (m_Owner == null)
                 return;
-            if (IsSharedKeyHolder)
+            if (IsKeyHolder)
             {
                 if (!m_Owner.AssociationKey.Equals(entity.OID))
                     m_Owner.AssociationKey = entity.OID;

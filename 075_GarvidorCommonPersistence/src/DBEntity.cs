@@ -269,7 +269,8 @@ namespace Garvidor.Common.Persistence
 
         private bool NeedsForeignKey(Association AssocToTest)
         {
-            return ((AssocToTest.IsSource && (AssocToTest.Aggregation == AggregationType.IsAggregatedAt)) ||
+            // A single Composition is fetched by the key its source holds (OraclePersistence.LoadAssociated), so the source keeps it.
+            return ((AssocToTest.IsSource && (AssocToTest.Aggregation == AggregationType.IsAggregatedAt || (AssocToTest.Aggregation == AggregationType.Composition && AssocToTest.Multiplicity == 1))) ||
                        (!AssocToTest.IsSource && (AssocToTest.Aggregation == AggregationType.ComposedBy)));
         }
 

@@ -102,7 +102,7 @@ namespace Garvidor.Tests.UserServicesJobs
 
             BusinessRole busRole;
             Assert.Equal(AuthResult.Success, AXAuthServices.ValidateUser(code, login, fresh, null, out busRole));
-            Assert.Equal(1L, UserServicesTests.Scalar("SELECT count(*) FROM aeepasswordhistory WHERE password = @p0", EncryptIt.Encrypt(fresh)));
+            Assert.Equal(1L, UserServicesTests.Scalar("SELECT count(*) FROM aeepasswordhistory WHERE password = @p0 AND aeebusrole_fk = @p1", EncryptIt.Encrypt(fresh), userId.ToByteArray()));
             Assert.True((bool)UserServicesTests.Scalar("SELECT passwordexpiry > now() + interval '29 days' AND incorrectlogincount = 0 FROM aeebusrole WHERE obid = @p0", userId.ToByteArray()));
         }
 

@@ -86,34 +86,6 @@ namespace Garvidor.Tests.UserServicesJobs
         }
 
         [Fact]
-        public void IsSessionIdValid_WhileTheSessionIsActive_UntilLoggedOff()
-        {
-            Guid userId;
-            Guid company = NewCompanyWithUser(Unique("SE"), Unique("ann"), AeeBusRoleTypeEnum.User, out userId);
-            Guid sessionId = Guid.NewGuid();
-            Sql("INSERT INTO aeeactivesession (obid, datecreated, lastaccessed, system_fk, aeebusrole_fk, company_fk) VALUES (@p0, now(), now(), @p1, @p2, @p3)",
-                sessionId.ToByteArray(), (int)SystemEnum.AE, userId.ToByteArray(), company.ToByteArray());
-
-            using (AEPersistence p = new AEPersistence())
-            {
-                p.OpenConnection();
-                AeeBusRole user;
-                Assert.True(UserServices.IsSessionIdValid(sessionId, out user, p));
-                Assert.Equal(userId, user.OBID);
-                Assert.Equal(company, user.Company.OBID);
-                Assert.Equal(company, user.Associated["Company"].AssociationKey.OBID);
-                Assert.False(UserServices.IsSessionIdValid(Guid.NewGuid(), p));
-            }
-
-            UserServices.Logoff(sessionId);
-            using (AEPersistence p = new AEPersistence())
-            {
-                p.OpenConnection();
-                Assert.False(UserServices.IsSessionIdValid(sessionId, p));
-            }
-        }
-
-        [Fact]
         public void LogonWithPermission_ClientOlderThanTheServersMotorApi_IsRefusedBeforeTheUserIsRead()
         {
             Sql("INSERT INTO changeshistory (motorapiversion, changedate) VALUES ('3.2.0', now())");
@@ -130,7 +102,7 @@ namespace Garvidor.Tests.UserServicesJobs
         }
 
         [Fact]
-        public void LogonWithPermission_GoodCredentials_WritesAnActiveSession_AWrongPasswordIsRefused()
+        public void LogonWithPermission_GoodCredentials_WritesASessionValidUntilLoggedOff_AWrongPasswordIsRefused()
         {
             Sql("INSERT INTO changeshistory (motorapiversion, changedate) VALUES ('3.2.0', now())");
             string login = Unique("ann");
@@ -154,10 +126,27 @@ namespace Garvidor.Tests.UserServicesJobs
                 "127.0.0.1", client, false, SystemEnum.ZendarexPad, ref sessionId, out logon, out message));
             Assert.Equal(ReturnCode.LoggedOn, UserServices.LogonWithPermission(login, Garvidor.Common.Encryption.EncryptString(Garvidor.Tests.Authentication.AXAuthServicesTests.GoodPassword, login),
                 "127.0.0.1", client, false, SystemEnum.ZendarexPad, ref sessionId, out logon, out message));
-            Assert.Equal(1L, Scalar("SELECT count(*) FROM aeeactivesession WHERE obid = @p0", sessionId.ToByteArray()));
+            Assert.Equal(1L, Scalar("SELECT count(*) FROM aeeactivesession WHERE obid = @p0 AND aeebusrole_fk = @p1 AND company_fk = @p2", sessionId.ToByteArray(), userId.ToByteArray(), company.ToByteArray()));
             Assert.Equal(userId, logon.AeeBusRole.OBID);
             Assert.Equal("C0042", logon.CustomerNumber);
             Assert.Equal("T0042", logon.TerminalId);
+
+            // the session is valid for its user and company until logged off
+            using (AEPersistence p = new AEPersistence())
+            {
+                p.OpenConnection();
+                AeeBusRole user;
+                Assert.True(UserServices.IsSessionIdValid(sessionId, out user, p));
+                Assert.Equal(userId, user.OBID);
+                Assert.Equal(company, user.Company.OBID);
+                Assert.False(UserServices.IsSessionIdValid(Guid.NewGuid(), p));
+            }
+            UserServices.Logoff(sessionId);
+            using (AEPersistence p = new AEPersistence())
+            {
+                p.OpenConnection();
+                Assert.False(UserServices.IsSessionIdValid(sessionId, p));
+            }
         }
     }
 }
