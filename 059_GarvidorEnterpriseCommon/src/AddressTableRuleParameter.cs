@@ -56,20 +56,20 @@ namespace Garvidor.Enterprise.Common
                 if (assessment.Claim != null)
                     if (assessment.Claim.Attributes["IOTReference"].Value != null)
                         iotRef = assessment.Claim.IOTReference;
-                if (iotRef == Garvidor.Enterprise.Entities.IOTReferenceEnum.IOT_OWNER_IS_DRIVER)
+                if (iotRef == Garvidor.Enterprise.Entities.IOTReferenceEnum.Insured)
                 {
                     pocIOT = pocList.FindEntity("ContactType", ContactTypeEnum.Insured) as POC;
                     if (pocIOT != null)
                         pocListSorted.Add(ContactTypeEnum.Insured.ToString(), pocIOT);
                 }
                 else
-                    if (iotRef == Garvidor.Enterprise.Entities.IOTReferenceEnum.IOT_OWNER_IS_COMPANY)
+                    if (iotRef == Garvidor.Enterprise.Entities.IOTReferenceEnum.Owner)
                     {
                         pocIOT = pocList.FindEntity("ContactType", ContactTypeEnum.Owner) as POC;
                         if (pocIOT != null)
                             pocListSorted.Add(ContactTypeEnum.Owner.ToString(), pocIOT);
                     }
-                    else if (iotRef == Garvidor.Enterprise.Entities.IOTReferenceEnum.IOT_THIRD_PARTY_DAMAGED)
+                    else if (iotRef == Garvidor.Enterprise.Entities.IOTReferenceEnum.ThirdParty)
                     {
                         pocIOT = pocList.FindEntity("ContactType", ContactTypeEnum.ThirdParty) as POC;
                         if (pocIOT != null)

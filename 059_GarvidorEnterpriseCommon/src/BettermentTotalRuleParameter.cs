@@ -52,7 +52,7 @@ namespace Garvidor.Enterprise.Common
 
 				foreach (Calculation calc in calcList)
 				{
-					if (calc.CalculationType == CalculationTypeEnum.Today)
+					if (calc.CalculationType == CalculationTypeEnum.Normal)
 					{
 						EntityList partList = ((DocumentEntity)calc).Associated["Part"].AsList;
 

@@ -145,7 +145,7 @@ namespace Garvidor.Enterprise.Common
                     }
                     foreach (Calculation _calculation in _calculations)
                     {
-                        if (_calculation.CalculationType == CalculationTypeEnum._1)
+                        if (_calculation.CalculationType == CalculationTypeEnum.Normal)
                         {
                             EntityList _modeloptions =
                                 ((DocumentEntity)(_calculation as Garvidor.Enterprise.Entities.Calculation)).Associated[

@@ -33,7 +33,7 @@ namespace Garvidor.Enterprise.Common
         public Boolean IncludeImages
         { get; set; }
 
-        private ReportTypeEnum m_reportType = ReportTypeEnum.AssessmentPrintout;
+        private ReportTypeEnum m_reportType = ReportTypeEnum.Assessment;
         private List<ClientReportsData> m_dataDocuments = new List<ClientReportsData>();
         private DataTable m_WhoAddedParts = null;
         private Boolean m_checkedForLastAuthAssessment = false;
@@ -124,7 +124,7 @@ namespace Garvidor.Enterprise.Common
         /// <returns>An entity list of all reports</returns>
         private EntityList GetReportList(IPersistence persist, ReportTypeEnum[] reportTypes)
         {
-            EntityList _reports = new EntityList(0, typeof(ReportDefinition));
+            EntityList _reports = new EntityList(0, typeof(ReportDefinition), null);
 
             EntityQuery query = new EntityQuery(typeof(ReportDefinition));
 
@@ -170,9 +170,9 @@ namespace Garvidor.Enterprise.Common
                 // Systemreport or Reportstylesheet. This coupled with that we need to save each entity only once
                 // (to not get any UpdateConflicts), we need to manually save each list.
 
-                EntityList reportElements = new EntityList(0, typeof(ReportElement));
-                EntityList systemReports = new EntityList(0, typeof(SystemReport));
-                EntityList stylesheets = new EntityList(0, typeof(ReportStyleSheet));
+                EntityList reportElements = new EntityList(0, typeof(ReportElement), null);
+                EntityList systemReports = new EntityList(0, typeof(SystemReport), null);
+                EntityList stylesheets = new EntityList(0, typeof(ReportStyleSheet), null);
 
                 foreach (ReportDefinition _report in reportDefinitions)
                 {
@@ -215,7 +215,7 @@ namespace Garvidor.Enterprise.Common
         {
             if (!m_checkedForFirstAuthAssessment)
             {
-                if (reportType != ReportTypeEnum.Claim)
+                if (reportType != ReportTypeEnum.FinalCosting)
                     return null;
 
                 if (reportData.Job == null)
@@ -230,7 +230,7 @@ namespace Garvidor.Enterprise.Common
         {
             if (!m_checkedForLastAuthAssessment)
             {
-                if (reportType != ReportTypeEnum.Claim)
+                if (reportType != ReportTypeEnum.FinalCosting)
                     return null;
 
                 if (reportData.Job == null)
@@ -238,7 +238,7 @@ namespace Garvidor.Enterprise.Common
                 reportData.LastAuthAssessment = AssessmentManager.Remote.GetLastAuthorisedAssessment(reportData.Job.OriginalSessionId, reportData.Job);
                 if (reportData.LastAuthAssessment == null &&
                     (reportData.Assessment.Root as Assessment).Authorisation.AuthorisationStatus 
-                    == AuthorisationStatusEnum.AuthorisedAssessment)
+                    == AuthorisationStatusEnum.Authorised)
                 {
                     reportData.LastAuthAssessment = reportData.Assessment;
                 }
@@ -251,7 +251,7 @@ namespace Garvidor.Enterprise.Common
         {
             if (!m_checkedForWhoAddedParts)
             {
-                if (reportType != ReportTypeEnum.Claim)
+                if (reportType != ReportTypeEnum.FinalCosting)
                     return null;
 
                 if (reportData.Job == null)
@@ -439,9 +439,9 @@ namespace Garvidor.Enterprise.Common
                         _return = AssessmentManager.Remote.GetReportAdditionalInfo(reportData.Job.OriginalSessionId, reportData.Job, out _reportValue, out _numberVersion);
                     }
                     else
-                        _return.Result = ReturnCode.Success;
+                        _return.Result = ReturnCode.Ok;
 
-                    if (_return.Result == ReturnCode.Success)
+                    if (_return.Result == ReturnCode.Ok)
                     {
                         // para poder dibujar imagenes adelante.
                         if (currentAssessment == null)
@@ -507,7 +507,7 @@ namespace Garvidor.Enterprise.Common
                             }
                         }
 
-                        if (currentAssessment.Authorisation != null && currentAssessment.Authorisation.AuthorisationStatus==AuthorisationStatusEnum.AuthorisedAssessment
+                        if (currentAssessment.Authorisation != null && currentAssessment.Authorisation.AuthorisationStatus==AuthorisationStatusEnum.Authorised
                             && !currentAssessment.Authorisation.IsNull.AuthorisationDate)
                         {
                             DateTime date = currentAssessment.Authorisation.AuthorisationDate;
@@ -541,7 +541,7 @@ namespace Garvidor.Enterprise.Common
                     }
 
                 }
-                if (_return.Result == ReturnCode.Success)
+                if (_return.Result == ReturnCode.Ok)
                 {
                     MemoryStream retVal = GeneratePDFReportFromHTML(reports, UseMarginSettings);
 
@@ -659,7 +659,7 @@ namespace Garvidor.Enterprise.Common
                     }
                 }
 
-                if (currentAssessment.Authorisation != null && currentAssessment.Authorisation.AuthorisationStatus == AuthorisationStatusEnum.AuthorisedAssessment
+                if (currentAssessment.Authorisation != null && currentAssessment.Authorisation.AuthorisationStatus == AuthorisationStatusEnum.Authorised
                     && !currentAssessment.Authorisation.IsNull.AuthorisationDate)
                 {
                     DateTime date = currentAssessment.Authorisation.AuthorisationDate;
@@ -687,7 +687,7 @@ namespace Garvidor.Enterprise.Common
                     _header,
                     _footer));
 
-                if (_return.Result == ReturnCode.Success)
+                if (_return.Result == ReturnCode.Ok)
                 {
                     MemoryStream retVal = GeneratePDFReportFromHTML(reports, UseMarginSettings);
 
@@ -999,18 +999,18 @@ namespace Garvidor.Enterprise.Common
 
             switch (m_reportType)
             {
-                case ReportTypeEnum.AssessmentPrintout:
+                case ReportTypeEnum.Assessment:
                 case ReportTypeEnum.CustomerInvoice:
                 case ReportTypeEnum.AdministrationDocument:
                 case ReportTypeEnum.AssessmentPrintoutWithClassReport:
                     EnsureAssessment();
                     break;
 
-                case ReportTypeEnum.MailPrintout:
+                case ReportTypeEnum.Mail:
                     EnsureMail();
                     break;
 
-                case ReportTypeEnum.Adjustment:
+                case ReportTypeEnum.CyriTorCalculation:
                     EnsureAssessment();
                     EnsureCyriTorEstimate();
                     break;
@@ -1023,12 +1023,12 @@ namespace Garvidor.Enterprise.Common
         public bool IsValidToExecuteReport(ClientReportsData reportData, ReportDefinition report)
         {
             bool result = true;
-            if (report.ReportType == ReportTypeEnum.Claim)
+            if (report.ReportType == ReportTypeEnum.FinalCosting)
             {
            
                 if ((reportData.Job.LocalJob == true) ||
-                    (((reportData.Assessment.Root as Assessment).Authorisation.AuthorisationStatus != AuthorisationStatusEnum.SupplementaryAssessment) &&
-                        ((reportData.Assessment.Root as Assessment).Authorisation.AuthorisationStatus != AuthorisationStatusEnum.AuthorisedAssessment))
+                    (((reportData.Assessment.Root as Assessment).Authorisation.AuthorisationStatus != AuthorisationStatusEnum.Supplementary) &&
+                        ((reportData.Assessment.Root as Assessment).Authorisation.AuthorisationStatus != AuthorisationStatusEnum.Authorised))
                     )
                 result = false;
             }
@@ -1083,15 +1083,15 @@ namespace Garvidor.Enterprise.Common
 
             switch (m_reportType)
             {
-                case ReportTypeEnum.Adjustment:
-                case ReportTypeEnum.AssessmentPrintout:
+                case ReportTypeEnum.CyriTorCalculation:
+                case ReportTypeEnum.Assessment:
                 case ReportTypeEnum.CustomerInvoice:
                 case ReportTypeEnum.AssessmentPrintoutWithClassReport:
                     SetupAssessmentReportEvaluator(reportData, ref dp, ref dp4, sEvaluator);
                     break;
 
-                case ReportTypeEnum.Claim:
-                    dp4 = new DocumentRuleParameter("$ClaimDocumentFirst", CheckForFirstAuthAssessment(reportData, m_reportType));
+                case ReportTypeEnum.FinalCosting:
+                    dp4 = new DocumentRuleParameter("$ClaimDocumentFirst", CheckForFirstAuthAssessment(reportData, m_reportType), Guid.Empty);
                     FinalReportCostSumaryTable _costSummary = new FinalReportCostSumaryTable("$FCCostSummaryTable", reportData.Assessment, CheckForFirstAuthAssessment(reportData, m_reportType));
                     FinalReportInitialCostsTable _initialCosts = new FinalReportInitialCostsTable("$FCInitialCostsTable", reportData.Assessment, CheckForFirstAuthAssessment(reportData, m_reportType));
                     FinalReportSuppCostsTable _suppCosts = new FinalReportSuppCostsTable("$FCSuppCostsTable", reportData.Assessment, CheckForFirstAuthAssessment(reportData, m_reportType), GetWhoAddedPartsToAssessment(reportData, m_reportType));
@@ -1104,17 +1104,17 @@ namespace Garvidor.Enterprise.Common
                     break;
 
                 case ReportTypeEnum.AdministrationDocument:
-                    dp = new DocumentRuleParameter("$ClaimDocument", reportData.Assessment);
-                    dp3 = new DocumentRuleParameter("$AdminMail", reportData.AdminMail);
-                    dp3.EvaluationMode = EntityParameter.EvaluationModeEnum.Force;
+                    dp = new DocumentRuleParameter("$ClaimDocument", reportData.Assessment, Guid.Empty);
+                    dp3 = new DocumentRuleParameter("$AdminMail", reportData.AdminMail, Guid.Empty);
+                    dp3.EvaluationMode = EntityParameter.EvaluationModeEnum.HTMLReporting;
                     sEvaluator.AddParameter(dp3);
-                    dp2 = new DocumentRuleParameter("$InstructionMail", reportData.InstructionMail);
-                    dp2.EvaluationMode = EntityParameter.EvaluationModeEnum.Force;
+                    dp2 = new DocumentRuleParameter("$InstructionMail", reportData.InstructionMail, Guid.Empty);
+                    dp2.EvaluationMode = EntityParameter.EvaluationModeEnum.HTMLReporting;
                     sEvaluator.AddParameter(dp2);
                     break;
 
                 default:
-                    dp = new DocumentRuleParameter("$ClaimDocument", reportData.Mail.MailDoc);
+                    dp = new DocumentRuleParameter("$ClaimDocument", reportData.Mail.MailDoc, Guid.Empty);
                     StringParameter cp = new StringParameter("$CompanyName", ClientReportsHelper.GetDescriptionForLoggedInUser(inPersistence));
                     BettermentTotalRuleParameter _BettermentTotal = new BettermentTotalRuleParameter("$BettermentTotal", reportData.Mail.MailDoc);
                     BodyStyleRuleParameter _BodyStyle = new BodyStyleRuleParameter("$BodyStyle", reportData.Mail.MailDoc);
@@ -1125,7 +1125,7 @@ namespace Garvidor.Enterprise.Common
                     break;
             }
 
-            dp.EvaluationMode = EntityParameter.EvaluationModeEnum.Force;
+            dp.EvaluationMode = EntityParameter.EvaluationModeEnum.HTMLReporting;
 
             sEvaluator.PreProcessor = "$Root=$ClaimDocument.Root";
  
@@ -1137,19 +1137,19 @@ namespace Garvidor.Enterprise.Common
 
             if (dp4 != null)
             {
-                dp4.EvaluationMode = EntityParameter.EvaluationModeEnum.Force;
+                dp4.EvaluationMode = EntityParameter.EvaluationModeEnum.HTMLReporting;
                 sEvaluator.AddParameter(dp4);
             }
 
-            if (m_reportType == ReportTypeEnum.MailPrintout && reportData.Mail.MailDoc != null)
+            if (m_reportType == ReportTypeEnum.Mail && reportData.Mail.MailDoc != null)
             {
                 // Include the mail doc again as ordinary entity
-                DocumentRuleParameter origdp = new DocumentRuleParameter("$OriginalDocument", reportData.Mail.MailDoc);
-                origdp.EvaluationMode = EntityParameter.EvaluationModeEnum.Force;
+                DocumentRuleParameter origdp = new DocumentRuleParameter("$OriginalDocument", reportData.Mail.MailDoc, Guid.Empty);
+                origdp.EvaluationMode = EntityParameter.EvaluationModeEnum.HTMLReporting;
                 sEvaluator.AddParameter(origdp);
             }
 
-            if (m_reportType == ReportTypeEnum.MailPrintout)
+            if (m_reportType == ReportTypeEnum.Mail)
             {
                 Assessment senderAssessment = (Assessment)reportData.Mail.MailDoc.Root;
                 Company sender = null;
@@ -1175,13 +1175,13 @@ namespace Garvidor.Enterprise.Common
 
         private void SetupAssessmentReportEvaluator(ClientReportsData reportData, ref DocumentRuleParameter dp, ref DocumentRuleParameter dp4, StringEvaluator sEvaluator)
         {
-            dp = new DocumentRuleParameter("$ClaimDocument", reportData.Assessment);
+            dp = new DocumentRuleParameter("$ClaimDocument", reportData.Assessment, Guid.Empty);
             ImpactLocationRuleParameter impact = new ImpactLocationRuleParameter("$ImpactLocationGraphic", reportData.Assessment);
             DirectionalImpactLocationImageParameter direction = new DirectionalImpactLocationImageParameter("$DirectionalImpactLocationGraphic", reportData.Assessment);
             BettermentTotalRuleParameter _BettermentTotal = new BettermentTotalRuleParameter("$BettermentTotal", reportData.Assessment);
             TyreTableRuleParameter _TyreTable = new TyreTableRuleParameter("$TyreTable", reportData.Assessment);
             AddressTableRuleParameter _AddressTable = new AddressTableRuleParameter("$AddressTable", reportData.Assessment);
-            AddressTableRuleParameter _InsuredAndInsurerOnlyAddressTable = new AddressTableRuleParameter("$InsuredAndInsurerOnlyAddressTable", reportData.Assessment, new ContactTypeEnum[] { ContactTypeEnum.Insurer_AE, ContactTypeEnum.Policyholder_AE }, true);
+            AddressTableRuleParameter _InsuredAndInsurerOnlyAddressTable = new AddressTableRuleParameter("$InsuredAndInsurerOnlyAddressTable", reportData.Assessment, new ContactTypeEnum[] { ContactTypeEnum.Insurer, ContactTypeEnum.Insured }, true);
             GuideNumbersTableRuleParameter _GuideNumbers = new GuideNumbersTableRuleParameter("$GuideNumbers", reportData.Assessment);
             BodyStyleRuleParameter _BodyStyle = new BodyStyleRuleParameter("$BodyStyle", reportData.Assessment);
             SubjectToCheckRuleParameter _SubjectToCheck = new SubjectToCheckRuleParameter("$SubjectToCheck", reportData.Assessment);
@@ -1222,7 +1222,7 @@ namespace Garvidor.Enterprise.Common
             EntityParameter _TTSEstimate = new EntityParameter("$TTSEstimate", reportData.TTSEstimate);
             EntityListParameter _fullPartListing = ClientReportsHelper.GetFullPartListing(reportData.Assessment);
             sEvaluator.AddParameter(_fullPartListing);
-            sEvaluator.AddParameter(ClientReportsHelper.GetFilteredCalcItemParameter("$CalcItems_Renew", reportData.Assessment, new RepairMethodEnum[] { RepairMethodEnum.Replace, RepairMethodEnum.New }));
+            sEvaluator.AddParameter(ClientReportsHelper.GetFilteredCalcItemParameter("$CalcItems_Renew", reportData.Assessment, new RepairMethodEnum[] { RepairMethodEnum.Renew_E, RepairMethodEnum.Renew_ET }));
             using (SettingsFile sf = new SettingsFile(Path.Combine(UserDirectory.GetUserDataDirectory(), SettingsFile.DEFAULTFILENAME)))
             {
                 object reportValue = sf.ReadValue("PrintSettings", "ShowHeaders");
@@ -1236,8 +1236,8 @@ namespace Garvidor.Enterprise.Common
                     sEvaluator.AddParameter(new StringParameter("$show_headers", "true"));
                 }
             }
-            sEvaluator.AddParameter(ClientReportsHelper.GetFilteredCalcItemParameter("$CalcItems_Repair", reportData.Assessment, new RepairMethodEnum[] { RepairMethodEnum.Repair, RepairMethodEnum.OutworkerRepair, RepairMethodEnum.RemoveRefit }));
-            sEvaluator.AddParameter(ClientReportsHelper.GetFilteredCalcItemParameter("$CalcItems_RandR", reportData.Assessment, new RepairMethodEnum[] { RepairMethodEnum.Refinish, RepairMethodEnum.SmartRepair }));
+            sEvaluator.AddParameter(ClientReportsHelper.GetFilteredCalcItemParameter("$CalcItems_Repair", reportData.Assessment, new RepairMethodEnum[] { RepairMethodEnum.Repair_I, RepairMethodEnum.Specialist_S, RepairMethodEnum.Dismantle }));
+            sEvaluator.AddParameter(ClientReportsHelper.GetFilteredCalcItemParameter("$CalcItems_RandR", reportData.Assessment, new RepairMethodEnum[] { RepairMethodEnum.SurfacePaint_L, RepairMethodEnum.SpotRepair_LS }));
             sEvaluator.AddParameter(impact);
             sEvaluator.AddParameter(direction);
             sEvaluator.AddParameter(_BettermentTotal);
@@ -1258,7 +1258,7 @@ namespace Garvidor.Enterprise.Common
             sEvaluator.AddParameter(_UserLoginname);
 
             // TTSEstimate
-            _TTSEstimate.EvaluationMode = EntityParameter.EvaluationModeEnum.Force;
+            _TTSEstimate.EvaluationMode = EntityParameter.EvaluationModeEnum.HTMLReporting;
             sEvaluator.AddParameter(_TTSEstimate);
         }
 
@@ -1299,25 +1299,25 @@ namespace Garvidor.Enterprise.Common
         {
             String _calendarvalue = "";
 
-            if (((currentAssessment.State == AssessmentStateEnum.InWorkPostApproval) || (currentAssessment.State == AssessmentStateEnum.InWorkPreApproval)) && ((currentAssessment.Authorisation.AuthorisationStatus != AuthorisationStatusEnum.AuthorisedAssessment)
-               && (currentAssessment.Authorisation.AuthorisationStatus != AuthorisationStatusEnum.SupplementaryAssessment) && (currentAssessment.Authorisation.AuthorisationStatus != AuthorisationStatusEnum.RejectedAssessment)))
+            if (((currentAssessment.State == AssessmentStateEnum.Open) || (currentAssessment.State == AssessmentStateEnum.Open)) && ((currentAssessment.Authorisation.AuthorisationStatus != AuthorisationStatusEnum.Authorised)
+               && (currentAssessment.Authorisation.AuthorisationStatus != AuthorisationStatusEnum.Supplementary) && (currentAssessment.Authorisation.AuthorisationStatus != AuthorisationStatusEnum.Rejected)))
             {
                 _calendarvalue = Properties.Resources.NOTSENT;
             }
-            else if (((currentAssessment.State == AssessmentStateEnum.AuthorisedPostApproval) || (currentAssessment.State == AssessmentStateEnum.AuthorisedPreApproval))
-               && (currentAssessment.Authorisation.AuthorisationStatus != AuthorisationStatusEnum.AuthorisedAssessment && currentAssessment.Authorisation.AuthorisationStatus != AuthorisationStatusEnum.SupplementaryAssessment) && (currentAssessment.Authorisation.AuthorisationStatus != AuthorisationStatusEnum.RejectedAssessment))
+            else if (((currentAssessment.State == AssessmentStateEnum.Authorised) || (currentAssessment.State == AssessmentStateEnum.Authorised))
+               && (currentAssessment.Authorisation.AuthorisationStatus != AuthorisationStatusEnum.Authorised && currentAssessment.Authorisation.AuthorisationStatus != AuthorisationStatusEnum.Supplementary) && (currentAssessment.Authorisation.AuthorisationStatus != AuthorisationStatusEnum.Rejected))
             {
                 _calendarvalue = Properties.Resources.NOTAPPROVED;
             }
-            else if (currentAssessment.Authorisation.AuthorisationStatus == Garvidor.Enterprise.Entities.AuthorisationStatusEnum.RejectedAssessment)
+            else if (currentAssessment.Authorisation.AuthorisationStatus == Garvidor.Enterprise.Entities.AuthorisationStatusEnum.Rejected)
             {
                 _calendarvalue = Properties.Resources.REJECTED;
             }
-            else if (currentAssessment.Authorisation.AuthorisationStatus == Garvidor.Enterprise.Entities.AuthorisationStatusEnum.AuthorisedAssessment)
+            else if (currentAssessment.Authorisation.AuthorisationStatus == Garvidor.Enterprise.Entities.AuthorisationStatusEnum.Authorised)
             {
                 _calendarvalue = Properties.Resources.AUTHORISED;
             }
-            else if (currentAssessment.Authorisation.AuthorisationStatus == Garvidor.Enterprise.Entities.AuthorisationStatusEnum.SupplementaryAssessment)
+            else if (currentAssessment.Authorisation.AuthorisationStatus == Garvidor.Enterprise.Entities.AuthorisationStatusEnum.Supplementary)
             {
                 _calendarvalue = Properties.Resources.SUPPLEMENTARY;
             }
@@ -1729,13 +1729,13 @@ namespace Garvidor.Enterprise.Common
                 if ((documentForReport.Root as Assessment).DamageEstimate.Calculation.Count > 1)
                     (documentForReport.Root as Assessment).DamageEstimate.Calculation[0].Delete();
                 AxTrace.TraceInformation("processAssessmentForReport");
-                ProcessAssessmentForReport processAssessmentForReport = new ProcessAssessmentForReport();
+                Garvidor.Enterprise.Business.ServerReports.ProcessAssessmentForReport processAssessmentForReport = new Garvidor.Enterprise.Business.ServerReports.ProcessAssessmentForReport();
                 documentForReport = processAssessmentForReport.GetAssessmentForReport(documentForReport, inPersistence);
                 AxTrace.TraceInformation("clientReportsData");
                 ClientReportsData clientReportsData = new ClientReportsData(null, documentForReport);
                 AxTrace.TraceInformation("GetReport");
                 clientReportsData.Definition = GetReport();
-                m_reportType = ReportTypeEnum.AssessmentPrintout;
+                m_reportType = ReportTypeEnum.Assessment;
                 m_dataDocuments.Add(clientReportsData);
                 AxTrace.TraceInformation("GeneratePDFReport");
                 return GeneratePDFReport(clientReportsData, false, inPersistence);
@@ -1770,7 +1770,7 @@ namespace Garvidor.Enterprise.Common
 
             string sFullPrintout = "MOBILEFULL";
 
-            EntityList result = new EntityList(0, typeof(ReportDefinition));
+            EntityList result = new EntityList(0, typeof(ReportDefinition), null);
             int scope = 10;
 
             // main data query
@@ -1786,7 +1786,7 @@ namespace Garvidor.Enterprise.Common
                 // join to the stylesheets sub-entity
                 query.AddAssociation(new QueryAssociation(typeof(ReportDefinition), null, "ReportStyleSheet", "RS"));
 
-                using (EditorialPersistence persist = new EditorialPersistence())
+                using (Garvidor.Enterprise.Business.ServerReports.EditorialPersistence persist = new Garvidor.Enterprise.Business.ServerReports.EditorialPersistence())
                 {
                     result = persist.ExecuteQuery(query);
 

@@ -39,7 +39,7 @@ namespace Garvidor.Enterprise.Common
 
             string currencySymbol                       = !_CurrentAssessment.CurrencyDefinition.IsNull.Symbol ? _CurrentAssessment.CurrencyDefinition.Symbol : string.Empty;
 
-            Calculation currentTodaysCalculation        = _CurrentAssessment.DamageEstimate.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Today);
+            Calculation currentTodaysCalculation        = _CurrentAssessment.DamageEstimate.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Normal);
 
             Calculation FirstAuthTodaysCalculation      = null;
 
@@ -48,7 +48,7 @@ namespace Garvidor.Enterprise.Common
             if (bIsFirstAuth)
             {
                 _FirstAuthAssessment = (Assessment)m_FirstAuthAssessmentDocument.Root;
-                FirstAuthTodaysCalculation = _FirstAuthAssessment.DamageEstimate.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Today);
+                FirstAuthTodaysCalculation = _FirstAuthAssessment.DamageEstimate.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Normal);
 
             }
             costHtml.Append("<table class='InfoText' border='0' cellpadding='1' cellspacing='0' style='border-collapse: collapse' bordercolor='#111111' width='100%' >");

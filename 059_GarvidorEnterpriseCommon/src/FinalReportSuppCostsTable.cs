@@ -36,10 +36,10 @@ namespace Garvidor.Enterprise.Common
             if (FirstAuthFlag)
             {
                 firstAuth = m_FirstAuthAssessmentDocument.Root as Assessment;
-                calcFirst =firstAuth.DamageEstimate.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Final);
+                calcFirst =firstAuth.DamageEstimate.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Normal);
             }
             string symbol = !asmt.CurrencyDefinition.IsNull.Symbol ? asmt.CurrencyDefinition.Symbol : string.Empty;
-            Calculation calcFinal = asmt.DamageEstimate.Calculation.FindEntity("CalculationType",CalculationTypeEnum.Final);
+            Calculation calcFinal = asmt.DamageEstimate.Calculation.FindEntity("CalculationType",CalculationTypeEnum.Normal);
             Currency assessmentMarkUp = AssessmentHelperCommon.GetPCMarkUpFromAssessment(asmt);
             StringBuilder sb = new StringBuilder(1000);
             sb.Append("<table class='InfoText' border='0' cellpadding='1' cellspacing='0' style='border-collapse: collapse' bordercolor='#111111' width='100%' >");

@@ -43,7 +43,7 @@ namespace Garvidor.Enterprise.Common
 
                 foreach (Calculation calc in calculationList)
                 {
-                    if (calc.CalculationType == CalculationTypeEnum.Repair)
+                    if (calc.CalculationType == CalculationTypeEnum.Normal)
                     {
                         EntityList partList = calc.Associated["Part"].AsList;
                         for (int i = 0; i < partList.Count-1; i++)
@@ -54,7 +54,7 @@ namespace Garvidor.Enterprise.Common
                             {
                                 InvalidPart invalidpart = (InvalidPart)partList[i];
                                 if ((invalidpart.Attributes["ErrorCode"].Value != null) && (invalidpart.Attributes["RepairMethod"].Value != null))
-                                if ((invalidpart.ErrorCode != null) && (invalidpart.RepairMethod != RepairMethodEnum.Unknown))
+                                if ((invalidpart.ErrorCode != null) && (invalidpart.RepairMethod != RepairMethodEnum.Uninitialised))
                                 {
                                     if ((invalidpart.ErrorCode != "EL") && (invalidpart.ErrorCode != "F") && (invalidpart.ErrorCode != "LO"))
                                     {

@@ -58,39 +58,39 @@ namespace Garvidor.Enterprise.Common
 						{
 							switch (area.Area)
 							{
-								case ImpactAreaEnum.Area1 :
+								case ImpactAreaEnum.A_CentreFront :
 									g.DrawRectangle(border, 0, 33, 77, 33);
 									g.FillRectangle(green, 0, 33, 77, 33);
 									break;
-								case ImpactAreaEnum.Area2 :
+								case ImpactAreaEnum.B_RHFront :
 									g.DrawRectangle(border, 0, 0, 77, 33);
 									g.FillRectangle(green, 0, 0, 77, 33);
 									break;
-								case ImpactAreaEnum.Area3 :
+								case ImpactAreaEnum.C_RHSide :
 									g.DrawRectangle(border, 77, 0, 77, 33);
 									g.FillRectangle(green, 77, 0, 77, 33);
 									break;
-								case ImpactAreaEnum.Area4 :
+								case ImpactAreaEnum.D_RHRear :
 									g.DrawRectangle(border, 154, 0, 77, 33);
 									g.FillRectangle(green, 154, 0, 77, 33);
 									break;
-								case ImpactAreaEnum.Area5 :
+								case ImpactAreaEnum.E_CentreRear :
 									g.DrawRectangle(border, 154, 33, 77, 33);
 									g.FillRectangle(green, 154, 33, 77, 33);
 									break;
-								case ImpactAreaEnum.Area6 :
+								case ImpactAreaEnum.F_LHRear :
 									g.DrawRectangle(border, 154, 66, 77, 32);
 									g.FillRectangle(green, 154, 66, 77, 32);
 									break;
-								case ImpactAreaEnum.Area7 :
+								case ImpactAreaEnum.G_LHSide :
 									g.DrawRectangle(border, 77, 66, 77, 32);
 									g.FillRectangle(green, 77, 66, 77, 32);
 									break;
-								case ImpactAreaEnum.Area8 :
+								case ImpactAreaEnum.H_LHFront :
 									g.DrawRectangle(border, 0, 66, 77, 32);
 									g.FillRectangle(green, 0, 66, 77, 32);
 									break;
-								case ImpactAreaEnum.Area9 :
+								case ImpactAreaEnum.I_Roof :
 									g.DrawRectangle(border, 77, 33, 77, 33);
 									g.FillRectangle(green, 77, 33, 77, 33);
 									break;
@@ -155,41 +155,41 @@ namespace Garvidor.Enterprise.Common
 				{
 					try 
 					{
-						if ((direction.Source != ImpactAreaEnum.Unknown))
+						if ((direction.Source != ImpactAreaEnum.Uninitialised))
 						{
-							if (direction.Destination != ImpactAreaEnum.Unknown)
+							if (direction.Destination != ImpactAreaEnum.Uninitialised)
 							{
 								switch (direction.Source)
 								{
-									case ImpactAreaEnum.Area1 :
+									case ImpactAreaEnum.A_CentreFront :
 										arrowStart.X = 9;
 										arrowStart.Y = 49;
 										break;
-									case ImpactAreaEnum.Area2 :
+									case ImpactAreaEnum.B_RHFront :
 										arrowStart.X = 9;
 										arrowStart.Y = 9;
 										break;
-									case ImpactAreaEnum.Area3 :
+									case ImpactAreaEnum.C_RHSide :
 										arrowStart.X = 116;
 										arrowStart.Y = 9;
 										break;
-									case ImpactAreaEnum.Area4 :
+									case ImpactAreaEnum.D_RHRear :
 										arrowStart.X = 225;
 										arrowStart.Y = 9;
 										break;
-									case ImpactAreaEnum.Area5 :
+									case ImpactAreaEnum.E_CentreRear :
 										arrowStart.X = 225;
 										arrowStart.Y = 49;
 										break;
-									case ImpactAreaEnum.Area6 :
+									case ImpactAreaEnum.F_LHRear :
 										arrowStart.X = 225;
 										arrowStart.Y = 90;
 										break;
-									case ImpactAreaEnum.Area7 :
+									case ImpactAreaEnum.G_LHSide :
 										arrowStart.X = 116;
 										arrowStart.Y = 90;
 										break;
-									case ImpactAreaEnum.Area8 :
+									case ImpactAreaEnum.H_LHFront :
 										arrowStart.X = 9;
 										arrowStart.Y = 90;
 										break;
@@ -197,35 +197,35 @@ namespace Garvidor.Enterprise.Common
 
 								switch (direction.Destination)
 								{
-									case ImpactAreaEnum.Area1 :
+									case ImpactAreaEnum.A_CentreFront :
 										arrowEnd.X = 9;
 										arrowEnd.Y = 49;
 										break;
-									case ImpactAreaEnum.Area2 :
+									case ImpactAreaEnum.B_RHFront :
 										arrowEnd.X = 9;
 										arrowEnd.Y = 9;
 										break;
-									case ImpactAreaEnum.Area3 :
+									case ImpactAreaEnum.C_RHSide :
 										arrowEnd.X = 116;
 										arrowEnd.Y = 9;
 										break;
-									case ImpactAreaEnum.Area4 :
+									case ImpactAreaEnum.D_RHRear :
 										arrowEnd.X = 225;
 										arrowEnd.Y = 9;
 										break;
-									case ImpactAreaEnum.Area5 :
+									case ImpactAreaEnum.E_CentreRear :
 										arrowEnd.X = 225;
 										arrowEnd.Y = 49;
 										break;
-									case ImpactAreaEnum.Area6 :
+									case ImpactAreaEnum.F_LHRear :
 										arrowEnd.X = 225;
 										arrowEnd.Y = 90;
 										break;
-									case ImpactAreaEnum.Area7 :
+									case ImpactAreaEnum.G_LHSide :
 										arrowEnd.X = 116;
 										arrowEnd.Y = 90;
 										break;
-									case ImpactAreaEnum.Area8 :
+									case ImpactAreaEnum.H_LHFront :
 										arrowEnd.X = 9;
 										arrowEnd.Y = 90;
 										break;

@@ -47,7 +47,7 @@ namespace Garvidor.Enterprise.Common
             {
                 foreach (Calculation calc in assessment.DamageEstimate.Calculation)
                 {
-                    if (calc.CalculationType == CalculationTypeEnum.Repair &&
+                    if (calc.CalculationType == CalculationTypeEnum.Normal &&
                         calc.Part != null)
                     {
                         foreach (Part part in calc.Part)

@@ -36,7 +36,7 @@ namespace Garvidor.Enterprise.Common
                
                 foreach (Calculation calc in calculationList)
                 {
-                    if (calc.CalculationType == CalculationTypeEnum.Repair)
+                    if (calc.CalculationType == CalculationTypeEnum.Normal)
                     {
                         EntityList partList = calc.Associated["Part"].AsList;
                         foreach (Part prt in partList)

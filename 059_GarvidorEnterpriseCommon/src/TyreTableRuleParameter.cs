@@ -90,7 +90,7 @@ namespace Garvidor.Enterprise.Common
 				{
 					if ((vc.Attributes["VCType"] != null) && (vc.Attributes["Description"] != null))
 					{
-						if (vc.VCType == VehicleCheckEnum.TyresCondition )
+						if (vc.VCType == VehicleCheckEnum.StdOverallTyreCondition )
 						{
 							tyreCondit = WebUtility.HtmlEncode(((VC_StringDesc)vc).Description);
 						}

@@ -10,7 +10,7 @@ namespace Garvidor.Enterprise.Entities
 {
 	[Serializable]
 	[PersistenceInfo("OBID", "CURDEF", "LEGACY_NET")]
-	public class CurrencyDefinition : DocumentEntity
+	public partial class CurrencyDefinition : DocumentEntity
 	{
 		private CurrencyDefinitionIsNull m_IsNull;
 		public CurrencyDefinitionIsNull IsNull

@@ -22,5 +22,9 @@ namespace Garvidor.Enterprise.Entities
 		GalvoVanPull = 11,
 		Salvage = 12,
 		Damage = 13,
+		// the client report kinds 059 prints that no member above names
+		CustomerInvoice = 14,
+		AdministrationDocument = 15,
+		AssessmentPrintoutWithClassReport = 16,
 	}
 }

@@ -123,6 +123,43 @@ namespace Garvidor.Common.Persistence
 			return list;
 		}
 
+		/// <summary>
+		/// Writes the list at the stream's position, in the form LoadList reads (059's User keeps its
+		/// role, permissions and options this way).
+		/// </summary>
+		public bool SaveList(EntityList lstEntities)
+		{
+			byte[] data = Encoding.UTF8.GetBytes(SerialiseListToString(lstEntities));
+			m_Stream.Write(data, 0, data.Length);
+			m_Stream.Flush();
+			return true;
+		}
+
+		/// <summary>
+		/// Reads the list that SaveList wrote from the stream's position; its entities are of the type,
+		/// in the namespace of the assembly, that the list's element names.
+		/// </summary>
+		public EntityList LoadList(System.Reflection.Assembly assembly, string nameSpace)
+		{
+			string xml;
+			using (StreamReader reader = new StreamReader(m_Stream, Encoding.UTF8, true, 1024, true))
+				xml = reader.ReadToEnd();
+			System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+			document.LoadXml(xml);
+			string name = document.DocumentElement.Name;
+			Type entityType = assembly.GetType(nameSpace + "." + name.Substring(0, name.Length - "List".Length), true);
+			EntityList list = new EntityList(0, entityType, null);
+			foreach (System.Xml.XmlNode node in document.DocumentElement.ChildNodes)
+			{
+				if (node.NodeType != System.Xml.XmlNodeType.Element)
+					continue;
+				DocumentEntity entity = (DocumentEntity)Activator.CreateInstance(entityType);
+				entity.LoadFromXml(node.OuterXml);
+				list.Add(entity);
+			}
+			return list;
+		}
+
 		public void Dispose()
 		{
 		}
@@ -131,7 +168,6 @@ namespace Garvidor.Common.Persistence
 
 		public void SaveEntity(DocumentEntity Entity) { throw new NotSupportedException(); }
 		public void SaveEntityGroup(DocumentEntity Entity) { throw new NotSupportedException(); }
-		public bool SaveList(EntityList lstEntities) { throw new NotSupportedException(); }
 		public EntityList LoadEntity(string sWhere, string sOrderBy, Type EntityType, string[] ParamNames, object[] ParamValues) { throw new NotSupportedException(); }
 		public EntityList Search(string sWhere, string sOrderBy, Type EntityType, string[] ParamNames, object[] ParamValues, int MaxResults) { throw new NotSupportedException(); }
 		public EntityList Search(string sWhere, string sOrderBy, Type EntityType, string[] Associations, string[] ParamNames, object[] ParamValues, int MaxResults) { throw new NotSupportedException(); }

@@ -79,6 +79,34 @@ namespace Garvidor.Enterprise.Common.ReportClass
                 ConfigManager.GetBoolean("EnablePartsListEditor", false)).ToString();
         }
 
+        /// <summary>
+        /// The assessment's repair lines as "$FullPartList", each with its part's description where the
+        /// line has none (a line whose part is not a valid part of the calculation is left out).
+        /// </summary>
+        public static EntityListParameter GetFullPartListing(EntityDocument doc)
+        {
+            Assessment assessment = (Assessment)doc.Root;
+            EntityList repairList = new EntityList(0, typeof(Repair), null);
+            if (assessment.DamageEstimate.Calculation.Count > 0)
+            {
+                foreach (Repair repair in assessment.DamageEstimate.Repair)
+                {
+                    if (repair.Attributes["RepairMethod"].Value == null)
+                        continue;
+                    Repair repairCopy = (Repair)repair.CreateCopy();
+                    if (string.IsNullOrEmpty(repairCopy.Description))
+                    {
+                        ValidPart part = assessment.DamageEstimate.Calculation[0].Part.FindEntity("GuideNumber", repairCopy.GuideNumber) as ValidPart;
+                        if (part == null)
+                            continue;
+                        repairCopy.Description = part.DescriptionText;
+                    }
+                    repairList.Add(repairCopy);
+                }
+            }
+            return new EntityListParameter("$FullPartList", repairList);
+        }
+
         public static DataTable GetAllPartListing(EntityDocument doc)
         {
             var a = (Assessment)doc.Root;
@@ -104,7 +132,7 @@ namespace Garvidor.Enterprise.Common.ReportClass
                         }
                     }
 
-                    foreach (CalculationItem calc in a.DamageEstimate.Repair)
+                    foreach (Repair calc in a.DamageEstimate.Repair)
                     {
                         var repairCalcItem = calc.CreateCopy() as Repair;
                         if (repairCalcItem.Attributes["RepairMethod"].Value != null)
@@ -113,14 +141,14 @@ namespace Garvidor.Enterprise.Common.ReportClass
                             operation = repairCalcItem.RepairMethod.ToString().Substring(index, repairCalcItem.RepairMethod.ToString().Length - index);
                             guideNumber = repairCalcItem.GuideNumber.ToString().PadLeft(4, '0');
 
-                            if (repairCalcItem.RepairMethod == RepairMethodEnum.Replace &&
+                            if (repairCalcItem.RepairMethod == RepairMethodEnum.Renew_E &&
                                 repairCalcItem.MutationCode2 != null &&
                                 repairCalcItem.MutationCode2.Equals("MA"))
                             {
                                 operation = "IRE";
                             }
 
-                            if (repairCalcItem.RepairMethod == RepairMethodEnum.Replace &&
+                            if (repairCalcItem.RepairMethod == RepairMethodEnum.Renew_E &&
                                 repairCalcItem.MutationCode1 != null &&
                                 repairCalcItem.MutationCode1.Equals("MI"))
                             {
@@ -166,7 +194,7 @@ namespace Garvidor.Enterprise.Common.ReportClass
         public static EntityList GetCalcItemsWithRepairType(AssessmentDocument document, RepairMethodEnum repairType)
         {
             List<CalculationItem> tempRepairCalcItems = new List<CalculationItem>(((Assessment)document.Root).DamageEstimate.Calculation
-                ["CalculationType", CalculationTypeEnum._1.ToString()].CalculationItem);
+                ["CalculationType", CalculationTypeEnum.Normal.ToString()].CalculationItem);
             
             List<CalculationItem> filteredCalcItems = tempRepairCalcItems.FindAll(delegate(CalculationItem c) { return !(c.IsNull.RepairMethod) && (c.RepairMethod == repairType); });
             
@@ -196,7 +224,7 @@ namespace Garvidor.Enterprise.Common.ReportClass
             }
 
             EntityListParameter parameter = new EntityListParameter(paramName, filteredCalcItems);
-            parameter.EvaluationMode = EntityParameter.EvaluationModeEnum.EntityList;
+            parameter.EvaluationMode = EntityParameter.EvaluationModeEnum.Data;
             return parameter;
         }
         #endregion
@@ -297,7 +325,7 @@ namespace Garvidor.Enterprise.Common.ReportClass
             {
                 foreach (Repair calcItem in assessment.DamageEstimate.Repair)
                 {
-                    if (calcItem.RepairMethod == RepairMethodEnum.Paint)
+                    if (calcItem.RepairMethod == RepairMethodEnum.NewPartPaint_LE)
                     {
                         repairCalcItems.Add(calcItem);
                     }
@@ -362,7 +390,7 @@ namespace Garvidor.Enterprise.Common.ReportClass
             string adminDataValue2 = string.Empty;
             string adminDataValue3 = string.Empty;
             string adminDataValue4 = string.Empty;
-            string admindata = "<table  width=*100%*><tr><td width=*50%*  class=*PromptText*>" + Resources.AdminData + "</td><td width=*50%*  class=*PromptText*>" + string.Empty + "</td></tr>";
+            string admindata = "<table  width=*100%*><tr><td width=*50%*  class=*PromptText*>" + Properties.Resources.AdminData + "</td><td width=*50%*  class=*PromptText*>" + string.Empty + "</td></tr>";
 
             EntityList<WorkProviderOptions> workProvOptionsList = null;
             inPersistence.OpenConnection();

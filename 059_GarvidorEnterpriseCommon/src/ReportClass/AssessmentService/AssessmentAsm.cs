@@ -184,7 +184,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.AssessmentService
             catch (System.Exception ex)
             {
                 rc.ReturnMessage = ex.ToString();
-                rc.Result = ReturnCode.Error;
+                rc.Result = ReturnCode.Exception;
                 AxTrace.TraceException(ex);
                 EventLogWriter.WriteToApplicationLog(sessionId, APPLICATION_NAME, ex, EventLogEntryType.Error, Convert.ToInt32(AssessmentServiceError.GetLastAuthAssessment));
             }
@@ -208,7 +208,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.AssessmentService
             catch (System.Exception ex)
             {
                 rc.ReturnMessage = ex.ToString();
-                rc.Result = ReturnCode.Error;
+                rc.Result = ReturnCode.Exception;
                 AxTrace.TraceException(ex);
                 EventLogWriter.WriteToApplicationLog(sessionId, APPLICATION_NAME, ex, EventLogEntryType.Error, Convert.ToInt32(AssessmentServiceError.GetLastAuthAssessment));
             }
@@ -223,7 +223,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.AssessmentService
         /// </summary>
         public ReturnClass GetWhoAddedParts(Guid sessionId, Guid snapshotId, out byte[] btDataParts)
         {
-            AxTrace.Enter("GetWhoAddedParts.WebService", "AssessmentAsm", "GetWhoAddedParts", sessionId);
+            AxTrace.TraceEnter();
 
             ReturnClass rc = new ReturnClass();
             btDataParts = null;
@@ -232,21 +232,21 @@ namespace Garvidor.Enterprise.Common.ReportClass.AssessmentService
             VersionCompareServer versionCompareServer = new VersionCompareServer();
             try
             {
-                ServerCompareResult res = versionCompareServer.GetWhoAddedParts(sessionId, snapshotId, ref dvAddedPartsInfo);
+                ServerCompareResult res = versionCompareServer.GetWhoAddedParts(sessionId, snapshotId, out dvAddedPartsInfo);
 
                 btDataParts = Compression.SerialiseAndCompressObject(dvAddedPartsInfo);
 
-                rc.Result = ReturnCode.Success;
+                rc.Result = ReturnCode.Ok;
             }
             catch (System.Exception ex)
             {
                 rc.ReturnMessage = ex.ToString();
-                rc.Result = ReturnCode.Error;
+                rc.Result = ReturnCode.Exception;
                 AxTrace.TraceException(ex);
                 EventLogWriter.WriteToApplicationLog(sessionId, APPLICATION_NAME, ex, EventLogEntryType.Error, Convert.ToInt32(AssessmentServiceError.GetLastAuthAssessment));
             }
 		
-			AxTrace.Exit("GetWhoAddedParts.WebService", "AssessmentAsm", "GetWhoAddedParts", sessionId);
+			AxTrace.TraceExit();
 			return rc;
 		}
 		#endregion
@@ -263,7 +263,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.AssessmentService
 			}
 			catch(Exception ex)
 			{
-				rc.Result			= ReturnCode.Error;
+				rc.Result			= ReturnCode.Exception;
 				rc.ReturnMessage	= ex.ToString();
 				AxTrace.TraceException(ex);
                 EventLogWriter.WriteToApplicationLog(sessionId, APPLICATION_NAME, ex, EventLogEntryType.Error, Convert.ToInt32(AssessmentServiceError.GetReportAdditionalInfo));

@@ -38,7 +38,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.AssessmentService
         /// <param name="AuthAssessment">Parameter set to the assessment</param>
         internal ReturnCode GetAuthorisedAssessment(AuthorisedAssessmentType type, Guid SnapshotId, out byte[] AuthAssessment)
         {
-            ReturnCode rc = ReturnCode.Success;
+            ReturnCode rc = ReturnCode.Ok;
             AuthAssessment = null;
 
             EntityDocument estimateSnapshot = null;
@@ -50,7 +50,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.AssessmentService
                 }
                 catch (Exception ex)
                 {
-                    rc = ReturnCode.Error;
+                    rc = ReturnCode.Exception;
                     throw new AssessmentServiceException("Failed to Open Connection", ex);
                 }
                 try
@@ -78,13 +78,13 @@ namespace Garvidor.Enterprise.Common.ReportClass.AssessmentService
                         estimateSnapshot = new Garvidor.Enterprise.Entities.VersionCompare_Assessment();
                         estimateSnapshot.Load(persistence, snapShotOID);
 
-                        Garvidor.Enterprise.DataServices.IDataPackager ip = Garvidor.Enterprise.DataServices.DataPackagerFactory.GetDataPackagerInstance(Garvidor.Enterprise.DataServices.PackagerDataType.PointShoot);
-                        ip.PackageForDownload(estimateSnapshot, persistence, ref AuthAssessment);
+                        Garvidor.Enterprise.DataServices.IDataPackager ip = Garvidor.Enterprise.DataServices.DataPackagerFactory.GetDataPackagerInstance(Garvidor.Enterprise.DataServices.PackagerDataType.Assessment_XML);
+                        ip.PackageForDownload(estimateSnapshot, persistence, out AuthAssessment);
                     }
                 }
                 catch (Exception ex)
                 {
-                    rc = ReturnCode.Error;
+                    rc = ReturnCode.Exception;
                     throw new AssessmentServiceException("Failed to Compress Assessment", ex);
                 }
             }
@@ -131,7 +131,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.AssessmentService
         public ReturnClass GetReportAdditionalInfo(Guid sessionId, Guid snapshotId, out byte[] vData, out int numVersions)
         {
             ReturnClass rc = new ReturnClass();
-            rc.Result = ReturnCode.Error;
+            rc.Result = ReturnCode.Exception;
             vData = null;
             numVersions = 0;
             Guid snapshotId1;
@@ -156,8 +156,8 @@ namespace Garvidor.Enterprise.Common.ReportClass.AssessmentService
                         // fetch the Block Code table
                         EntityList<ValidBlockCode> vbcList = (EntityList<ValidBlockCode>)aePersistence.Search(string.Empty, string.Empty, typeof(ValidBlockCode));
 
-                        sresult = versionCompareServer.GetComparison_AdditionalReport(snapshotId2, snapshotId1, sessionId, addRepIndCalculator, vbcList, ref vData);
-                        rc.Result = ReturnCode.Success;
+                        sresult = versionCompareServer.GetComparison_AdditionalReport(snapshotId2, snapshotId1, sessionId, addRepIndCalculator, vbcList, out vData);
+                        rc.Result = ReturnCode.Ok;
                     }
                     else
                     {
@@ -185,7 +185,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.AssessmentService
             int authStatusEnm = 0;
             int parked = 0;
 
-            ServerCompareResult result = versionCompare.GetAvailableVersions(aePersistence, snapshotId, ref bytes);
+            ServerCompareResult result = versionCompare.GetAvailableVersions(aePersistence, snapshotId, out bytes);
             
             DataTable avList = (DataTable)Compression.UncompressAndDeserialise(bytes);
             if (avList != null && avList.Rows.Count > 0)

@@ -44,7 +44,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.AssessmentService
                 string rulesList = null;
 
                 #region Check whether any image export rule group is set for the company
-                DocumentCommands.GetCompanyRuleGroups(sessionID, RuleGroupName.ImageExport, ref rulesList, persistence);
+                DocumentCommands.GetCompanyRuleGroups(sessionID, (int)RulesTypeEnum.ImageExport, out rulesList, persistence);
 
 
                 result = rulesList != null && rulesList.Length > 0;

@@ -141,7 +141,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.JobManagement
                 if (numVersions < 2)
                 {
                     r.ReturnMessage = "El reporte no puede ser generado, no existen versiones adicionales para comparar.";
-                    r.Result = ReturnCode.Failure;
+                    r.Result = ReturnCode.Exception;
                 }
             }
 

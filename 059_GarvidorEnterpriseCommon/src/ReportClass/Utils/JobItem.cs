@@ -24,7 +24,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.Utils
         private long m_originalCrc = 0;
         private long m_currentCrc = 0;
         private decimal m_versionCount = 0;
-        private AssessmentUploadType m_uploadType = AssessmentUploadType.SendToUpload;
+        private AssessmentUploadType m_uploadType = AssessmentUploadType.OnlineUpload;
         private bool m_parked = false;
         private bool m_completed = false;
         private bool m_locked = false;
@@ -53,7 +53,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.Utils
         public static JobItem createInvalidJob()
         {
             JobItem invalidJob = new JobItem();
-            invalidJob.AssessmentNumber = Resources.ErrorLoadingAssessment;
+            invalidJob.AssessmentNumber = Properties.Resources.ErrorLoadingAssessment;
             invalidJob.LocalJob = true;
             invalidJob.HasWorkProvider = false;
             invalidJob.m_loadSuccessful = false;

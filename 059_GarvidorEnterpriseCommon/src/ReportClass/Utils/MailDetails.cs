@@ -11,8 +11,8 @@ namespace Garvidor.Enterprise.Common.ReportClass.Utils
         private bool m_readOnly = false;
         private bool m_new = false;
         private Garvidor.Enterprise.Entities.MailDocument m_mailDoc = null;
-        private Garvidor.Enterprise.Entities.MailMessageTypeEnum m_mailType = Garvidor.Enterprise.Entities.MailMessageTypeEnum.Undefined;
-        private Garvidor.Enterprise.Entities.MailStatusEnum m_mailStatus = Garvidor.Enterprise.Entities.MailStatusEnum.Unopened;
+        private Garvidor.Enterprise.Entities.MailMessageTypeEnum m_mailType = Garvidor.Enterprise.Entities.MailMessageTypeEnum.Uninitialised;
+        private Garvidor.Enterprise.Entities.MailStatusEnum m_mailStatus = Garvidor.Enterprise.Entities.MailStatusEnum.Unread;
         private bool m_unread = false;
         private bool m_changed = false;
 
