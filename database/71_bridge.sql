@@ -42,10 +42,14 @@ $$;
 -- receive: a batch a queue job, a data row a message; ids go in and out as hex text
 CREATE SCHEMA aee_drep;
 CREATE SCHEMA aee_drep_net;
+-- the session is the terminal's: its owner is the role working at the terminal (MASTERLIST_TERMINALID -> TERMINALID), its
+-- company the queue job's, else the role's (a company role is its own company)
 CREATE FUNCTION aee_drep.getsessionidforterminalid(interminalid varchar, OUT outsessionid varchar) LANGUAGE sql AS $$
-    INSERT INTO aeesessionhistory (obid, clientinformation, starttime, company_fk)
+    INSERT INTO aeesessionhistory (obid, clientinformation, starttime, company_fk, aeebusrole_fk)
     SELECT newraw(), 'LorbeRex ' || interminalid, localtimestamp,
-        (SELECT company_fk FROM aee_queuework WHERE terminalid = interminalid LIMIT 1)
+        coalesce((SELECT company_fk FROM aee_queuework WHERE terminalid = interminalid LIMIT 1), r.company_fk, r.obid), r.obid
+    FROM (SELECT 1) one LEFT JOIN (SELECT r.* FROM masterlist_terminalid m JOIN aeebusrole r ON r.terminalid_fk = m.terminalid_fk
+        WHERE m.terminalid = interminalid LIMIT 1) r ON true
     RETURNING rawtohex(obid)
 $$;
 CREATE FUNCTION aee_drep.receive_createnewbatch(inhubclientmachine varchar, inhubclientthread varchar, interminalid varchar,
@@ -100,4 +104,35 @@ CREATE FUNCTION documentcommands.getinitialassessmentdetails(inbusroleid bytea, 
 LANGUAGE sql AS $$
     UPDATE assessmentnumbering SET nextnumber = nextnumber + 1 WHERE aeebusrole_fk = inbusroleid
     RETURNING originator, lpad((nextnumber - 1)::text, 8, '0')
+$$;
+
+-- 053 GetCompanyIdForTerminalId: the company of the role working at the terminal (a company role is its own company)
+CREATE SCHEMA ae_userservices;
+CREATE FUNCTION ae_userservices.getcompanyidforterminalid(interminalid varchar, OUT outdata varchar) LANGUAGE sql AS $$
+    SELECT rawtohex(coalesce(r.company_fk, r.obid)) FROM masterlist_terminalid m JOIN aeebusrole r ON r.terminalid_fk = m.terminalid_fk
+    WHERE m.terminalid = interminalid LIMIT 1
+$$;
+
+-- 034 Send_QueueSendRequest (AEE_DREP.SEND_ADDDATA): a send request of the importers (entities DREP_Send and
+-- DREP_Send_Recipients), one recipient a request, for the data repository's sender to pick up
+CREATE TABLE drep_send (obid bytea PRIMARY KEY, assessmentnumber varchar(8), completed_date timestamp, datakey bytea,
+    datatype varchar(25), originator varchar(8), request_machine varchar(255), requested_date timestamp, resubmit_count integer,
+    send_machine varchar(255), sender_assessment_fk bytea, sender_session_fk bytea, sendstatus integer, started_date timestamp,
+    exporttype integer, creatorthreadid varchar(255), parent_request_fk bytea);
+CREATE TABLE drep_send_recipients (obid bytea PRIMARY KEY, assignto text, date_added timestamp, drep_status integer, recipient text,
+    recipient_datakey bytea, recipient_datereceived timestamp, recipient_dateread timestamp, recipient_sessionid bytea,
+    resubmit_count integer, statisticsrecorded integer, drep_send_fk bytea);
+CREATE FUNCTION aee_drep.send_adddata(inexporttype double precision, inparentdataid varchar, increatormachine varchar,
+    increatorthreadid varchar, insession_fk varchar, inaeedatatype varchar, indatakey varchar, insenderassessmentobid varchar,
+    inrecipientstring varchar, OUT outdataid varchar)
+LANGUAGE sql AS $$
+    WITH s AS (
+        INSERT INTO drep_send (obid, exporttype, parent_request_fk, request_machine, creatorthreadid, sender_session_fk, datatype, datakey,
+            sender_assessment_fk, requested_date, resubmit_count, sendstatus)
+        VALUES (newraw(), inexporttype, hextoraw(inparentdataid), increatormachine, increatorthreadid, hextoraw(insession_fk), inaeedatatype,
+            hextoraw(indatakey), hextoraw(insenderassessmentobid), localtimestamp, 0, 0)
+        RETURNING obid)
+    INSERT INTO drep_send_recipients (obid, date_added, drep_status, recipient, resubmit_count, drep_send_fk)
+    SELECT newraw(), localtimestamp, 0, inrecipientstring, 0, s.obid FROM s
+    RETURNING rawtohex(drep_send_fk)
 $$;

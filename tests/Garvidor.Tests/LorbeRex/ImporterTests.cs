@@ -1,0 +1,95 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Garvidor.Common.MessageQueue;
+using Garvidor.Enterprise.Architectural;
+using Garvidor.Enterprise.Database;
+using Garvidor.Enterprise.Entities;
+using Garvidor.Enterprise.LorbeRex;
+using Garvidor.Tests.Persistence;
+using Garvidor.Tests.UserServicesJobs;
+using Xunit;
+
+namespace Garvidor.Tests.LorbeRex
+{
+    /// <summary>042's importers, each picked by the batch-import task for its message type: a garage company with a user
+    /// on a terminal, the bridge's session for that terminal and the company's back-office export queue.</summary>
+    [Collection("Database")]
+    public class ImporterTests
+    {
+        private readonly string m_terminal = "T" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpper();
+        private readonly string m_companyCode = "C" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpper();
+        private readonly string m_login = "bm" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly string m_exportQueue = "BOEXP" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+        private readonly int m_workProviderCode = new Random().Next(1000, 99999);
+        private readonly Guid m_session;
+        private readonly Guid m_company;
+        private readonly Guid m_user;
+
+        public ImporterTests()
+        {
+            ProgramConfiguration.Restore();
+            Environment.SetEnvironmentVariable("WMQ_ROOT", Path.Combine(Path.GetTempPath(), "wmq-" + Guid.NewGuid().ToString("N")));
+            m_company = UserServicesTests.NewCompanyWithUser(m_companyCode, m_login, AeeBusRoleTypeEnum.BusinessManager, out m_user);
+            // the company's terminal, its numbering and its back-office export queue
+            Guid terminal = Guid.NewGuid();
+            LorbeRexServiceTests.Sql("INSERT INTO terminalid (obid, isactive, aeebusrole_fk) VALUES (@p0, 1, @p1)", terminal, m_company);
+            LorbeRexServiceTests.Sql("INSERT INTO masterlist_terminalid (obid, terminalid, terminalid_fk) VALUES (@p0, @p1, @p2)", Guid.NewGuid(), m_terminal, terminal);
+            LorbeRexServiceTests.Sql("UPDATE aeebusrole SET terminalid_fk = @p0 WHERE obid = @p1", terminal, m_company);
+            LorbeRexServiceTests.Sql("INSERT INTO assessmentnumbering VALUES (@p0, @p1, 1)", m_company, m_terminal);
+            LorbeRexServiceTests.Sql("INSERT INTO workprovider (obid, code, description) VALUES (@p0, @p1, 'Insurer')", Guid.NewGuid(), m_workProviderCode);
+            LorbeRexServiceTests.Sql("INSERT INTO backofficequeue (obid, company_fk, queuetype, connection, channelname, queuemanager, queuename, messageid) " +
+                "VALUES (@p0, @p1, @p2, 'localhost(1414)', 'SVRCONN', 'QM1', @p3, 0)", Guid.NewGuid(), m_company, (int)MessageQueueTypeEnum.EXPORT, m_exportQueue);
+            // the bridge's session for the terminal, as the queue-receive task opens it
+            using (AEPersistence persistence = new AEPersistence())
+                m_session = DataRepository.GetSessionIdForTerminalId(m_terminal, persistence);
+        }
+
+        private string Message(string type, string reference, string body)
+        {
+            return "<MsgData><Header><MsgTypeIdentifier>" + type + "</MsgTypeIdentifier><MsgSequence>1</MsgSequence><Reference>" + reference +
+                "</Reference></Header><Body>" + body + "</Body></MsgData>";
+        }
+
+        /// <summary>The message in a loaded DREP batch of the bridge's session, imported by the batch-import task;
+        /// returns the data row's status and details.</summary>
+        private Tuple<int, string, object> Import(string message)
+        {
+            Guid batch = Guid.NewGuid(), data = Guid.NewGuid();
+            LorbeRexServiceTests.Sql("UPDATE drep_import_batch SET importstart = localtimestamp WHERE importstart IS NULL");
+            LorbeRexServiceTests.Sql("INSERT INTO drep_import_batch (obid, dataimportstatus_fk, terminalid, session_fk, hubconnectionend) " +
+                "VALUES (@p0, 2, @p1, @p2, localtimestamp)", batch, m_terminal, m_session);
+            LorbeRexServiceTests.Sql("INSERT INTO drep_import_data (obid, batch_fk, sequencenumber, drep_status_fk, hub_datatype, data) " +
+                "VALUES (@p0, @p1, 1, 0, 'Instruction', @p2)", data, batch, Encoding.Unicode.GetBytes(message));
+            new DataImporterThread().DoWorkUnit();
+            return Tuple.Create(Convert.ToInt32(LorbeRexServiceTests.Sql("SELECT drep_status_fk FROM drep_import_data WHERE obid = @p0", data)),
+                (string)LorbeRexServiceTests.Sql("SELECT details FROM drep_import_data WHERE obid = @p0", data),
+                LorbeRexServiceTests.Sql("SELECT storeddatakey FROM drep_import_data WHERE obid = @p0", data));
+        }
+
+        private MQMailItem Confirmation()
+        {
+            MQConnection connection = new MQConnection(MQConnection.BuildConnectionStringFromParts("QM1", "localhost(1414)", "SVRCONN"));
+            MQMailItem item = connection.OpenQueue(m_exportQueue, MQQueueAccess.ReadOnly, typeof(MQMailItem)).Cast<MQMailItem>().Single();
+            item.LoadMessage();
+            return item;
+        }
+
+        [Fact]
+        public void InstructionMailExt_WithoutAnAssessmentNumber_IsRefusedAndTheRefusalConfirmed()
+        {
+            string reference = "REF" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Tuple<int, string, object> result = Import(Message("MSGTYPE_MAIL_EXT", reference,
+                "<Assessment><WorkProvider><Code>" + m_workProviderCode + "</Code></WorkProvider><NetworkOrigin><FromLocation>X</FromLocation></NetworkOrigin>" +
+                "<MailHeader><MessageType>requestForAssignment</MessageType></MailHeader></Assessment>"));
+            Assert.Equal(3, result.Item1);
+            Assert.Equal("Invalid Assessment Number (null) supplied.", result.Item2);
+            // the refusal goes back on the company's export queue, from the terminal of the bridge's session
+            string confirmation = Confirmation().Message;
+            Assert.Contains("<MsgTypeIdentifier>MSGTYPE_CONF</MsgTypeIdentifier>", confirmation);
+            Assert.Contains("<Originator>" + m_terminal + "</Originator>", confirmation);
+            Assert.Contains("<Reference>" + reference + "</Reference><InstrResultCode>4353</InstrResultCode>", confirmation);
+        }
+    }
+}
