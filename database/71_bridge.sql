@@ -136,3 +136,10 @@ LANGUAGE sql AS $$
     SELECT newraw(), localtimestamp, 0, inrecipientstring, 0, s.obid FROM s
     RETURNING rawtohex(drep_send_fk)
 $$;
+
+-- 042 SalvageMessageImporter finds the case of a salvage confirmation over the current rows of the assessment, its
+-- estimate, repairs and salvage parts (the part's salvage transaction id read as AUDASALVAGEID, hex text)
+CREATE VIEW t_assessment AS SELECT * FROM assessment;
+CREATE VIEW t_damageestimate AS SELECT * FROM damageestimate;
+CREATE VIEW t_repair AS SELECT * FROM repair;
+CREATE VIEW t_salvagepart AS SELECT s.*, rawtohex(s.zendarexsalvageid) AS audasalvageid FROM h_salvagepart s WHERE s.dvs = 'infinity';

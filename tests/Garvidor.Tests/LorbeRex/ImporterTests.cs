@@ -91,5 +91,22 @@ namespace Garvidor.Tests.LorbeRex
             Assert.Contains("<Originator>" + m_terminal + "</Originator>", confirmation);
             Assert.Contains("<Reference>" + reference + "</Reference><InstrResultCode>4353</InstrResultCode>", confirmation);
         }
+    
+        [Fact]
+        public void SalvageConfirmation_OfAnUnknownTransaction_IsRefusedUnderTheCompanysDataServiceSession()
+        {
+            Guid internalUser = Guid.NewGuid(), transaction = Guid.NewGuid();
+            LorbeRexServiceTests.Sql("INSERT INTO aeebusrole (obid, aeebusroletype_fk, aeebusrolestatus_fk, description, login_name, email, incorrectlogincount, passwordexpiry, company_fk) " +
+                "VALUES (@p0, @p1, 0, 'Data services', @p2, '', 0, @p3, @p4)", internalUser, (int)AeeBusRoleTypeEnum.InternalUser, "ds" + m_login, DateTime.Now.AddDays(30), m_company);
+            string message = "<MsgData><Header><MsgTypeIdentifier>MSGTYPE_SALVAGE_CONF</MsgTypeIdentifier><Originator>" + m_terminal +
+                "</Originator></Header><Body><SalvageParts><TransactionId>" + transaction + "</TransactionId></SalvageParts></Body></MsgData>";
+
+            object started = LorbeRexServiceTests.Sql("SELECT localtimestamp");
+            Tuple<int, string, object> result = Import(message);
+
+            Assert.Equal(1L, LorbeRexServiceTests.Sql("SELECT count(*) FROM aeeactivesession WHERE system_fk = @p0 AND datecreated >= @p1", (int)SystemEnum.ABSServer, started));
+            Assert.Equal(3, result.Item1);
+            Assert.Equal("No Assessment record found with a salvage part with audasalvage id (SEG Transaction Id) of " + transaction + ".", result.Item2);
+        }
     }
 }
