@@ -23,6 +23,7 @@ using Garvidor.Enterprise.Common.Properties;
 using Garvidor.Enterprise.Common.ReportClass;
 using Garvidor.Enterprise.Common.ReportClass.Utils;
 using Garvidor.Enterprise.Common.ReportClass.JobManagement;
+using Garvidor.Enterprise.Business.ServerReports;
 
 namespace Garvidor.Enterprise.Common
 {
@@ -1729,7 +1730,7 @@ namespace Garvidor.Enterprise.Common
                 if ((documentForReport.Root as Assessment).DamageEstimate.Calculation.Count > 1)
                     (documentForReport.Root as Assessment).DamageEstimate.Calculation[0].Delete();
                 AxTrace.TraceInformation("processAssessmentForReport");
-                Garvidor.Enterprise.Business.ServerReports.ProcessAssessmentForReport processAssessmentForReport = new Garvidor.Enterprise.Business.ServerReports.ProcessAssessmentForReport();
+                ProcessAssessmentForReport processAssessmentForReport = new ProcessAssessmentForReport();
                 documentForReport = processAssessmentForReport.GetAssessmentForReport(documentForReport, inPersistence);
                 AxTrace.TraceInformation("clientReportsData");
                 ClientReportsData clientReportsData = new ClientReportsData(null, documentForReport);
@@ -1786,7 +1787,7 @@ namespace Garvidor.Enterprise.Common
                 // join to the stylesheets sub-entity
                 query.AddAssociation(new QueryAssociation(typeof(ReportDefinition), null, "ReportStyleSheet", "RS"));
 
-                using (Garvidor.Enterprise.Business.ServerReports.EditorialPersistence persist = new Garvidor.Enterprise.Business.ServerReports.EditorialPersistence())
+                using (EditorialPersistence persist = new EditorialPersistence())
                 {
                     result = persist.ExecuteQuery(query);
 
