@@ -108,5 +108,40 @@ namespace Garvidor.Tests.LorbeRex
             Assert.Equal(3, result.Item1);
             Assert.Equal("No Assessment record found with a salvage part with audasalvage id (SEG Transaction Id) of " + transaction + ".", result.Item2);
         }
+    
+        [Fact]
+        public void SAXIFAssessment_WithoutAClaimReference_IsRefused()
+        {
+            Tuple<int, string, object> result = Import(Message("MSGTYPE_MAIL_SAXIF", "SX1",
+                "<Assessment><WorkProvider><Code>" + m_workProviderCode + "</Code></WorkProvider><Claim><OtherReference>7</OtherReference></Claim></Assessment>"));
+            Assert.Equal(3, result.Item1);
+            Assert.Equal("Invalid Claim Reference Number (null) supplied.", result.Item2);
+        }
+
+        [Fact]
+        public void AdminMail_WithoutANetworkDestination_IsRefusedAndTheRefusalConfirmed()
+        {
+            Tuple<int, string, object> result = Import(Message("MSGTYPE_MAIL_ADMIN", "AD1",
+                "<Assessment><WorkProvider><Code>" + m_workProviderCode + "</Code></WorkProvider><NetworkOrigin><FromLocation>X</FromLocation></NetworkOrigin>" +
+                "<MailHeader><MessageType>adminMailMessage</MessageType></MailHeader></Assessment>"));
+            Assert.Equal(3, result.Item1);
+            Assert.Contains("Mandatory node NetworkDestination missing.", result.Item2);
+            string confirmation = Confirmation().Message;
+            Assert.Contains("<AssessmentNumber>N/A</AssessmentNumber><Originator>" + m_terminal + "</Originator>", confirmation);
+            Assert.Contains("<InstrResultCode>4865</InstrResultCode>", confirmation);
+        }
+
+        [Fact]
+        public void SupplementaryApprovalMail_OfAnotherMailType_IsRefusedAndTheRefusalConfirmed()
+        {
+            Tuple<int, string, object> result = Import(Message("MSGTYPE_MAIL_SUPPLEMENTARY_APPROVAL", "SA1",
+                "<Assessment><WorkProvider><Code>" + m_workProviderCode + "</Code></WorkProvider><NetworkOrigin><FromLocation>X</FromLocation></NetworkOrigin>" +
+                "<MailHeader><MessageType>InterimAdvice</MessageType></MailHeader></Assessment>"));
+            Assert.Equal(3, result.Item1);
+            Assert.Contains("Invalid MessageType specified", result.Item2);
+            string confirmation = Confirmation().Message;
+            Assert.Contains("<AssessmentNumber>N/A</AssessmentNumber>", confirmation);
+            Assert.Contains("<InstrResultCode>4353</InstrResultCode>", confirmation);
+        }
     }
 }
