@@ -18,13 +18,13 @@ CREATE FUNCTION documentcommands.getserverdate(OUT outserverdate timestamp) LANG
 
 CREATE TABLE aeedocument (obid bytea PRIMARY KEY, lockingsession bytea, ischeckedout integer NOT NULL DEFAULT 0, locktime timestamp);
 
--- DocumentLockStatus: 0 no such document (it is registered, unlocked), 1 acquired, 2 resumed by the same session, 3 locked by another
+-- DocumentLockStatus: 0 no such document, 1 acquired, 2 resumed by the same session, 3 locked by another
 CREATE FUNCTION documentcommands_net.acquirelock(inobid bytea, insessionid bytea, inischeckout integer, OUT outacquirelockresult integer)
 LANGUAGE plpgsql AS $$
 DECLARE d aeedocument;
 BEGIN
     SELECT * INTO d FROM aeedocument WHERE obid = inobid FOR UPDATE;
-    IF NOT FOUND THEN INSERT INTO aeedocument (obid) VALUES (inobid); outacquirelockresult := 0;
+    IF NOT FOUND THEN outacquirelockresult := 0;
     ELSIF d.lockingsession = insessionid THEN outacquirelockresult := 2;
     ELSIF d.lockingsession IS NOT NULL THEN outacquirelockresult := 3;
     ELSE

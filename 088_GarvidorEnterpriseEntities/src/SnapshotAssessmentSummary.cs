@@ -15,6 +15,7 @@ namespace Garvidor.Enterprise.Entities
 	[Association("Warranty", "Warranty", 1, AggregationType.None, true)]
 	[Association("WFStatus", "WFStatus", 1, AggregationType.None, true)]
 	[Association("EventType", "EventType", 1, AggregationType.None, true)]
+	[Association("WorkProvider", "WorkProvider", 1, AggregationType.None, true)]
 	public class SnapshotAssessmentSummary : DocumentEntity
 	{
 		private SnapshotAssessmentSummaryIsNull m_IsNull;

@@ -1,6 +1,6 @@
 // Part of the ODP.NET stand-in: turns the Oracle SQL that the code writes into PostgreSQL SQL.
 // Bind variables ":name" become Npgsql parameters; ROWNUM limits become LIMIT; SYSDATE, a table in parentheses,
-// subqueries without an alias, one-call PL/SQL blocks, ALTER SESSION SET CURRENT_SCHEMA and "(+)" outer joins
+// subqueries without an alias, TO_TIMESTAMP's fractional seconds "FF", one-call PL/SQL blocks, ALTER SESSION SET CURRENT_SCHEMA and "(+)" outer joins
 // get their PostgreSQL form. Tables, views (such as DUAL) and functions come from database/.
 using System.Collections.Generic;
 using System.Linq;
@@ -33,6 +33,7 @@ namespace Oracle.DataAccess.Client
             s = Regex.Replace(s, @"\bFROM\s*\(\s*(\w+)\s*\)", "FROM $1", Opt);
             s = Regex.Replace(s, @"\bSYSDATE\b", "LOCALTIMESTAMP", Opt);
             s = Regex.Replace(s, @"\bSYSTIMESTAMP\b", "CURRENT_TIMESTAMP", Opt);
+            s = Regex.Replace(s, @"(\bTO_TIMESTAMP\s*\([^,]*,\s*'[^']*?)FF(?![1-9])", "$1US", Opt);
             s = RownumLimits(s);
             s = Regex.Replace(s, @"\bROWNUM\b", "row_number() over ()", Opt);
             s = Regex.Replace(s, @"\bFROM\s*\(\s*(\w+)\s*\)", "FROM $1", Opt);

@@ -17,7 +17,7 @@ namespace Garvidor.Tests.DocumentSaver
             ProgramConfiguration.Restore();
         }
 
-        private static object Sql(string sql, params object[] args)
+        internal static object Sql(string sql, params object[] args)
         {
             using (NpgsqlConnection c = new NpgsqlConnection("Host=localhost;Username=postgres;Password=postgres;Database=enterprise"))
             {
@@ -31,33 +31,49 @@ namespace Garvidor.Tests.DocumentSaver
             }
         }
 
-        [Fact]
-        public void AssessmentDocumentSaver_SavesABranchUnderTheSessionsLockParkedAndSnapshotsIt()
+        /// <summary>A stored assessment (saved as the savers' callers store one), its number and work provider.</summary>
+        internal static AssessmentDocument StoredAssessment(AEPersistence persistence)
         {
-            string number = "A" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpperInvariant();
             AssessmentDocument document = new AssessmentDocument();
             Assessment assessment = (Assessment)document.Root;
-            assessment.AssessmentNumber = number;
-            assessment.Originator = "ORIG01";
+            assessment.AssessmentNumber = "a" + Guid.NewGuid().ToString("N").Substring(0, 9);
+            assessment.Originator = "orig01";
             assessment.State = AssessmentStateEnum.Draft;
             WorkProvider workProvider = (WorkProvider)assessment.AddAssociated("WorkProvider");
             workProvider.Code = new Random().Next(100000, 999999);
             Sql("INSERT INTO workprovider (obid, code) VALUES (@p0, @p1)", Guid.NewGuid(), workProvider.Code);
+            Assert.True(persistence.Save(document));
+            return document;
+        }
 
+        [Fact]
+        public void AssessmentDocumentSaver_SavesANewBranchUnderTheSessionsLock_ParkedAndSnapshotted()
+        {
             Guid snapshot;
             using (AEPersistence persistence = new AEPersistence())
             {
-                Sql("INSERT INTO aeedocument (obid, lockingsession) VALUES (@p0, @p1)", assessment.OBID, persistence.SessionID);
+                AssessmentDocument document = StoredAssessment(persistence);
+                Assessment assessment = (Assessment)document.Root;
+                Assert.Equal(DocumentLockStatus.LockAcquired, DocumentCommands.AcquireLock(assessment.OBID, persistence.SessionID, false, persistence));
+
                 DocumentSaverParameters parameters = new DocumentSaverParameters();
                 parameters.DocumentToSave = document;
                 parameters.TerminalId = "TERM01";
-                parameters.Source = DocumentSaverSources.Create;
+                parameters.Source = DocumentSaverSources.BackOfficeInstruction;
                 Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(parameters, out snapshot));
+
+                Assert.Equal("A" + assessment.AssessmentNumber.Substring(1), assessment.AssessmentNumber);
+                Assert.Equal(AssessmentStateEnum.Parked, assessment.State);
+                // the new branch, parked, with the authorisation the save opened and the summary of the snapshot
+                Assert.Equal(1, Convert.ToInt32(Sql("SELECT branchid FROM assessmentsnapshot WHERE vid = @p0 AND documentid = @p1 AND parked <> 0", snapshot, assessment.OBID)));
+                Assert.Equal((int)AuthorisationStatusEnum.Open, Convert.ToInt32(Sql("SELECT authorisationstatus_fk FROM h_authorisation WHERE obid = @p0 AND branchid = 1", assessment.Authorisation.OBID)));
+                Assert.Equal((int)AssessmentStateEnum.Parked, Convert.ToInt32(Sql("SELECT state_fk FROM snapshotassessmentsummary WHERE obid = @p0", snapshot)));
+                // the session keeps its lock, and a second save makes the next branch
+                Assert.Equal(DocumentLockStatus.LockResumed, DocumentCommands.AcquireLock(assessment.OBID, persistence.SessionID, false, persistence));
+                Guid second;
+                Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(parameters, out second));
+                Assert.Equal(2, Convert.ToInt32(Sql("SELECT branchid FROM assessmentsnapshot WHERE vid = @p0", second)));
             }
-            Assert.NotEqual(Guid.Empty, snapshot);
-            Assert.Equal((int)AssessmentStateEnum.Parked, Convert.ToInt32(Sql("SELECT state_fk FROM assessment WHERE assessmentnumber = @p0", number)));
-            Assert.Equal(1L, Sql("SELECT count(*) FROM assessmentsnapshot WHERE vid = @p0", snapshot));
-            Assert.Equal(number, Sql("SELECT assessmentnumber FROM assessmentsummary WHERE assessment_fk = @p0", assessment.OBID));
         }
     }
 }

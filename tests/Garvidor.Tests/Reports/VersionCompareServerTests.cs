@@ -52,8 +52,8 @@ namespace Garvidor.Tests.Reports
             assessment.AssessmentNumber = number;
             DamageEstimate estimate = (DamageEstimate)assessment.AddAssociated("DamageEstimate");
             ((Rate)estimate.AddAssociated("Rate")).LabourRate = labourRate;
-            // saved as the document savers do, through the package that holds the versioned entities' functions
-            using (OraclePersistence p = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "LEGACY_NET"))
+            // saved as the document savers do, through AEPersistence's package
+            using (OraclePersistence p = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
                 Assert.True(p.Save(document));
             // the rate's key to its estimate, which the version is loaded by and which 075's save does not write yet
             Sql("UPDATE h_rate SET damageestimate_fk = @p0 WHERE obid = @p1", estimate.OBID, estimate.Rate.OBID);
