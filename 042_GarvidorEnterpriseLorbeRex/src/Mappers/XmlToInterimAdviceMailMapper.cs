@@ -58,6 +58,7 @@ namespace Garvidor.Enterprise.LorbeRex.Mappers
 				Map_Generic(node, "NetworkOrigin", true);
 				Map_GenericList(node, "NetworkDestination", true);
 				Map_GenericList(node, "Text");
+				Map_WorkProvider(node);
 				Map_POCList(node);
 				Map_MailHeader(MailMessageTypeEnum.Instruction);
 				Map_Authorisation(node);

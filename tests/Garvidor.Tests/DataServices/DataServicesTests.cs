@@ -91,5 +91,44 @@ namespace Garvidor.Tests.DataServices
                     .ImportData(null, p, image, DocumentSaverSources.Import, "Import", Guid.Empty, Guid.Empty, out imageKey, out stored));
             }
         }
+
+        [Fact]
+        public void AMailIsImportedAsANewBranchOfItsCase()
+        {
+            string number = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            AssessmentDocument document = new AssessmentDocument();
+            Assessment assessment = (Assessment)document.Root;
+            assessment.AssessmentNumber = number;
+            assessment.Originator = "T0000001";
+            Guid workProvider = Guid.NewGuid();
+            Garvidor.Tests.LorbeRex.LorbeRexServiceTests.Sql("INSERT INTO workprovider (obid, code, description) VALUES (@p0, @p1, 'Insurer')", workProvider, new Random().Next(100000, 999999));
+            MailDocument mail = new MailDocument();
+            MailHeader header = (MailHeader)mail.Root.AddAssociated("MailHeader");
+            object snapshot, stored;
+            using (AEPersistence p = new AEPersistence())
+            {
+                assessment.WorkProvider = (WorkProvider)p.Find(new OID(workProvider), typeof(WorkProvider));
+                Assert.True(p.Save(document));
+
+                Assessment mailRoot = (Assessment)mail.Root;
+                mailRoot.AssessmentNumber = number;
+                mailRoot.Originator = "T0000001";
+                mailRoot.WorkProvider = assessment.WorkProvider;
+                header.MessageType = MailMessageTypeEnum.InterimAdvice;
+                header.Status = MailStatusEnum.Received;
+                Assert.Equal(DocumentSaverResult.Ok, DataImporterFactory.GetDataImporterInstance(ImporterDataType.Mail_XML)
+                    .ImportData(null, p, mail, DocumentSaverSources.Import, "Import", Guid.Empty, Guid.Empty, out snapshot, out stored));
+
+                // the mail is the case's next branch, and its snapshot a mail document's
+                OID version = DocumentCommands.GetCompositeKeyForSnapshotId((Guid)snapshot, p);
+                Assert.Equal(assessment.OBID, version.OBID);
+                Assert.Equal(mail.BranchID, version.BranchID);
+                Assert.Equal(mail.Root.OID.OBID, assessment.OBID);
+            }
+            Assert.Equal((int)DocumentTypeEnum.MailDocument, Convert.ToInt32(Garvidor.Tests.LorbeRex.LorbeRexServiceTests.Sql(
+                "SELECT documenttype_fk FROM assessmentsnapshot WHERE vid = @p0", (Guid)snapshot)));
+            Assert.Equal((int)MailMessageTypeEnum.InterimAdvice, Convert.ToInt32(Garvidor.Tests.LorbeRex.LorbeRexServiceTests.Sql(
+                "SELECT messagetype_fk FROM h_mailheader WHERE obid = @p0 AND branchid = @p1", header.OBID, mail.BranchID)));
+        }
     }
 }

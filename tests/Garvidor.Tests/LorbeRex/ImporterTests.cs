@@ -143,5 +143,35 @@ namespace Garvidor.Tests.LorbeRex
             Assert.Contains("<AssessmentNumber>N/A</AssessmentNumber>", confirmation);
             Assert.Contains("<InstrResultCode>4353</InstrResultCode>", confirmation);
         }
+
+        [Fact]
+        public void InterimAdvice_IsAttachedToItsCase_SentOnToItsDestination_AndConfirmed()
+        {
+            string number = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            AssessmentDocument document = new AssessmentDocument();
+            Assessment assessment = (Assessment)document.Root;
+            assessment.AssessmentNumber = number;
+            assessment.Originator = m_terminal;
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                assessment.WorkProvider = (WorkProvider)persistence.Search("Code = :Code", null, typeof(WorkProvider), new[] { "Code" }, new object[] { m_workProviderCode }, 1)[0];
+                Assert.True(persistence.Save(document));
+            }
+
+            Tuple<int, string, object> result = Import(Message("MSGTYPE_MAIL_INTADV", "IA1",
+                "<Assessment><AssessmentNumber>" + number + "</AssessmentNumber><Originator>" + m_terminal + "</Originator>" +
+                "<WorkProvider><Code>" + m_workProviderCode + "</Code></WorkProvider><NetworkOrigin><FromLocation>X</FromLocation></NetworkOrigin>" +
+                "<NetworkDestinationList><NetworkDestination><ToLocation>" + m_terminal + "</ToLocation></NetworkDestination></NetworkDestinationList>" +
+                "<Claim><ClaimReferenceNumber>CL-9</ClaimReferenceNumber></Claim><MailHeader><MessageType>Instruction</MessageType></MailHeader></Assessment>"));
+
+            Assert.True(result.Item1 == 2, result.Item2);
+            Guid snapshot = new Guid((byte[])result.Item3);
+            Assert.Equal(assessment.OBID, new Guid((byte[])LorbeRexServiceTests.Sql("SELECT documentid FROM assessmentsnapshot WHERE vid = @p0", snapshot)));
+            Assert.Equal(m_terminal, LorbeRexServiceTests.Sql("SELECT r.recipient FROM drep_send s JOIN drep_send_recipients r ON r.drep_send_fk = s.obid " +
+                "WHERE s.datakey = @p0 AND s.sender_session_fk = @p1", snapshot, m_session));
+            string confirmation = Confirmation().Message;
+            Assert.Contains("<AssessmentNumber>" + number + "</AssessmentNumber><Originator>" + m_terminal + "</Originator>", confirmation);
+            Assert.Contains("<InstrResultCode>0</InstrResultCode><InstrResultMessage>OK</InstrResultMessage>", confirmation);
+        }
     }
 }
