@@ -143,3 +143,6 @@ CREATE VIEW t_assessment AS SELECT * FROM assessment;
 CREATE VIEW t_damageestimate AS SELECT * FROM damageestimate;
 CREATE VIEW t_repair AS SELECT * FROM repair;
 CREATE VIEW t_salvagepart AS SELECT s.*, rawtohex(s.zendarexsalvageid) AS audasalvageid FROM h_salvagepart s WHERE s.dvs = 'infinity';
+
+-- 042 mail importers: a mail for a company's own terminal is assigned at once to the user its shortcut names
+CREATE TABLE muashortcut (obid bytea PRIMARY KEY, receiverterminalid varchar(8), assignto_fk bytea);

@@ -144,10 +144,9 @@ namespace Garvidor.Tests.LorbeRex
             Assert.Contains("<InstrResultCode>4353</InstrResultCode>", confirmation);
         }
 
-        [Fact]
-        public void InterimAdvice_IsAttachedToItsCase_SentOnToItsDestination_AndConfirmed()
+        /// <summary>A case stored under the company's terminal, as a mail arriving for it finds it.</summary>
+        private Assessment StoredCase(string number)
         {
-            string number = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             AssessmentDocument document = new AssessmentDocument();
             Assessment assessment = (Assessment)document.Root;
             assessment.AssessmentNumber = number;
@@ -157,21 +156,54 @@ namespace Garvidor.Tests.LorbeRex
                 assessment.WorkProvider = (WorkProvider)persistence.Search("Code = :Code", null, typeof(WorkProvider), new[] { "Code" }, new object[] { m_workProviderCode }, 1)[0];
                 Assert.True(persistence.Save(document));
             }
+            return assessment;
+        }
 
-            Tuple<int, string, object> result = Import(Message("MSGTYPE_MAIL_INTADV", "IA1",
-                "<Assessment><AssessmentNumber>" + number + "</AssessmentNumber><Originator>" + m_terminal + "</Originator>" +
+        private string MailBody(string number, string messageType, string more)
+        {
+            return "<Assessment><AssessmentNumber>" + number + "</AssessmentNumber><Originator>" + m_terminal + "</Originator>" +
                 "<WorkProvider><Code>" + m_workProviderCode + "</Code></WorkProvider><NetworkOrigin><FromLocation>X</FromLocation></NetworkOrigin>" +
                 "<NetworkDestinationList><NetworkDestination><ToLocation>" + m_terminal + "</ToLocation></NetworkDestination></NetworkDestinationList>" +
-                "<Claim><ClaimReferenceNumber>CL-9</ClaimReferenceNumber></Claim><MailHeader><MessageType>Instruction</MessageType></MailHeader></Assessment>"));
+                more + "<MailHeader><MessageType>" + messageType + "</MessageType></MailHeader></Assessment>";
+        }
 
+        /// <summary>The import completed: its snapshot is of the case, the mail is sent on to the terminal it names and confirmed;
+        /// returns the confirmation.</summary>
+        private string AssertAttachedSentAndConfirmed(Tuple<int, string, object> result, Assessment stored)
+        {
             Assert.True(result.Item1 == 2, result.Item2);
             Guid snapshot = new Guid((byte[])result.Item3);
-            Assert.Equal(assessment.OBID, new Guid((byte[])LorbeRexServiceTests.Sql("SELECT documentid FROM assessmentsnapshot WHERE vid = @p0", snapshot)));
+            Assert.Equal(stored.OBID, new Guid((byte[])LorbeRexServiceTests.Sql("SELECT documentid FROM assessmentsnapshot WHERE vid = @p0", snapshot)));
             Assert.Equal(m_terminal, LorbeRexServiceTests.Sql("SELECT r.recipient FROM drep_send s JOIN drep_send_recipients r ON r.drep_send_fk = s.obid " +
                 "WHERE s.datakey = @p0 AND s.sender_session_fk = @p1", snapshot, m_session));
             string confirmation = Confirmation().Message;
-            Assert.Contains("<AssessmentNumber>" + number + "</AssessmentNumber><Originator>" + m_terminal + "</Originator>", confirmation);
             Assert.Contains("<InstrResultCode>0</InstrResultCode><InstrResultMessage>OK</InstrResultMessage>", confirmation);
+            return confirmation;
+        }
+
+        [Fact]
+        public void InterimAdvice_IsAttachedToItsCase_SentOnToItsDestination_AndConfirmed()
+        {
+            Assessment stored = StoredCase(Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper());
+            string confirmation = AssertAttachedSentAndConfirmed(Import(Message("MSGTYPE_MAIL_INTADV", "IA1", MailBody(stored.AssessmentNumber, "Instruction",
+                "<Claim><ClaimReferenceNumber>CL-9</ClaimReferenceNumber></Claim>"))), stored);
+            Assert.Contains("<AssessmentNumber>" + stored.AssessmentNumber + "</AssessmentNumber><Originator>" + m_terminal + "</Originator>", confirmation);
+        }
+
+        [Fact]
+        public void InstructionMailExt_ForAKnownCase_IsAttached_ItsReferenceKept_SentOnAndConfirmed()
+        {
+            Assessment stored = StoredCase(Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper());
+            string confirmation = AssertAttachedSentAndConfirmed(Import(Message("MSGTYPE_MAIL_EXT", "EXT1", MailBody(stored.AssessmentNumber, "requestForAssignment", ""))), stored);
+            Assert.Contains("<AssessmentNumber>" + stored.AssessmentNumber + "</AssessmentNumber><Originator>" + m_terminal + "</Originator>", confirmation);
+            Assert.Equal("EXT1", LorbeRexServiceTests.Sql("SELECT boireference FROM assessmentsummary WHERE assessment_fk = @p0", stored.OBID));
+        }
+
+        [Fact]
+        public void SupplementaryApprovalMail_ForAKnownCase_IsAttached_SentOnAndConfirmed()
+        {
+            Assessment stored = StoredCase(Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper());
+            AssertAttachedSentAndConfirmed(Import(Message("MSGTYPE_MAIL_SUPPLEMENTARY_APPROVAL", "SA2", MailBody(stored.AssessmentNumber, "sfrd", ""))), stored);
         }
     }
 }
