@@ -130,5 +130,29 @@ namespace Garvidor.Tests.DataServices
             Assert.Equal((int)MailMessageTypeEnum.InterimAdvice, Convert.ToInt32(Garvidor.Tests.LorbeRex.LorbeRexServiceTests.Sql(
                 "SELECT messagetype_fk FROM h_mailheader WHERE obid = @p0 AND branchid = @p1", header.OBID, mail.BranchID)));
         }
+
+        [Fact]
+        public void AnAssessmentXmlIsImportedAsANewBranchOfItsCaseUnderTheSessionsLock()
+        {
+            object snapshot, stored;
+            using (AEPersistence p = new AEPersistence())
+            {
+                AssessmentDocument document = Garvidor.Tests.DocumentSaver.DocumentSaverTests.StoredAssessment(p);
+                Assessment assessment = (Assessment)document.Root;
+                Assert.Equal(DocumentLockStatus.LockAcquired, DocumentCommands.AcquireLock(assessment.OBID, p.SessionID, false, p));
+                DamageEstimate estimate = (DamageEstimate)assessment.AddAssociated("DamageEstimate");
+                estimate.EstimateDescription = "Rear damage";
+                string xml = DataImporterHelpers.PackageDocument(document);
+
+                Assert.Equal(DocumentSaverResult.Ok, DataImporterFactory.GetDataImporterInstance(ImporterDataType.Assessment_XML)
+                    .ImportData(null, p, xml, DocumentSaverSources.Import, "Import", Guid.Empty, Guid.Empty, out snapshot, out stored));
+
+                OID version = DocumentCommands.GetCompositeKeyForSnapshotId((Guid)snapshot, p);
+                Assert.Equal(assessment.OBID, version.OBID);
+                Assert.Equal(1, version.BranchID);
+                Assert.Contains("Rear damage", (string)stored);
+                Assert.Equal("Rear damage", Garvidor.Tests.LorbeRex.LorbeRexServiceTests.Sql("SELECT estimatedescription FROM damageestimate WHERE obid = @p0", estimate.OBID));
+            }
+        }
     }
 }
