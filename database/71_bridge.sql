@@ -146,3 +146,12 @@ CREATE VIEW t_salvagepart AS SELECT s.*, rawtohex(s.zendarexsalvageid) AS audasa
 
 -- 042 mail importers: a mail for a company's own terminal is assigned at once to the user its shortcut names
 CREATE TABLE muashortcut (obid bytea PRIMARY KEY, receiverterminalid varchar(8), assignto_fk bytea);
+
+-- 035 GetAssessmentOBIDForClaimRefNumber, for 042's SAXIF importer: the case of the sender (originator) with the claim
+-- reference and other (calculation) reference
+CREATE FUNCTION documentcommands.getassobidforclaimrefnumber(inclaimrefnumber varchar, inotherrefnumber varchar, inoriginator varchar,
+    OUT outobid bytea)
+LANGUAGE sql AS $$
+    SELECT a.obid FROM assessment a JOIN h_claim c ON (c.obid = a.claim_fk OR c.assessment_fk = a.obid) AND c.dvs = 'infinity'
+    WHERE c.claimreferencenumber = inclaimrefnumber AND c.otherreference = inotherrefnumber AND a.originator = inoriginator LIMIT 1
+$$;

@@ -205,5 +205,39 @@ namespace Garvidor.Tests.LorbeRex
             Assessment stored = StoredCase(Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper());
             AssertAttachedSentAndConfirmed(Import(Message("MSGTYPE_MAIL_SUPPLEMENTARY_APPROVAL", "SA2", MailBody(stored.AssessmentNumber, "sfrd", ""))), stored);
         }
+
+        [Fact]
+        public void SAXIFAssessment_ForTheSendersCaseWithItsClaimReference_UpdatesTheCase_AndIsConfirmed()
+        {
+            string claim = "CL" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            AssessmentDocument document = new AssessmentDocument();
+            Assessment assessment = (Assessment)document.Root;
+            assessment.AssessmentNumber = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            assessment.Originator = m_terminal;
+            Claim stored = (Claim)assessment.AddAssociated("Claim");
+            stored.ClaimReferenceNumber = claim;
+            stored.OtherReference = "7";
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                assessment.WorkProvider = (WorkProvider)persistence.Search("Code = :Code", null, typeof(WorkProvider), new[] { "Code" }, new object[] { m_workProviderCode }, 1)[0];
+                Assert.True(persistence.Save(document));
+            }
+            Guid snapshot = Guid.NewGuid();
+            LorbeRexServiceTests.Sql("INSERT INTO assessmentsnapshot (vid, documentid, branchid, documenttype_fk, criticalchanges, parked, dvc, dvs) " +
+                "VALUES (@p0, @p1, @p2, 1, 0, 0, now(), '9999-12-31')", snapshot, assessment.OBID, document.BranchID);
+
+            Tuple<int, string, object> result = Import(Message("MSGTYPE_MAIL_SAXIF", "SX2", "<Assessment><WorkProvider><Code>" + m_workProviderCode +
+                "</Code></WorkProvider><Claim><ClaimReferenceNumber>" + claim + "</ClaimReferenceNumber><OtherReference>7</OtherReference>" +
+                "<InternalReference>IR-5</InternalReference></Claim></Assessment>"));
+
+            Assert.True(result.Item1 == 2, result.Item2);
+            Assert.Equal(snapshot, new Guid((byte[])result.Item3));
+            // the stored case takes the message's values, and keeps its number
+            Assert.Equal(assessment.AssessmentNumber, LorbeRexServiceTests.Sql("SELECT a.assessmentnumber FROM assessment a JOIN h_claim c ON " +
+                "(c.obid = a.claim_fk OR c.assessment_fk = a.obid) AND c.dvs = 'infinity' WHERE a.obid = @p0 AND c.internalreference = 'IR-5' LIMIT 1", assessment.OBID));
+            string confirmation = Confirmation().Message;
+            Assert.Contains("<AssessmentNumber>" + assessment.AssessmentNumber + "</AssessmentNumber><Originator>" + m_terminal + "</Originator>", confirmation);
+            Assert.Contains("<InstrResultCode>0</InstrResultCode>", confirmation);
+        }
     }
 }
