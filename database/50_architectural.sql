@@ -18,13 +18,18 @@ CREATE FUNCTION documentcommands.getserverdate(OUT outserverdate timestamp) LANG
 
 CREATE TABLE aeedocument (obid bytea PRIMARY KEY, lockingsession bytea, ischeckedout integer NOT NULL DEFAULT 0, locktime timestamp);
 
--- DocumentLockStatus: 0 no such document, 1 acquired, 2 resumed by the same session, 3 locked by another
+-- DocumentLockStatus: 1 acquired, 2 held by the same session, 3 locked by another. A document not seen before is a new one: it
+-- is registered with its summary row (ASSESSMENTSUMMARY, 54), which the savers read before they write, and its save goes
+-- ahead as under the session's own lock (2)
 CREATE FUNCTION documentcommands_net.acquirelock(inobid bytea, insessionid bytea, inischeckout integer, OUT outacquirelockresult integer)
 LANGUAGE plpgsql AS $$
 DECLARE d aeedocument;
 BEGIN
     SELECT * INTO d FROM aeedocument WHERE obid = inobid FOR UPDATE;
-    IF NOT FOUND THEN outacquirelockresult := 0;
+    IF NOT FOUND THEN
+        INSERT INTO aeedocument (obid) VALUES (inobid);
+        INSERT INTO assessmentsummary (obid, assessment_fk, creationdate) VALUES (uuid_send(gen_random_uuid()), inobid, localtimestamp);
+        outacquirelockresult := 2;
     ELSIF d.lockingsession = insessionid THEN outacquirelockresult := 2;
     ELSIF d.lockingsession IS NOT NULL THEN outacquirelockresult := 3;
     ELSE
@@ -193,8 +198,9 @@ $$;
 -- BackOfficeLockStatus: 0 acquired, 1 released, 2 resumed, 3 locked by other, 4 no such assessment, 6 a release by another session
 CREATE FUNCTION lorberex_net.acquirebackofficelock(inassessmentid bytea, insessionid bytea, isonlinecheckout integer, OUT aquirelockresult integer)
 LANGUAGE sql AS $$
-    SELECT CASE r WHEN 0 THEN 4 WHEN 1 THEN 0 ELSE r END
-      FROM documentcommands_net.acquirelock(inassessmentid, insessionid, CASE isonlinecheckout WHEN 1 THEN -1 ELSE 0 END) AS r
+    SELECT CASE WHEN NOT EXISTS (SELECT 1 FROM aeedocument WHERE obid = inassessmentid) THEN 4
+        ELSE (SELECT CASE r WHEN 1 THEN 0 ELSE r END
+            FROM documentcommands_net.acquirelock(inassessmentid, insessionid, CASE isonlinecheckout WHEN 1 THEN -1 ELSE 0 END) AS r) END
 $$;
 CREATE FUNCTION lorberex_net.releasebackofficelock(inassessmentid bytea, insessionid bytea, inerrorondifferentsession integer,
     OUT releaselockresult integer)

@@ -1,7 +1,8 @@
 /*
  * Declares the serializable documents rooted at Assessment that the mail importers, savers and
  * senders load, copy and save: the assessment as it travels in a mail (and as it is packaged for
- * download), and the blank shell assessment that a mail saver keeps beside it.
+ * download), and the blank shell assessment that a mail saver keeps beside it (saved as an assessment, by the
+ * assessment saver).
  */
 using System;
 using Garvidor.Common.BaseEntities;
@@ -33,7 +34,7 @@ namespace Garvidor.Enterprise.Entities
 
 	[DocumentRoot(typeof(Assessment))]
 	[Serializable]
-	public class ShellAssessment_MailDocument : EntityDocument
+	public class ShellAssessment_MailDocument : AssessmentDocument
 	{
 		public ShellAssessment_MailDocument()
 			: base()

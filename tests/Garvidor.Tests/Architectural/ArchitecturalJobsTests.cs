@@ -78,7 +78,8 @@ namespace Garvidor.Tests.Architectural
             Sql("INSERT INTO aeedocument (obid) VALUES ({0})", doc);
             using (AEPersistence p = new AEPersistence())
             {
-                Assert.Equal(DocumentLockStatus.DocumentDoesNotExist, DocumentCommands.AcquireLock(Guid.NewGuid(), mine, false, p));
+                // a document not seen before is registered, its save going ahead as under the session's lock
+                Assert.Equal(DocumentLockStatus.LockResumed, DocumentCommands.AcquireLock(Guid.NewGuid(), mine, false, p));
                 Assert.Equal(DocumentLockStatus.LockAcquired, DocumentCommands.AcquireLock(doc, mine, true, p));
                 Assert.Equal(DocumentLockStatus.LockResumed, DocumentCommands.AcquireLock(doc, mine, true, p));
                 Assert.Equal(DocumentLockStatus.LockedByOther, DocumentCommands.AcquireLock(doc, other, false, p));

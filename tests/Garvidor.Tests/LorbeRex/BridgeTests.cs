@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using Garvidor.Architectural.ServiceShell.Core;
 using Garvidor.Common.MessageQueue;
@@ -105,6 +106,8 @@ namespace Garvidor.Tests.LorbeRex
                 LorbeRexServiceTests.Sql("INSERT INTO drep_import_data (obid, batch_fk, sequencenumber, drep_status_fk, hub_datatype, data) " +
                     "VALUES (@p0, @p1, @p2, 0, 'Instruction', @p3)", data.Item1, batch, data.Item2, Encoding.Unicode.GetBytes(Mail(data.Item2, data.Item3)));
 
+            // the thread reads the data types imported once a process; read them again, with the type added above
+            typeof(DataImporterThread).GetField("m_activeDataTypes", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             Assert.Equal(TriSateEnum.HasMoreWork, new DataImporterThread().DoWorkUnit());
 
             Assert.Contains("the ImporterFactory does not have a definition for this type of message",

@@ -77,6 +77,29 @@ namespace Garvidor.Tests.LorbeRex
         }
 
         [Fact]
+        public void InstructionMail_CreatesACaseNumberedForTheTerminal_SendsItOn_AndConfirmsIt()
+        {
+            Tuple<int, string, object> result = Import(Message("MSGTYPE_MAIL", "IM1",
+                "<Assessment><WorkProvider><Code>" + m_workProviderCode + "</Code></WorkProvider>" +
+                "<Claim><ClaimReferenceNumber>CL-1</ClaimReferenceNumber></Claim><Vehicle><Registration>AB12CDE</Registration></Vehicle>" +
+                "<MailHeader><MessageType>requestForAssignment</MessageType></MailHeader></Assessment>"));
+
+            Assert.True(result.Item1 == 2, result.Item2);
+            // the case: the terminal's next number, its originator the terminal, its summary keeping the message's reference
+            Guid snapshot = new Guid((byte[])result.Item3);
+            object caseId = LorbeRexServiceTests.Sql("SELECT documentid FROM assessmentsnapshot WHERE vid = @p0", snapshot);
+            Assert.Equal("IM1", LorbeRexServiceTests.Sql("SELECT boireference FROM assessmentsummary WHERE assessment_fk = @p0 AND assessmentnumber = '00000001' AND originator = @p1",
+                caseId, m_terminal));
+            Assert.Equal(2, Convert.ToInt32(LorbeRexServiceTests.Sql("SELECT nextnumber FROM assessmentnumbering WHERE aeebusrole_fk = @p0", m_company)));
+            // sent on to the terminal the importer adds as its destination, and confirmed with the new number
+            Assert.Equal(m_terminal, LorbeRexServiceTests.Sql("SELECT r.recipient FROM drep_send s JOIN drep_send_recipients r ON r.drep_send_fk = s.obid " +
+                "WHERE s.datakey = @p0 AND s.sender_session_fk = @p1", snapshot, m_session));
+            string confirmation = Confirmation().Message;
+            Assert.Contains("<AssessmentNumber>00000001</AssessmentNumber><Originator>" + m_terminal + "</Originator>", confirmation);
+            Assert.Contains("<Reference>IM1</Reference><InstrResultCode>0</InstrResultCode><InstrResultMessage>OK</InstrResultMessage>", confirmation);
+        }
+
+        [Fact]
         public void InstructionMailExt_WithoutAnAssessmentNumber_IsRefusedAndTheRefusalConfirmed()
         {
             string reference = "REF" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -238,6 +261,20 @@ namespace Garvidor.Tests.LorbeRex
             string confirmation = Confirmation().Message;
             Assert.Contains("<AssessmentNumber>" + assessment.AssessmentNumber + "</AssessmentNumber><Originator>" + m_terminal + "</Originator>", confirmation);
             Assert.Contains("<InstrResultCode>0</InstrResultCode>", confirmation);
+        }
+
+        [Fact]
+        public void AdminMail_CreatesACaseNumberedForTheTerminal_SendsItOn_AndConfirmsIt()
+        {
+            Tuple<int, string, object> result = Import(Message("MSGTYPE_MAIL_ADMIN", "AD2", MailBody("", "adminMailMessage", "")));
+
+            Assert.True(result.Item1 == 2, result.Item2);
+            Guid snapshot = new Guid((byte[])result.Item3);
+            Assert.Equal(m_terminal, LorbeRexServiceTests.Sql("SELECT s.originator FROM assessmentsnapshot n JOIN assessmentsummary s ON s.assessment_fk = n.documentid " +
+                "WHERE n.vid = @p0 AND s.assessmentnumber = '00000001'", snapshot));
+            Assert.Equal(m_terminal, LorbeRexServiceTests.Sql("SELECT r.recipient FROM drep_send s JOIN drep_send_recipients r ON r.drep_send_fk = s.obid " +
+                "WHERE s.datakey = @p0 AND s.sender_session_fk = @p1", snapshot, m_session));
+            Assert.Contains("<AssessmentNumber>00000001</AssessmentNumber><Originator>" + m_terminal + "</Originator>", Confirmation().Message);
         }
     }
 }
