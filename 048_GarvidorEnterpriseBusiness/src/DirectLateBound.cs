@@ -43,7 +43,7 @@ namespace Garvidor.Enterprise.Business
             {
                 try
                 {
-                    lanteTroType = Type.GetTypeFromProgID("LanteTro.Direct", true);
+                    lanteTroType = Type.GetType("LanteTro.Direct, direct") ?? Type.GetTypeFromProgID("LanteTro.Direct", true);
                     lanteTroInstance = Activator.CreateInstance(lanteTroType);
                     if (lanteTroInstance == null)
                         throw new Exception("No error, but no instance of the type created");

@@ -23,7 +23,7 @@ namespace Garvidor.Enterprise.Business
 		{
 			try
 			{
-				estimorphType = Type.GetTypeFromProgID("EstimorphDLLImporter.ClaImport",true);
+				estimorphType = Type.GetType("EstimorphDLLImporter.ClaImport, EstimorphDLLImporter") ?? Type.GetTypeFromProgID("EstimorphDLLImporter.ClaImport",true);
 				estimorphInstance = Activator.CreateInstance(estimorphType);
 				if (estimorphInstance==null)
 					throw new Exception("No error, but no instance of the type created");
