@@ -1,8 +1,8 @@
 -- 036 document savers: the assessment summary that an assessment is found by (number, originator) before it is saved.
 CREATE TABLE assessmentsummary (obid bytea, assessmentnumber varchar(20), boireference varchar(50), businessversioncount integer,
-    completeddate timestamp, copieddate timestamp, copiedfrom varchar(50), creationdate timestamp, eventcreatedcode varchar(50),
+    completeddate timestamp, copieddate timestamp, copiedfrom bytea, creationdate timestamp, eventcreatedcode varchar(50),
     firstcalc varchar(50), isnewlyreceived integer, lastupdateddate timestamp, originator varchar(20), sendtotrace integer,
-    sinplacelat double precision, sinplacelong double precision, state_fk integer, userrequestcreated varchar(100), userstatus integer,
+    sinplacelat double precision, sinplacelong double precision, state_fk integer, userrequestcreated bytea, userstatus varchar(24),
     wan varchar(20), lorberexlog_fk bytea, assessment_fk bytea, currentworker_fk bytea, envolcurrentwkr_fk bytea, sendby_fk bytea,
     assignedto_fk bytea);
 -- and the archive it is looked for in when it is not in the summary
@@ -17,10 +17,15 @@ BEGIN
         INSERT INTO assessmentsummary (obid, assessment_fk, creationdate) VALUES (uuid_send(gen_random_uuid()), NEW.obid, localtimestamp);
     END IF;
     UPDATE assessmentsummary SET assessmentnumber = NEW.assessmentnumber, originator = NEW.originator, wan = NEW.wan,
-        state_fk = NEW.state_fk, lastupdateddate = localtimestamp WHERE assessment_fk = NEW.obid;
+        lastupdateddate = localtimestamp WHERE assessment_fk = NEW.obid;
     RETURN NEW;
 END $$;
 CREATE TRIGGER assessmentsummary_keep AFTER INSERT OR UPDATE ON assessment FOR EACH ROW EXECUTE FUNCTION assessmentsummary_keep();
+-- the summary written by the savers (AssessmentSummary, package DSL_NET)
+CREATE FUNCTION dsl_net.insertassessmentsummary(inobid bytea, inassessmentnumber text, inboireference text, inbusinessversioncount double precision, incompleteddate timestamp, incopieddate timestamp, incopiedfrom bytea, increationdate timestamp, ineventcreatedcode text, infirstcalc text, inisnewlyreceived double precision, inlastupdateddate timestamp, inoriginator text, insendtotrace double precision, insinplacelat double precision, insinplacelong double precision, instate double precision, inuserrequestcreated bytea, inuserstatus text, inwan text, inlorberexlog bytea)
+RETURNS void LANGUAGE sql AS $$ INSERT INTO assessmentsummary (obid, assessmentnumber, boireference, businessversioncount, completeddate, copieddate, copiedfrom, creationdate, eventcreatedcode, firstcalc, isnewlyreceived, lastupdateddate, originator, sendtotrace, sinplacelat, sinplacelong, state_fk, userrequestcreated, userstatus, wan, lorberexlog_fk) VALUES (inobid, inassessmentnumber, inboireference, inbusinessversioncount, incompleteddate, incopieddate, incopiedfrom, increationdate, ineventcreatedcode, infirstcalc, inisnewlyreceived, inlastupdateddate, inoriginator, insendtotrace, insinplacelat, insinplacelong, instate, inuserrequestcreated, inuserstatus, inwan, inlorberexlog) $$;
+CREATE FUNCTION dsl_net.updateassessmentsummary(inobid bytea, inassessmentnumber text, inboireference text, inbusinessversioncount double precision, incompleteddate timestamp, incopieddate timestamp, incopiedfrom bytea, increationdate timestamp, ineventcreatedcode text, infirstcalc text, inisnewlyreceived double precision, inlastupdateddate timestamp, inoriginator text, insendtotrace double precision, insinplacelat double precision, insinplacelong double precision, instate double precision, inuserrequestcreated bytea, inuserstatus text, inwan text, inlorberexlog bytea)
+RETURNS void LANGUAGE sql AS $$ UPDATE assessmentsummary SET assessmentnumber = inassessmentnumber, boireference = inboireference, businessversioncount = inbusinessversioncount, completeddate = incompleteddate, copieddate = incopieddate, copiedfrom = incopiedfrom, creationdate = increationdate, eventcreatedcode = ineventcreatedcode, firstcalc = infirstcalc, isnewlyreceived = inisnewlyreceived, lastupdateddate = inlastupdateddate, originator = inoriginator, sendtotrace = insendtotrace, sinplacelat = insinplacelat, sinplacelong = insinplacelong, state_fk = instate, userrequestcreated = inuserrequestcreated, userstatus = inuserstatus, wan = inwan, lorberexlog_fk = inlorberexlog WHERE obid = inobid $$;
 -- 035 DocumentCommands.CreateSnapshot: a document's snapshots (entity AssessmentSnapshot, package DSL_NET); the open one
 -- is closed by an update of its DVS
 CREATE FUNCTION dsl_net.insertassessmentsnapshot(invid bytea, inassessmentdata text, inbranchid integer, inclosed double precision,
@@ -72,3 +77,6 @@ BEGIN
 END $$;
 CREATE FUNCTION workflowsaverpackage.unlocksave(inassessment_fk bytea)
 RETURNS void LANGUAGE sql AS $$ DELETE FROM wfsaveblock WHERE assessment_fk = inassessment_fk $$;
+
+-- the saver's own MU assignment (without UseNewMUARuleProcessor) reads the whole MUACompany entity, its rules XML too
+ALTER TABLE muacompany ADD COLUMN xmlrules text;

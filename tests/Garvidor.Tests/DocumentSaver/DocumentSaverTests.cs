@@ -75,5 +75,28 @@ namespace Garvidor.Tests.DocumentSaver
                 Assert.Equal(2, Convert.ToInt32(Sql("SELECT branchid FROM assessmentsnapshot WHERE vid = @p0", second)));
             }
         }
+
+        [Fact]
+        public void AssessmentDocumentSaver_AHubReceiveIsSavedReceivedUnreadAndLogged()
+        {
+            Guid snapshot;
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                AssessmentDocument document = StoredAssessment(persistence);
+                Assessment assessment = (Assessment)document.Root;
+                ((NetworkOrigin)assessment.AddAssociated("NetworkOrigin")).FromLocation = "SENDER01";
+                DocumentCommands.AcquireLock(assessment.OBID, persistence.SessionID, false, persistence);
+
+                DocumentSaverParameters parameters = new DocumentSaverParameters();
+                parameters.DocumentToSave = document;
+                parameters.TerminalId = "TERM01";
+                parameters.Source = DocumentSaverSources.HubReceive;
+                Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(parameters, out snapshot));
+
+                Assert.True(assessment.UnRead);
+                Assert.Equal((int)AssessmentStateEnum.Received, Convert.ToInt32(Sql("SELECT state_fk FROM snapshotassessmentsummary WHERE obid = @p0", snapshot)));
+                Assert.Equal(1L, Sql("SELECT count(*) FROM aeeeventlog WHERE snapshotid = @p0 AND aeeeventtype_fk = @p1", snapshot, (int)AeeEventTypeEnum.AssessmentReceived));
+            }
+        }
     }
 }
