@@ -21,6 +21,14 @@ BEGIN
     RETURN NEW;
 END $$;
 CREATE TRIGGER assessmentsummary_keep AFTER INSERT OR UPDATE ON assessment FOR EACH ROW EXECUTE FUNCTION assessmentsummary_keep();
+-- an assessment written again under its key (a mail saver adopts the stored assessment's key for the mail's own
+-- assessment) replaces its row: one row an assessment, as the look-ups by number expect
+CREATE FUNCTION assessment_rewrite() RETURNS trigger LANGUAGE plpgsql AS $$
+BEGIN
+    DELETE FROM assessment WHERE obid = NEW.obid;
+    RETURN NEW;
+END $$;
+CREATE TRIGGER assessment_rewrite BEFORE INSERT ON assessment FOR EACH ROW EXECUTE FUNCTION assessment_rewrite();
 -- the summary written by the savers (AssessmentSummary, package DSL_NET)
 CREATE FUNCTION dsl_net.insertassessmentsummary(inobid bytea, inassessmentnumber text, inboireference text, inbusinessversioncount double precision, incompleteddate timestamp, incopieddate timestamp, incopiedfrom bytea, increationdate timestamp, ineventcreatedcode text, infirstcalc text, inisnewlyreceived double precision, inlastupdateddate timestamp, inoriginator text, insendtotrace double precision, insinplacelat double precision, insinplacelong double precision, instate double precision, inuserrequestcreated bytea, inuserstatus text, inwan text, inlorberexlog bytea)
 RETURNS void LANGUAGE sql AS $$ INSERT INTO assessmentsummary (obid, assessmentnumber, boireference, businessversioncount, completeddate, copieddate, copiedfrom, creationdate, eventcreatedcode, firstcalc, isnewlyreceived, lastupdateddate, originator, sendtotrace, sinplacelat, sinplacelong, state_fk, userrequestcreated, userstatus, wan, lorberexlog_fk) VALUES (inobid, inassessmentnumber, inboireference, inbusinessversioncount, incompleteddate, incopieddate, incopiedfrom, increationdate, ineventcreatedcode, infirstcalc, inisnewlyreceived, inlastupdateddate, inoriginator, insendtotrace, insinplacelat, insinplacelong, instate, inuserrequestcreated, inuserstatus, inwan, inlorberexlog) $$;

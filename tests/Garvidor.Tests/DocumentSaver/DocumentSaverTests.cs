@@ -36,8 +36,8 @@ namespace Garvidor.Tests.DocumentSaver
         {
             AssessmentDocument document = new AssessmentDocument();
             Assessment assessment = (Assessment)document.Root;
-            assessment.AssessmentNumber = "a" + Guid.NewGuid().ToString("N").Substring(0, 9);
-            assessment.Originator = "orig01";
+            assessment.AssessmentNumber = "A" + Guid.NewGuid().ToString("N").Substring(0, 9).ToUpperInvariant();
+            assessment.Originator = "ORIG01";
             assessment.State = AssessmentStateEnum.Draft;
             WorkProvider workProvider = (WorkProvider)assessment.AddAssociated("WorkProvider");
             workProvider.Code = new Random().Next(100000, 999999);
@@ -60,9 +60,11 @@ namespace Garvidor.Tests.DocumentSaver
                 parameters.DocumentToSave = document;
                 parameters.TerminalId = "TERM01";
                 parameters.Source = DocumentSaverSources.BackOfficeInstruction;
+                string number = assessment.AssessmentNumber;
+                assessment.AssessmentNumber = number.ToLowerInvariant();
                 Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(parameters, out snapshot));
 
-                Assert.Equal("A" + assessment.AssessmentNumber.Substring(1), assessment.AssessmentNumber);
+                Assert.Equal(number, assessment.AssessmentNumber);
                 Assert.Equal(AssessmentStateEnum.Parked, assessment.State);
                 // the new branch, parked, with the authorisation the save opened and the summary of the snapshot
                 Assert.Equal(1, Convert.ToInt32(Sql("SELECT branchid FROM assessmentsnapshot WHERE vid = @p0 AND documentid = @p1 AND parked <> 0", snapshot, assessment.OBID)));
@@ -96,6 +98,41 @@ namespace Garvidor.Tests.DocumentSaver
                 Assert.True(assessment.UnRead);
                 Assert.Equal((int)AssessmentStateEnum.Received, Convert.ToInt32(Sql("SELECT state_fk FROM snapshotassessmentsummary WHERE obid = @p0", snapshot)));
                 Assert.Equal(1L, Sql("SELECT count(*) FROM aeeeventlog WHERE snapshotid = @p0 AND aeeeventtype_fk = @p1", snapshot, (int)AeeEventTypeEnum.AssessmentReceived));
+            }
+        }
+
+        [Fact]
+        public void MailDocumentSaver_AttachesAReceivedMailToItsAssessmentAsANewBranch_InterimAdviceNeedsAnAssessment()
+        {
+            Guid snapshot;
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                Assessment stored = (Assessment)StoredAssessment(persistence).Root;
+                MailDocument mail = new MailDocument();
+                Assessment root = (Assessment)mail.Root;
+                root.AssessmentNumber = stored.AssessmentNumber;
+                root.Originator = stored.Originator;
+                ((WorkProvider)root.AddAssociated("WorkProvider")).Code = stored.WorkProvider.Code;
+                ((MailHeader)root.AddAssociated("MailHeader")).Subject = "Instruction";
+
+                DocumentSaverParameters parameters = new DocumentSaverParameters();
+                parameters.DocumentToSave = mail;
+                parameters.TerminalId = "TERM01";
+                parameters.Source = DocumentSaverSources.HubReceive;
+                Assert.Equal(DocumentSaverResult.Ok, new InstructionMailDocumentSaver(persistence).Execute(parameters, out snapshot));
+
+                Assert.Equal(stored.OBID, root.OBID);
+                Assert.Equal(AssessmentStateEnum.OpenClaimed, root.State);
+                Assert.Equal((int)DocumentTypeEnum.MailDocument, Convert.ToInt32(Sql("SELECT documenttype_fk FROM assessmentsnapshot WHERE vid = @p0 AND documentid = @p1 AND branchid = 1", snapshot, stored.OBID)));
+                Assert.Equal((int)MailStatusEnum.Unread, Convert.ToInt32(Sql("SELECT status_fk FROM h_mailheader WHERE obid = @p0 AND branchid = 1 AND subject = 'Instruction'", root.MailHeader.OBID)));
+                Assert.Equal(1L, Sql("SELECT count(*) FROM assessment WHERE obid = @p0", stored.OBID));
+
+                MailDocument advice = new MailDocument();
+                ((Assessment)advice.Root).AssessmentNumber = "NOSUCH1";
+                ((Assessment)advice.Root).Originator = stored.Originator;
+                ((WorkProvider)advice.Root.AddAssociated("WorkProvider")).Code = stored.WorkProvider.Code;
+                parameters.DocumentToSave = advice;
+                Assert.Throws<DocumentSaverException>(() => new InterimAdviceMailDocumentSaver(persistence).Execute(parameters, out snapshot));
             }
         }
     }
