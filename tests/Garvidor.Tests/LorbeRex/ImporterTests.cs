@@ -108,5 +108,136 @@ namespace Garvidor.Tests.LorbeRex
             Assert.Equal(3, result.Item1);
             Assert.Equal("No Assessment record found with a salvage part with audasalvage id (SEG Transaction Id) of " + transaction + ".", result.Item2);
         }
+    
+        [Fact]
+        public void SAXIFAssessment_WithoutAClaimReference_IsRefused()
+        {
+            Tuple<int, string, object> result = Import(Message("MSGTYPE_MAIL_SAXIF", "SX1",
+                "<Assessment><WorkProvider><Code>" + m_workProviderCode + "</Code></WorkProvider><Claim><OtherReference>7</OtherReference></Claim></Assessment>"));
+            Assert.Equal(3, result.Item1);
+            Assert.Equal("Invalid Claim Reference Number (null) supplied.", result.Item2);
+        }
+
+        [Fact]
+        public void AdminMail_WithoutANetworkDestination_IsRefusedAndTheRefusalConfirmed()
+        {
+            Tuple<int, string, object> result = Import(Message("MSGTYPE_MAIL_ADMIN", "AD1",
+                "<Assessment><WorkProvider><Code>" + m_workProviderCode + "</Code></WorkProvider><NetworkOrigin><FromLocation>X</FromLocation></NetworkOrigin>" +
+                "<MailHeader><MessageType>adminMailMessage</MessageType></MailHeader></Assessment>"));
+            Assert.Equal(3, result.Item1);
+            Assert.Contains("Mandatory node NetworkDestination missing.", result.Item2);
+            string confirmation = Confirmation().Message;
+            Assert.Contains("<AssessmentNumber>N/A</AssessmentNumber><Originator>" + m_terminal + "</Originator>", confirmation);
+            Assert.Contains("<InstrResultCode>4865</InstrResultCode>", confirmation);
+        }
+
+        [Fact]
+        public void SupplementaryApprovalMail_OfAnotherMailType_IsRefusedAndTheRefusalConfirmed()
+        {
+            Tuple<int, string, object> result = Import(Message("MSGTYPE_MAIL_SUPPLEMENTARY_APPROVAL", "SA1",
+                "<Assessment><WorkProvider><Code>" + m_workProviderCode + "</Code></WorkProvider><NetworkOrigin><FromLocation>X</FromLocation></NetworkOrigin>" +
+                "<MailHeader><MessageType>InterimAdvice</MessageType></MailHeader></Assessment>"));
+            Assert.Equal(3, result.Item1);
+            Assert.Contains("Invalid MessageType specified", result.Item2);
+            string confirmation = Confirmation().Message;
+            Assert.Contains("<AssessmentNumber>N/A</AssessmentNumber>", confirmation);
+            Assert.Contains("<InstrResultCode>4353</InstrResultCode>", confirmation);
+        }
+
+        /// <summary>A case stored under the company's terminal, as a mail arriving for it finds it.</summary>
+        private Assessment StoredCase(string number)
+        {
+            AssessmentDocument document = new AssessmentDocument();
+            Assessment assessment = (Assessment)document.Root;
+            assessment.AssessmentNumber = number;
+            assessment.Originator = m_terminal;
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                assessment.WorkProvider = (WorkProvider)persistence.Search("Code = :Code", null, typeof(WorkProvider), new[] { "Code" }, new object[] { m_workProviderCode }, 1)[0];
+                Assert.True(persistence.Save(document));
+            }
+            return assessment;
+        }
+
+        private string MailBody(string number, string messageType, string more)
+        {
+            return "<Assessment><AssessmentNumber>" + number + "</AssessmentNumber><Originator>" + m_terminal + "</Originator>" +
+                "<WorkProvider><Code>" + m_workProviderCode + "</Code></WorkProvider><NetworkOrigin><FromLocation>X</FromLocation></NetworkOrigin>" +
+                "<NetworkDestinationList><NetworkDestination><ToLocation>" + m_terminal + "</ToLocation></NetworkDestination></NetworkDestinationList>" +
+                more + "<MailHeader><MessageType>" + messageType + "</MessageType></MailHeader></Assessment>";
+        }
+
+        /// <summary>The import completed: its snapshot is of the case, the mail is sent on to the terminal it names and confirmed;
+        /// returns the confirmation.</summary>
+        private string AssertAttachedSentAndConfirmed(Tuple<int, string, object> result, Assessment stored)
+        {
+            Assert.True(result.Item1 == 2, result.Item2);
+            Guid snapshot = new Guid((byte[])result.Item3);
+            Assert.Equal(stored.OBID, new Guid((byte[])LorbeRexServiceTests.Sql("SELECT documentid FROM assessmentsnapshot WHERE vid = @p0", snapshot)));
+            Assert.Equal(m_terminal, LorbeRexServiceTests.Sql("SELECT r.recipient FROM drep_send s JOIN drep_send_recipients r ON r.drep_send_fk = s.obid " +
+                "WHERE s.datakey = @p0 AND s.sender_session_fk = @p1", snapshot, m_session));
+            string confirmation = Confirmation().Message;
+            Assert.Contains("<InstrResultCode>0</InstrResultCode><InstrResultMessage>OK</InstrResultMessage>", confirmation);
+            return confirmation;
+        }
+
+        [Fact]
+        public void InterimAdvice_IsAttachedToItsCase_SentOnToItsDestination_AndConfirmed()
+        {
+            Assessment stored = StoredCase(Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper());
+            string confirmation = AssertAttachedSentAndConfirmed(Import(Message("MSGTYPE_MAIL_INTADV", "IA1", MailBody(stored.AssessmentNumber, "Instruction",
+                "<Claim><ClaimReferenceNumber>CL-9</ClaimReferenceNumber></Claim>"))), stored);
+            Assert.Contains("<AssessmentNumber>" + stored.AssessmentNumber + "</AssessmentNumber><Originator>" + m_terminal + "</Originator>", confirmation);
+        }
+
+        [Fact]
+        public void InstructionMailExt_ForAKnownCase_IsAttached_ItsReferenceKept_SentOnAndConfirmed()
+        {
+            Assessment stored = StoredCase(Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper());
+            string confirmation = AssertAttachedSentAndConfirmed(Import(Message("MSGTYPE_MAIL_EXT", "EXT1", MailBody(stored.AssessmentNumber, "requestForAssignment", ""))), stored);
+            Assert.Contains("<AssessmentNumber>" + stored.AssessmentNumber + "</AssessmentNumber><Originator>" + m_terminal + "</Originator>", confirmation);
+            Assert.Equal("EXT1", LorbeRexServiceTests.Sql("SELECT boireference FROM assessmentsummary WHERE assessment_fk = @p0", stored.OBID));
+        }
+
+        [Fact]
+        public void SupplementaryApprovalMail_ForAKnownCase_IsAttached_SentOnAndConfirmed()
+        {
+            Assessment stored = StoredCase(Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper());
+            AssertAttachedSentAndConfirmed(Import(Message("MSGTYPE_MAIL_SUPPLEMENTARY_APPROVAL", "SA2", MailBody(stored.AssessmentNumber, "sfrd", ""))), stored);
+        }
+
+        [Fact]
+        public void SAXIFAssessment_ForTheSendersCaseWithItsClaimReference_UpdatesTheCase_AndIsConfirmed()
+        {
+            string claim = "CL" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            AssessmentDocument document = new AssessmentDocument();
+            Assessment assessment = (Assessment)document.Root;
+            assessment.AssessmentNumber = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            assessment.Originator = m_terminal;
+            Claim stored = (Claim)assessment.AddAssociated("Claim");
+            stored.ClaimReferenceNumber = claim;
+            stored.OtherReference = "7";
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                assessment.WorkProvider = (WorkProvider)persistence.Search("Code = :Code", null, typeof(WorkProvider), new[] { "Code" }, new object[] { m_workProviderCode }, 1)[0];
+                Assert.True(persistence.Save(document));
+            }
+            Guid snapshot = Guid.NewGuid();
+            LorbeRexServiceTests.Sql("INSERT INTO assessmentsnapshot (vid, documentid, branchid, documenttype_fk, criticalchanges, parked, dvc, dvs) " +
+                "VALUES (@p0, @p1, @p2, 1, 0, 0, now(), '9999-12-31')", snapshot, assessment.OBID, document.BranchID);
+
+            Tuple<int, string, object> result = Import(Message("MSGTYPE_MAIL_SAXIF", "SX2", "<Assessment><WorkProvider><Code>" + m_workProviderCode +
+                "</Code></WorkProvider><Claim><ClaimReferenceNumber>" + claim + "</ClaimReferenceNumber><OtherReference>7</OtherReference>" +
+                "<InternalReference>IR-5</InternalReference></Claim></Assessment>"));
+
+            Assert.True(result.Item1 == 2, result.Item2);
+            Assert.Equal(snapshot, new Guid((byte[])result.Item3));
+            // the stored case takes the message's values, and keeps its number
+            Assert.Equal(assessment.AssessmentNumber, LorbeRexServiceTests.Sql("SELECT a.assessmentnumber FROM assessment a JOIN h_claim c ON " +
+                "(c.obid = a.claim_fk OR c.assessment_fk = a.obid) AND c.dvs = 'infinity' WHERE a.obid = @p0 AND c.internalreference = 'IR-5' LIMIT 1", assessment.OBID));
+            string confirmation = Confirmation().Message;
+            Assert.Contains("<AssessmentNumber>" + assessment.AssessmentNumber + "</AssessmentNumber><Originator>" + m_terminal + "</Originator>", confirmation);
+            Assert.Contains("<InstrResultCode>0</InstrResultCode>", confirmation);
+        }
     }
 }
