@@ -36,14 +36,23 @@ namespace Garvidor.Tests.DocumentSaver
         {
             AssessmentDocument document = new AssessmentDocument();
             Assessment assessment = (Assessment)document.Root;
-            assessment.AssessmentNumber = "A" + Guid.NewGuid().ToString("N").Substring(0, 9).ToUpperInvariant();
-            assessment.Originator = "ORIG01";
+            assessment.AssessmentNumber = "a" + Guid.NewGuid().ToString("N").Substring(0, 9);
+            assessment.Originator = "orig01";
             assessment.State = AssessmentStateEnum.Draft;
             WorkProvider workProvider = (WorkProvider)assessment.AddAssociated("WorkProvider");
             workProvider.Code = new Random().Next(100000, 999999);
             Sql("INSERT INTO workprovider (obid, code) VALUES (@p0, @p1)", Guid.NewGuid(), workProvider.Code);
             Assert.True(persistence.Save(document));
             return document;
+        }
+
+        /// <summary>The stored assessment's number and originator in capitals, as a saver keeps them.</summary>
+        internal static Assessment InCapitals(Assessment stored)
+        {
+            stored.AssessmentNumber = stored.AssessmentNumber.ToUpperInvariant();
+            stored.Originator = stored.Originator.ToUpperInvariant();
+            Sql("UPDATE assessment SET assessmentnumber = @p0, originator = @p1 WHERE obid = @p2", stored.AssessmentNumber, stored.Originator, stored.OBID);
+            return stored;
         }
 
         [Fact]
@@ -60,11 +69,9 @@ namespace Garvidor.Tests.DocumentSaver
                 parameters.DocumentToSave = document;
                 parameters.TerminalId = "TERM01";
                 parameters.Source = DocumentSaverSources.BackOfficeInstruction;
-                string number = assessment.AssessmentNumber;
-                assessment.AssessmentNumber = number.ToLowerInvariant();
                 Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(parameters, out snapshot));
 
-                Assert.Equal(number, assessment.AssessmentNumber);
+                Assert.Equal("A" + assessment.AssessmentNumber.Substring(1), assessment.AssessmentNumber);
                 Assert.Equal(AssessmentStateEnum.Parked, assessment.State);
                 // the new branch, parked, with the authorisation the save opened and the summary of the snapshot
                 Assert.Equal(1, Convert.ToInt32(Sql("SELECT branchid FROM assessmentsnapshot WHERE vid = @p0 AND documentid = @p1 AND parked <> 0", snapshot, assessment.OBID)));
@@ -107,7 +114,7 @@ namespace Garvidor.Tests.DocumentSaver
             Guid snapshot;
             using (AEPersistence persistence = new AEPersistence())
             {
-                Assessment stored = (Assessment)StoredAssessment(persistence).Root;
+                Assessment stored = InCapitals((Assessment)StoredAssessment(persistence).Root);
                 MailDocument mail = new MailDocument();
                 Assessment root = (Assessment)mail.Root;
                 root.AssessmentNumber = stored.AssessmentNumber;
