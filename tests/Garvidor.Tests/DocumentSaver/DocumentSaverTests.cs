@@ -1,0 +1,146 @@
+using System;
+using Garvidor.Enterprise.Architectural;
+using Garvidor.Enterprise.Database;
+using Garvidor.Enterprise.Entities;
+using Garvidor.Tests.Persistence;
+using Npgsql;
+using Xunit;
+
+namespace Garvidor.Tests.DocumentSaver
+{
+    /// <summary>036 document savers against PostgreSQL.</summary>
+    [Collection("Database")]
+    public class DocumentSaverTests
+    {
+        public DocumentSaverTests()
+        {
+            ProgramConfiguration.Restore();
+        }
+
+        internal static object Sql(string sql, params object[] args)
+        {
+            using (NpgsqlConnection c = new NpgsqlConnection("Host=localhost;Username=postgres;Password=postgres;Database=enterprise"))
+            {
+                c.Open();
+                using (NpgsqlCommand cmd = new NpgsqlCommand(sql, c))
+                {
+                    for (int i = 0; i < args.Length; i++)
+                        cmd.Parameters.AddWithValue("p" + i, args[i] is Guid ? ((Guid)args[i]).ToByteArray() : args[i]);
+                    return cmd.ExecuteScalar();
+                }
+            }
+        }
+
+        /// <summary>A stored assessment (saved as the savers' callers store one), its number and work provider.</summary>
+        internal static AssessmentDocument StoredAssessment(AEPersistence persistence)
+        {
+            AssessmentDocument document = new AssessmentDocument();
+            Assessment assessment = (Assessment)document.Root;
+            assessment.AssessmentNumber = "a" + Guid.NewGuid().ToString("N").Substring(0, 9);
+            assessment.Originator = "orig01";
+            assessment.State = AssessmentStateEnum.Draft;
+            WorkProvider workProvider = (WorkProvider)assessment.AddAssociated("WorkProvider");
+            workProvider.Code = new Random().Next(100000, 999999);
+            Sql("INSERT INTO workprovider (obid, code) VALUES (@p0, @p1)", Guid.NewGuid(), workProvider.Code);
+            Assert.True(persistence.Save(document));
+            return document;
+        }
+
+        /// <summary>The stored assessment's number and originator in capitals, as a saver keeps them.</summary>
+        internal static Assessment InCapitals(Assessment stored)
+        {
+            stored.AssessmentNumber = stored.AssessmentNumber.ToUpperInvariant();
+            stored.Originator = stored.Originator.ToUpperInvariant();
+            Sql("UPDATE assessment SET assessmentnumber = @p0, originator = @p1 WHERE obid = @p2", stored.AssessmentNumber, stored.Originator, stored.OBID);
+            return stored;
+        }
+
+        [Fact]
+        public void AssessmentDocumentSaver_SavesANewBranchUnderTheSessionsLock_ParkedAndSnapshotted()
+        {
+            Guid snapshot;
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                AssessmentDocument document = StoredAssessment(persistence);
+                Assessment assessment = (Assessment)document.Root;
+                Assert.Equal(DocumentLockStatus.LockAcquired, DocumentCommands.AcquireLock(assessment.OBID, persistence.SessionID, false, persistence));
+
+                DocumentSaverParameters parameters = new DocumentSaverParameters();
+                parameters.DocumentToSave = document;
+                parameters.TerminalId = "TERM01";
+                parameters.Source = DocumentSaverSources.BackOfficeInstruction;
+                Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(parameters, out snapshot));
+
+                Assert.Equal("A" + assessment.AssessmentNumber.Substring(1), assessment.AssessmentNumber);
+                Assert.Equal(AssessmentStateEnum.Parked, assessment.State);
+                // the new branch, parked, with the authorisation the save opened and the summary of the snapshot
+                Assert.Equal(1, Convert.ToInt32(Sql("SELECT branchid FROM assessmentsnapshot WHERE vid = @p0 AND documentid = @p1 AND parked <> 0", snapshot, assessment.OBID)));
+                Assert.Equal((int)AuthorisationStatusEnum.Open, Convert.ToInt32(Sql("SELECT authorisationstatus_fk FROM h_authorisation WHERE obid = @p0 AND branchid = 1", assessment.Authorisation.OBID)));
+                Assert.Equal((int)AssessmentStateEnum.Parked, Convert.ToInt32(Sql("SELECT state_fk FROM snapshotassessmentsummary WHERE obid = @p0", snapshot)));
+                // the session keeps its lock, and a second save makes the next branch
+                Assert.Equal(DocumentLockStatus.LockResumed, DocumentCommands.AcquireLock(assessment.OBID, persistence.SessionID, false, persistence));
+                Guid second;
+                Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(parameters, out second));
+                Assert.Equal(2, Convert.ToInt32(Sql("SELECT branchid FROM assessmentsnapshot WHERE vid = @p0", second)));
+            }
+        }
+
+        [Fact]
+        public void AssessmentDocumentSaver_AHubReceiveIsSavedReceivedUnreadAndLogged()
+        {
+            Guid snapshot;
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                AssessmentDocument document = StoredAssessment(persistence);
+                Assessment assessment = (Assessment)document.Root;
+                ((NetworkOrigin)assessment.AddAssociated("NetworkOrigin")).FromLocation = "SENDER01";
+                DocumentCommands.AcquireLock(assessment.OBID, persistence.SessionID, false, persistence);
+
+                DocumentSaverParameters parameters = new DocumentSaverParameters();
+                parameters.DocumentToSave = document;
+                parameters.TerminalId = "TERM01";
+                parameters.Source = DocumentSaverSources.HubReceive;
+                Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(parameters, out snapshot));
+
+                Assert.True(assessment.UnRead);
+                Assert.Equal((int)AssessmentStateEnum.Received, Convert.ToInt32(Sql("SELECT state_fk FROM snapshotassessmentsummary WHERE obid = @p0", snapshot)));
+                Assert.Equal(1L, Sql("SELECT count(*) FROM aeeeventlog WHERE snapshotid = @p0 AND aeeeventtype_fk = @p1", snapshot, (int)AeeEventTypeEnum.AssessmentReceived));
+            }
+        }
+
+        [Fact]
+        public void MailDocumentSaver_AttachesAReceivedMailToItsAssessmentAsANewBranch_InterimAdviceNeedsAnAssessment()
+        {
+            Guid snapshot;
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                Assessment stored = InCapitals((Assessment)StoredAssessment(persistence).Root);
+                MailDocument mail = new MailDocument();
+                Assessment root = (Assessment)mail.Root;
+                root.AssessmentNumber = stored.AssessmentNumber;
+                root.Originator = stored.Originator;
+                ((WorkProvider)root.AddAssociated("WorkProvider")).Code = stored.WorkProvider.Code;
+                ((MailHeader)root.AddAssociated("MailHeader")).Subject = "Instruction";
+
+                DocumentSaverParameters parameters = new DocumentSaverParameters();
+                parameters.DocumentToSave = mail;
+                parameters.TerminalId = "TERM01";
+                parameters.Source = DocumentSaverSources.HubReceive;
+                Assert.Equal(DocumentSaverResult.Ok, new InstructionMailDocumentSaver(persistence).Execute(parameters, out snapshot));
+
+                Assert.Equal(stored.OBID, root.OBID);
+                Assert.Equal(AssessmentStateEnum.OpenClaimed, root.State);
+                Assert.Equal((int)DocumentTypeEnum.MailDocument, Convert.ToInt32(Sql("SELECT documenttype_fk FROM assessmentsnapshot WHERE vid = @p0 AND documentid = @p1 AND branchid = 1", snapshot, stored.OBID)));
+                Assert.Equal((int)MailStatusEnum.Unread, Convert.ToInt32(Sql("SELECT status_fk FROM h_mailheader WHERE obid = @p0 AND branchid = 1 AND subject = 'Instruction'", root.MailHeader.OBID)));
+                Assert.Equal(1L, Sql("SELECT count(*) FROM assessment WHERE obid = @p0", stored.OBID));
+
+                MailDocument advice = new MailDocument();
+                ((Assessment)advice.Root).AssessmentNumber = "NOSUCH1";
+                ((Assessment)advice.Root).Originator = stored.Originator;
+                ((WorkProvider)advice.Root.AddAssociated("WorkProvider")).Code = stored.WorkProvider.Code;
+                parameters.DocumentToSave = advice;
+                Assert.Throws<DocumentSaverException>(() => new InterimAdviceMailDocumentSaver(persistence).Execute(parameters, out snapshot));
+            }
+        }
+    }
+}
