@@ -20,3 +20,8 @@ CREATE FUNCTION amc_services.deleteactivesessions(inuserid bytea, insystem integ
 RETURNS void LANGUAGE sql AS $$
 DELETE FROM sso_aeeactivesession WHERE aeeactivesession_fk IN (SELECT obid FROM aeeactivesession WHERE aeebusrole_fk = inuserid AND system_fk = insystem);
 DELETE FROM aeeactivesession WHERE aeebusrole_fk = inuserid AND system_fk = insystem $$;
+
+-- 022 AdminServices: what an administrator does to a user is written to the audit log (AeeBusRoleAudit, through ADMIN_NET).
+CREATE TABLE aeebusroleaudit (obid bytea, aeuser text, assessmentnumber text, componentcode text, description text, details text, entrydate timestamp, system_fk integer, winuser text, effector_fk bytea, affected_fk bytea);
+CREATE FUNCTION admin_net.insertaeebusroleaudit(inobid bytea, inaeuser text, inassessmentnumber text, incomponentcode text, indescription text, indetails text, inentrydate timestamp, insystem double precision, inwinuser text, inaffected bytea, ineffector bytea)
+RETURNS void LANGUAGE sql AS $$ INSERT INTO aeebusroleaudit (obid, aeuser, assessmentnumber, componentcode, description, details, entrydate, system_fk, winuser, affected_fk, effector_fk) VALUES (inobid, inaeuser, inassessmentnumber, incomponentcode, indescription, indetails, inentrydate, insystem, inwinuser, inaffected, ineffector) $$;

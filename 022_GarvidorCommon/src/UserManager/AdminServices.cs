@@ -570,8 +570,9 @@ namespace Garvidor.Common.UserManager
 			try
 			{
 				AeeBusRole br;
-				if (ValidateUser(CompanyCode, UserName, out br, ThisSystem,
-					preUserLoginCheckDel, CheckPassword, Password, SystemAccess).LoginResult == LoginResultEnum.LoginOK)
+				lr = ValidateUser(CompanyCode, UserName, out br, ThisSystem,
+					preUserLoginCheckDel, CheckPassword, Password, SystemAccess);
+				if (lr.LoginResult == LoginResultEnum.LoginOK)
 				{
 					//Kill user sessions
 					KillUserSession(Guid.Empty, br.OID, false, false, ThisSystem);

@@ -37,5 +37,47 @@ namespace Garvidor.Tests.UserServicesJobs
             UserServicesTests.Sql("UPDATE aeebusrole SET aeebusrolestatus_fk = @p0 WHERE obid = @p1", (int)AeeBusRoleStatusEnum.Inactive, company.ToByteArray());
             Assert.Equal(LoginResultEnum.LoginCompanyNoAccess, admin.ValidateUser(code, "ann", out br, SystemEnum.AE, "pw", PermissionTypeEnum.aeHasAccess).LoginResult);
         }
+
+        [Fact]
+        public void Login_IsRefusedBehindTheSystemLicence_WithNoSession()
+        {
+            string code = "AS" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Guid userId;
+            UserServicesTests.NewCompanyWithUser(code, "ann", AeeBusRoleTypeEnum.User, out userId);
+            AdminServices admin = new AdminServices(new AEPersistence());
+
+            Assert.Equal(LoginResultEnum.LoginUnknown, admin.Login(code, "bob", "pw", SystemEnum.AE, PermissionTypeEnum.aeHasAccess, true).LoginResult);
+            LoginResultStruct result = admin.Login(code, "ann", "pw", SystemEnum.AE, PermissionTypeEnum.aeHasAccess, true);
+            Assert.Equal(LoginResultEnum.LoginCompanyNoAccess, result.LoginResult);
+            Assert.Equal(Guid.Empty, result.SessionId);
+            Assert.Equal(0L, UserServicesTests.Scalar("SELECT count(*) FROM aeeactivesession WHERE aeebusrole_fk = @p0", userId.ToByteArray()));
+        }
+
+        [Fact]
+        public void CreateUser_ThenSuspend_ByTheAdministratorsSession()
+        {
+            string code = "AS" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Guid adminId;
+            Guid company = UserServicesTests.NewCompanyWithUser(code, "admin", AeeBusRoleTypeEnum.User, out adminId);
+            Guid session = Guid.NewGuid();
+            UserServicesTests.Sql("INSERT INTO aeeactivesession (obid, datecreated, lastaccessed, system_fk, aeebusrole_fk, company_fk) VALUES (@p0, now(), now(), @p1, @p2, @p3)",
+                session.ToByteArray(), (int)SystemEnum.AE, adminId.ToByteArray(), company.ToByteArray());
+            AdminServices admin = new AdminServices(new AEPersistence());
+
+            BusRoleStruct bob = new BusRoleStruct { LoginName = "bobjones", FirstName = "Bob", LastName = code, Email = "bob@garage.example", Password = "Secret12ab",
+                brType = AeeBusRoleTypeEnum.User, brStatus = AeeBusRoleStatusEnum.Active, Permissions = new[] { PermissionTypeEnum.chHasAccess, PermissionTypeEnum.aeHasAccess } };
+            AeeBusRole created = admin.CreateUser(session, bob);
+
+            AeeBusRole loaded = admin.GetBusRole(created.OID);
+            Assert.Equal("bobjones", loaded.Login_Name);
+            Assert.Equal("Bob " + code, loaded.Description);
+            Assert.Equal(Garvidor.Enterprise.Common.EncryptIt.Encrypt("Secret12ab"), loaded.Password);
+            Assert.True(loaded.PasswordExpiry < DateTime.Today, "a new user must change the password at the first logon");
+            Assert.True(Convert.ToInt64(UserServicesTests.Scalar("SELECT count(*) FROM aeebusroleaudit WHERE description = @p0", "Created user Bob " + code)) > 0);
+
+            admin.SuspendUser(session, created.OID);
+            Assert.Equal(AeeBusRoleStatusEnum.Inactive, admin.GetBusRole(created.OID).AeeBusRoleStatus);
+            Assert.True(Convert.ToInt64(UserServicesTests.Scalar("SELECT count(*) FROM aeebusroleaudit WHERE description = @p0", "Suspended user Bob " + code)) > 0);
+        }
     }
 }
