@@ -12,6 +12,7 @@ using Garvidor.Enterprise.Architectural;
 
 using Garvidor.Enterprise.Common.WebReports.Utils;
 using Garvidor.Enterprise.Common.WebReports;
+using ClientReportsData = Garvidor.Enterprise.Common.WebReports.ClientReportsData;
 using Garvidor.Enterprise.Business.ServerReports;
 namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Save
 {

@@ -1,0 +1,13 @@
+-- 045 AssessmentStorageCommon: the authorisation rules of a work provider (approval by amount). A rule set
+-- (RuleType AuthorisationRule) holds rule groups through RuleSetGroup, each group its rules; the rules are tried in
+-- sequence. workprovider_fk holds the work provider's key as Oracle raw text, as the job's query compares it. Each
+-- link has its key column on both sides (the persistence joins through one of them).
+CREATE TABLE aeeruleset (obid bytea PRIMARY KEY, datakey varchar(50), description varchar(255), ruletype_fk integer,
+    workprovider_fk varchar(32), wfrules_fk bytea, rulesetfeatures_fk bytea, rulesetgroup_fk bytea);
+CREATE TABLE rulesetgroup (obid bytea PRIMARY KEY, aeeruleset_fk bytea, aeerulegroup_fk bytea, adtaudit_fk bytea, adtpush_fk bytea,
+    adtresultdetails_fk bytea, adtaudithistory_fk bytea);
+CREATE TABLE aeerulegroup (obid bytea PRIMARY KEY, description varchar(255), preprocessor text, aeerule_fk bytea,
+    companytransrulegroup_fk bytea, rulesetgroup_fk bytea, agthistory_fk bytea, rulegroupaction_fk bytea, rulegroupfeatures_fk bytea,
+    rulegroupreport_fk bytea, agtpush_fk bytea, ruleresultfailed_fk bytea, ruleresultpassed_fk bytea);
+CREATE TABLE aeerule (obid bytea PRIMARY KEY, aeebusrole bytea, authorisationstatus integer, description varchar(255),
+    expression varchar(2000), locked integer, sequence integer, variabletype varchar(30), aeerulegroup_fk bytea);

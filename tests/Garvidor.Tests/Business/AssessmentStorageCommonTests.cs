@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Garvidor.Enterprise.Business.AssessmentStorageCommon.Extract;
+using Garvidor.Enterprise.Business.AssessmentStorageCommon.WorkFlow;
+using Garvidor.Enterprise.Database;
+using Garvidor.Enterprise.Entities;
+using Garvidor.Tests.Persistence;
+using Xunit;
+using static Garvidor.Tests.LorbeRex.LorbeRexServiceTests;
+
+namespace Garvidor.Tests.Business
+{
+    /// <summary>045 AssessmentStorageCommon: extraction, the workflow's events and approval by amount against PostgreSQL.</summary>
+    [Collection("Database")]
+    public class AssessmentStorageCommonTests
+    {
+        private static readonly Guid DefaultStatus = new Guid("ECF39767-40EA-4452-BFD8-6423A94B1AD3");
+
+        public AssessmentStorageCommonTests()
+        {
+            ProgramConfiguration.Restore();
+        }
+
+        private static string Unique()
+        {
+            return Guid.NewGuid().ToString("N").Substring(0, 12).ToUpperInvariant();
+        }
+
+        [Fact]
+        public void AssessmentDataExtractorEngine_ExtractsTheAssessmentsOfAVin()
+        {
+            string vin = "V" + Unique(), number = "X" + Unique();
+            Guid a1 = Guid.NewGuid(), a2 = Guid.NewGuid();
+            Sql("INSERT INTO assessment (obid, assessmentnumber, wan, creationdate) VALUES (@p0, @p1, 'W1', localtimestamp), (@p2, @p3, 'W2', localtimestamp)",
+                a1, number + "1", a2, number + "2");
+            Sql("INSERT INTO h_vehicle (obid, vin, registration, assessment_fk) VALUES (@p0, @p1, 'R1', @p2), (@p3, @p1, 'R2', @p4)", Guid.NewGuid(), vin, a1, Guid.NewGuid(), a2);
+
+            DataTable found = new AssessmentDataExtractorEngine().ExtractAssessementInformation(null, null, null, null, null, vin, null,
+                DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1), new AEPersistence());
+
+            Assert.Equal(new[] { number + "1", number + "2" }, new[] { found.Rows[0]["assessmentnumber"], found.Rows[1]["assessmentnumber"] });
+        }
+
+        [Fact]
+        public void GetAvailablesEvents_ListsTheEventsOfAStatus_AndOfTheDefaultStatusWhenNoneIsGiven()
+        {
+            Guid status = Guid.NewGuid(), company = Guid.NewGuid(), approve = Guid.NewGuid(), start = Guid.NewGuid();
+            string code = Unique().Substring(0, 8);
+            Sql("INSERT INTO eventtype (obid, code, eventname, eventtype_fk) VALUES (@p0, @p2, 'Approve', 1), (@p1, @p3, 'Start', 1)",
+                approve, start, code + "A", code + "S");
+            Sql("INSERT INTO wfeventrule VALUES (@p0, @p1, NULL, @p2), (@p3, @p1, NULL, @p4)", status, company, approve, DefaultStatus, start);
+
+            GetAvailablesEvents events = new GetAvailablesEvents();
+            List<EventType> ofStatus = events.GetAvailablesEventsForCompany(status, company);
+            List<EventType> ofDefault = events.GetAvailablesEventsForCompany(Guid.Empty, company);
+
+            Assert.Equal("Approve", Assert.Single(ofStatus).EventName);
+            Assert.Equal(start, Assert.Single(ofDefault).OID.OBID);
+            Assert.Equal("Start", events.GetEventType(code + "S").EventName);
+        }
+
+        private static AssessmentDocument Estimate(WorkProvider workProvider, decimal total)
+        {
+            AssessmentDocument doc = new AssessmentDocument();
+            doc.Root.WorkProvider = workProvider;
+            DamageEstimate estimate = (DamageEstimate)doc.Root.AddAssociated("DamageEstimate");
+            ((Calculation)estimate.AddAssociated("Calculation")).GrandTotalIncludingVAT = new Garvidor.Common.BaseEntities.Currency((double)total);
+            return doc;
+        }
+
+        /// <summary>A rule group of the rule set with one rule.</summary>
+        private static void Level(Guid ruleSet, string description, int sequence, string expression)
+        {
+            Guid setGroup = Guid.NewGuid(), group = Guid.NewGuid(), rule = Guid.NewGuid();
+            Sql("INSERT INTO rulesetgroup (obid, aeeruleset_fk, aeerulegroup_fk) VALUES (@p0, @p1, @p2)", setGroup, ruleSet, group);
+            Sql("INSERT INTO aeerulegroup (obid, description, rulesetgroup_fk, aeerule_fk) VALUES (@p0, 'Level', @p1, @p2)", group, setGroup, rule);
+            Sql("INSERT INTO aeerule VALUES (@p0, NULL, @p1, @p2, @p3, 0, @p1, 'System.Decimal', @p4)", rule, sequence, description, expression, group);
+        }
+
+        [Fact]
+        public void AuthorizedLevels_PicksTheWorkProvidersFirstRuleThatTheAmountMeets()
+        {
+            WorkProvider workProvider = new WorkProvider();
+            Guid ruleSet = Guid.NewGuid();
+            Sql("INSERT INTO aeeruleset (obid, datakey, description, ruletype_fk, workprovider_fk) VALUES (@p0, 'AUTH', 'Authorisation levels', 25, @p1)",
+                ruleSet, Garvidor.Common.DataConversions.ConvertGuidToOracleRaw(workProvider.OBID).ToUpper());
+            Level(ruleSet, "Senior", 1, "$Document.Root.DamageEstimate.Calculation[1==1].GrandTotalIncludingVAT>5000");
+            Level(ruleSet, "Manager", 2, "$Document.Root.DamageEstimate.Calculation[1==1].GrandTotalIncludingVAT>0");
+
+            AuthorizedLevels levels = new AuthorizedLevels();
+            Assert.Equal("Senior", levels.GetAuthorizedLevelsRule(Estimate(workProvider, 9000m)).Description);
+            Assert.Equal("Manager", levels.GetAuthorizedLevelsRule(Estimate(workProvider, 1000m)).Description);
+            Assert.Null(levels.GetAuthorizedLevelsRule(Estimate(new WorkProvider(), 9000m)));
+        }
+    }
+}
