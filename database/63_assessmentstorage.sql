@@ -11,3 +11,10 @@ CREATE TABLE aeerulegroup (obid bytea PRIMARY KEY, description varchar(255), pre
     rulegroupreport_fk bytea, agtpush_fk bytea, ruleresultfailed_fk bytea, ruleresultpassed_fk bytea);
 CREATE TABLE aeerule (obid bytea PRIMARY KEY, aeebusrole bytea, authorisationstatus integer, description varchar(255),
     expression varchar(2000), locked integer, sequence integer, variabletype varchar(30), aeerulegroup_fk bytea);
+
+-- 035 DocumentCommands.UpdateParkedAssessment: a saved version parked or not (the snapshot and its summary)
+CREATE FUNCTION documentcommands.updateassessmentparked(insnapshotid bytea, inparked integer)
+RETURNS void LANGUAGE sql AS $$
+    UPDATE assessmentsnapshot SET parked = inparked WHERE vid = insnapshotid;
+    UPDATE snapshotassessmentsummary SET parked = inparked WHERE obid = insnapshotid
+$$;

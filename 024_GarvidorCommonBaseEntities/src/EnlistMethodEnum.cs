@@ -17,7 +17,7 @@ namespace Garvidor.Common.BaseEntities
 		Required = RequiresNew,
 		NewTransaction = RequiresNew,
 		BEGIN_TRANSACTION = RequiresNew,
-		Begin = RequiresNew,
+		Begin = CreateOrEnlist,
 		Suppress,
 		Not_Supported = Suppress,
 		InRequired = CreateOrEnlist,

@@ -13,15 +13,15 @@ namespace Garvidor.Enterprise.Business
 		ImportAssessment	= 4,
 		// MigrateAssessment will include all types of assessment migration, this will include v1 - v2 migration and CRDT,CRDA migration
 		MigrateAssessment	= 5,
-		// the uploads 045 names: the kinds of estimate it saves, and its own create and save
+		// the uploads 045 names: the kinds of estimate it saves; its own create and save upload a regular estimate
 		RegularEstimate		= 6,
 		LiabilityEstimate	= 7,
 		LiabilityWorkshopEstimate = 8,
 		WorkshopEstimate	= 9,
 		SalvageEstimate		= 10,
 		AccessoriesDocument	= 11,
-		UploadProgramAssessment = 12,
-		Save				= 13,
+		UploadProgramAssessment = RegularEstimate,
+		Save				= RegularEstimate,
 		UPLOAD				= OnlineUpload,
 		Create				= NewAssessment
 	}

@@ -1,10 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using Garvidor.Enterprise.Architectural;
+using Garvidor.Enterprise.Business;
 using Garvidor.Enterprise.Business.AssessmentStorageCommon.Extract;
+using Garvidor.Enterprise.Business.AssessmentStorageCommon.Save;
 using Garvidor.Enterprise.Business.AssessmentStorageCommon.WorkFlow;
 using Garvidor.Enterprise.Database;
 using Garvidor.Enterprise.Entities;
+using Garvidor.Enterprise.Common;
+using Garvidor.Tests.DocumentSaver;
 using Garvidor.Tests.Persistence;
 using Xunit;
 using static Garvidor.Tests.LorbeRex.LorbeRexServiceTests;
@@ -76,6 +81,52 @@ namespace Garvidor.Tests.Business
             Sql("INSERT INTO rulesetgroup (obid, aeeruleset_fk, aeerulegroup_fk) VALUES (@p0, @p1, @p2)", setGroup, ruleSet, group);
             Sql("INSERT INTO aeerulegroup (obid, description, rulesetgroup_fk, aeerule_fk) VALUES (@p0, 'Level', @p1, @p2)", group, setGroup, rule);
             Sql("INSERT INTO aeerule VALUES (@p0, NULL, @p1, @p2, @p3, 0, @p1, 'System.Decimal', @p4)", rule, sequence, description, expression, group);
+        }
+
+        [Fact]
+        public void SaveAssessment_UploadAssessment_SavesANewVersionUnderTheSessionsLock_NotParked()
+        {
+            Guid busRole = Guid.NewGuid(), session = Guid.NewGuid(), saveEvent = Guid.NewGuid();
+            Sql("INSERT INTO aeebusrole (obid, login_name, description) VALUES (@p0, 'saver', 'Saver')", busRole);
+            Sql("INSERT INTO aeeactivesession (obid, aeebusrole_fk) VALUES (@p0, @p1)", session, busRole);
+            AssessmentDocument document;
+            using (AEPersistence p = new AEPersistence(session))
+            {
+                document = DocumentSaverTests.StoredAssessment(p);
+                Assert.Equal(DocumentLockStatus.LockAcquired, DocumentCommands.AcquireLock(document.Root.OBID, session, false, p));
+            }
+            Assessment assessment = document.Root;
+            assessment.Owner = new AeeBusRole();
+            Garvidor.Enterprise.Entities.Events events = (Garvidor.Enterprise.Entities.Events)assessment.AddAssociated("Events");
+            events.AddAssociated("EventType", new EventType { Code = "SAV" });
+
+            Guid snapshot;
+            string savedXml;
+            LockDetails lockDetails;
+            Assert.Equal(ReturnCode.Success, new SaveAssessment().UploadAssessment(document, AssessmentUploadType.Save, AssessmentUploadOption.CleanData,
+                session, Guid.Empty, out snapshot, out savedXml, out lockDetails));
+
+            Assert.Equal(0, Convert.ToInt32(Sql("SELECT parked FROM assessmentsnapshot WHERE vid = @p0 AND documentid = @p1", snapshot, assessment.OBID)));
+            Assert.Contains(assessment.AssessmentNumber, savedXml);
+        }
+
+        [Fact]
+        public void AoWorkFlow_ListsTheRulesOfTheCasesStatus()
+        {
+            Guid aoDefinition = new Guid("05A4D50D-5F09-F760-E053-743D420A2BA6"), status = Guid.NewGuid(), next = Guid.NewGuid();
+            Guid aoCase = Guid.NewGuid(), rule = Guid.NewGuid(), send = Guid.NewGuid();
+            Sql("INSERT INTO wfdefinition (obid, code) SELECT @p0, 'AO' WHERE NOT EXISTS (SELECT 1 FROM wfdefinition WHERE obid = @p0)", aoDefinition);
+            Sql("INSERT INTO wfstatus (obid, code, description) VALUES (@p0, 'OPEN', 'Open'), (@p1, 'SENT', 'Sent')", status, next);
+            Sql("INSERT INTO eventtype (obid, code, eventname) VALUES (@p0, @p1, 'Send')", send, Unique().Substring(0, 8));
+            Sql("INSERT INTO aoassessment (obid, assessmentnumber, wfstatus_fk) VALUES (@p0, 'AO1', @p1)", aoCase, status);
+            Sql("INSERT INTO wfrules (obid, wfdefinition_fk, sourcestatus_fk, eventtype_fk, targetstatus_fk) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                rule, aoDefinition, status, send, next);
+
+            WFRules found = Assert.Single(new Garvidor.Enterprise.Business.AssessmentStorageCommon.AlneTia.AoWorkFlow().GetAvailablesWfRules(aoCase));
+
+            Assert.Equal(rule, found.OBID);
+            Assert.Equal("Send", found.EventType.EventName);
+            Assert.Equal("SENT", found.TargetStatus.Code);
         }
 
         [Fact]
