@@ -45,7 +45,7 @@ namespace Garvidor.Common.BaseEntities
 		CheckoutChildren = 0x80,
 		// 048's names: the copy keeps the keys (OBIDs); version history is not acted on by the deep copy here
 		WithOBIDs = RetainKeys,
-		IncludeVersionHistory = 0x100,
+		IncludeVersionHistory = RetainKeys | 0x100,
 		Root = 0x200,
 		ResetNullFKs = 0x400
 	}

@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using Garvidor.Common.BaseEntities;
+using Garvidor.Common.Persistence;
+using Garvidor.Enterprise.Business;
+using Garvidor.Enterprise.Entities;
+using Garvidor.Tests.Persistence;
+using Npgsql;
+using Xunit;
+
+namespace Garvidor.Tests.Business
+{
+    /// <summary>
+    /// 048's part-price substitutors: from the engine's Output-90 parts and their own source, each builds the P8003
+    /// records (part, price, supplier) that it hands to the LanteTro engine for the second calculation.
+    /// </summary>
+    [Collection("Database")]
+    public class PartSubstitutionTests
+    {
+        private const string Db = "Host=localhost;Username=postgres;Password=postgres;Database=enterprise";
+
+        // an Output-90 part line (record 70): guide number, description, part number, price in cents
+        private static string Part70(string guide, string description, string partNumber, int cents)
+        {
+            return ("70" + guide + description.PadRight(20) + partNumber.PadRight(18) + cents.ToString().PadLeft(9, '0')).PadRight(128);
+        }
+
+        private static MemoryStream Output90(params string[] lines)
+        {
+            return new MemoryStream(Encoding.ASCII.GetBytes(string.Concat(lines)));
+        }
+
+        private static void Sql(string sql, params object[] values)
+        {
+            using (NpgsqlConnection c = new NpgsqlConnection(Db))
+            {
+                c.Open();
+                using (NpgsqlCommand cmd = new NpgsqlCommand(sql, c))
+                {
+                    for (int i = 0; i < values.Length; i++)
+                        cmd.Parameters.AddWithValue("p" + i, values[i]);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        [Fact]
+        public void SalvagePartList_HandsOnTheSalvagePartsAtTheirNetPriceWithMarkUpBesideTheOEMPart()
+        {
+            AssessmentDocument doc = EngineCalculationTests.NewMaceAssessment();
+            Repair door = ((Assessment)doc.Root).DamageEstimate.Repair[0];
+            SalvagePart used = (SalvagePart)door.AddAssociated("SalvagePart");
+            used.ReplacementType = PartTypeEnum.SecondHand;
+            used.PartNumber = "SH-DR100";
+            used.OEMPartNumber = "DR100";
+            used.Amount = (Currency)200.0;
+            used.DiscountPC = (Currency)10.0;
+            used.MarkUP = (Currency)5.0;
+            // an inserted part the salvage service has not confirmed is left out
+            SalvagePart inserted = (SalvagePart)door.AddAssociated("SalvagePart");
+            inserted.ReplacementType = PartTypeEnum.Inserted;
+            inserted.ConfirmationStatus = -1;
+            inserted.PartNumber = "IN-DR100";
+            inserted.Amount = (Currency)50.0;
+
+            SalvagePartList parts = new SalvagePartList();
+            Assert.Equal(1, parts.Load(doc, Output90(Part70("0120", "DOOR", "DR100", 25000), Part70("0130", "WING", "WG300", 9000))));
+
+            P8003Record record = parts.P8003Collection[0];
+            Assert.Equal("SH-DR100".PadRight(18), record.PartNumber);
+            Assert.Equal(903, record.SupplierCode);   // second hand: 'C'
+            Assert.Equal(190, record.PartPrice, 2);   // 200 less 10 %, plus 5 % of 200
+            Assert.Equal("DR100".PadRight(18), record.OEMPartNumber);
+            Assert.Equal(250, record.OEMPartPrice, 2);
+        }
+
+        [Fact]
+        public void AlternativePricePartList_TakesTheSuppliersLatestEffectivePriceForTheOutput90Parts()
+        {
+            Guid supplier = Guid.NewGuid();
+            Sql("INSERT INTO partsupplier (obid, code, applydiscount, applyconversion, useoemprices) VALUES (@p0, '17', 0, 0, 0)", supplier.ToByteArray());
+            DateTime now = DateTime.Now;
+            foreach (object[] row in new[] { new object[] { "DR100", 200.0, now.AddDays(-30) }, new object[] { "DR100", 180.0, now.AddDays(-1) }, new object[] { "DR100", 150.0, now.AddDays(5) } })
+                Sql("INSERT INTO alternativepricelist (obid, partnumber, partprice, effectivedate, partsupplier_fk) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                    Guid.NewGuid().ToByteArray(), row[0], row[1], row[2], supplier.ToByteArray());
+            try
+            {
+                AssessmentDocument doc = EngineCalculationTests.NewMaceAssessment();
+                PartSupplier priceList = new PartSupplier();
+                priceList.OID = new OID(supplier);
+                priceList.Code = "17";
+                priceList.UseOEMPrices = false;
+                ((Assessment)doc.Root).PriceList = priceList;
+                using (OraclePersistence persistence = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
+                {
+                    AlternativePricePartList parts = new AlternativePricePartList(persistence);
+                    parts.OriginalPartList = new List<ValidPart>();
+                    parts.Load(doc, Output90(Part70("0120", "DOOR", "DR100", 25000), Part70("0130", "WING", "WG300", 9000)));
+
+                    P8003Collection records = parts.GetParts();
+                    Assert.Equal(2, records.Count);
+                    Assert.Equal("DR100".PadRight(18), records[0].PartNumber);
+                    Assert.Equal(120, records[0].GuideNumber);
+                    Assert.Equal(17, records[0].SupplierCode);
+                    Assert.Equal(180, records[0].PartPrice, 2);
+                    Assert.Equal("WG300".PadRight(18), records[1].PartNumber);
+                    Assert.Equal(0, records[1].PartPrice, 2);
+                }
+            }
+            finally
+            {
+                Sql("DELETE FROM alternativepricelist WHERE partsupplier_fk = @p0", supplier.ToByteArray());
+                Sql("DELETE FROM partsupplier WHERE obid = @p0", supplier.ToByteArray());
+            }
+        }
+    }
+}
