@@ -9,7 +9,7 @@ using Garvidor.Common.Reporting;
 using Garvidor.Common.Reporting.BaseReportCreators;
 using Garvidor.Common.Reporting.Data;
 using Garvidor.Enterprise.Entities;
-using Garvidor.Enterprise.Business.AssessmentServiceCommon;
+using static Garvidor.Enterprise.Business.AssessmentServiceCommon;
 using Garvidor.Enterprise.Business.VersionCompare;
 using Garvidor.Enterprise.Common.WebReports.Models;
 using Garvidor.Enterprise.Common.WebReports.Properties;

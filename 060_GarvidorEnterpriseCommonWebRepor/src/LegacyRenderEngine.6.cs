@@ -11,7 +11,7 @@ namespace Garvidor.Enterprise.Common.WebReports
     using Garvidor.Common.Reporting.HTML2PDF;
     using Garvidor.Common.RulesEngine;
     using Garvidor.Enterprise.Business;
-    using Garvidor.Enterprise.Business.AssessmentServiceCommon;
+    using static Garvidor.Enterprise.Business.AssessmentServiceCommon;
     using Garvidor.Enterprise.Common.DataRepositories;
     using Garvidor.Enterprise.Common.Global;
     using Garvidor.Enterprise.Common.Global.Canonicals;

@@ -23,7 +23,7 @@ using System.Threading;
 using Garvidor.Enterprise.Common.WebReports.Properties;
 using Newtonsoft.Json;
 using Garvidor.Enterprise.Business.AssessmentService;
-using Garvidor.Common.Compression;
+using static Garvidor.Common.Compression;
 using Garvidor.Enterprise.Persistence;
 using Garvidor.Enterprise.Common.WebReports.Helpers;
 using Garvidor.Enterprise.Business;

@@ -2,7 +2,7 @@ using System;
 using Garvidor.Common;
 using Garvidor.Enterprise.Entities;
 using CommonTools;
-using Garvidor.Enterprise.Business.AssessmentServiceCommon;
+using static Garvidor.Enterprise.Business.AssessmentServiceCommon;
 using Garvidor.Enterprise.Common.WebReports.Models;
 
 namespace Garvidor.Enterprise.Common.WebReports

@@ -2,7 +2,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Models
 {
     public class RepairTypeTotalsModel
     {
-        public Entities.PartTypeEnum PartType { get; set; }
+        public Enterprise.Entities.PartTypeEnum PartType { get; set; }
 
         public string PartTypeDesc { get; set; }
 

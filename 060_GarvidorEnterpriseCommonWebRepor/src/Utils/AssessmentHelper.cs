@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 using Garvidor.Common;
 using Garvidor.Common.Caching;
 using Garvidor.Common.Configuration;
-using Garvidor.Enterprise.Business.AssessmentServiceCommon;
+using static Garvidor.Enterprise.Business.AssessmentServiceCommon;
 using Garvidor.Enterprise.Common.WebReports.Constants;
 using Garvidor.Enterprise.Common.WebReports.Properties;
 using Garvidor.Enterprise.Common.WebReports.TemplateCustomizations;

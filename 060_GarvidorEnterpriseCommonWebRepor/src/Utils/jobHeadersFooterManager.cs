@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Common.Configuration;
-using Garvidor.Enterprise.Business.AssessmentServiceCommon;
+using static Garvidor.Enterprise.Business.AssessmentServiceCommon;
 using Garvidor.Persistence.XmlPersistence;
 using AssessmentUtils = CommonTools.AssessmentUtilities;
 using System.Xml.Serialization;
