@@ -216,7 +216,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                             if (workProviderHeaderDefinition.Count > 0)
                             {
                                 workProviderAdminInfoManager.GetCompanyAdminInfo(SessionId, ((Assessment)ri.Assessment.Root).WorkProvider.OBID, out AdminInfo);
-                                headerWorkProvider += dynamicHeader.CreateHeaderWorkProviderForReport(workProviderHeaderDefinition, AdminInfo, ref _suppliersInfo);
+                                headerWorkProvider += dynamicHeader.CreateHeaderWorkProviderForReport(workProviderHeaderDefinition, AdminInfo, out _suppliersInfo);
                                 header += "<table width=\"100%\">";
                                 header += "<tr><td>&nbsp;</td></tr>";
                                 header += "<tr><td>&nbsp;</td></tr>";
@@ -232,7 +232,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                             if (workProviderHeaderDefinition.Count > 0)
                             {
                                 workProviderAdminInfoManager.GetAdminInfo(SessionId, ((Assessment)ri.Assessment.Root).WorkProvider.OBID, out AdminInfo);
-                                headerWorkProvider += dynamicHeader.CreateHeaderWorkProviderForReport(workProviderHeaderDefinition, AdminInfo, ref _suppliersInfo);
+                                headerWorkProvider += dynamicHeader.CreateHeaderWorkProviderForReport(workProviderHeaderDefinition, AdminInfo, out _suppliersInfo);
                                 header += "<table width=\"100%\">";
                                 header += "<tr><td>&nbsp;</td></tr>";
                                 header += "<tr><td>&nbsp;</td></tr>";
@@ -265,11 +265,11 @@ namespace Garvidor.Enterprise.Common.WebReports
                         body = body.Replace("#!SELECTED_POSITIONS!#", ClientReportsHelper.ConvertDataTableToHtml(ClientReportsHelper.GetAllPartListing(ri.Assessment)));
 
                         //TOOL PREPARATION IRE PLASTIC ,TOOL PREPARATION IRE METAL,LIGHT REPAIR,MEDIUM REPAIR,HEAVY REPAIR
-                        body = body.Replace("TOOL PREPARATION IRE PLASTIC", Resources.TXT_REPORTS_TOOLPREPIREPLAST);
-                        body = body.Replace("TOOL PREPARATION IRE METAL", Resources.TXT_REPORTS_TOOLPREPIREMETAL);
-                        body = body.Replace("LIGHT REPAIR", Resources.TXT_REPORTS_LIGHTREPAIR);
-                        body = body.Replace("MEDIUM REPAIR", Resources.TXT_REPORTS_MEDIUMREPAIR);
-                        body = body.Replace("HEAVY REPAIR", Resources.TXT_REPORTS_HEAVYREPAIR);
+                        body = body.Replace("TOOL PREPARATION IRE PLASTIC", Properties.Resources.TXT_REPORTS_TOOLPREPIREPLAST);
+                        body = body.Replace("TOOL PREPARATION IRE METAL", Properties.Resources.TXT_REPORTS_TOOLPREPIREMETAL);
+                        body = body.Replace("LIGHT REPAIR", Properties.Resources.TXT_REPORTS_LIGHTREPAIR);
+                        body = body.Replace("MEDIUM REPAIR", Properties.Resources.TXT_REPORTS_MEDIUMREPAIR);
+                        body = body.Replace("HEAVY REPAIR", Properties.Resources.TXT_REPORTS_HEAVYREPAIR);
 
                         if (IncludeImages && (currentAssessment.ZendarexImageHeader.Count > 0))
                         {

@@ -477,10 +477,10 @@ namespace Garvidor.Enterprise.Common.WebReports
                     Guid objObidTmp = Guid.Empty;
                     DataTable objContactuserTmp = null;
                     POC objPoc = assessment.POC.FirstOrDefault(model => model.ContactType == ContactTypeEnum.Repairer);
-                    bool blnIsRemote = objAssessUtils.IsRemote(assessment.OBID, ref objObidTmp);
+                    bool blnIsRemote = objAssessUtils.IsRemote(assessment.OBID, out objObidTmp);
                     if (blnIsRemote)
                     {
-                        objAssessUtils.GetAdminInfoByObid(objObidTmp, ref objContactuserTmp);
+                        objAssessUtils.GetAdminInfoByObid(objObidTmp, out objContactuserTmp);
                         if (objContactuserTmp != null && objContactuserTmp.Rows.Count > 0)
                         {
                             #region Preenche os Dados do Repairer caso ele seja Remoto
@@ -515,7 +515,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                     {
                         if (objPoc != null && objPoc.ContactDetail != null)
                         {
-                            objAssessUtils.GetAdminInfoByLegalCertificate(objPoc.ContactDetail.LegalCertificate, ref objContactuserTmp);
+                            objAssessUtils.GetAdminInfoByLegalCertificate(objPoc.ContactDetail.LegalCertificate, out objContactuserTmp);
                             if (objContactuserTmp != null && objContactuserTmp.Rows.Count > 0)
                             {
                                 #region Preenche os Dados do Repairer caso ele não seja Remoto

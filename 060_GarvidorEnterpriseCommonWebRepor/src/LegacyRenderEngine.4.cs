@@ -134,7 +134,7 @@ namespace Garvidor.Enterprise.Common.WebReports
 
         #endregion
 
-        private MemoryStream GeneratePDFReportFromHTML(IEnumerable<Garvidor.Enterprise.Common.ReportClass.HTMLReport> htmlReports, bool UseMarginSettings)
+        private MemoryStream GeneratePDFReportFromHTML(IEnumerable<Garvidor.Enterprise.Business.ServerReports.HTMLReport> htmlReports, bool UseMarginSettings)
         {
             Garvidor.Common.AxTrace.TraceEnter();
 
@@ -143,7 +143,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                 Garvidor.Common.Reporting.HTML2PDF.MultiSectionPDF oMultiSectionPDF =
                     new Garvidor.Common.Reporting.HTML2PDF.MultiSectionPDF();
 
-                foreach (Garvidor.Enterprise.Common.ReportClass.HTMLReport htmlReport in htmlReports)
+                foreach (Garvidor.Enterprise.Business.ServerReports.HTMLReport htmlReport in htmlReports)
                 {
                     Garvidor.Common.Reporting.HTML2PDF.HTML2PDF section = oMultiSectionPDF.AddNewSection(htmlReport.Body, htmlReport.Header, htmlReport.Footer, htmlReport.Stylesheet);
 

@@ -30,7 +30,7 @@ namespace Garvidor.Enterprise.Common.WebReports
     using Garvidor.Persistence;
     using Oracle.DataAccess.Client;
     using Persistence = Garvidor.Enterprise.Common.Global.Canonicals;
-    using HTMLReport = Garvidor.Enterprise.Common.ReportClass.HTMLReport;
+    using HTMLReport = Garvidor.Enterprise.Business.ServerReports.HTMLReport;
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -59,7 +59,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                     return null;
 
                 if (reportData.Job == null)
-                    throw new ClientReportsException(Resources.TXT_REPORTS_EXECPTION_JOB_IS_NULL);
+                    throw new ClientReportsException(Properties.Resources.TXT_REPORTS_EXECPTION_JOB_IS_NULL);
 
 
                 VersionCompareServer tacbob = new VersionCompareServer();

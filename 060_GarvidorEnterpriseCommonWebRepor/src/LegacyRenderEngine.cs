@@ -11,6 +11,7 @@ using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Common.WebReports.Utils;
 using Garvidor.Enterprise.Common.Reporting;
 using Garvidor.Enterprise.Common.ReportClass;
+using HTMLReport = Garvidor.Enterprise.Business.ServerReports.HTMLReport;
 using Garvidor.Enterprise.Common.WebReports.RenderingEngines;
 using System.Data;
 using System.Configuration;
@@ -528,7 +529,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                                     if (workProviderHeaders.Count > 0)
                                     {
                                         workProviderAdminInfoManager.GetCompanyAdminInfo(this.SessionId, (clientReportsData.Assessment.Root as Assessment).WorkProvider.OBID, out workProviderAdminInfo);
-                                        headerFields = headerFields + dynamicHeaders.CreateHeaderWorkProviderForReport(workProviderHeaders, workProviderAdminInfo, ref headerAEGVersion);
+                                        headerFields = headerFields + dynamicHeaders.CreateHeaderWorkProviderForReport(workProviderHeaders, workProviderAdminInfo, out headerAEGVersion);
 
                                         htmlHeader += "<table width=\"100%\">";
 
@@ -550,7 +551,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                                     if (workProviderHeaders.Count > 0)
                                     {
                                         workProviderAdminInfoManager.GetAdminInfo(this.SessionId, (clientReportsData.Assessment.Root as Assessment).WorkProvider.OBID, out workProviderAdminInfo);
-                                        headerFields = headerFields + dynamicHeaders.CreateHeaderWorkProviderForReport(workProviderHeaders, workProviderAdminInfo, ref headerAEGVersion);
+                                        headerFields = headerFields + dynamicHeaders.CreateHeaderWorkProviderForReport(workProviderHeaders, workProviderAdminInfo, out headerAEGVersion);
                                         htmlHeader += "<table width=\"100%\">";
 
                                         htmlHeader += "<tr><td>&nbsp;</td></tr>";
@@ -582,11 +583,11 @@ namespace Garvidor.Enterprise.Common.WebReports
                             reportBody = reportBody.Replace("#!ADMIN_INFO!#", GenAdminDataInfoSection(clientReportsData.Assessment.Root as Assessment));
                             reportBody = reportBody.Replace("#!FINAL_TOTALS!#", GenTotalsFinalSummarySection(clientReportsData.Assessment.Root as Assessment));
                             reportBody = reportBody.Replace("#!SELECTED_POSITIONS!#", ClientReportsHelper.ConvertDataTableToHtml(ClientReportsHelper.GetAllPartListing(clientReportsData.Assessment)));
-                            reportBody = reportBody.Replace("TOOL PREPARATION IRE PLASTIC", Resources.TXT_REPORTS_TOOLPREPIREPLAST);
-                            reportBody = reportBody.Replace("TOOL PREPARATION IRE METAL", Resources.TXT_REPORTS_TOOLPREPIREMETAL);
-                            reportBody = reportBody.Replace("LIGHT REPAIR", Resources.TXT_REPORTS_LIGHTREPAIR);
-                            reportBody = reportBody.Replace("MEDIUM REPAIR", Resources.TXT_REPORTS_MEDIUMREPAIR);
-                            reportBody = reportBody.Replace("HEAVY REPAIR", Resources.TXT_REPORTS_HEAVYREPAIR);
+                            reportBody = reportBody.Replace("TOOL PREPARATION IRE PLASTIC", Properties.Resources.TXT_REPORTS_TOOLPREPIREPLAST);
+                            reportBody = reportBody.Replace("TOOL PREPARATION IRE METAL", Properties.Resources.TXT_REPORTS_TOOLPREPIREMETAL);
+                            reportBody = reportBody.Replace("LIGHT REPAIR", Properties.Resources.TXT_REPORTS_LIGHTREPAIR);
+                            reportBody = reportBody.Replace("MEDIUM REPAIR", Properties.Resources.TXT_REPORTS_MEDIUMREPAIR);
+                            reportBody = reportBody.Replace("HEAVY REPAIR", Properties.Resources.TXT_REPORTS_HEAVYREPAIR);
 
                             if (IncludeImages && currentAssessment.ZendarexImageHeader.Count > 0)
                             {

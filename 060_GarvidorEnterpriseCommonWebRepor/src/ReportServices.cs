@@ -35,7 +35,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                 rc.ReportType = model.ReportType;
                 ReportUtilities ru = new ReportUtilities();
 
-                innerResult = ru.Save(sessionId, model.SnapshotId, rh, ref sequenceNumber);
+                innerResult = ru.Save(sessionId, model.SnapshotId, rh, out sequenceNumber);
             }
             catch (Exception ex)
             {

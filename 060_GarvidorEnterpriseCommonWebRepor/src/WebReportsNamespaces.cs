@@ -16,9 +16,7 @@ namespace Garvidor.Common.DocumentSerializer { }
 namespace Garvidor.Common.LocalCacheRepository.Filters { }
 namespace Garvidor.Common.LocalCacheRepository.Internal { }
 namespace Garvidor.Common.PersistenceBase { }
-namespace Garvidor.Enterprise.Business.Common { }
 namespace Garvidor.Enterprise.Business.Framework { }
-namespace Garvidor.Enterprise.Common.Common { }
 namespace Garvidor.Enterprise.Common.Reporting { }
 namespace Garvidor.Enterprise.Common.ReportsCommon.Snapshot { }
 namespace Garvidor.Enterprise.Common.DataRepositories { }

@@ -10,7 +10,6 @@ using Garvidor.Enterprise.BackOffice;
 using Garvidor.Enterprise.DataServices;
 using Garvidor.Enterprise.Common.ModuleLogging;
 using Garvidor.Enterprise.Business;
-using Garvidor.Enterprise.Common.Resources;
 using Garvidor.Enterprise.Architectural;
 using Garvidor.Common;
 using Garvidor.Common.Configuration;

@@ -1650,11 +1650,11 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                     : builder.CurrentAssessment.WorkProvider.Description,
                 PaintLevel = paintLevel,
                 CaseState = caseState,
-                ToolPrepirePlast = Resources.TOOLPREPIREPLAST,
-                ToolPrepireMetal = Resources.TOOLPREPIREMETAL,
-                LightRepair = Resources.LIGHTREPAIR,
-                MediumRepair = Resources.MEDIUMREPAIR,
-                HeavyRepair = Resources.HEAVYREPAIR,
+                ToolPrepirePlast = Properties.Resources.TOOLPREPIREPLAST,
+                ToolPrepireMetal = Properties.Resources.TOOLPREPIREMETAL,
+                LightRepair = Properties.Resources.LIGHTREPAIR,
+                MediumRepair = Properties.Resources.MEDIUMREPAIR,
+                HeavyRepair = Properties.Resources.HEAVYREPAIR,
                 AuthDate = authDate,
                 PartSupplier = partSupplier,
                 ReportName = this.CalculateReportName(this.ReportCode, 0),
@@ -1752,9 +1752,9 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                     || itemPoc.ContactType == ContactTypeEnum.ThirdParty ||
                     itemPoc.ContactType == ContactTypeEnum.Insurer)
                 {
-                    line02 = Resources.Line02 + ": ";
-                    line03 = Resources.Line03 + ": ";
-                    line04 = Resources.Line04 + ": ";
+                    line02 = Properties.Resources.Line02 + ": ";
+                    line03 = Properties.Resources.Line03 + ": ";
+                    line04 = Properties.Resources.Line04 + ": ";
                     line05 = "Line05: ";
                 }
 
@@ -1768,8 +1768,8 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                     itemPoc.ContactType == ContactTypeEnum.VehicleLocation
                     || itemPoc.ContactType == ContactTypeEnum.AccidentLocation)
                 {
-                    email2 = Resources.Email2 + ": ";
-                    lglCertificate = Resources.LegalCertificate + ": ";
+                    email2 = Properties.Resources.Email2 + ": ";
+                    lglCertificate = Properties.Resources.LegalCertificate + ": ";
                 }
 
                 var claimContactDetail = new ContactDetailModel
@@ -1778,13 +1778,13 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                     ContactType = itemPoc.ContactType.ToString(),
                     LabelForContactType = "ContactType: ",
                     Name = item.IsNull.Name ? string.Empty : item.Name,
-                    LabelForName = Resources.Name + ": ",
+                    LabelForName = Properties.Resources.Name + ": ",
                     Surname = item.IsNull.Surname ? string.Empty : item.Surname,
-                    LabelForSurname = Resources.Surname + ": ",
+                    LabelForSurname = Properties.Resources.Surname + ": ",
                     Comments = item.IsNull.Comments ? string.Empty : item.Comments,
                     LabelForComments = "Comments: ",
                     EMailAddress = item.IsNull.EMailAddress ? string.Empty : item.EMailAddress,
-                    LabelForEMailAddress = Resources.EmailAddress + ": ",
+                    LabelForEMailAddress = Properties.Resources.EmailAddress + ": ",
                     EMailAddress2 = item.IsNull.EMailAddress2 ? string.Empty : item.EMailAddress2,
                     LabelForEMailAddress2 = email2,
                     ExternalType = item.IsNull.ExternalType ? string.Empty : item.ExternalType,
@@ -1796,7 +1796,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                     LegalCertificate = item.IsNull.LegalCertificate ? string.Empty : item.LegalCertificate,
                     LabelForLegalCertificate = lglCertificate,
                     Line01 = item.IsNull.Line01 ? string.Empty : item.Line01,
-                    LabelForLine01 = Resources.Address + ": ",
+                    LabelForLine01 = Properties.Resources.Address + ": ",
                     Line02 = item.IsNull.Line02 ? string.Empty : item.Line02,
                     LabelForLine02 = line02,
                     Line03 = item.IsNull.Line03 ? string.Empty : item.Line03,
@@ -1808,19 +1808,19 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                     Organisation = item.IsNull.Organisation ? string.Empty : item.Organisation,
                     LabelForOrganisation = "Organisation: ",
                     PostCode = item.IsNull.PostCode ? string.Empty : item.PostCode,
-                    LabelForPostCode = Resources.PostCode + ": ",
+                    LabelForPostCode = Properties.Resources.PostCode + ": ",
                     ReferenceCode = item.IsNull.ReferenceCode ? string.Empty : item.ReferenceCode,
                     LabelForReferenceCode = "ReferenceCode: ",
                     TelBusiness = item.IsNull.TelBusiness ? string.Empty : item.TelBusiness,
-                    LabelForTelBusiness = Resources.BusinessTel + ": ",
+                    LabelForTelBusiness = Properties.Resources.BusinessTel + ": ",
                     TelFax = item.IsNull.TelFax ? string.Empty : item.TelFax,
-                    LabelForTelFax = Resources.FaxTel + ": ",
+                    LabelForTelFax = Properties.Resources.FaxTel + ": ",
                     TelHome = item.IsNull.TelHome ? string.Empty : item.TelHome,
-                    LabelForTelHome = Resources.HomeTel + ": ",
+                    LabelForTelHome = Properties.Resources.HomeTel + ": ",
                     TelMobile = item.IsNull.TelMobile ? string.Empty : item.TelMobile,
-                    LabelForTelMobile = Resources.MobileTel + ": ",
+                    LabelForTelMobile = Properties.Resources.MobileTel + ": ",
                     TelOther = item.IsNull.TelOther ? string.Empty : item.TelOther,
-                    LabelForTelOther = Resources.OtherTel + ": ",
+                    LabelForTelOther = Properties.Resources.OtherTel + ": ",
                     Title = item.IsNull.Title ? string.Empty : item.Title,
                     LabelForTitle = "Title: ",
                     VATIDNumber = item.IsNull.VATIDNumber ? string.Empty : item.VATIDNumber,
@@ -1854,37 +1854,37 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
             switch (contactType)
             {
                 case ContactTypeEnum.Insurer:
-                    name = Resources.Insurer;
+                    name = Properties.Resources.Insurer;
                     break;
                 case ContactTypeEnum.Insured:
-                    name = Resources.Insured;
+                    name = Properties.Resources.Insured;
                     break;
                 case ContactTypeEnum.Owner:
-                    name = Resources.Owner;
+                    name = Properties.Resources.Owner;
                     break;
                 case ContactTypeEnum.Repairer:
-                    name = Resources.Repairer;
+                    name = Properties.Resources.Repairer;
                     break;
                 case ContactTypeEnum.SalvageLocation:
-                    name = Resources.SalvageLocation;
+                    name = Properties.Resources.SalvageLocation;
                     break;
                 case ContactTypeEnum.ThirdParty:
-                    name = Resources.ThirdParty;
+                    name = Properties.Resources.ThirdParty;
                     break;
                 case ContactTypeEnum.UserDriver:
-                    name = Resources.UserDriver;
+                    name = Properties.Resources.UserDriver;
                     break;
                 case ContactTypeEnum.Home:
-                    name = Resources.Home;
+                    name = Properties.Resources.Home;
                     break;
                 case ContactTypeEnum.VehicleLocation:
-                    name = Resources.VehicleLocation;
+                    name = Properties.Resources.VehicleLocation;
                     break;
                 case ContactTypeEnum.ThirdPartyInsurer:
-                    name = Resources.ThirdPartyInsurer;
+                    name = Properties.Resources.ThirdPartyInsurer;
                     break;
                 case ContactTypeEnum.AccidentLocation:
-                    name = Resources.AccidentLocation;
+                    name = Properties.Resources.AccidentLocation;
                     break;
             }
 

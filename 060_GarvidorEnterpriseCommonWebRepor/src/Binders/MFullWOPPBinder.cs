@@ -1329,11 +1329,11 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 				WorkProvider = builder.CurrentAssessment.WorkProvider == null ? "UNKNOWN" : builder.CurrentAssessment.WorkProvider.Description,
 				PaintLevel = paintLevel,
 				CaseState = caseState,
-				ToolPrepirePlast = Resources.TOOLPREPIREPLAST,
-				ToolPrepireMetal = Resources.TOOLPREPIREMETAL,
-				LightRepair = Resources.LIGHTREPAIR,
-				MediumRepair = Resources.MEDIUMREPAIR,
-				HeavyRepair = Resources.HEAVYREPAIR,
+				ToolPrepirePlast = Properties.Resources.TOOLPREPIREPLAST,
+				ToolPrepireMetal = Properties.Resources.TOOLPREPIREMETAL,
+				LightRepair = Properties.Resources.LIGHTREPAIR,
+				MediumRepair = Properties.Resources.MEDIUMREPAIR,
+				HeavyRepair = Properties.Resources.HEAVYREPAIR,
 				AuthDate = authDate,
 				PartSupplier = partPriceList,
 				ReportName = CalculateReportName(ReportCode, 0),
@@ -1425,9 +1425,9 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 					item.ContactType != ContactTypeEnum.UserDriver) ||
 					item.ContactType == ContactTypeEnum.Insurer)
 				{
-					labelForLine02 = Resources.Line02 + ": ";
-					labelForLine03 = Resources.Line03 + ": ";
-					labelForLine04 = Resources.Line04 + ": ";
+					labelForLine02 = Properties.Resources.Line02 + ": ";
+					labelForLine03 = Properties.Resources.Line03 + ": ";
+					labelForLine04 = Properties.Resources.Line04 + ": ";
 					labelForLine05 = "Line05: ";
 				}
 
@@ -1440,8 +1440,8 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 					item.ContactType != ContactTypeEnum.VehicleLocation) ||
 					item.ContactType == ContactTypeEnum.AccidentLocation)
 				{
-					labelEMailAddress2 = Resources.Email2 + ": ";
-					labelLegalCertificate = Resources.LegalCertificate + ": ";
+					labelEMailAddress2 = Properties.Resources.Email2 + ": ";
+					labelLegalCertificate = Properties.Resources.LegalCertificate + ": ";
 				}
 
 				var c = new ContactDetailModel() //poc item and ContactDetail (child type)
@@ -1450,13 +1450,13 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 					ContactType = GetContactTypeNameFromEnum(item.ContactType),
 					LabelForContactType = "ContactType: ",
 					Name = detail.IsNull.Name ? string.Empty : detail.Name,
-					LabelForName = Resources.Name + ": ",
+					LabelForName = Properties.Resources.Name + ": ",
 					Surname = detail.IsNull.Surname ? string.Empty : detail.Surname,
-					LabelForSurname = Resources.Surname + ": ",
+					LabelForSurname = Properties.Resources.Surname + ": ",
 					Comments = detail.IsNull.Comments ? string.Empty : detail.Comments,
 					LabelForComments = "Comments: ",
 					EMailAddress = detail.IsNull.EMailAddress ? string.Empty : detail.EMailAddress,
-					LabelForEMailAddress = Resources.EmailAddress + ": ",
+					LabelForEMailAddress = Properties.Resources.EmailAddress + ": ",
 					EMailAddress2 = detail.IsNull.EMailAddress2 ? string.Empty : detail.EMailAddress2,
 					LabelForEMailAddress2 = labelEMailAddress2,
 					ExternalType = detail.IsNull.ExternalType ? string.Empty : detail.ExternalType,
@@ -1468,7 +1468,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 					LegalCertificate = detail.IsNull.LegalCertificate ? string.Empty : detail.LegalCertificate,
 					LabelForLegalCertificate = labelLegalCertificate,
 					Line01 = detail.IsNull.Line01 ? string.Empty : detail.Line01,
-					LabelForLine01 = Resources.Address + ": ",
+					LabelForLine01 = Properties.Resources.Address + ": ",
 					Line02 = detail.IsNull.Line02 ? string.Empty : detail.Line02,
 					LabelForLine02 = labelForLine02,
 					Line03 = detail.IsNull.Line03 ? string.Empty : detail.Line03,
@@ -1480,19 +1480,19 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 					Organisation = detail.IsNull.Organisation ? string.Empty : detail.Organisation,
 					LabelForOrganisation = "Organisation: ",
 					PostCode = detail.IsNull.PostCode ? string.Empty : detail.PostCode,
-					LabelForPostCode = Resources.PostCode + ": ",
+					LabelForPostCode = Properties.Resources.PostCode + ": ",
 					ReferenceCode = detail.IsNull.ReferenceCode ? string.Empty : detail.ReferenceCode,
 					LabelForReferenceCode = "ReferenceCode: ",
 					TelBusiness = detail.IsNull.TelBusiness ? string.Empty : detail.TelBusiness,
-					LabelForTelBusiness = Resources.BusinessTel + ": ",
+					LabelForTelBusiness = Properties.Resources.BusinessTel + ": ",
 					TelFax = detail.IsNull.TelFax ? string.Empty : detail.TelFax,
-					LabelForTelFax = Resources.FaxTel + ": ",
+					LabelForTelFax = Properties.Resources.FaxTel + ": ",
 					TelHome = detail.IsNull.TelHome ? string.Empty : detail.TelHome,
-					LabelForTelHome = Resources.HomeTel + ": ",
+					LabelForTelHome = Properties.Resources.HomeTel + ": ",
 					TelMobile = detail.IsNull.TelMobile ? string.Empty : detail.TelMobile,
-					LabelForTelMobile = Resources.MobileTel + ": ",
+					LabelForTelMobile = Properties.Resources.MobileTel + ": ",
 					TelOther = detail.IsNull.TelOther ? string.Empty : detail.TelOther,
-					LabelForTelOther = Resources.OtherTel + ": ",
+					LabelForTelOther = Properties.Resources.OtherTel + ": ",
 					Title = detail.IsNull.Title ? string.Empty : detail.Title,
 					LabelForTitle = "Title: ",
 					VATIDNumber = detail.IsNull.VATIDNumber ? string.Empty : detail.VATIDNumber,
@@ -1530,25 +1530,25 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 			switch (contactType)
 			{
 				case ContactTypeEnum.None: break;
-				case ContactTypeEnum.Insurer: value = Resources.Insurer; break;
-				case ContactTypeEnum.Driver: value = Resources.Insured; break;
-				case ContactTypeEnum.Owner: value = Resources.Owner; break;
-				case ContactTypeEnum.Repairer: value = Resources.Repairer; break;
+				case ContactTypeEnum.Insurer: value = Properties.Resources.Insurer; break;
+				case ContactTypeEnum.Driver: value = Properties.Resources.Insured; break;
+				case ContactTypeEnum.Owner: value = Properties.Resources.Owner; break;
+				case ContactTypeEnum.Repairer: value = Properties.Resources.Repairer; break;
 				case ContactTypeEnum.Policyholder: break;
-				case ContactTypeEnum.SalvageLocation: value = Resources.SalvageLocation; break;
+				case ContactTypeEnum.SalvageLocation: value = Properties.Resources.SalvageLocation; break;
 				case ContactTypeEnum.VehicleOnBehalf: break;
 				case ContactTypeEnum.AdditionalInsurer: break;
 				case ContactTypeEnum.VehicleLocationOnBehalf: break;
 				case ContactTypeEnum.Broker: break;
-				case ContactTypeEnum.ThirdParty: value = Resources.ThirdParty; break;
-				case ContactTypeEnum.UserDriver: value = Resources.UserDriver; break;
-				case ContactTypeEnum.Home: value = Resources.Home; break;
-				case ContactTypeEnum.VehicleLocation: value = Resources.VehicleLocation; break;
+				case ContactTypeEnum.ThirdParty: value = Properties.Resources.ThirdParty; break;
+				case ContactTypeEnum.UserDriver: value = Properties.Resources.UserDriver; break;
+				case ContactTypeEnum.Home: value = Properties.Resources.Home; break;
+				case ContactTypeEnum.VehicleLocation: value = Properties.Resources.VehicleLocation; break;
 				case ContactTypeEnum.ThirdPartyVehicleLocation: break;
 				case ContactTypeEnum.AuthorizedRepairer: break;
 				case ContactTypeEnum.Unknown: break;
-				case ContactTypeEnum.ThirdPartyInsurer: value = Resources.ThirdPartyInsurer; break;
-				case ContactTypeEnum.AccidentLocation: value = Resources.AccidentLocation; break;
+				case ContactTypeEnum.ThirdPartyInsurer: value = Properties.Resources.ThirdPartyInsurer; break;
+				case ContactTypeEnum.AccidentLocation: value = Properties.Resources.AccidentLocation; break;
 				case ContactTypeEnum.Department: break;
 			}
 

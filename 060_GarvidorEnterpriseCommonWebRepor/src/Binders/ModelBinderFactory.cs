@@ -11,9 +11,9 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 
         public ModelBinderFactory(Guid SessionId)
         {
-            RegisterBinder<MobileFullBinder>("MobileFullLayout.rdlc", Resources.ReportName_MobileFull, SessionId);
-            RegisterBinder<MFullWOPPBinder>("MFullWOPPLayout.rdlc", Resources.ReportName_MobileFull_WithoutPiecePrice, SessionId);
-            RegisterBinder<MFullBrasilBinder>("MFullBrasilLayout.rdlc", Resources.ReportName_MobileFull_WithoutPiecePrice, SessionId);
+            RegisterBinder<MobileFullBinder>("MobileFullLayout.rdlc", Properties.Resources.ReportName_MobileFull, SessionId);
+            RegisterBinder<MFullWOPPBinder>("MFullWOPPLayout.rdlc", Properties.Resources.ReportName_MobileFull_WithoutPiecePrice, SessionId);
+            RegisterBinder<MFullBrasilBinder>("MFullBrasilLayout.rdlc", Properties.Resources.ReportName_MobileFull_WithoutPiecePrice, SessionId);
         }
 
         private void RegisterBinder<T>(string reportCode, string reportDescription, Guid sessionId) where T : IModelBinder, new()

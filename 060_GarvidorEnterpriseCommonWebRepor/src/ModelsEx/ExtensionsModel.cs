@@ -12,7 +12,7 @@ namespace Garvidor.Enterprise.Common.WebReports.ModelsEx
     {
         public static void AddSelect(this List<SelectListItem> currentListSelectListItem)
         {
-            currentListSelectListItem.Add(new SelectListItem { Text = Resources.TXT_SELECT, Value = String.Empty });
+            currentListSelectListItem.Add(new SelectListItem { Text = Properties.Resources.TXT_SELECT, Value = String.Empty });
         }
 
         public static List<SelectListItem> Clone<SelectListItem>(this List<SelectListItem> listToClone) where SelectListItem : ICloneable

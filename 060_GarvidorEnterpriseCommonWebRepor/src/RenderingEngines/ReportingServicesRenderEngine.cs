@@ -227,7 +227,7 @@ namespace Garvidor.Enterprise.Common.WebReports.RenderingEngines
 					if (documentHeaderFooterFull.Count > 0)
 					{
 						adminManager.GetCompanyAdminInfo(SessionId, ((Assessment)Builder.DataDocuments[0].Assessment.Root).WorkProvider.OBID, out adminInformationFull);
-						cells += dynamicManager.CreateHeaderWorkProviderForReport(documentHeaderFooterFull, adminInformationFull, ref htmlFull);
+						cells += dynamicManager.CreateHeaderWorkProviderForReport(documentHeaderFooterFull, adminInformationFull, out htmlFull);
 						completeHTML = "<html>";
 						completeHTML += "<head>";
 						completeHTML += "<style>";
@@ -255,7 +255,7 @@ namespace Garvidor.Enterprise.Common.WebReports.RenderingEngines
 					if (documentHeaderFooterFull.Count > 0)
 					{
 						adminManager.GetAdminInfo(SessionId, ((Assessment)Builder.DataDocuments[0].Assessment.Root).WorkProvider.OBID, out adminInformationFull);
-						cells += dynamicManager.CreateHeaderWorkProviderForReport(documentHeaderFooterFull, adminInformationFull, ref htmlFull);
+						cells += dynamicManager.CreateHeaderWorkProviderForReport(documentHeaderFooterFull, adminInformationFull, out htmlFull);
 						completeHTML = "<html>";
 						completeHTML += "<head>";
 						completeHTML += "<style>";
@@ -281,10 +281,10 @@ namespace Garvidor.Enterprise.Common.WebReports.RenderingEngines
 				using (var memoryStream = new MemoryStream(ReportRender("PDF", localReport)))
 				{
 					var memoryStreamWatermark = new MemoryStream();
-					var resultCustom = Resources.NOTAUTHORISED;
+					var resultCustom = Properties.Resources.NOTAUTHORISED;
 					if (Builder.CurrentAssessment.Authorisation.AuthorisationStatus == AuthorisationStatusEnum.Full)
 					{
-						resultCustom = Resources.AUTHORISED;
+						resultCustom = Properties.Resources.AUTHORISED;
 					}
 					PdfHelper.CreateWatermark(memoryStream, memoryStreamWatermark, resultCustom.ToUpper());
 					memoryStream.Close();

@@ -20,7 +20,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Utils
 		private long m_originalCrc = 0;
 		private long m_currentCrc = 0;
 		private decimal m_versionCount = 0;
-		private Garvidor.Enterprise.Business.AssessmentUploadType m_uploadType=Garvidor.Enterprise.Business.AssessmentUploadType.Unknown;
+		private Garvidor.Enterprise.Business.AssessmentUploadType m_uploadType=Garvidor.Enterprise.Business.AssessmentUploadType.OnlineUpload;
 		private bool m_parked=false;
 		private bool m_completed = false;
 		private bool m_locked = false;

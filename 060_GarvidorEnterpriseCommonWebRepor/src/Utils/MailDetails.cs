@@ -12,8 +12,8 @@ namespace Garvidor.Enterprise.Common.WebReports.Utils
 		private bool m_readOnly = false;
 		private bool m_new = false;
         private MailDocument m_mailDoc = null;
-		private MailMessageTypeEnum m_mailType = MailMessageTypeEnum.PREDEFINIED;
-		private MailStatusEnum m_mailStatus = MailStatusEnum.CREATED; 
+		private MailMessageTypeEnum m_mailType = MailMessageTypeEnum.Uninitialised;
+		private MailStatusEnum m_mailStatus = MailStatusEnum.Initialized; 
 		private bool m_unread = false;
 		private bool m_changed = false;
 

@@ -36,7 +36,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Utils
             byte[] binWorkProviderFooter = null;
             byte[] binSupplierHeader = null;
 
-            ReturnCode rc = new AssessmentUtils(sessionId).GetWorkProviderRowDefinitions(vWorkProviderOBID, ref binWorkProviderHeader, ref binWorkProviderFooter, ref binSupplierHeader, ReportCode);
+            ReturnCode rc = new AssessmentUtils(sessionId).GetWorkProviderRowDefinitions(vWorkProviderOBID, out binWorkProviderHeader, out binWorkProviderFooter, out binSupplierHeader, ReportCode);
 
             if (rc == ReturnCode.OK)
             {
@@ -70,7 +70,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Utils
 
             byte[] binDataPartSupplierInfo = null;
 
-            ReturnCode rc = new AssessmentUtils(sessionId).GetPartSupplierInfoForCalmeZa(guidHandler.ToArray(), ref binDataPartSupplierInfo);
+            ReturnCode rc = new AssessmentUtils(sessionId).GetPartSupplierInfoForCalmeZa(guidHandler.ToArray(), out binDataPartSupplierInfo);
 
             if (rc == ReturnCode.OK)
             {
@@ -100,7 +100,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Utils
             byte[] binCompanyFooter = null;
             byte[] binSupplierHeader = null;
 
-            ReturnCode rc = new AssessmentUtils(sessionId).GetCompanyRowDefinitions(vCompanyOBID, ref binCompanyHeader, ref binCompanyFooter, ref binSupplierHeader, ReportCode);
+            ReturnCode rc = new AssessmentUtils(sessionId).GetCompanyRowDefinitions(vCompanyOBID, out binCompanyHeader, out binCompanyFooter, out binSupplierHeader, ReportCode);
 
             if (rc == ReturnCode.OK)
             {
