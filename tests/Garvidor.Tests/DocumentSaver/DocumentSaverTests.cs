@@ -46,6 +46,15 @@ namespace Garvidor.Tests.DocumentSaver
             return document;
         }
 
+        /// <summary>The stored assessment's number and originator in capitals, as a saver keeps them.</summary>
+        internal static Assessment InCapitals(Assessment stored)
+        {
+            stored.AssessmentNumber = stored.AssessmentNumber.ToUpperInvariant();
+            stored.Originator = stored.Originator.ToUpperInvariant();
+            Sql("UPDATE assessment SET assessmentnumber = @p0, originator = @p1 WHERE obid = @p2", stored.AssessmentNumber, stored.Originator, stored.OBID);
+            return stored;
+        }
+
         [Fact]
         public void AssessmentDocumentSaver_SavesANewBranchUnderTheSessionsLock_ParkedAndSnapshotted()
         {
@@ -73,6 +82,64 @@ namespace Garvidor.Tests.DocumentSaver
                 Guid second;
                 Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(parameters, out second));
                 Assert.Equal(2, Convert.ToInt32(Sql("SELECT branchid FROM assessmentsnapshot WHERE vid = @p0", second)));
+            }
+        }
+
+        [Fact]
+        public void AssessmentDocumentSaver_AHubReceiveIsSavedReceivedUnreadAndLogged()
+        {
+            Guid snapshot;
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                AssessmentDocument document = StoredAssessment(persistence);
+                Assessment assessment = (Assessment)document.Root;
+                ((NetworkOrigin)assessment.AddAssociated("NetworkOrigin")).FromLocation = "SENDER01";
+                DocumentCommands.AcquireLock(assessment.OBID, persistence.SessionID, false, persistence);
+
+                DocumentSaverParameters parameters = new DocumentSaverParameters();
+                parameters.DocumentToSave = document;
+                parameters.TerminalId = "TERM01";
+                parameters.Source = DocumentSaverSources.HubReceive;
+                Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(parameters, out snapshot));
+
+                Assert.True(assessment.UnRead);
+                Assert.Equal((int)AssessmentStateEnum.Received, Convert.ToInt32(Sql("SELECT state_fk FROM snapshotassessmentsummary WHERE obid = @p0", snapshot)));
+                Assert.Equal(1L, Sql("SELECT count(*) FROM aeeeventlog WHERE snapshotid = @p0 AND aeeeventtype_fk = @p1", snapshot, (int)AeeEventTypeEnum.AssessmentReceived));
+            }
+        }
+
+        [Fact]
+        public void MailDocumentSaver_AttachesAReceivedMailToItsAssessmentAsANewBranch_InterimAdviceNeedsAnAssessment()
+        {
+            Guid snapshot;
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                Assessment stored = InCapitals((Assessment)StoredAssessment(persistence).Root);
+                MailDocument mail = new MailDocument();
+                Assessment root = (Assessment)mail.Root;
+                root.AssessmentNumber = stored.AssessmentNumber;
+                root.Originator = stored.Originator;
+                ((WorkProvider)root.AddAssociated("WorkProvider")).Code = stored.WorkProvider.Code;
+                ((MailHeader)root.AddAssociated("MailHeader")).Subject = "Instruction";
+
+                DocumentSaverParameters parameters = new DocumentSaverParameters();
+                parameters.DocumentToSave = mail;
+                parameters.TerminalId = "TERM01";
+                parameters.Source = DocumentSaverSources.HubReceive;
+                Assert.Equal(DocumentSaverResult.Ok, new InstructionMailDocumentSaver(persistence).Execute(parameters, out snapshot));
+
+                Assert.Equal(stored.OBID, root.OBID);
+                Assert.Equal(AssessmentStateEnum.OpenClaimed, root.State);
+                Assert.Equal((int)DocumentTypeEnum.MailDocument, Convert.ToInt32(Sql("SELECT documenttype_fk FROM assessmentsnapshot WHERE vid = @p0 AND documentid = @p1 AND branchid = 1", snapshot, stored.OBID)));
+                Assert.Equal((int)MailStatusEnum.Unread, Convert.ToInt32(Sql("SELECT status_fk FROM h_mailheader WHERE obid = @p0 AND branchid = 1 AND subject = 'Instruction'", root.MailHeader.OBID)));
+                Assert.Equal(1L, Sql("SELECT count(*) FROM assessment WHERE obid = @p0", stored.OBID));
+
+                MailDocument advice = new MailDocument();
+                ((Assessment)advice.Root).AssessmentNumber = "NOSUCH1";
+                ((Assessment)advice.Root).Originator = stored.Originator;
+                ((WorkProvider)advice.Root.AddAssociated("WorkProvider")).Code = stored.WorkProvider.Code;
+                parameters.DocumentToSave = advice;
+                Assert.Throws<DocumentSaverException>(() => new InterimAdviceMailDocumentSaver(persistence).Execute(parameters, out snapshot));
             }
         }
     }
