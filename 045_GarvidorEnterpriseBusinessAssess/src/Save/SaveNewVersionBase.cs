@@ -13,6 +13,7 @@ using Garvidor.Enterprise.Architectural;
 using Garvidor.Enterprise.Common.WebReports.Utils;
 using Garvidor.Enterprise.Common.WebReports;
 using ClientReportsData = Garvidor.Enterprise.Common.WebReports.ClientReportsData;
+using ProcessAssessmentForReport = Garvidor.Enterprise.Common.WebReports.Utils.ProcessAssessmentForReport;
 using Garvidor.Enterprise.Business.ServerReports;
 namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Save
 {
