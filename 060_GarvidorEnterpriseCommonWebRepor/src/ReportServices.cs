@@ -2,7 +2,7 @@ using System;
 using Garvidor.Common;
 using Garvidor.Enterprise.Entities;
 using CommonTools;
-using Garvidor.Enterprise.Business.AssessmentServiceCommon;
+using static Garvidor.Enterprise.Business.AssessmentServiceCommon;
 using Garvidor.Enterprise.Common.WebReports.Models;
 
 namespace Garvidor.Enterprise.Common.WebReports
@@ -35,7 +35,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                 rc.ReportType = model.ReportType;
                 ReportUtilities ru = new ReportUtilities();
 
-                innerResult = ru.Save(sessionId, model.SnapshotId, rh, ref sequenceNumber);
+                innerResult = ru.Save(sessionId, model.SnapshotId, rh, out sequenceNumber);
             }
             catch (Exception ex)
             {
