@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using Garvidor.Common.Configuration;
 using Garvidor.Enterprise.Architectural;
 using Garvidor.Enterprise.Database;
 using Garvidor.Enterprise.Entities;
@@ -140,6 +142,41 @@ namespace Garvidor.Tests.DocumentSaver
                 ((WorkProvider)advice.Root.AddAssociated("WorkProvider")).Code = stored.WorkProvider.Code;
                 parameters.DocumentToSave = advice;
                 Assert.Throws<DocumentSaverException>(() => new InterimAdviceMailDocumentSaver(persistence).Execute(parameters, out snapshot));
+            }
+        }
+
+        [Fact]
+        public void AssessmentDocumentSaver_AHubReceiveIsAssignedByTheCompanysMURules()
+        {
+            Guid company = Guid.NewGuid(), catchAll = Guid.NewGuid(), snapshot;
+            Sql("INSERT INTO aeebusrole (obid, description) VALUES (@p0, 'Insurer'), (@p1, 'Claims desk')", company, catchAll);
+            Sql("INSERT INTO muacompany (obid, company_fk, catchall_fk) VALUES (@p0, @p1, @p2)", Guid.NewGuid(), company, catchAll);
+            MemorySettingsProvider settings = new MemorySettingsProvider();
+            settings["UseNewMUARuleProcessor"] = true;
+            ConfigManager.Reset(new ISettingsProvider[] { settings }.Concat(ConfigRegistry.GetRootFactory().GetProviders("file:Garvidor.Tests.Settings.xml")).ToArray());
+            try
+            {
+                using (AEPersistence persistence = new AEPersistence())
+                {
+                    Sql("INSERT INTO aeesessionhistory (obid, company_fk) VALUES (@p0, @p1)", persistence.SessionID, company);
+                    AssessmentDocument document = StoredAssessment(persistence);
+                    Assessment assessment = InCapitals((Assessment)document.Root);
+                    DocumentCommands.AcquireLock(assessment.OBID, persistence.SessionID, false, persistence);
+
+                    DocumentSaverParameters parameters = new DocumentSaverParameters();
+                    parameters.DocumentToSave = document;
+                    parameters.TerminalId = "TERM01";
+                    parameters.Source = DocumentSaverSources.HubReceive;
+                    Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(parameters, out snapshot));
+
+                    // no rule of the company matches: its catch-all gets the assessment, and the assignment is logged
+                    // (the summary's key to it is not written by 075's save yet)
+                    Assert.Equal(1L, Sql("SELECT count(*) FROM aeeeventlog WHERE snapshotid = @p0 AND aeeeventtype_fk = @p1", snapshot, (int)AeeEventTypeEnum.Assignment));
+                }
+            }
+            finally
+            {
+                ConfigManager.Reset(null);
             }
         }
     }
