@@ -115,5 +115,41 @@ namespace Garvidor.Tests.Business
                 Sql("DELETE FROM partsupplier WHERE obid = @p0", supplier.ToByteArray());
             }
         }
+
+        [Fact]
+        public void InpartPricePartList_TakesTheInpartPriceOfTheSamePartAndGuideUnderTheInpartSupplier()
+        {
+            Guid supplier = Guid.NewGuid();
+            Sql("INSERT INTO partsupplier (obid, code, description) VALUES (@p0, '55', 'Inpart')", supplier.ToByteArray());
+            try
+            {
+                AssessmentDocument doc = EngineCalculationTests.NewMaceAssessment();
+                ValidPart inpart = new ValidPart();
+                inpart.PartNumber = "DR100";
+                inpart.GuideNumber = 120;
+                inpart.DescriptionText = "DOOR";
+                inpart.Amount = (Currency)210.0;
+                using (OraclePersistence persistence = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
+                {
+                    InpartPricePartList parts = new InpartPricePartList(persistence);
+                    parts.SubstitutePrices = new List<ValidPart> { inpart };
+                    parts.OriginalPartList = new List<ValidPart>();
+                    parts.Load(doc, Output90(Part70("0120", "DOOR", "DR100", 25000), Part70("0130", "WING", "WG300", 9000)));
+
+                    P8003Collection records = parts.GetParts();
+                    Assert.Equal(2, records.Count);
+                    Assert.Equal("DR100".PadRight(18), records[0].PartNumber);
+                    Assert.Equal(120, records[0].GuideNumber);
+                    Assert.Equal(55, records[0].SupplierCode);
+                    Assert.Equal(210, records[0].PartPrice, 2);
+                    Assert.Equal("WG300".PadRight(18), records[1].PartNumber);
+                    Assert.Equal(130, records[1].GuideNumber);
+                }
+            }
+            finally
+            {
+                Sql("DELETE FROM partsupplier WHERE obid = @p0", supplier.ToByteArray());
+            }
+        }
     }
 }
