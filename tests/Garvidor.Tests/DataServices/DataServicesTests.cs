@@ -145,7 +145,7 @@ namespace Garvidor.Tests.DataServices
                 string xml = DataImporterHelpers.PackageDocument(document);
 
                 Assert.Equal(DocumentSaverResult.Ok, DataImporterFactory.GetDataImporterInstance(ImporterDataType.Assessment_XML)
-                    .ImportData(null, p, xml, DocumentSaverSources.Import, "Import", Guid.Empty, Guid.Empty, out snapshot, out stored));
+                    .ImportData(null, p, xml, DocumentSaverSources.BackOfficeInstruction, "Import", Guid.Empty, Guid.Empty, out snapshot, out stored));
 
                 OID version = DocumentCommands.GetCompositeKeyForSnapshotId((Guid)snapshot, p);
                 Assert.Equal(assessment.OBID, version.OBID);
