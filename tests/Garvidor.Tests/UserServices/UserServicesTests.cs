@@ -148,5 +148,17 @@ namespace Garvidor.Tests.UserServicesJobs
                 Assert.False(UserServices.IsSessionIdValid(sessionId, p));
             }
         }
+        [Fact]
+        public void LogonBackOffice_GoodCredentials_WritesASessionForTheUserAndCompany()
+        {
+            string login = Unique("bo");
+            string code = Garvidor.Tests.Authentication.AXAuthServicesTests.NewCompanyWithUser(login);
+            Guid userId;
+            Guid company = NewCompanyWithUser(code, login, AeeBusRoleTypeEnum.User, out userId);
+            Guid sessionId = Guid.Empty;
+            LogonData logon;
+            Assert.Equal(ReturnCode.OK, UserServices.Logon_BackOffice(login, Garvidor.Tests.Authentication.AXAuthServicesTests.GoodPassword, "127.0.0.1", "client", ref sessionId, out logon));
+            Assert.Equal(1L, Scalar("SELECT count(*) FROM aeeactivesession WHERE obid = @p0 AND aeebusrole_fk = @p1 AND company_fk = @p2", sessionId.ToByteArray(), userId.ToByteArray(), company.ToByteArray()));
+        }
     }
 }
