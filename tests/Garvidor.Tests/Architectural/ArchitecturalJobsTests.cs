@@ -90,6 +90,17 @@ namespace Garvidor.Tests.Architectural
         }
 
         [Fact]
+        public void DocumentCommands_GetSessionDetails_GivesTheSessionsUserAndCompany()
+        {
+            Guid session = Guid.NewGuid(), user = Guid.NewGuid(), company = Guid.NewGuid();
+            Sql("INSERT INTO aeesessionhistory (obid, starttime, aeebusrole_fk, company_fk) VALUES ({0}, now(), {1}, {2})", session, user, company);
+            Guid busRole, sessionCompany;
+            DocumentCommands.GetSessionDetails(session, out busRole, out sessionCompany, new AEPersistence());
+            Assert.Equal(user, busRole);
+            Assert.Equal(company, sessionCompany);
+        }
+
+        [Fact]
         public void DocumentCommands_Snapshots_NextBranchAndLatestSnapshot()
         {
             Guid doc = Guid.NewGuid(), first = Guid.NewGuid(), second = Guid.NewGuid();
