@@ -123,7 +123,7 @@ namespace Garvidor.Tests.LorbeRex
         }
 
         [Fact]
-        public void SessionManager_RejectsAnUnknownBackOfficeUser()
+        public void SessionManager_RejectsAnUnknownBackOfficeUser_AndLogsOnAKnownOne()
         {
             Guid session = Guid.Empty;
             string error = null;
@@ -131,6 +131,17 @@ namespace Garvidor.Tests.LorbeRex
             Assert.Equal((int)ERRORCODE.BOI_USER_LOGON_REJECTED, code);
             Assert.Equal("BOI_LOGON_REJECTED - UsernameOrPasswordIncorrect", error);
             Assert.Equal(Guid.Empty, session);
+
+            // a known user with the right password is logged on, with a session for the user and the company
+            string login = "bo" + Unique();
+            Guid userId;
+            Guid company = Garvidor.Tests.UserServicesJobs.UserServicesTests.NewCompanyWithUser(
+                Garvidor.Tests.Authentication.AXAuthServicesTests.NewCompanyWithUser(login), login, AeeBusRoleTypeEnum.User, out userId);
+            error = null;
+            Assert.Equal(0, new SessionManager().LogonBackOffice("MSGTYPE_MAIL", "srv", "C1", login, Garvidor.Tests.Authentication.AXAuthServicesTests.GoodPassword, ref session, ref error));
+            Assert.Null(error);
+            Assert.Equal(1L, Garvidor.Tests.UserServicesJobs.UserServicesTests.Scalar("SELECT count(*) FROM aeeactivesession WHERE obid = @p0 AND aeebusrole_fk = @p1 AND company_fk = @p2",
+                session.ToByteArray(), userId.ToByteArray(), company.ToByteArray()));
         }
     }
 }
