@@ -4,7 +4,7 @@
 CREATE TABLE reportdefinition (obid bytea PRIMARY KEY, datelastupdated timestamp, description varchar(50),
     minclientversion varchar(10), renderingengine varchar(10), reportcode varchar(24), reporttype_fk integer,
     system_fk integer, rulegroupreport_fk bytea, reportelement_fk bytea, reportstylesheet_fk bytea, workprovider_fk bytea);
-CREATE TABLE reportelement (obid bytea PRIMARY KEY, sequencenumber integer, systemreport_fk bytea);
+CREATE TABLE reportelement (obid bytea PRIMARY KEY, sequencenumber integer, systemreport_fk bytea, reportdefinition_fk bytea);
 CREATE TABLE systemreport (obid bytea PRIMARY KEY, bodytemplate text, description text, footertemplate text,
     headertemplate text, minclientversion varchar(10), reportcode varchar(24), system_fk integer, reportelement_fk bytea);
 CREATE TABLE reportstylesheet (obid bytea PRIMARY KEY, description varchar(255), sheetcode varchar(15), stylesheet text,

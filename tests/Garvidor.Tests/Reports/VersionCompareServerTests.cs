@@ -86,9 +86,23 @@ namespace Garvidor.Tests.Reports
             Assert.Contains("<LabourRate diff='y'>35.00,GBP</LabourRate>", xml);
             Assert.Contains("<AssessmentNumber diff='n'>" + number, xml);
 
-            // the Full, Summary and Additional reports load their templates through the report element's SystemReport,
-            // a composition that 075 finds by a key the element does not hold (see README); only their session check is run
+            // the Full and Summary reports fill the template of their report definition with the two versions
             byte[] report;
+            foreach (string code in new[] { "VCOMPAREFULL", "VCOMPARESUMMARY" })
+            {
+                Guid definition = Guid.NewGuid(), element = Guid.NewGuid(), body = Guid.NewGuid();
+                Sql("DELETE FROM reportdefinition WHERE reportcode = @p0", code);
+                Sql("INSERT INTO systemreport (obid, reportcode, bodytemplate) VALUES (@p0, @p1, @p2)", body, code,
+                    "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\"><xsl:template match=\"/\"><html><body>" +
+                    "<xsl:for-each select=\"//LabourRate | //outmechrate\"><p><xsl:value-of select=\".\"/></p></xsl:for-each></body></html></xsl:template></xsl:stylesheet>");
+                Sql("INSERT INTO reportelement (obid, sequencenumber, systemreport_fk, reportdefinition_fk) VALUES (@p0, 1, @p1, @p2)", element, body, definition);
+                Sql("INSERT INTO reportdefinition (obid, reportcode, description, reportelement_fk) VALUES (@p0, @p1, 'Version compare', @p2)", definition, code, element);
+            }
+            Assert.Equal(ServerCompareResult.Ok, server.GetComparison_FullReport(first, second, session, 0, new EntityList<ValidBlockCode>(0), out report));
+            string full = (string)Garvidor.Common.Compression.UncompressAndDeserialise(report);
+            Assert.Contains("35.00", full);
+            Assert.Equal(ServerCompareResult.Ok, server.GetComparison_SummaryReport(first, second, session, 0, out report));
+            Assert.Contains("<p>35.00</p>", (string)Garvidor.Common.Compression.UncompressAndDeserialise(report));
             // a session that is not signed on gets nothing
             Assert.Equal(ServerCompareResult.InvalidSessionId, server.GetComparison_FullReport(first, second, Guid.NewGuid(), 0, new EntityList<ValidBlockCode>(0), out report));
             Assert.Null(report);
