@@ -1,6 +1,5 @@
 -- 053 UserServices: the AE tables its logons, sessions and data-service sessions read and write, and the
 -- functions of the packages it calls (ADMIN_NET entity procedures, AE_USERSERVICES, AMC_SERVICES).
-ALTER TABLE aeebusrole ADD COLUMN IF NOT EXISTS company_fk bytea, ADD COLUMN IF NOT EXISTS countrystate_fk bytea;
 
 CREATE TABLE aeecompanyoptions (obid bytea, activationdate timestamp, allmailnonaxavailable integer, archiveafter integer, archiveonlycompleted integer, attachmentmaxcount integer, attachmentmaxsize integer, bridgeemailenabled integer, bridgeemailreplyto integer, buscategory_fk integer, companycode text, companyname text, companyprefix text, companytype_fk integer, defaultvaluationguide_fk integer, disableexpressarchiveaccess integer, disablereceiveparking integer, enablecopybackforauth integer, enablecopybackfortotloss integer, enablevaluationref integer, externalcode text, groupcreation integer, legalcertificate text, maxcalculationoffline integer, maxdaysoffline integer, maxloginretryattempts integer, passwordexpirynotification integer, passwordvalidity integer, reassignaction_fk integer, status_fk integer, tmissubscriber integer, usezendarexvinregsearch integer, usecompanyonauthoritynote integer, useinternalsend integer, usesoftwareupdates integer, workprovidercode integer, workprovidername text, company_fk bytea, defaultcurrency_fk bytea, wfdefinition_fk bytea, standardfilterset_fk bytea);
 
@@ -26,7 +25,6 @@ CREATE TABLE aeebusrole_workprovider (aeebusrole_fk bytea, workprovider_fk bytea
 CREATE TABLE systemsetting (obid bytea, setting_fk integer, system_fk integer, value text);
 CREATE TABLE genericconfig (obid bytea, data text, name text);
 CREATE TABLE workprovideroptions (obid bytea, allowassessmentcreation integer, attachmentmaxcount integer, attachmentmaxsize integer, attachmentrestrictmime text, attachmentrestricttype text, authlevel integer, autoname integer, bsprefix text, labeladmina text, labeladminb text, labeladminc text, labeladmind text, mandatevinregsearch integer, manualestimateenabled integer, pearlescentupliftpcnt double precision, pearlrateeditallowed integer, referencesequence integer, signatureenabled integer, useauthlevel integer, usebsprefix integer, writeoffindenabled integer, writeoffpercentage double precision, usertype_fk integer, logondata_fk bytea);
-ALTER TABLE workprovider ADD COLUMN IF NOT EXISTS workprovideroptions_fk bytea;
 
 -- Oracle's RAWTOGUID as the given SQL uses it (063 FeaturesByCompanyResolver): the raw key as hex text.
 CREATE FUNCTION rawtoguid(raw bytea) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT upper(encode(raw, 'hex')) $$;

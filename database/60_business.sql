@@ -55,7 +55,6 @@ CREATE TABLE muaexpression (obid bytea PRIMARY KEY, muarule_fk bytea, exprorder 
     casesensitive integer, comparison integer, operation integer, lhsfield text, lhsvalue text, rhsfield text, rhsvalue text,
     rhslist text, lhs_fk bytea, rhs_fk bytea);
 CREATE TABLE muaruleresults (obid bytea PRIMARY KEY, muarule_fk bytea, aeebusrole_fk bytea);
-ALTER TABLE assessment ADD COLUMN IF NOT EXISTS owner_fk bytea;
 
 -- 003 PelveVo: a rule group's push actions (RuleGroupAction) and, for each insurer, the web service that receives
 -- them (AGTPushConfigINS) with its binding and credentials (AGTPushConfigHDR).

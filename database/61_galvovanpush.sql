@@ -1,7 +1,6 @@
 -- GalvoVanPush_NET (036/041 through 040's PackageGalvoVanPushNet): a push queued on the AGTPush table (60_business.sql)
 -- with the company, rule group and work provider it was raised for.
 CREATE SCHEMA IF NOT EXISTS galvovanpush_net;
-ALTER TABLE agtpsh ADD COLUMN IF NOT EXISTS aeebusrole_fk bytea, ADD COLUMN IF NOT EXISTS aeerulegroup_fk bytea, ADD COLUMN IF NOT EXISTS workprovider_fk bytea;
 CREATE FUNCTION galvovanpush_net.addgalvovanpush(inassessmentnumber varchar, inclaimreferencenumber varchar, increated timestamp,
     inmodified timestamp, inpushstatus integer, inwan varchar, inaeebusrole bytea, inaeerulegroup bytea, inworkprovider bytea)
 RETURNS void LANGUAGE sql AS $$

@@ -4,8 +4,7 @@
 CREATE FUNCTION rawtohex(bytea) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT upper(encode($1, 'hex')) $$;
 CREATE FUNCTION newraw() RETURNS bytea LANGUAGE sql AS $$ SELECT decode(replace(gen_random_uuid()::text, '-', ''), 'hex') $$;
 
-ALTER TABLE drep_import_batch ADD COLUMN IF NOT EXISTS session_fk bytea;
-ALTER TABLE drep_import_data ADD COLUMN IF NOT EXISTS batch_fk bytea, ADD COLUMN IF NOT EXISTS details text;
+ALTER TABLE drep_import_data ADD COLUMN IF NOT EXISTS details text;
 
 -- the data types and the order in which they are imported
 CREATE TABLE drep_datatype (datatype varchar(255), category varchar(20), donotprocess integer, processingorder integer);
