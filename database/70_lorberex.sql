@@ -40,7 +40,7 @@ RETURNS void LANGUAGE sql AS $$ UPDATE companyconfiguration SET sequencenumber =
 
 -- 047 BackOffice: the back-office queues of a company (company_fk null: the queue of that type for every company),
 -- handed out by BACKOFFICEINTEGRATION.GETEXPORTDETAILS/GETIMPORTDETAILS for the company of the caller's session;
--- each export hands out the next message number of its queue.
+-- each export hands out the next message number of its queue; a queue with no transforms hands out an empty list.
 CREATE SCHEMA backofficeintegration;
 CREATE TABLE backofficequeue (obid bytea PRIMARY KEY, company_fk bytea, queuetype integer, connection varchar(255),
     channelname varchar(255), queuemanager varchar(255), queuename varchar(255), transformlist varchar(4000), messageid integer DEFAULT 0);
@@ -55,7 +55,7 @@ CREATE FUNCTION backofficeintegration.getexportdetails(insessionid bytea, ingetn
 LANGUAGE sql AS $$
     UPDATE backofficequeue SET messageid = messageid + ingetnextmessageid
     WHERE obid = backofficeintegration.queuefor(insessionid, inqueuetype)
-    RETURNING connection, channelname, queuemanager, queuename, transformlist, messageid
+    RETURNING connection, channelname, queuemanager, queuename, coalesce(transformlist, ''), messageid
 $$;
 CREATE FUNCTION backofficeintegration.getimportdetails(insessionid bytea, inmessagetypeidentifier varchar, inqueuetype integer,
     OUT outconnection varchar, OUT outchannelname varchar, OUT outqueuemanager varchar, OUT outqueuename varchar)

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Garvidor.Common.Configuration;
+using Garvidor.Common.MessageQueue;
 using Garvidor.Enterprise.Architectural;
 using Garvidor.Enterprise.Database;
 using Garvidor.Enterprise.Entities;
@@ -172,6 +173,58 @@ namespace Garvidor.Tests.DocumentSaver
                     // no rule of the company matches: its catch-all gets the assessment, and the assignment is logged
                     // (the summary's key to it is not written by 075's save yet)
                     Assert.Equal(1L, Sql("SELECT count(*) FROM aeeeventlog WHERE snapshotid = @p0 AND aeeeventtype_fk = @p1", snapshot, (int)AeeEventTypeEnum.Assignment));
+                }
+            }
+            finally
+            {
+                ConfigManager.Reset(null);
+            }
+        }
+
+        [Fact]
+        public void AssessmentDocumentSaver_WithTheSendQueueOn_ExportsTheSavedAssessmentWhenTheCompanysCompareRuleHolds()
+        {
+            Guid company = Guid.NewGuid(), ruleSet = Guid.NewGuid(), setGroup = Guid.NewGuid(), group = Guid.NewGuid(), rule = Guid.NewGuid(), snapshot;
+            string queue = "BOEXP" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Environment.SetEnvironmentVariable("WMQ_ROOT", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "wmq-" + Guid.NewGuid().ToString("N")));
+            Sql("INSERT INTO backofficequeue (obid, company_fk, queuetype, connection, channelname, queuemanager, queuename) VALUES (@p0, @p1, @p2, 'localhost(1414)', 'SVRCONN', 'QM1', @p3)",
+                Guid.NewGuid(), company, (int)MessageQueueTypeEnum.EXPORT, queue);
+            MemorySettingsProvider settings = new MemorySettingsProvider();
+            settings["GalvoVan.EnableSendQueue"] = true;
+            ConfigManager.Reset(new ISettingsProvider[] { settings }.Concat(ConfigRegistry.GetRootFactory().GetProviders("file:Garvidor.Tests.Settings.xml")).ToArray());
+            try
+            {
+                using (AEPersistence persistence = new AEPersistence())
+                {
+                    Sql("INSERT INTO aeesessionhistory (obid, company_fk) VALUES (@p0, @p1)", persistence.SessionID, company);
+                    AssessmentDocument document = StoredAssessment(persistence);
+                    Assessment assessment = InCapitals((Assessment)document.Root);
+                    // the company's body-shop compare rule: the saved version is this assessment
+                    Sql("INSERT INTO aeeruleset (obid, datakey, description, ruletype_fk) VALUES (@p0, @p1, 'Export', @p2)",
+                        ruleSet, Garvidor.Common.DataConversions.ConvertGuidToOracleRaw(company).ToUpper(), (int)RulesTypeEnum.BodyShopCompare);
+                    Sql("INSERT INTO rulesetgroup (obid, aeeruleset_fk, aeerulegroup_fk) VALUES (@p0, @p1, @p2)", setGroup, ruleSet, group);
+                    Sql("INSERT INTO aeerulegroup (obid, description, preprocessor, rulesetgroup_fk, aeerule_fk) VALUES (@p0, 'This one', '#Number = $DocumentB.Root.AssessmentNumber', @p1, @p2)", group, setGroup, rule);
+                    Sql("INSERT INTO aeerule VALUES (@p0, NULL, 0, 'This one', @p1, 0, 1, 'System.String', @p2)", rule, "#Number==" + assessment.AssessmentNumber, group);
+                    DocumentCommands.AcquireLock(assessment.OBID, persistence.SessionID, false, persistence);
+
+                    DocumentSaverParameters parameters = new DocumentSaverParameters();
+                    parameters.DocumentToSave = document;
+                    parameters.TerminalId = "TERM01";
+                    parameters.Source = DocumentSaverSources.BackOfficeInstruction;
+                    Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(parameters, out snapshot));
+
+                    // the assessment's XML in its envelope, numbered by the export queue, and the export logged
+                    MQConnection connection = new MQConnection(MQConnection.BuildConnectionStringFromParts("QM1", "localhost(1414)", "SVRCONN"));
+                    MQMailItem item = connection.OpenQueue(queue, MQQueueAccess.ReadOnly, typeof(MQMailItem)).Cast<MQMailItem>().Single();
+                    item.LoadMessage();
+                    Assert.Equal(1, item.SequenceNumber);
+                    Assert.Contains("<AssessmentNumber>" + assessment.AssessmentNumber + "</AssessmentNumber>", item.Message);
+                    Assert.Equal(1L, Sql("SELECT count(*) FROM aeeeventlog WHERE snapshotid = @p0 AND aeeeventtype_fk = @p1", snapshot, (int)AeeEventTypeEnum.BackOfficeExport));
+
+                    // a save that the rule does not hold for is not exported
+                    Sql("UPDATE aeerule SET expression = '#Number==OTHER' WHERE obid = @p0", rule);
+                    Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(parameters, out snapshot));
+                    Assert.Equal(1, connection.OpenQueue(queue, MQQueueAccess.ReadOnly, typeof(MQMailItem)).Count);
                 }
             }
             finally
