@@ -1221,7 +1221,7 @@ namespace Garvidor.Enterprise.Common
                 reportData.TTSEstimate = new TTSEstimate();
 
             EntityParameter _TTSEstimate = new EntityParameter("$TTSEstimate", reportData.TTSEstimate);
-            EntityListParameter _fullPartListing = ClientReportsHelper.GetFullPartListing(reportData.Assessment);
+            EntityListParameter _fullPartListing = Garvidor.Enterprise.Common.WebReports.ClientReportsHelper.GetFullPartListing(reportData.Assessment);
             sEvaluator.AddParameter(_fullPartListing);
             sEvaluator.AddParameter(ClientReportsHelper.GetFilteredCalcItemParameter("$CalcItems_Renew", reportData.Assessment, new RepairMethodEnum[] { RepairMethodEnum.Renew_E, RepairMethodEnum.Renew_ET }));
             using (SettingsFile sf = new SettingsFile(Path.Combine(UserDirectory.GetUserDataDirectory(), SettingsFile.DEFAULTFILENAME)))

@@ -72,7 +72,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                             var tempRepair = new Repair();
                             tempRepair.Description = ((ValidPart)part).DescriptionText;
                             tempRepair.GuideNumber = 1000;
-                            tempRepair.RepairMethod = RepairMethodEnum.Replace;
+                            tempRepair.RepairMethod = RepairMethodEnum.Renew_E;
                             repairList.Add(tempRepair);
                         }
                     }
@@ -83,11 +83,11 @@ namespace Garvidor.Enterprise.Common.WebReports
                         {
                             switch (((Labour)calcItem).RepairMethod)
                             {
-                                case RepairMethodEnum.Check:
-                                case RepairMethodEnum.Reconnect:
-                                case RepairMethodEnum.Install:
-                                case RepairMethodEnum.Labour:
-                                case RepairMethodEnum.AOSLabour:
+                                case RepairMethodEnum.Check_P:
+                                case RepairMethodEnum.Check_PE:
+                                case RepairMethodEnum.Renew_EG:
+                                case RepairMethodEnum.ExtraLabour:
+                                case RepairMethodEnum.SubLab:
                                     var lab = new Repair();
                                     lab.Description = ((Labour)calcItem).DescriptionText;
                                     lab.RepairMethod = ((Labour)calcItem).RepairMethod;
@@ -107,9 +107,9 @@ namespace Garvidor.Enterprise.Common.WebReports
                         {
                             switch (repairCopy.RepairMethod)
                             {
-                                case RepairMethodEnum.Replace:
-                                case RepairMethodEnum.Repair:
-                                case RepairMethodEnum.MajorBlend:
+                                case RepairMethodEnum.Renew_E:
+                                case RepairMethodEnum.Repair_I:
+                                case RepairMethodEnum.OPRFullBlend:
                                     if (repairCopy.Description == null || repairCopy.Description == "")
                                     {
                                         var partMaterial = assessment.DamageEstimate.Calculation[0].Part.FindEntity("GuideNumber", repairCopy.GuideNumber);
@@ -128,11 +128,11 @@ namespace Garvidor.Enterprise.Common.WebReports
                                     }
                                     break;
 
-                                case RepairMethodEnum.Check:
-                                case RepairMethodEnum.Reconnect:
-                                case RepairMethodEnum.Install:
-                                case RepairMethodEnum.Labour:
-                                case RepairMethodEnum.AOSLabour:
+                                case RepairMethodEnum.Check_P:
+                                case RepairMethodEnum.Check_PE:
+                                case RepairMethodEnum.Renew_EG:
+                                case RepairMethodEnum.ExtraLabour:
+                                case RepairMethodEnum.SubLab:
                                     if ((repairCopy.Description == null || repairCopy.Description == ""))
                                     {
                                         foreach (CalculationItem calcItem in assessment.DamageEstimate.Calculation[0].CalculationItem)
@@ -153,8 +153,8 @@ namespace Garvidor.Enterprise.Common.WebReports
                                             {
                                                 if (calcItem.Attributes["RepairMethod"].Value != null)
                                                 {
-                                                    if (calcItem.RepairMethod == RepairMethodEnum.MinorBlend ||
-                                                        calcItem.RepairMethod == RepairMethodEnum.Blend)
+                                                    if (calcItem.RepairMethod == RepairMethodEnum.FlushAdjacentPanel ||
+                                                        calcItem.RepairMethod == RepairMethodEnum.OPRInNearestPanel)
                                                     {
                                                         if (((Paint)calcItem).GuideNumber == repairCopy.GuideNumber)
                                                         {
@@ -216,12 +216,12 @@ namespace Garvidor.Enterprise.Common.WebReports
                             repairOperation = repairCopy.RepairMethod.ToString().Substring(lastUnderscoreIdx, repairCopy.RepairMethod.ToString().Length - lastUnderscoreIdx);
                             guideNumber = repairCopy.GuideNumber.ToString().PadLeft(4, '0');
 
-                            if ((repairCopy.RepairMethod == RepairMethodEnum.None && repairCopy.MutationCode2 != null &&
+                            if ((repairCopy.RepairMethod == RepairMethodEnum.Uninitialised && repairCopy.MutationCode2 != null &&
                                 repairCopy.MutationCode2.Equals("MA")))
                             {
                                 repairOperation = "IRE";
                             }
-                            if ((repairCopy.RepairMethod == RepairMethodEnum.None && repairCopy.MutationCode1 != null &&
+                            if ((repairCopy.RepairMethod == RepairMethodEnum.Uninitialised && repairCopy.MutationCode1 != null &&
                                 repairCopy.MutationCode1.Equals("MI")))
                             {
                                 repairOperation = string.Empty;
@@ -308,7 +308,7 @@ namespace Garvidor.Enterprise.Common.WebReports
             }
 
             var eListParam = new EntityListParameter(paramName, allCalcItems);
-            eListParam.EvaluationMode = EntityParameter.EvaluationModeEnum.CreateIfNeeded;
+            eListParam.EvaluationMode = EntityParameter.EvaluationModeEnum.Data;
             return eListParam;
         }
 
@@ -369,7 +369,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                 //get each repair - this will get repairs with AOSDescription and Repair Dates - see MCserverAOSDescription_en_US.xml 
                 foreach (Repair repair in assessment.DamageEstimate.Repair)
                 {
-                    if (repair.RepairMethod == RepairMethodEnum.AOSDescription)
+                    if (repair.RepairMethod == RepairMethodEnum.NewPartPaint_LE)
                     {
                         aosDescList.Add(repair);
                     }

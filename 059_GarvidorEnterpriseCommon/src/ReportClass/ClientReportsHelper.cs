@@ -79,34 +79,6 @@ namespace Garvidor.Enterprise.Common.ReportClass
                 ConfigManager.GetBoolean("EnablePartsListEditor", false)).ToString();
         }
 
-        /// <summary>
-        /// The assessment's repair lines as "$FullPartList", each with its part's description where the
-        /// line has none (a line whose part is not a valid part of the calculation is left out).
-        /// </summary>
-        public static EntityListParameter GetFullPartListing(EntityDocument doc)
-        {
-            Assessment assessment = (Assessment)doc.Root;
-            EntityList repairList = new EntityList(0, typeof(Repair), null);
-            if (assessment.DamageEstimate.Calculation.Count > 0)
-            {
-                foreach (Repair repair in assessment.DamageEstimate.Repair)
-                {
-                    if (repair.Attributes["RepairMethod"].Value == null)
-                        continue;
-                    Repair repairCopy = (Repair)repair.CreateCopy();
-                    if (string.IsNullOrEmpty(repairCopy.Description))
-                    {
-                        ValidPart part = assessment.DamageEstimate.Calculation[0].Part.FindEntity("GuideNumber", repairCopy.GuideNumber) as ValidPart;
-                        if (part == null)
-                            continue;
-                        repairCopy.Description = part.DescriptionText;
-                    }
-                    repairList.Add(repairCopy);
-                }
-            }
-            return new EntityListParameter("$FullPartList", repairList);
-        }
-
         public static DataTable GetAllPartListing(EntityDocument doc)
         {
             var a = (Assessment)doc.Root;
