@@ -65,6 +65,16 @@ RETURNS void LANGUAGE sql AS $$ UPDATE snapshotassessmentsummary SET assessmentd
 CREATE FUNCTION documentcommands.getworkstationversionnumber(inobid bytea, OUT outfullwkstnversionnumber varchar) LANGUAGE sql AS $$
     SELECT (coalesce(max(branchid), 0) + 1)::varchar FROM assessmentsnapshot WHERE documentid = inobid
 $$;
+-- the current revision of a document, which the savers load to compare a save with (GetCurrentAssessmentDetails): the
+-- branch of its latest snapshot that is not parked (a parked branch waits to be taken up), the branch it was first stored
+-- under (0) while it has none; and when that revision was written, as yyyymmddhh24missffffff
+CREATE FUNCTION documentcommands.getcurrentassessmentdetails(inobid bytea, OUT outbranchid integer, OUT outdvc varchar) LANGUAGE sql AS $$
+    SELECT coalesce(s.branchid, 0), to_char(coalesce(s.dvc, a.lastupdateddate, localtimestamp), 'YYYYMMDDHH24MISSUS')
+    FROM (SELECT inobid AS obid) d
+    LEFT JOIN LATERAL (SELECT branchid, dvc FROM assessmentsnapshot WHERE documentid = d.obid AND coalesce(parked, 0) = 0
+                       ORDER BY branchid DESC, dvc DESC LIMIT 1) s ON true
+    LEFT JOIN assessment a ON a.obid = d.obid
+$$;
 
 -- 041 WorkFlowSaverPackage: exclusive access to save an assessment, given only when the version saved from is the
 -- current branch (outError 0 ok, 1 saved by another process, 2 not the current version); the new branch is the next one

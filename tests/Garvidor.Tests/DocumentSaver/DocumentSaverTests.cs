@@ -232,5 +232,39 @@ namespace Garvidor.Tests.DocumentSaver
                 ConfigManager.Reset(null);
             }
         }
+
+        [Fact]
+        public void AssessmentDocumentSaver_AVersionCompareRuleOfTheWorkProvider_ComparesTheSaveWithTheCurrentVersionAndQueuesAPush()
+        {
+            Guid company = Guid.NewGuid(), ruleSet = Guid.NewGuid(), setGroup = Guid.NewGuid(), group = Guid.NewGuid(), rule = Guid.NewGuid(), snapshot;
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                AssessmentDocument document = StoredAssessment(persistence);
+                Assessment assessment = (Assessment)document.Root;
+                ((Claim)assessment.AddAssociated("Claim")).ClaimReferenceNumber = "CLAIM01";
+                // the push queue keeps 8 characters of the number
+                assessment.AssessmentNumber = assessment.AssessmentNumber.Substring(0, 8);
+                InCapitals(assessment);
+                Guid workProvider = new Guid((byte[])Sql("SELECT obid FROM workprovider WHERE code = @p0", assessment.WorkProvider.Code));
+                Sql("INSERT INTO aeebusrole (obid, description) VALUES (@p0, 'Body shop')", company);
+                Sql("INSERT INTO aeebusrole_workprovider VALUES (@p0, @p1)", company, workProvider);
+                Sql("INSERT INTO aeeruleset (obid, datakey, description, ruletype_fk, workprovider_fk) VALUES (@p0, 'VS', 'Same case', @p1, @p2)",
+                    ruleSet, (int)RulesTypeEnum.CompareRule, Garvidor.Common.DataConversions.ConvertGuidToOracleRaw(workProvider).ToUpper());
+                Sql("INSERT INTO rulesetgroup (obid, aeeruleset_fk, aeerulegroup_fk) VALUES (@p0, @p1, @p2)", setGroup, ruleSet, group);
+                Sql("INSERT INTO aeerulegroup (obid, description, rulesetgroup_fk, aeerule_fk) VALUES (@p0, 'Same case', @p1, @p2)", group, setGroup, rule);
+                Sql("INSERT INTO aeerule VALUES (@p0, NULL, 0, 'Same case', @p1, 0, 1, 'System.String', @p2)",
+                    rule, "$DocumentA.Root.AssessmentNumber==$DocumentB.Root.AssessmentNumber", group);
+                DocumentCommands.AcquireLock(assessment.OBID, persistence.SessionID, false, persistence);
+
+                DocumentSaverParameters parameters = new DocumentSaverParameters();
+                parameters.DocumentToSave = document;
+                parameters.TerminalId = "TERM01";
+                parameters.Source = DocumentSaverSources.BackOfficeInstruction;
+                Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(parameters, out snapshot));
+
+                // the new branch was compared with the current version loaded from the database, and the push queued for the company
+                Assert.Equal("CLAIM01", Sql("SELECT claimreferencenumber FROM agtpsh WHERE aeerulegroup_fk = @p0 AND aeebusrole_fk = @p1 AND workprovider_fk = @p2", group, company, workProvider));
+            }
+        }
     }
 }
