@@ -111,6 +111,25 @@ namespace Garvidor.Tests.Business
         }
 
         [Fact]
+        public void AoWorkFlow_ListsTheRulesOfTheCasesStatus()
+        {
+            Guid aoDefinition = new Guid("05A4D50D-5F09-F760-E053-743D420A2BA6"), status = Guid.NewGuid(), next = Guid.NewGuid();
+            Guid aoCase = Guid.NewGuid(), rule = Guid.NewGuid(), send = Guid.NewGuid();
+            Sql("INSERT INTO wfdefinition (obid, code) SELECT @p0, 'AO' WHERE NOT EXISTS (SELECT 1 FROM wfdefinition WHERE obid = @p0)", aoDefinition);
+            Sql("INSERT INTO wfstatus (obid, code, description) VALUES (@p0, 'OPEN', 'Open'), (@p1, 'SENT', 'Sent')", status, next);
+            Sql("INSERT INTO eventtype (obid, code, eventname) VALUES (@p0, @p1, 'Send')", send, Unique().Substring(0, 8));
+            Sql("INSERT INTO aoassessment (obid, assessmentnumber, wfstatus_fk) VALUES (@p0, 'AO1', @p1)", aoCase, status);
+            Sql("INSERT INTO wfrules (obid, wfdefinition_fk, sourcestatus_fk, eventtype_fk, targetstatus_fk) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                rule, aoDefinition, status, send, next);
+
+            WFRules found = Assert.Single(new Garvidor.Enterprise.Business.AssessmentStorageCommon.AlneTia.AoWorkFlow().GetAvailablesWfRules(aoCase));
+
+            Assert.Equal(rule, found.OBID);
+            Assert.Equal("Send", found.EventType.EventName);
+            Assert.Equal("SENT", found.TargetStatus.Code);
+        }
+
+        [Fact]
         public void AuthorizedLevels_PicksTheWorkProvidersFirstRuleThatTheAmountMeets()
         {
             WorkProvider workProvider = new WorkProvider();
