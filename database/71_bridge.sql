@@ -47,7 +47,7 @@ CREATE FUNCTION aee_drep.getsessionidforterminalid(interminalid varchar, OUT out
     INSERT INTO aeesessionhistory (obid, clientinformation, starttime, company_fk, aeebusrole_fk)
     SELECT newraw(), 'LorbeRex ' || interminalid, localtimestamp,
         coalesce((SELECT company_fk FROM aee_queuework WHERE terminalid = interminalid LIMIT 1), r.company_fk, r.obid), r.obid
-    FROM (SELECT 1) one LEFT JOIN (SELECT r.* FROM masterlist_terminalid m JOIN aeebusrole r ON r.terminalid_fk = m.terminalid_fk
+    FROM (SELECT 1) one LEFT JOIN (SELECT r.* FROM masterlist_terminalid m JOIN terminalid t ON t.masterterminalid_fk = m.obid JOIN aeebusrole r ON r.terminalid_fk = t.obid
         WHERE m.terminalid = interminalid LIMIT 1) r ON true
     RETURNING rawtohex(obid)
 $$;
@@ -108,7 +108,7 @@ $$;
 -- 053 GetCompanyIdForTerminalId: the company of the role working at the terminal (a company role is its own company)
 CREATE SCHEMA ae_userservices;
 CREATE FUNCTION ae_userservices.getcompanyidforterminalid(interminalid varchar, OUT outdata varchar) LANGUAGE sql AS $$
-    SELECT rawtohex(coalesce(r.company_fk, r.obid)) FROM masterlist_terminalid m JOIN aeebusrole r ON r.terminalid_fk = m.terminalid_fk
+    SELECT rawtohex(coalesce(r.company_fk, r.obid)) FROM masterlist_terminalid m JOIN terminalid t ON t.masterterminalid_fk = m.obid JOIN aeebusrole r ON r.terminalid_fk = t.obid
     WHERE m.terminalid = interminalid LIMIT 1
 $$;
 

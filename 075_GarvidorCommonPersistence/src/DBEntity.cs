@@ -269,9 +269,15 @@ namespace Garvidor.Common.Persistence
 
         private bool NeedsForeignKey(Association AssocToTest)
         {
-            // A single Composition is fetched by the key its source holds (OraclePersistence.LoadAssociated), so the source keeps it.
-            return ((AssocToTest.IsSource && (AssocToTest.Aggregation == AggregationType.IsAggregatedAt || (AssocToTest.Aggregation == AggregationType.Composition && AssocToTest.Multiplicity == 1))) ||
+            return ((AssocToTest.IsSource && AssocToTest.Aggregation == AggregationType.IsAggregatedAt) || IsSingleComposition(AssocToTest) ||
                        (!AssocToTest.IsSource && (AssocToTest.Aggregation == AggregationType.ComposedBy)));
+        }
+
+        // A single Composition is fetched by the key its source holds (OraclePersistence.LoadAssociated), so the source keeps
+        // it, and the searches join it on that key.
+        private static bool IsSingleComposition(Association assoc)
+        {
+            return assoc.IsSource && assoc.Aggregation == AggregationType.Composition && assoc.Multiplicity == 1;
         }
 
         private bool CheckEntityForVersioning(Type TypeToCheck)
@@ -713,6 +719,11 @@ namespace Garvidor.Common.Persistence
                         fkName = srcAssoc.ForeignKeyName;
                     }
                 }
+                if (srcAssoc != null && IsSingleComposition(srcAssoc))
+                {
+                    bIsAggregated = true;
+                    fkName = srcAssoc.ForeignKeyName;
+                }
                 string innDbName = targ.GetType().Name;
                 //We are going to use OID for the join conditions
                 if (!bIsAggregated)
@@ -946,8 +957,8 @@ namespace Garvidor.Common.Persistence
                             break;
                         }
                     }
-                    // No role on the target: the source holds the key (a self reference such as AeeBusRole.Company).
-                    if (fkName.Length == 0)
+                    // No role on the target (a self reference such as AeeBusRole.Company), or a single Composition: the source holds the key.
+                    if (fkName.Length == 0 || IsSingleComposition(Ins))
                         bIsAggregated = true;
 
                     String insDBName = Ins.ClassName;
@@ -1095,8 +1106,8 @@ namespace Garvidor.Common.Persistence
                             break;
                         }
                     }
-                    // No role on the target: the source holds the key (a self reference such as AeeBusRole.Company).
-                    if (fkName.Length == 0)
+                    // No role on the target (a self reference such as AeeBusRole.Company), or a single Composition: the source holds the key.
+                    if (fkName.Length == 0 || IsSingleComposition(Ins))
                         bIsAggregated = true;
 
                     String insDBName = Ins.ClassName;

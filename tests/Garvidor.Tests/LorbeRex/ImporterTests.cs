@@ -33,9 +33,9 @@ namespace Garvidor.Tests.LorbeRex
             Environment.SetEnvironmentVariable("WMQ_ROOT", Path.Combine(Path.GetTempPath(), "wmq-" + Guid.NewGuid().ToString("N")));
             m_company = UserServicesTests.NewCompanyWithUser(m_companyCode, m_login, AeeBusRoleTypeEnum.BusinessManager, out m_user);
             // the company's terminal, its numbering and its back-office export queue
-            Guid terminal = Guid.NewGuid();
-            LorbeRexServiceTests.Sql("INSERT INTO terminalid (obid, isactive, aeebusrole_fk) VALUES (@p0, 1, @p1)", terminal, m_company);
-            LorbeRexServiceTests.Sql("INSERT INTO masterlist_terminalid (obid, terminalid, terminalid_fk) VALUES (@p0, @p1, @p2)", Guid.NewGuid(), m_terminal, terminal);
+            Guid terminal = Guid.NewGuid(), master = Guid.NewGuid();
+            LorbeRexServiceTests.Sql("INSERT INTO terminalid (obid, isactive, aeebusrole_fk, masterterminalid_fk) VALUES (@p0, 1, @p1, @p2)", terminal, m_company, master);
+            LorbeRexServiceTests.Sql("INSERT INTO masterlist_terminalid (obid, terminalid) VALUES (@p0, @p1)", master, m_terminal);
             LorbeRexServiceTests.Sql("UPDATE aeebusrole SET terminalid_fk = @p0 WHERE obid = @p1", terminal, m_company);
             LorbeRexServiceTests.Sql("INSERT INTO assessmentnumbering VALUES (@p0, @p1, 1)", m_company, m_terminal);
             LorbeRexServiceTests.Sql("INSERT INTO workprovider (obid, code, description) VALUES (@p0, @p1, 'Insurer')", Guid.NewGuid(), m_workProviderCode);

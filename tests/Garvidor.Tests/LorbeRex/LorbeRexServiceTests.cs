@@ -69,9 +69,8 @@ namespace Garvidor.Tests.LorbeRex
             m_service.AddDataTypeDefinition(dataType, DataTypeCategoryEnum.SEND, 1, false, false, typeof(EstimateMessageEnvelope), Template, handler);
 
             Guid link = Guid.NewGuid();
-            Sql("INSERT INTO datatypedefqueuedef VALUES (@p0)", link);
+            Sql("INSERT INTO datatypedefqueuedef SELECT @p0, obid FROM queuedefinition WHERE name = @p1", link, queueName);
             Sql("UPDATE datatypedefinition SET datatypedefqueuedef_fk = @p0 WHERE datatype = @p1", link, dataType);
-            Sql("UPDATE queuedefinition SET datatypedefqueuedef_fk = @p0 WHERE name = @p1", link, queueName);
             return dataType;
         }
 

@@ -22,10 +22,10 @@ namespace Garvidor.Tests.Networking
         public void CopyDataToRecipient_ImportsUnderTheRecipientsSession_AnAssessmentAlreadyHeldGetsNoSecondCopy()
         {
             string terminalId = "R" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpperInvariant();
-            Guid user, terminal = Guid.NewGuid();
+            Guid user, terminal = Guid.NewGuid(), master = Guid.NewGuid();
             Guid company = UserServicesTests.NewCompanyWithUser("RC" + terminalId, "int" + terminalId, AeeBusRoleTypeEnum.InternalUser, out user);
-            DocumentSaverTests.Sql("INSERT INTO terminalid (obid, isactive, aeebusrole_fk) VALUES (@p0, 1, @p1)", terminal, company);
-            DocumentSaverTests.Sql("INSERT INTO masterlist_terminalid (obid, terminalid, terminalid_fk) VALUES (@p0, @p1, @p2)", Guid.NewGuid(), terminalId, terminal);
+            DocumentSaverTests.Sql("INSERT INTO terminalid (obid, isactive, aeebusrole_fk, masterterminalid_fk) VALUES (@p0, 1, @p1, @p2)", terminal, company, master);
+            DocumentSaverTests.Sql("INSERT INTO masterlist_terminalid (obid, terminalid) VALUES (@p0, @p1)", master, terminalId);
             DocumentSaverTests.Sql("UPDATE aeebusrole SET terminalid_fk = @p0 WHERE obid = @p1", terminal, company);
 
             AssessmentDocument document;

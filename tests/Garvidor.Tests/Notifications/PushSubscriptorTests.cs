@@ -90,10 +90,10 @@ namespace Garvidor.Tests.Notifications
             Guid insurer = Guid.NewGuid(), ruleGroup = Guid.NewGuid(), action = Guid.NewGuid(), header = Guid.NewGuid();
             Sql("INSERT INTO rulegroupaction VALUES (@p0, @p1, -1, @p2, @p3)", action, (int)AGTActionEnum.SendWebServices, (int)SystemEnum.ZendarexPad, ruleGroup);
             Guid configuration = Guid.NewGuid();
-            Sql("INSERT INTO agtpushconfigins (obid, typewebservices_fk, urlcompany, rulegroupaction_fk, aeebusrole_fk) VALUES (@p0, @p1, @p2, @p3, @p4)",
-                configuration, (int)AGTTypeWebServicesEnum.CustomWebServices, address.ToString(), action, insurer);
-            Sql("INSERT INTO agtpushconfighdr (obid, wsbinding, agtpushconfigins_fk) VALUES (@p0, @p1, @p2)", header,
-                "<GalvoVanBasicHttpBinding><binding sendTimeout=\"00:00:30\"><security mode=\"None\" /></binding></GalvoVanBasicHttpBinding>", configuration);
+            Sql("INSERT INTO agtpushconfighdr (obid, wsbinding) VALUES (@p0, @p1)", header,
+                "<GalvoVanBasicHttpBinding><binding sendTimeout=\"00:00:30\"><security mode=\"None\" /></binding></GalvoVanBasicHttpBinding>");
+            Sql("INSERT INTO agtpushconfigins (obid, typewebservices_fk, urlcompany, rulegroupaction_fk, aeebusrole_fk, agtpushconfighdr_fk) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                configuration, (int)AGTTypeWebServicesEnum.CustomWebServices, address.ToString(), action, insurer, header);
 
             HttpListener service = InsurerService(address);
             using (AEPersistence persistence = new AEPersistence())

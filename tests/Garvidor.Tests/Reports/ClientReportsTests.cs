@@ -108,10 +108,10 @@ namespace Garvidor.Tests.Reports
         public void GenerateFullReport_PrintsTheAssessmentThroughTheMobileFullDefinition()
         {
             Guid definition = Guid.NewGuid(), element = Guid.NewGuid(), body = Guid.NewGuid(), sheet = Guid.NewGuid();
-            Sql("INSERT INTO reportelement (obid, sequencenumber) VALUES (@p0, -1)", element);
-            Sql("INSERT INTO reportdefinition (obid, reportcode, description, reportelement_fk) VALUES (@p0, 'MOBILEFULL', 'ClientReportsTests', @p1)", definition, element);
-            Sql("INSERT INTO systemreport (obid, reportcode, bodytemplate, headertemplate, footertemplate, reportelement_fk) VALUES (@p0, 'M_BODY', '<p>Estimate $Root.DamageEstimate.EstimateDescription</p>', 'Header of $Root.AssessmentNumber', 'Footer', @p1)", body, element);
-            Sql("INSERT INTO reportstylesheet (obid, sheetcode, description, stylesheet, reportdefinition_fk) VALUES (@p0, 'S1', 'Sheet', 'td {}', @p1)", sheet, definition);
+            Sql("INSERT INTO reportelement (obid, sequencenumber, systemreport_fk) VALUES (@p0, -1, @p1)", element, body);
+            Sql("INSERT INTO reportdefinition (obid, reportcode, description, reportelement_fk, reportstylesheet_fk) VALUES (@p0, 'MOBILEFULL', 'ClientReportsTests', @p1, @p2)", definition, element, sheet);
+            Sql("INSERT INTO systemreport (obid, reportcode, bodytemplate, headertemplate, footertemplate) VALUES (@p0, 'M_BODY', '<p>Estimate $Root.DamageEstimate.EstimateDescription</p>', 'Header of $Root.AssessmentNumber', 'Footer')", body);
+            Sql("INSERT INTO reportstylesheet (obid, sheetcode, description, stylesheet) VALUES (@p0, 'S1', 'Sheet', 'td {}')", sheet);
             string number = "CR" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
             CultureInfo culture = Thread.CurrentThread.CurrentCulture, uiCulture = Thread.CurrentThread.CurrentUICulture;

@@ -32,12 +32,12 @@ namespace Garvidor.Tests.Reports
             string code = "R" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpperInvariant();
             Guid sheet = Guid.NewGuid(), full = Guid.NewGuid(), brief = Guid.NewGuid(), other = Guid.NewGuid(), body = Guid.NewGuid();
             Guid element = Guid.NewGuid();
-            Sql("INSERT INTO reportelement (obid, sequencenumber) VALUES (@p0, 1)", element);
-            Sql("INSERT INTO reportdefinition (obid, reportcode, description, reportelement_fk) VALUES (@p0, @p1, 'Zeta full', @p2)", full, code, element);
+            Sql("INSERT INTO reportelement (obid, sequencenumber, systemreport_fk) VALUES (@p0, 1, @p1)", element, body);
+            Sql("INSERT INTO reportdefinition (obid, reportcode, description, reportelement_fk, reportstylesheet_fk) VALUES (@p0, @p1, 'Zeta full', @p2, @p3)", full, code, element, sheet);
             Sql("INSERT INTO reportdefinition (obid, reportcode, description) VALUES (@p0, @p1, 'Alpha brief')", brief, code);
             Sql("INSERT INTO reportdefinition (obid, reportcode, description) VALUES (@p0, 'OTHER', 'Other')", other);
-            Sql("INSERT INTO systemreport (obid, reportcode, bodytemplate, reportelement_fk) VALUES (@p0, @p1, '<p>body</p>', @p2)", body, code, element);
-            Sql("INSERT INTO reportstylesheet (obid, sheetcode, description, stylesheet, reportdefinition_fk) VALUES (@p0, 'S1', 'Sheet', 'td {}', @p1)", sheet, full);
+            Sql("INSERT INTO systemreport (obid, reportcode, bodytemplate) VALUES (@p0, @p1, '<p>body</p>')", body, code);
+            Sql("INSERT INTO reportstylesheet (obid, sheetcode, description, stylesheet) VALUES (@p0, 'S1', 'Sheet', 'td {}')", sheet);
 
             using (AEPersistence p = new AEPersistence())
             {

@@ -30,11 +30,11 @@ namespace Garvidor.Tests.Ticketing
             string code = "TK" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Guid userId;
             Guid company = UserServicesTests.NewCompanyWithUser(code, "ann" + code, AeeBusRoleTypeEnum.User, out userId);
-            Guid terminal = Guid.NewGuid(), site = Guid.NewGuid(), session = Guid.NewGuid();
+            Guid terminal = Guid.NewGuid(), site = Guid.NewGuid(), session = Guid.NewGuid(), master = Guid.NewGuid();
             UserServicesTests.Sql("UPDATE aeebusrole SET firstname = 'Ann', lastname = 'Smith', terminalid_fk = @p0 WHERE obid = @p1", terminal.ToByteArray(), userId.ToByteArray());
-            UserServicesTests.Sql("INSERT INTO terminalid (obid, isactive) VALUES (@p0, 1)", terminal.ToByteArray());
+            UserServicesTests.Sql("INSERT INTO terminalid (obid, isactive, masterterminalid_fk) VALUES (@p0, 1, @p1)", terminal.ToByteArray(), master.ToByteArray());
             UserServicesTests.Sql("INSERT INTO masterlist_siteid (obid, siteid) VALUES (@p0, 'S0042')", site.ToByteArray());
-            UserServicesTests.Sql("INSERT INTO masterlist_terminalid (obid, terminalid, terminalid_fk, siteid_fk) VALUES (@p0, 'T0042', @p1, @p2)", Guid.NewGuid().ToByteArray(), terminal.ToByteArray(), site.ToByteArray());
+            UserServicesTests.Sql("INSERT INTO masterlist_terminalid (obid, terminalid, siteid_fk) VALUES (@p0, 'T0042', @p1)", master.ToByteArray(), site.ToByteArray());
             UserServicesTests.Sql("INSERT INTO aeeactivesession (obid, datecreated, system_fk, aeebusrole_fk, company_fk) VALUES (@p0, now(), @p1, @p2, @p3)",
                 session.ToByteArray(), (int)SystemEnum.AE, userId.ToByteArray(), company.ToByteArray());
 

@@ -53,9 +53,9 @@ namespace Garvidor.Tests.UserServicesJobs
             Assert.Equal(AuthResult.Success, AXAuthServices.SetCompanyLicenceCount(Admin, code, "Ace", 2));
             // the desktop user's terminal and its customer number
             Guid terminal = Guid.NewGuid(), master = Guid.NewGuid(), customer = Guid.NewGuid();
-            Sql("INSERT INTO terminalid (obid, isactive, aeebusrole_fk) VALUES (@p0, 1, @p1)", terminal.ToByteArray(), userId.ToByteArray());
+            Sql("INSERT INTO terminalid (obid, isactive, aeebusrole_fk, masterterminalid_fk) VALUES (@p0, 1, @p1, @p2)", terminal.ToByteArray(), userId.ToByteArray(), master.ToByteArray());
             Sql("INSERT INTO masterlist_customernumber (obid, customernumber) VALUES (@p0, 'C0077')", customer.ToByteArray());
-            Sql("INSERT INTO masterlist_terminalid (obid, terminalid, terminalid_fk, customernumber_fk) VALUES (@p0, 'T0077', @p1, @p2)", master.ToByteArray(), terminal.ToByteArray(), customer.ToByteArray());
+            Sql("INSERT INTO masterlist_terminalid (obid, terminalid, customernumber_fk) VALUES (@p0, 'T0077', @p1)", master.ToByteArray(), customer.ToByteArray());
             Guid sessionId = Guid.Empty;
             LogonData logon;
             string message;

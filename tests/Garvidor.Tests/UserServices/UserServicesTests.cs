@@ -113,10 +113,10 @@ namespace Garvidor.Tests.UserServicesJobs
             Guid userId;
             Guid company = NewCompanyWithUser(code, login, AeeBusRoleTypeEnum.User, out userId);
             Guid terminal = Guid.NewGuid(), master = Guid.NewGuid();
-            Sql("INSERT INTO terminalid (obid, isactive, aeebusrole_fk) VALUES (@p0, 1, @p1)", terminal.ToByteArray(), userId.ToByteArray());
+            Sql("INSERT INTO terminalid (obid, isactive, aeebusrole_fk, masterterminalid_fk) VALUES (@p0, 1, @p1, @p2)", terminal.ToByteArray(), userId.ToByteArray(), master.ToByteArray());
             Guid customer = Guid.NewGuid();
             Sql("INSERT INTO masterlist_customernumber (obid, customernumber, addressline1) VALUES (@p0, 'C0042', 'Garage Road 1')", customer.ToByteArray());
-            Sql("INSERT INTO masterlist_terminalid (obid, terminalid, terminalid_fk, customernumber_fk) VALUES (@p0, 'T0042', @p1, @p2)", master.ToByteArray(), terminal.ToByteArray(), customer.ToByteArray());
+            Sql("INSERT INTO masterlist_terminalid (obid, terminalid, customernumber_fk) VALUES (@p0, 'T0042', @p1)", master.ToByteArray(), customer.ToByteArray());
 
             string client = "<ClientMachineInfo><LocalData><MotorApiVersion>3.2.0</MotorApiVersion></LocalData></ClientMachineInfo>";
             Guid sessionId = Guid.Empty;
