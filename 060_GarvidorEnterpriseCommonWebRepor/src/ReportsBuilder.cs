@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text.RegularExpressions;
 using Garvidor.Enterprise.Common.WebReports.Properties;
 using Garvidor.Enterprise.Common.WebReports.RenderingEngines;
 using Garvidor.Enterprise.Entities;
@@ -84,6 +85,32 @@ namespace Garvidor.Enterprise.Common.WebReports
         public double GetTimeZoneOffset(Guid sessionId)
         {
             return RenderEngineCommon.GetDateTimeOffset(sessionId);
+        }
+
+        /// <summary>Replaces the text between "!#!" markers with the state of the assessment being rendered.</summary>
+        public string GetCaseState(string html)
+        {
+            return new Regex("!#!+.+!#!").Replace(html, GetState);
+        }
+
+        /// <summary>The assessment's workflow status where it has a workflow, else the text its state and authorisation give.</summary>
+        public string GetState(Match m = null)
+        {
+            Assessment assessment = CurrentAssessment;
+            if (assessment.WFDefinition != null)
+                return assessment.StatusDescription;
+            AuthorisationStatusEnum status = assessment.Authorisation.AuthorisationStatus;
+            if (status == AuthorisationStatusEnum.Rejected)
+                return Properties.Resources.TXT_REPORTS_REJECTED;
+            if (status == AuthorisationStatusEnum.Approved)
+                return Properties.Resources.TXT_REPORTS_AUTHORISED;
+            if (status == AuthorisationStatusEnum.Supplementary)
+                return Properties.Resources.TXT_REPORTS_SUPPLEMENTARY;
+            if (assessment.State == AssessmentStateEnum.Open)
+                return Properties.Resources.TXT_REPORTS_NOTSENT;
+            if (assessment.State == AssessmentStateEnum.Authorised)
+                return Properties.Resources.TXT_REPORTS_NOTAPPROVED;
+            return Properties.Resources.TXT_REPORTS_UNKNOWN;
         }
 
         /// <summary>The paint level the claim's FIR number gives (its third letter), unless its second letter is L.</summary>

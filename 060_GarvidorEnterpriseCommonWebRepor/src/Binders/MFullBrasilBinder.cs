@@ -68,16 +68,16 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
             IQueryable<VehicleCheckModel>
                 vehicleCheckForDamageCondition01 =
                     this.CreateVehicleCheckModel(builder).AsQueryable()
-                    .Filter(VehicleCheckEnum.AccidentType);
+                    .Filter(new[] { VehicleCheckEnum.StdDamageCondition01 });
             IQueryable<VehicleCheckModel>
                 vehicleCheckForDamageCondition02 =
-                    this.CreateVehicleCheckModel(builder).AsQueryable().Filter(VehicleCheckEnum.DamageArea);
+                    this.CreateVehicleCheckModel(builder).AsQueryable().Filter(new[] { VehicleCheckEnum.StdDamageCondition02 });
             IQueryable<VehicleCheckModel>
                 vehicleCheckForTyres =
-                    this.CreateVehicleCheckModel(builder).AsQueryable().Filter(VehicleCheckEnum.TyreCondition);
+                    this.CreateVehicleCheckModel(builder).AsQueryable().Filter(new[] { VehicleCheckEnum.StdTyres });
             IQueryable<VehicleCheckModel>
                 vehicleCheckForDamageSeverity =
-                    this.CreateVehicleCheckModel(builder).AsQueryable().Filter(VehicleCheckEnum.SeveritySection);
+                    this.CreateVehicleCheckModel(builder).AsQueryable().Filter(new[] { VehicleCheckEnum.StdDamageSeverity });
             IEnumerable<CalculationModel> calculation = this.CreateCalculationModel(builder);
             IEnumerable<ModelOptionModel> modelOption = this.CreateModelOptionModel(builder);
             IEnumerable<ImpactAreaModel> impactArea = this.CreateImpactAreaModel(builder);
@@ -183,7 +183,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                 EntityList<Repair> repairs = new EntityList<Repair>(0);
                 foreach (Repair item in builder.CurrentAssessment.DamageEstimate.Repair)
                 {
-                    if (item.RepairMethod == RepairMethodEnum.WorkItem)
+                    if (item.RepairMethod == RepairMethodEnum.NewPartPaint_LE)
                     {
                         repairs.Add(item);
                     }
@@ -275,7 +275,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 
             if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
             {
-                List<Calculation> calcs = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Actual).ToList();
+                List<Calculation> calcs = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
 
                 foreach (Calculation calculation in calcs)
                 {
@@ -366,7 +366,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
             if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
             {
                 List<Calculation> calcs = builder.CurrentAssessment.DamageEstimate.Calculation
-                    .Where(x => x.CalculationType == CalculationTypeEnum.Actual).ToList();
+                    .Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
 
                 foreach (Calculation calculation in calcs)
                 {
@@ -445,7 +445,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
             if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
             {
                 List<Calculation> calcs = builder.CurrentAssessment.DamageEstimate.Calculation
-                    .Where(x => x.CalculationType == CalculationTypeEnum.Actual).ToList();
+                    .Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
 
                 foreach (Calculation calculation in calcs)
                 {
@@ -489,7 +489,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                 CalculationSplitModelEx item = new CalculationSplitModelEx();
 
                 List<Calculation> calcs = builder.CurrentAssessment.DamageEstimate.Calculation
-                    .Where(x => x.CalculationType == CalculationTypeEnum.Actual).ToList();
+                    .Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
 
                 foreach (Calculation calculation in calcs)
                 {
@@ -586,7 +586,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
             if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
             {
                 List<Calculation> calcs = builder.CurrentAssessment.DamageEstimate.Calculation
-                    .Where(x => x.CalculationType == CalculationTypeEnum.Actual).ToList();
+                    .Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
 
                 foreach (Calculation calculation in calcs)
                 {
@@ -692,7 +692,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
             if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
             {
                 List<Calculation> calcs = builder.CurrentAssessment.DamageEstimate.Calculation
-                    .Where(x => x.CalculationType == CalculationTypeEnum.Actual).ToList();
+                    .Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
 
                 foreach (Calculation calculation in calcs)
                 {
@@ -721,7 +721,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
             if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
             {
                 List<Calculation> calcs = builder.CurrentAssessment.DamageEstimate.Calculation
-                    .Where(x => x.CalculationType == CalculationTypeEnum.Actual).ToList();
+                    .Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
 
                 foreach (Calculation calculation in calcs)
                 {
@@ -806,22 +806,22 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                     string area;
                     switch (item.Area)
                     {
-                        case ImpactAreaEnum.All:
+                        case ImpactAreaEnum.J_All:
                             area = "Todo";
                             break;
-                        case ImpactAreaEnum.Mechanical:
+                        case ImpactAreaEnum.K_Mechanical:
                             area = "Mecánica";
                             break;
-                        case ImpactAreaEnum.Structural:
+                        case ImpactAreaEnum.L_Underbody:
                             area = "Estructura";
                             break;
-                        case ImpactAreaEnum.Interior:
+                        case ImpactAreaEnum.M_Interior:
                             area = "Interior";
                             break;
-                        case ImpactAreaEnum.Windows:
+                        case ImpactAreaEnum.N_Glass:
                             area = "Cristal";
                             break;
-                        case ImpactAreaEnum.NoDamage:
+                        case ImpactAreaEnum.O_NoDamage:
                             area = "Sin Daños";
                             break;
                         default:
@@ -844,7 +844,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
             if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
             {
                 List<Calculation> calcs = builder.CurrentAssessment.DamageEstimate.Calculation
-                    .Where(x => x.CalculationType == CalculationTypeEnum.Actual).ToList();
+                    .Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
 
                 foreach (Calculation calculation in calcs)
                 {
@@ -872,7 +872,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
             if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
             {
                 List<Calculation> calcs = builder.CurrentAssessment.DamageEstimate.Calculation
-                    .Where(x => x.CalculationType == CalculationTypeEnum.Actual).ToList();
+                    .Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
 
                 foreach (Calculation item in calcs)
                 {
@@ -1032,7 +1032,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                         {
                             switch ((VehicleCheckEnum)type)
                             {
-                                case VehicleCheckEnum.AccidentType:
+                                case VehicleCheckEnum.StdDamageCondition01:
 
                                     switch (value)
                                     {
@@ -1069,7 +1069,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                                     }
 
                                     break;
-                                case VehicleCheckEnum.DamageArea:
+                                case VehicleCheckEnum.StdDamageCondition02:
                                     switch (value)
                                     {
                                         case 1:
@@ -1090,7 +1090,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                                     }
 
                                     break;
-                                case VehicleCheckEnum.SeveritySection:
+                                case VehicleCheckEnum.StdDamageSeverity:
                                     valueWithEnum = ResourceHelperCommon.GetEnumText((DamageSeverityEnum)value);
                                     break;
                             }
@@ -1138,7 +1138,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                     case FuelEnum.Hybrid: fuelType = "Híbrido"; break;
                     case FuelEnum.Gas: fuelType = "Gas"; break;
                     case FuelEnum.DualFuel: fuelType = "Combustible Dual"; break;
-                    case FuelEnum.Unknown: fuelType = "No Disponible"; break;
+                    case FuelEnum.NA: fuelType = "No Disponible"; break;
                     default:
                         fuelType = string.Empty;
                         break;
@@ -1146,7 +1146,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                 string gearBox;
                 switch (vehicle.IsNull.GearBox ? (VehicleGearBoxEnum)0 : vehicle.GearBox)
                 {
-                    case VehicleGearBoxEnum.Auto: gearBox = "Automático"; break;
+                    case VehicleGearBoxEnum.Automatic: gearBox = "Automático"; break;
                     case VehicleGearBoxEnum.Manual: gearBox = "Manual"; break;
                     default:
                         gearBox = string.Empty;
@@ -1630,7 +1630,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
             }
 
             List<Calculation> calcs = builder.CurrentAssessment.DamageEstimate.Calculation
-                    .Where(x => x.CalculationType == CalculationTypeEnum.Actual).ToList();
+                    .Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
 
             var item = new MobileFullModel
             {
@@ -1683,15 +1683,15 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                 {
                     switch (assessment.Claim.IOTReference)
                     {
-                        case IOTReferenceEnum.IOTInsured:
+                        case IOTReferenceEnum.Insured:
                             tmpPoc = iPocs.FindEntity("ContactType", ContactTypeEnum.Insured) as POC;
                             if (tmpPoc != null) sortedPOCs.Add(ContactTypeEnum.Insured.ToString(), tmpPoc);
                             break;
-                        case IOTReferenceEnum.IOTOwner:
+                        case IOTReferenceEnum.Owner:
                             tmpPoc = iPocs.FindEntity("ContactType", ContactTypeEnum.Owner) as POC;
                             if (tmpPoc != null) sortedPOCs.Add(ContactTypeEnum.Owner.ToString(), tmpPoc);
                             break;
-                        case IOTReferenceEnum.IOTVehicleLocation:
+                        case IOTReferenceEnum.ThirdParty:
                             tmpPoc = iPocs.FindEntity("ContactType", ContactTypeEnum.ThirdParty) as POC;
                             if (tmpPoc != null) sortedPOCs.Add(ContactTypeEnum.ThirdParty.ToString(), tmpPoc);
                             break;

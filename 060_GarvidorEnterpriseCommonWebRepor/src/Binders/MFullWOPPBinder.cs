@@ -76,10 +76,10 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 			IEnumerable<AssessmentTagModel> assessmentTagModel = CreateAssessmentTagModel(builder);
 			IEnumerable<VehicleModel> vehicleModel = CreateVehicleModel(builder);
 			IEnumerable<VehicleDetailsModel> vehicleDetailsModel = CreateVehicleDetailsModel(builder);
-			var vehicleCheckModelForDamageCondition01 = CreateVehicleCheckModel(builder).AsQueryable().Filter(new[] { VehicleCheckEnum.DamageCondition01 });
-			var vehicleCheckModelForDamageCondition02 = CreateVehicleCheckModel(builder).AsQueryable().Filter(new[] { VehicleCheckEnum.DamageCondition02 });
-			var vehicleCheckModelForTyres = CreateVehicleCheckModel(builder).AsQueryable().Filter(new[] { VehicleCheckEnum.Tyres });
-			var vehicleCheckModelForDamageSeverity = CreateVehicleCheckModel(builder).AsQueryable().Filter(new[] { VehicleCheckEnum.DamageSeverity });
+			var vehicleCheckModelForDamageCondition01 = CreateVehicleCheckModel(builder).AsQueryable().Filter(new[] { VehicleCheckEnum.StdDamageCondition01 });
+			var vehicleCheckModelForDamageCondition02 = CreateVehicleCheckModel(builder).AsQueryable().Filter(new[] { VehicleCheckEnum.StdDamageCondition02 });
+			var vehicleCheckModelForTyres = CreateVehicleCheckModel(builder).AsQueryable().Filter(new[] { VehicleCheckEnum.StdTyres });
+			var vehicleCheckModelForDamageSeverity = CreateVehicleCheckModel(builder).AsQueryable().Filter(new[] { VehicleCheckEnum.StdDamageSeverity });
 			IEnumerable<CalculationModel> calculationModel = CreateCalculationModel(builder);
 			IEnumerable<ModelOptionModel> modelOptionModel = CreateModelOptionModel(builder);
 			IEnumerable<ImpactAreaModel> impactAreaModel = CreateImpactAreaModel(builder);
@@ -182,7 +182,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 				var repairSectionRepair = new EntityList<Repair>(0);
 				foreach (var repair in builder.CurrentAssessment.DamageEstimate.Repair)
 				{
-					if (repair.RepairMethod == RepairMethodEnum.Section)
+					if (repair.RepairMethod == RepairMethodEnum.NewPartPaint_LE)
 					{
 						repairSectionRepair.Add(repair);
 					}
@@ -271,7 +271,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 
 			if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
 			{
-				var calculation = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Full).ToList();
+				var calculation = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
 
 				foreach (var calc in calculation)
 				{
@@ -360,7 +360,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 
 			if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
 			{
-				var calculation = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Full).ToList();
+				var calculation = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
 
 				foreach (var calc in calculation)
 				{
@@ -482,7 +482,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 
 			if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
 			{
-				var calculation = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Full).ToList();
+				var calculation = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
 
 				foreach (var calc in calculation)
 				{
@@ -589,7 +589,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 
 			if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
 			{
-				var calculation = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Full).ToList();
+				var calculation = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
 
 				foreach (var calc in calculation)
 				{
@@ -618,7 +618,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 
 			if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
 			{
-				var calculation = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Full).ToList();
+				var calculation = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
 
 				foreach (var calc in calculation)
 				{
@@ -698,12 +698,12 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 					string area;
 					switch (item.Area)
 					{
-						case ImpactAreaEnum.NoDamage: area = "Sin Daños"; break;
-						case ImpactAreaEnum.All: area = "Todo"; break;
-						case ImpactAreaEnum.Mechanics: area = "Mecánica"; break;
-						case ImpactAreaEnum.Structure: area = "Estructura"; break;
-						case ImpactAreaEnum.Interior: area = "Interior"; break;
-						case ImpactAreaEnum.Glass: area = "Cristal"; break;
+						case ImpactAreaEnum.O_NoDamage: area = "Sin Daños"; break;
+						case ImpactAreaEnum.J_All: area = "Todo"; break;
+						case ImpactAreaEnum.K_Mechanical: area = "Mecánica"; break;
+						case ImpactAreaEnum.L_Underbody: area = "Estructura"; break;
+						case ImpactAreaEnum.M_Interior: area = "Interior"; break;
+						case ImpactAreaEnum.N_Glass: area = "Cristal"; break;
 						default: area = ""; break;
 					}
 					if (area != "")
@@ -722,7 +722,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 
 			if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
 			{
-				var calculation = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Full).ToList();
+				var calculation = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
 
 				foreach (var calc in calculation)
 				{
@@ -753,7 +753,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 
 			if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
 			{
-				var calculation = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Full).ToList();
+				var calculation = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
 
 				foreach (var calc in calculation)
 				{
@@ -845,7 +845,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 						{
 							switch ((VehicleCheckEnum)codeTypeInt)
 							{
-								case VehicleCheckEnum.DamageCondition01:
+								case VehicleCheckEnum.StdDamageCondition01:
 									{
 										switch (value)
 										{
@@ -863,7 +863,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 									}
 									break;
 
-								case VehicleCheckEnum.DamageCondition02:
+								case VehicleCheckEnum.StdDamageCondition02:
 									{
 										switch (value)
 										{
@@ -876,7 +876,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 									}
 									break;
 
-								case VehicleCheckEnum.DamageSeverity:
+								case VehicleCheckEnum.StdDamageSeverity:
 									{
 										valueEx = ResourceHelperCommon.GetEnumText((DamageSeverityEnum)value);
 									}
@@ -926,7 +926,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 					case FuelEnum.Hybrid: fuelTypeName = "Híbrido"; break;
 					case FuelEnum.Gas: fuelTypeName = "Gas"; break;
 					case FuelEnum.DualFuel: fuelTypeName = "Combustible Dual"; break;
-					case FuelEnum.NotAvailable: fuelTypeName = "No Disponible"; break;
+					case FuelEnum.NA: fuelTypeName = "No Disponible"; break;
 					default: fuelTypeName = string.Empty; break;
 				}
 
@@ -1316,7 +1316,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 				partPriceList = String.Format("{0} = {1}", builder.CurrentAssessment.PriceList.Indicator, builder.CurrentAssessment.PriceList.Description);
 			}
 
-			var calculation = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Full).ToList();
+			var calculation = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
 
 			var mobileFullModel = new MobileFullModel()
 			{
@@ -1361,7 +1361,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 				{
 					switch (assessment.Claim.IOTReference)
 					{
-						case IOTReferenceEnum.Driver:
+						case IOTReferenceEnum.Insured:
 							contact = list.FindEntity("ContactType", ContactTypeEnum.Driver) as POC;
 							if (contact != null) sortedList.Add(ContactTypeEnum.Driver.ToString(), contact);
 							break;
@@ -1369,7 +1369,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 							contact = list.FindEntity("ContactType", ContactTypeEnum.Owner) as POC;
 							if (contact != null) sortedList.Add(ContactTypeEnum.Owner.ToString(), contact);
 							break;
-						case IOTReferenceEnum.ThirdPartyClaimant:
+						case IOTReferenceEnum.ThirdParty:
 							contact = list.FindEntity("ContactType", ContactTypeEnum.ThirdParty) as POC;
 							if (contact != null) sortedList.Add(ContactTypeEnum.ThirdParty.ToString(), contact);
 							break;
@@ -1529,27 +1529,19 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 
 			switch (contactType)
 			{
-				case ContactTypeEnum.None: break;
+				case ContactTypeEnum.Uninitialised: break;
 				case ContactTypeEnum.Insurer: value = Properties.Resources.Insurer; break;
-				case ContactTypeEnum.Driver: value = Properties.Resources.Insured; break;
+				case ContactTypeEnum.Insured: value = Properties.Resources.Insured; break;
 				case ContactTypeEnum.Owner: value = Properties.Resources.Owner; break;
 				case ContactTypeEnum.Repairer: value = Properties.Resources.Repairer; break;
-				case ContactTypeEnum.Policyholder: break;
 				case ContactTypeEnum.SalvageLocation: value = Properties.Resources.SalvageLocation; break;
-				case ContactTypeEnum.VehicleOnBehalf: break;
-				case ContactTypeEnum.AdditionalInsurer: break;
-				case ContactTypeEnum.VehicleLocationOnBehalf: break;
 				case ContactTypeEnum.Broker: break;
 				case ContactTypeEnum.ThirdParty: value = Properties.Resources.ThirdParty; break;
 				case ContactTypeEnum.UserDriver: value = Properties.Resources.UserDriver; break;
 				case ContactTypeEnum.Home: value = Properties.Resources.Home; break;
 				case ContactTypeEnum.VehicleLocation: value = Properties.Resources.VehicleLocation; break;
-				case ContactTypeEnum.ThirdPartyVehicleLocation: break;
-				case ContactTypeEnum.AuthorizedRepairer: break;
-				case ContactTypeEnum.Unknown: break;
 				case ContactTypeEnum.ThirdPartyInsurer: value = Properties.Resources.ThirdPartyInsurer; break;
 				case ContactTypeEnum.AccidentLocation: value = Properties.Resources.AccidentLocation; break;
-				case ContactTypeEnum.Department: break;
 			}
 
 			return value;

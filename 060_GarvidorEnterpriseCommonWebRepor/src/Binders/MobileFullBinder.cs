@@ -51,10 +51,10 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                                                 IEnumerable<AssessmentTagModel> AssessmentTagModel = CreateAssessmentTagModel(builder);
                                                 IEnumerable<VehicleModel> VehicleModel = CreateVehicleModel(builder);
                                                 IEnumerable<VehicleDetailsModel> VehicleDetailsModel = CreateVehicleDetailsModel(builder);
-                                                var VehicleCheckModelForDamageCondition01 = CreateVehicleCheckModel(builder).AsQueryable().Filter(new[] { VehicleCheckEnum.DamageCondition01 });
-                                                var VehicleCheckModelForDamageCondition02 = CreateVehicleCheckModel(builder).AsQueryable().Filter(new[] { VehicleCheckEnum.DamageCondition02 });
-                                                var VehicleCheckModelForTyres = CreateVehicleCheckModel(builder).AsQueryable().Filter(new[] { VehicleCheckEnum.Tyres });
-                                                var VehicleCheckModelForDamageSeverity = CreateVehicleCheckModel(builder).AsQueryable().Filter(new[] { VehicleCheckEnum.DamageSeverity });
+                                                var VehicleCheckModelForDamageCondition01 = CreateVehicleCheckModel(builder).AsQueryable().Filter(new[] { VehicleCheckEnum.StdDamageCondition01 });
+                                                var VehicleCheckModelForDamageCondition02 = CreateVehicleCheckModel(builder).AsQueryable().Filter(new[] { VehicleCheckEnum.StdDamageCondition02 });
+                                                var VehicleCheckModelForTyres = CreateVehicleCheckModel(builder).AsQueryable().Filter(new[] { VehicleCheckEnum.StdTyres });
+                                                var VehicleCheckModelForDamageSeverity = CreateVehicleCheckModel(builder).AsQueryable().Filter(new[] { VehicleCheckEnum.StdDamageSeverity });
                                                 IEnumerable<CalculationModel> CalculationModel = CreateCalculationModel(builder);
                                                 IEnumerable<ModelOptionModel> ModelOptionModel = CreateModelOptionModel(builder);
                                                 IEnumerable<ImpactAreaModel> ImpactAreaModel = CreateImpactAreaModel(builder);
@@ -165,7 +165,7 @@ localReport.DataSources.Clear();
             EntityList<Repair> manualRepairs = new EntityList<Repair>(0);
             foreach (Repair repair in builder.CurrentAssessment.DamageEstimate.Repair)
             {
-                if (repair.RepairMethod == RepairMethodEnum.Manual)
+                if (repair.RepairMethod == RepairMethodEnum.NewPartPaint_LE)
                 {
                     manualRepairs.Add(repair);
                 }
@@ -238,7 +238,7 @@ localReport.DataSources.Clear();
         PaintCostsModel model = new PaintCostsModel();
         if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
         {
-            List<Calculation> calculations = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Manual).ToList();
+            List<Calculation> calculations = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
             foreach (Calculation calculation in calculations)
             {
                 if (calculation.CalculationItem == null || calculation.PaintCosts == null) continue;
@@ -320,7 +320,7 @@ localReport.DataSources.Clear();
         List<CalculationItemModel> items = new List<CalculationItemModel>();
         if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
         {
-            List<Calculation> calculations = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Manual).ToList();
+            List<Calculation> calculations = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
             foreach (Calculation calculation in calculations)
             {
                 if (calculation.CalculationItem == null) continue;
@@ -427,7 +427,7 @@ localReport.DataSources.Clear();
         List<GeneralCostsModel> items = new List<GeneralCostsModel>();
         if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
         {
-            List<Calculation> calculations = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Manual).ToList();
+            List<Calculation> calculations = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
             foreach (Calculation calculation in calculations)
             {
                 if (calculation.GeneralCosts == null) continue;
@@ -526,7 +526,7 @@ localReport.DataSources.Clear();
         List<BlockCodeModel> items = new List<BlockCodeModel>();
         if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
         {
-            List<Calculation> calculations = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Manual).ToList();
+            List<Calculation> calculations = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
             foreach (Calculation calculation in calculations)
             {
                 foreach (IDBlockCode x in calculation.IDBlockCode)
@@ -552,7 +552,7 @@ localReport.DataSources.Clear();
         List<ValidPartModel> items = new List<ValidPartModel>();
         if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
         {
-            List<Calculation> calculations = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Manual).ToList();
+            List<Calculation> calculations = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
             foreach (Calculation calculation in calculations)
             {
                 foreach (Part p in calculation.Part)
@@ -626,22 +626,22 @@ localReport.DataSources.Clear();
                 string text = "";
                 switch (p.Area)
                 {
-                    case ImpactAreaEnum.All:
+                    case ImpactAreaEnum.J_All:
                         text = "Todo";
                         break;
-                    case ImpactAreaEnum.Mechanics:
+                    case ImpactAreaEnum.K_Mechanical:
                         text = "Mecánica";
                         break;
-                    case ImpactAreaEnum.Structure:
+                    case ImpactAreaEnum.L_Underbody:
                         text = "Estructura";
                         break;
-                    case ImpactAreaEnum.Trim:
+                    case ImpactAreaEnum.M_Interior:
                         text = "Interior";
                         break;
-                    case ImpactAreaEnum.Window:
+                    case ImpactAreaEnum.N_Glass:
                         text = "Cristal";
                         break;
-                    case ImpactAreaEnum.UD:
+                    case ImpactAreaEnum.O_NoDamage:
                         text = "Sin Daños";
                         break;
                     default:
@@ -660,7 +660,7 @@ localReport.DataSources.Clear();
         List<ModelOptionModel> items = new List<ModelOptionModel>();
         if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
         {
-            List<Calculation> calculations = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Manual).ToList();
+            List<Calculation> calculations = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
             foreach (Calculation calculation in calculations)
             {
                 if (calculation.ModelOption != null)
@@ -684,7 +684,7 @@ localReport.DataSources.Clear();
         List<CalculationModel> items = new List<CalculationModel>();
         if (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null)
         {
-            List<Calculation> calculations = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Manual).ToList();
+            List<Calculation> calculations = builder.CurrentAssessment.DamageEstimate.Calculation.Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
             foreach (Calculation calculation in calculations)
             {
                 items.Add(new CalculationModel
@@ -772,7 +772,7 @@ localReport.DataSources.Clear();
                     {
                         switch ((VehicleCheckEnum)vCType)
                         {
-                            case VehicleCheckEnum.DamageCondition01:
+                            case VehicleCheckEnum.StdDamageCondition01:
                                 switch (vCValueInt)
                                 {
                                     case 0:
@@ -810,7 +810,7 @@ localReport.DataSources.Clear();
                                 }
                         break;
 
-                            case VehicleCheckEnum.DamageCondition02:
+                            case VehicleCheckEnum.StdDamageCondition02:
                                 switch (vCValueInt)
                                 {
                                     case 1:
@@ -833,7 +833,7 @@ localReport.DataSources.Clear();
                                 }       
                         break;
 
-                            case VehicleCheckEnum.DamageSeverity:
+                            case VehicleCheckEnum.StdDamageSeverity:
                                 vCValueEx = ResourceHelperCommon.GetEnumText((DamageSeverityEnum)vCValueInt);
                         break;
 
@@ -870,7 +870,7 @@ localReport.DataSources.Clear();
         {
             Vehicle v = builder.CurrentAssessment.Vehicle;
             string fuelType;
-            switch (v.IsNull.FuelType ? FuelEnum.Unknown : v.FuelType)
+            switch (v.IsNull.FuelType ? FuelEnum.Uninitialised : v.FuelType)
             {
                 case FuelEnum.Petrol:
                     fuelType = "Gasolina";
@@ -898,9 +898,9 @@ localReport.DataSources.Clear();
                     break;
             }
             string gearBox;
-            switch (v.IsNull.GearBox ? VehicleGearBoxEnum.Unknown : v.GearBox)
+            switch (v.IsNull.GearBox ? VehicleGearBoxEnum.Uninitialised : v.GearBox)
             {
-                case VehicleGearBoxEnum.Auto:
+                case VehicleGearBoxEnum.Automatic:
                     gearBox = "Automático";
                     break;
                 case VehicleGearBoxEnum.Manual:
@@ -1264,7 +1264,7 @@ localReport.DataSources.Clear();
         }
 
         List<Calculation> manualCalculations = builder.CurrentAssessment.DamageEstimate.Calculation
-                    .Where(x => x.CalculationType == CalculationTypeEnum.Manual).ToList();
+                    .Where(x => x.CalculationType == CalculationTypeEnum.Normal).ToList();
 
         MobileFullModel model = new MobileFullModel
         {
@@ -1313,15 +1313,15 @@ localReport.DataSources.Clear();
             {
                 switch (assessment.Claim.IOTReference)
                 {
-                    case IOTReferenceEnum.InsurerOfTheInsured:
+                    case IOTReferenceEnum.Insured:
                         aux = poties.FindEntity("ContactType", ContactTypeEnum.Insured) as POC;
                         if (aux != null) listOfCollectedPoCs.Add(ContactTypeEnum.Insured.ToString(), aux);
                         break;
-                    case IOTReferenceEnum.InsurerOfTheOther:
+                    case IOTReferenceEnum.Owner:
                         aux = poties.FindEntity("ContactType", ContactTypeEnum.Owner) as POC;
                         if (aux != null) listOfCollectedPoCs.Add(ContactTypeEnum.Owner.ToString(), aux);
                         break;
-                    case IOTReferenceEnum.InsurerOfTheThirdParty:
+                    case IOTReferenceEnum.ThirdParty:
                         aux = poties.FindEntity("ContactType", ContactTypeEnum.ThirdParty) as POC;
                         if (aux != null) listOfCollectedPoCs.Add(ContactTypeEnum.ThirdParty.ToString(), aux);
                         break;
@@ -1478,33 +1478,18 @@ localReport.DataSources.Clear();
 
         switch (contactType)
         {
-            case ContactTypeEnum.Unknown: break;
+            case ContactTypeEnum.Uninitialised: break;
             case ContactTypeEnum.Insurer: contactTypeName = Properties.Resources.Insurer; break;
             case ContactTypeEnum.Insured: contactTypeName = Properties.Resources.Insured; break;
             case ContactTypeEnum.Owner: contactTypeName = Properties.Resources.Owner; break;
             case ContactTypeEnum.Repairer: contactTypeName = Properties.Resources.Repairer; break;
-            case ContactTypeEnum.Vehicle: break;
             case ContactTypeEnum.SalvageLocation: contactTypeName = Properties.Resources.SalvageLocation; break;
-            case ContactTypeEnum.BrokerContact: break;
-            case ContactTypeEnum.OtherVehDriver: break;
-            case ContactTypeEnum.WorkProvider: break;
-            case ContactTypeEnum.ZendarexInspectionSite: break;
             case ContactTypeEnum.ThirdParty: contactTypeName = Properties.Resources.ThirdParty; break;
             case ContactTypeEnum.UserDriver: contactTypeName = Properties.Resources.UserDriver; break;
-            case ContactTypeEnum.CreditHire: break;
-            case ContactTypeEnum.HireCarCo: break;
-            case ContactTypeEnum.ClaimedFromParty: break;
-            case ContactTypeEnum.Quantity: break;
-            case ContactTypeEnum.RentalCompany: break;
-            case ContactTypeEnum.HireCarDriver: break;
             case ContactTypeEnum.Home: contactTypeName = Properties.Resources.Home; break;
             case ContactTypeEnum.VehicleLocation: contactTypeName = Properties.Resources.VehicleLocation; break;
-            case ContactTypeEnum.Garage: break;
-            case ContactTypeEnum.Partner: break;
-            case ContactTypeEnum.ExSS: break;
             case ContactTypeEnum.ThirdPartyInsurer: contactTypeName = Properties.Resources.ThirdPartyInsurer; break;
             case ContactTypeEnum.AccidentLocation: contactTypeName = Properties.Resources.AccidentLocation; break;
-            case ContactTypeEnum.PersonnelFileNumber: break;
         }
 
         return contactTypeName;

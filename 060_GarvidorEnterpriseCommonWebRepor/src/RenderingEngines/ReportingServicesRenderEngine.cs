@@ -282,7 +282,7 @@ namespace Garvidor.Enterprise.Common.WebReports.RenderingEngines
 				{
 					var memoryStreamWatermark = new MemoryStream();
 					var resultCustom = Properties.Resources.NOTAUTHORISED;
-					if (Builder.CurrentAssessment.Authorisation.AuthorisationStatus == AuthorisationStatusEnum.Full)
+					if (Builder.CurrentAssessment.Authorisation.AuthorisationStatus == AuthorisationStatusEnum.Authorised)
 					{
 						resultCustom = Properties.Resources.AUTHORISED;
 					}
