@@ -97,7 +97,7 @@ namespace AlneTia.NotificationEngine.Repositories
             Assessment assessment;
             using (AEPersistence assIdPersistence = AEPersistence.ForCompany(this._motorPersistence, aoAssessment.Company.OBID))
             {
-                EntityList<Assessment> assessmentList = (EntityList<Assessment>)assIdPersistence.Search("H_Assessment.OBID = :ASSESSMENT_FK", null, typeof(Assessment), new[] { "WorkProvider" }, new[] { "ASSESSMENT_FK" }, new object[] { aoAssessment.Assessment_fk.ToByteArray() }, 0);
+                EntityList<Assessment> assessmentList = (EntityList<Assessment>)assIdPersistence.Search("H_Assessment.OBID = :ASSESSMENT_FK", null, typeof(Assessment), new[] { "WorkProvider" }, new[] { "ASSESSMENT_FK" }, new object[] { aoAssessment.Assessment_fk.ToByteArray() }, 0, "H_Assessment");
 
                 if (assessmentList.Count == 0)
                 {
