@@ -46,6 +46,8 @@ namespace Garvidor.Common.Persistence
 			XmlOutputFlags flags = DocumentFlags;
 			if ((options & XmlPersistenceOptions.OmitDefaultValues) == 0)
 				flags |= XmlOutputFlags.IncludeNullElements;
+			// a root set by DeepCopyFrom is not marked as one, and only the root declares the xsi prefix of subclass elements
+			Document.Root.IsRoot = true;
 			byte[] data = Encoding.UTF8.GetBytes(Document.ToXml(flags));
 			m_Stream.Write(data, 0, data.Length);
 			m_Stream.Flush();
