@@ -40,6 +40,15 @@ namespace Oracle.DataAccess.Client
             return AliasSubqueries(s);
         }
 
+        /// <summary>Where the name of a bind variable whose colon stands before <paramref name="i"/> begins; past the end when none does.</summary>
+        private static int BindNameStart(string s, int i)
+        {
+            int j = i;
+            while (j < s.Length && s[j] == ' ')
+                j++;
+            return j < s.Length && (char.IsLetterOrDigit(s[j]) || s[j] == '_') ? j : s.Length;
+        }
+
         private static string BindVariables(string s, List<string> names)
         {
             StringBuilder sb = new StringBuilder();
@@ -61,12 +70,13 @@ namespace Oracle.DataAccess.Client
                     sb.Append(s, i, 2);
                     i += 2;
                 }
-                else if (c == ':' && i + 1 < s.Length && (char.IsLetterOrDigit(s[i + 1]) || s[i + 1] == '_'))
+                else if (c == ':' && BindNameStart(s, i + 1) < s.Length)
                 {
-                    int j = i + 1;
+                    // Oracle also reads a bind variable with blanks after its colon (": name")
+                    int start = BindNameStart(s, i + 1), j = start;
                     while (j < s.Length && (char.IsLetterOrDigit(s[j]) || s[j] == '_' || s[j] == '$' || s[j] == '#'))
                         j++;
-                    string name = s.Substring(i + 1, j - i - 1);
+                    string name = s.Substring(start, j - start);
                     int n = names.FindIndex(x => string.Equals(x, name, System.StringComparison.OrdinalIgnoreCase));
                     if (n < 0)
                     {
