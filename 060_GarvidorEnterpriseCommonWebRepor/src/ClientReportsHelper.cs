@@ -369,7 +369,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                 //get each repair - this will get repairs with AOSDescription and Repair Dates - see MCserverAOSDescription_en_US.xml 
                 foreach (Repair repair in assessment.DamageEstimate.Repair)
                 {
-                    if (repair.RepairMethod == RepairMethodEnum.NewPartPaint_LE)
+                    if (repair.RepairMethod == RepairMethodEnum.RENOVATE_COMMENT)
                     {
                         aosDescList.Add(repair);
                     }

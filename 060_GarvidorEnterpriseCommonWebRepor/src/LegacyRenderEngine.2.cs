@@ -40,7 +40,7 @@ namespace Garvidor.Enterprise.Common.WebReports
             try
             {
                 AxTrace.TraceEnter();
-                var commonUtils = new Enterprise.Common.WebReports.Utils.RenderEngineCommon(SessionId);
+                var commonUtils = new RenderEngineCommon(SessionId);
 
                 foreach (ClientReportsData ri in m_dataDocuments)
                 {

@@ -563,14 +563,14 @@ namespace Garvidor.Enterprise.Common.WebReports
                     }
 
                     Text objTextRepairer = null;
-                    objTextRepairer = assessment.Text.LastOrDefault(objTextTmp => objTextTmp.TextType.Equals(TextTypeEnum.RepairerNote));
+                    objTextRepairer = assessment.Text.LastOrDefault(objTextTmp => objTextTmp.TextType.Equals(TextTypeEnum.WorkProviderNoteToInsurer));
                     if (objTextRepairer != null)
                     {
                         assessment.Attributes["RepairerNotes"].Value = objTextRepairer._Text;
                     }
 
                     Text objTextInternal = null;
-                    objTextInternal = assessment.Text.LastOrDefault(objTextTmp => objTextTmp.TextType.Equals(TextTypeEnum.Internal));
+                    objTextInternal = assessment.Text.LastOrDefault(objTextTmp => objTextTmp.TextType.Equals(TextTypeEnum.InternalNote));
                     if (objTextInternal != null)
                     {
                         assessment.Attributes["Observations"].Value = objTextInternal._Text;
@@ -633,7 +633,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                     {
                         if (assessment.Claim.ThirdPartyClaim)
                         {
-                            POC objInspectionSite = assessment.POC.FirstOrDefault(model => model.ContactType == ContactTypeEnum.InspectionSite);
+                            POC objInspectionSite = assessment.POC.FirstOrDefault(model => model.ContactType == ContactTypeEnum.VehicleLocation);
                             if (objInspectionSite != null && objInspectionSite.ContactDetail != null)
                             {
                                 #region CNPJ ou CPF

@@ -39,10 +39,10 @@ namespace Garvidor.Enterprise.Common.WebReports
             switch (m_reportType)
             {
 
-                case ReportTypeEnum.Estimate:
-                case ReportTypeEnum.GenericMailReport:
-                case ReportTypeEnum.ValuationReport:
-                case ReportTypeEnum.Control:
+                case ReportTypeEnum.Assessment:
+                case ReportTypeEnum.AdministrationDocument:
+                case ReportTypeEnum.CustomerInvoice:
+                case ReportTypeEnum.AssessmentPrintoutWithClassReport:
                     EnsureAssessment();
                     break;
 
@@ -77,11 +77,11 @@ namespace Garvidor.Enterprise.Common.WebReports
             if (currentAssessment.WFDefinition == null)
             {
                 // Backup solution for projects without Workflow support
-                if (currentAssessment.State == AssessmentStateEnum.NotArchived || currentAssessment.State == AssessmentStateEnum.NotPopulated)
+                if (currentAssessment.State == AssessmentStateEnum.Entered || currentAssessment.State == AssessmentStateEnum.Uninitialised)
                 {
                     caseState = Properties.Resources.TXT_REPORTS_NOTSENT;
                 }
-                else if ((currentAssessment.State == AssessmentStateEnum.Archived || currentAssessment.State == AssessmentStateEnum.PartlyPopulated) && ((currentAssessment.Authorisation.AuthorisationStatus != AuthorisationStatusEnum.Approved
+                else if ((currentAssessment.State == AssessmentStateEnum.Transmitted || currentAssessment.State == AssessmentStateEnum.Partial) && ((currentAssessment.Authorisation.AuthorisationStatus != AuthorisationStatusEnum.Approved
                         && currentAssessment.Authorisation.AuthorisationStatus != AuthorisationStatusEnum.Supplementary)
                         && currentAssessment.Authorisation.AuthorisationStatus != AuthorisationStatusEnum.Rejected))
                 {
@@ -139,13 +139,13 @@ namespace Garvidor.Enterprise.Common.WebReports
 
             switch (m_reportType)
             {
-                case ReportTypeEnum.Estimate:
-                case ReportTypeEnum.ValuationReport:
+                case ReportTypeEnum.Assessment:
+                case ReportTypeEnum.CustomerInvoice:
                 case ReportTypeEnum.CyriTorCalculation:
-                case ReportTypeEnum.Control:
+                case ReportTypeEnum.AssessmentPrintoutWithClassReport:
                     SetupAssessmentReportEvaluator(reportData, ref documentRule, ref documentRuleFour, evaluator);
                     break;
-                case ReportTypeEnum.FinalReport:
+                case ReportTypeEnum.FinalCosting:
                     {
                         documentRuleFour = new DocumentRuleParameter("$ClaimDocumentFirst", CheckForFirstAuthAssessment(reportData, m_reportType), Guid.Empty);
                         FinalReportCostSumaryTable fcCostSummaryTable = new FinalReportCostSumaryTable("$FCCostSummaryTable", reportData.Assessment, CheckForFirstAuthAssessment(reportData, m_reportType));
@@ -158,12 +158,12 @@ namespace Garvidor.Enterprise.Common.WebReports
                         SetupAssessmentReportEvaluator(reportData, ref documentRule, ref documentRuleFour, evaluator);
                         break;
                     }
-                case ReportTypeEnum.GenericMailReport:
+                case ReportTypeEnum.AdministrationDocument:
                     {
                         documentRule = new DocumentRuleParameter("$ClaimDocument", reportData.Assessment, Guid.Empty);
-                        documentRuleTwo = new DocumentRuleParameter("$AdminMail", reportData.AdminMail, Guid.Empty) { EvaluationMode = EntityParameter.EvaluationModeEnum.OriginalOrDefault };
+                        documentRuleTwo = new DocumentRuleParameter("$AdminMail", reportData.AdminMail, Guid.Empty) { EvaluationMode = EntityParameter.EvaluationModeEnum.HTMLReporting };
                         evaluator.AddParameter(documentRuleTwo);
-                        documentRuleThree = new DocumentRuleParameter("$InstructionMail", reportData.InstructionMail, Guid.Empty) { EvaluationMode = EntityParameter.EvaluationModeEnum.OriginalOrDefault };
+                        documentRuleThree = new DocumentRuleParameter("$InstructionMail", reportData.InstructionMail, Guid.Empty) { EvaluationMode = EntityParameter.EvaluationModeEnum.HTMLReporting };
                         evaluator.AddParameter(documentRuleThree);
                         break;
                     }
@@ -182,20 +182,20 @@ namespace Garvidor.Enterprise.Common.WebReports
 
                     break;
             }
-            documentRule.EvaluationMode = EntityParameter.EvaluationModeEnum.OriginalOrDefault;
+            documentRule.EvaluationMode = EntityParameter.EvaluationModeEnum.HTMLReporting;
             evaluator.PreProcessor = "$Root=$ClaimDocument.Root";
             evaluator.AddParameter(documentRule);
             evaluator.AddProcessor(new EntityListProcessor("EntityList"));
 
             if (documentRuleFour != null)
             {
-                documentRuleFour.EvaluationMode = EntityParameter.EvaluationModeEnum.OriginalOrDefault;
+                documentRuleFour.EvaluationMode = EntityParameter.EvaluationModeEnum.HTMLReporting;
                 evaluator.AddParameter(documentRuleFour);
             }
             if (m_reportType == ReportTypeEnum.Mail && reportData.Mail.MailDoc != null)
             {
                 DocumentRuleParameter originalDocument = new DocumentRuleParameter("$OriginalDocument", reportData.Mail.MailDoc, Guid.Empty);
-                originalDocument.EvaluationMode = EntityParameter.EvaluationModeEnum.OriginalOrDefault;
+                originalDocument.EvaluationMode = EntityParameter.EvaluationModeEnum.HTMLReporting;
                 evaluator.AddParameter(originalDocument);
             }
 
@@ -213,7 +213,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                 EntityParameter sender = new EntityParameter("$Sender", companyForCode, Guid.Empty);
                 evaluator.AddParameter(sender);
             }
-            CompanyTypeEnum company = CompanyTypeEnum.Unknown;
+            CompanyTypeEnum company = CompanyTypeEnum.Uninitialised;
             FunctionParameter.AddAssemblySpecificFunctions(evaluator, company.GetType().Assembly);
             FunctionParameter.AddAllStringFunctions(evaluator);
 
@@ -291,7 +291,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                         VC_Lookup vclookup = (VC_Lookup)vc;
                         switch (vclookup.VCType)
                         {
-                            case VehicleCheckEnum.Condition:
+                            case VehicleCheckEnum.GeneralCondition:
                                 if (!vclookup.IsNull.Value && vclookup.Value > 0)
                                     valVC = vclookup.Value.ToString();
                                 else
@@ -351,7 +351,7 @@ namespace Garvidor.Enterprise.Common.WebReports
             BettermentTotalRuleParameter bettermentTotalRule = new BettermentTotalRuleParameter("$BettermentTotal", reportData.Assessment);
             TyreTableRuleParameter tyreTableRule = new TyreTableRuleParameter("$TyreTable", reportData.Assessment);
             AddressTableRuleParameter addressTableRule = new AddressTableRuleParameter("$AddressTable", reportData.Assessment);
-            AddressTableRuleParameter addressERTTableRule = new AddressTableRuleParameter("$InsuredAndInsurerOnlyAddressTable", reportData.Assessment, new ContactTypeEnum[] { ContactTypeEnum.CustForVeh, ContactTypeEnum.Insurer }, true);
+            AddressTableRuleParameter addressERTTableRule = new AddressTableRuleParameter("$InsuredAndInsurerOnlyAddressTable", reportData.Assessment, new ContactTypeEnum[] { ContactTypeEnum.Insured, ContactTypeEnum.Insurer }, true);
             GuideNumbersTableRuleParameter guideNumbersTableRule = new GuideNumbersTableRuleParameter("$GuideNumbers", reportData.Assessment);
             BodyStyleRuleParameter bodyStyleRuleParameter = new BodyStyleRuleParameter("$BodyStyle", reportData.Assessment);
             SubjectToCheckRuleParameter subjectToCheckRuleParameter = new SubjectToCheckRuleParameter("$SubjectToCheck", reportData.Assessment);
@@ -393,9 +393,9 @@ namespace Garvidor.Enterprise.Common.WebReports
             EntityListParameter fullPartList = ClientReportsHelper.GetFullPartListing(reportData.Assessment);
 
             stringEvaluator.AddParameter(fullPartList);
-            stringEvaluator.AddParameter(ClientReportsHelper.GetFilteredCalcItemParameter("$CalcItems_Renew", reportData.Assessment, new RepairMethodEnum[] { RepairMethodEnum.Replace, RepairMethodEnum.ReplaceNoHistory }));
-            stringEvaluator.AddParameter(ClientReportsHelper.GetFilteredCalcItemParameter("$CalcItems_Repair", reportData.Assessment, new RepairMethodEnum[] { RepairMethodEnum.ManualRepair, RepairMethodEnum.PartialRepair, RepairMethodEnum.MajorRepair }));
-            stringEvaluator.AddParameter(ClientReportsHelper.GetFilteredCalcItemParameter("$CalcItems_RandR", reportData.Assessment, new RepairMethodEnum[] { RepairMethodEnum.Remove, RepairMethodEnum.Refit }));
+            stringEvaluator.AddParameter(ClientReportsHelper.GetFilteredCalcItemParameter("$CalcItems_Renew", reportData.Assessment, new RepairMethodEnum[] { RepairMethodEnum.Renew_E, RepairMethodEnum.Renew_ET }));
+            stringEvaluator.AddParameter(ClientReportsHelper.GetFilteredCalcItemParameter("$CalcItems_Repair", reportData.Assessment, new RepairMethodEnum[] { RepairMethodEnum.Repair_I, RepairMethodEnum.Repair_IT, RepairMethodEnum.Repair_IE }));
+            stringEvaluator.AddParameter(ClientReportsHelper.GetFilteredCalcItemParameter("$CalcItems_RandR", reportData.Assessment, new RepairMethodEnum[] { RepairMethodEnum.Dismantle, RepairMethodEnum.DismantleRepair }));
             stringEvaluator.AddParameter(impactLocationRuleParameter);
             stringEvaluator.AddParameter(directionalImpactLocationRuleParameter);
             stringEvaluator.AddParameter(bettermentTotalRule);
@@ -419,7 +419,7 @@ namespace Garvidor.Enterprise.Common.WebReports
             stringEvaluator.AddParameter(supplierName);
             stringEvaluator.AddParameter(VehicleCondition);
             stringEvaluator.AddParameter(AssessmentTypeByCompany);
-            ttsEstimate.EvaluationMode = EntityParameter.EvaluationModeEnum.OriginalOrDefault;
+            ttsEstimate.EvaluationMode = EntityParameter.EvaluationModeEnum.HTMLReporting;
             stringEvaluator.AddParameter(ttsEstimate);
         }
 

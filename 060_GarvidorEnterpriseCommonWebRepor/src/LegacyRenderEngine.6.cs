@@ -55,7 +55,7 @@ namespace Garvidor.Enterprise.Common.WebReports
         {
             if (!m_checkedForWhoAddedParts)
             {
-                if (reportType != ReportTypeEnum.MutationPart)
+                if (reportType != ReportTypeEnum.FinalCosting)
                     return null;
 
                 if (reportData.Job == null)

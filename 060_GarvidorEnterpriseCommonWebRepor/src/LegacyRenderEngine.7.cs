@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using Garvidor.Common.BaseEntities;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Common.WebReports.RenderingEngines;
 using HTMLReport = Garvidor.Enterprise.Business.ServerReports.HTMLReport;
@@ -13,6 +14,24 @@ namespace Garvidor.Enterprise.Common.WebReports
         public MemoryStream GeneratePdfReportFromHtml(string stylesheet, string reportData, string header, string footer, int topBorderPageNumber, bool useMarginSettings)
         {
             return GeneratePDFReportFromHTML(new List<HTMLReport> { new HTMLReport(stylesheet, reportData, header, footer) }, topBorderPageNumber, useMarginSettings);
+        }
+
+        /// <summary>The case's first authorised assessment, which a final costing report compares with; null for other reports.</summary>
+        private EntityDocument CheckForFirstAuthAssessment(ClientReportsData reportData, ReportTypeEnum reportType)
+        {
+            if (!m_checkedForFirstAuthAssessment)
+            {
+                if (reportType != ReportTypeEnum.FinalCosting)
+                    return null;
+
+                if (reportData.Job == null)
+                    throw new ClientReportsException(Properties.Resources.TXT_REPORTS_EXECPTION_JOB_IS_NULL);
+                byte[] data = GetFirstAuthorisedAssessment(reportData.Job.SnapshotId);
+                if (data != null)
+                    reportData.FirstAuthAssessment = new RenderEngineCommon(SessionId).UncompressAndDeserialiseDocument(typeof(VersionCompare_Assessment), data);
+                m_checkedForFirstAuthAssessment = true;
+            }
+            return reportData.FirstAuthAssessment;
         }
 
         /// <summary>As the RDLC engine: the legacy engine renders no list report.</summary>

@@ -40,7 +40,7 @@ namespace Garvidor.Enterprise.Common.WebReports
 	{
         #region Private Definitions
 
-        private ReportTypeEnum m_reportType = ReportTypeEnum.Unknown;
+        private ReportTypeEnum m_reportType = ReportTypeEnum.Assessment;
         private List<ClientReportsData> m_dataDocuments = new List<ClientReportsData>();
 
         private DataTable m_WhoAddedParts = null;

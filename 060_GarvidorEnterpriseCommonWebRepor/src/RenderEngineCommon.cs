@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Text;
 using System.Threading;
 using Garvidor.Common;
 using Garvidor.Common.BaseEntities;
@@ -103,6 +105,40 @@ namespace Garvidor.Enterprise.Common.WebReports
                     assessment.ZendarexImageHeader.Add(image);
                 return images.Count > 0;
             }
+        }
+
+        /// <summary>
+        /// The suppliers of the assessment's CalmeZa parts, each a table of the rows its work provider's supplier
+        /// header defines; empty when no part comes from CalmeZa.
+        /// </summary>
+        public string GeCalmeZaSection(Assessment assessment)
+        {
+            List<PartSupplier> suppliers = new List<PartSupplier>();
+            if (assessment.DamageEstimate.Calculation.Count > 0)
+                foreach (Part part in assessment.DamageEstimate.Calculation[0].Part)
+                {
+                    ValidPart validPart = part as ValidPart;
+                    if (validPart != null && !validPart.IsNull.IsCalmeZa && validPart.IsCalmeZa && validPart.PartSupplier != null
+                        && !suppliers.Exists(s => s.OBID == validPart.PartSupplier.OBID))
+                        suppliers.Add(validPart.PartSupplier);
+                }
+            if (suppliers.Count == 0 || assessment.WorkProvider == null)
+                return string.Empty;
+
+            jobHeadersFooterManager manager = new jobHeadersFooterManager();
+            List<WorkProviderHeader> headers;
+            List<WorkProviderFooter> footers;
+            List<SupplierHeader> supplierHeaders;
+            List<PartSupplier_Info> suppliersInfo;
+            if (!manager.GetWorkProviderRowDefinitions(sessionId, assessment.WorkProvider.OBID, out headers, out footers, out supplierHeaders, "Generic").IsOk
+                || !manager.GetPartSupplierInfoForCalmeZa(sessionId, suppliers, out suppliersInfo).IsOk)
+                return string.Empty;
+
+            StringBuilder html = new StringBuilder();
+            string style;
+            foreach (PartSupplier_Info supplierInfo in suppliersInfo)
+                html.Append("<table width=\"100%\">").Append(new DynamicHeaders().CreateHeaderSupplier(supplierHeaders, supplierInfo, out style)).Append("</table>");
+            return html.ToString();
         }
     }
 }

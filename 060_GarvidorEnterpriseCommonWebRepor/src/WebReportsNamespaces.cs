@@ -4,7 +4,6 @@ namespace Garvidor.Enterprise.Common.WebReports.Helpers { }
 namespace Garvidor.Enterprise.Common.WebReports.Models.Master.MobileFull { }
 namespace Garvidor.Enterprise.Common.WebReports.Models.Reports { }
 namespace Garvidor.Enterprise.Common.WebReports.Models.SubReports { }
-namespace Garvidor.Enterprise.Common.WebReports.Services { }
 namespace Garvidor.Enterprise.Common.WebReports.TableBuilders { }
 namespace Garvidor.Enterprise.Common.WebReports.TemplateCustomizations.HeadersAndFooters { }
 namespace Garvidor.Enterprise.Common.WebReports.TestReport { }

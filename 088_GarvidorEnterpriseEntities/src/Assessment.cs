@@ -10,7 +10,7 @@ namespace Garvidor.Enterprise.Entities
 {
 	[Serializable]
 	[PersistenceInfo("OBID", "ASSESS", "LEGACY_NET")]
-	[Association("AssessmentFields", "AssessmentFields", 1, AggregationType.None, true)]
+	[Association("AssessmentFields", "AssessmentFields", 0, AggregationType.None, true)]
 	[Association("Authorisation", "Authorisation", 1, AggregationType.None, true)]
 	[Association("WorkProvider", "WorkProvider", 1, AggregationType.None, true)]
 	[Association("Text", "Text", 0, AggregationType.None, true)]
@@ -279,10 +279,9 @@ namespace Garvidor.Enterprise.Entities
 			set { Attributes["WorkstationVersion"].Value = value; }
 		}
 
-		public AssessmentFields AssessmentFields
+		public EntityList<AssessmentFields> AssessmentFields
 		{
-			get { return (AssessmentFields)Associated["AssessmentFields"].AsObject; }
-			set { Associated["AssessmentFields"].AsList.Replace(value); }
+			get { return (EntityList<AssessmentFields>)Associated["AssessmentFields"].AsList; }
 		}
 
 		public Authorisation Authorisation
