@@ -1,15 +1,19 @@
 using System;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
 using Garvidor.Enterprise.Common;
 using Garvidor.Enterprise.Common.WebReports;
 using Garvidor.Enterprise.Common.WebReports.Models;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Tests.UserServicesJobs;
 using Npgsql;
+using UglyToad.PdfPig;
 using Xunit;
 
 namespace Garvidor.Tests.Reports
 {
-    /// <summary>060 WebReports: a generated report saved against its assessment's snapshot.</summary>
+    /// <summary>060 WebReports: an assessment rendered to a PDF through the legacy engine; a generated report saved against its assessment's snapshot.</summary>
     [Collection("Database")]
     public class WebReportsTests
     {
@@ -46,6 +50,64 @@ namespace Garvidor.Tests.Reports
             // the header row, numbered, pointing at its content (the content row itself is not written by the
             // persistence for an Aggregation child: the key-holder question of issue 5)
             Assert.Equal(1L, Sql("SELECT count(*) FROM reportheader WHERE originalfilename = @p0 AND comments = @p1 AND sequencenumber = 1 AND reportcontent_fk IS NOT NULL AND creationdate > now() - interval '1 hour'", "mobilefull.pdf", "full report " + snapshot));
+        }
+
+        [Fact]
+        public void GeneratePdfReport_RendersTheAssessmentThroughTheLegacyEngine()
+        {
+            string number = "WR" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            AssessmentDocument document = new AssessmentDocument();
+            Assessment assessment = (Assessment)document.Root;
+            assessment.AssessmentNumber = number;
+            assessment.AddAssociated("Claim");
+            ((WorkProvider)assessment.AddAssociated("WorkProvider")).Code = 1;
+            assessment.AddAssociated("Vehicle");
+            DamageEstimate estimate = (DamageEstimate)assessment.AddAssociated("DamageEstimate");
+            estimate.EstimateDescription = "Rear damage";
+            estimate.AddAssociated("Model", typeof(FullModel));
+            Calculation calculation = (Calculation)estimate.AddAssociated("Calculation");
+            calculation.CalculationType = CalculationTypeEnum.Normal;
+            ((GeneralCosts)calculation.AddAssociated("GeneralCosts")).RepairCostAmt = 850.5;
+            ((CurrencyDefinition)assessment.AddAssociated("CurrencyDefinition")).Symbol = "EUR";
+            ValidPart part = (ValidPart)calculation.AddAssociated("Part", typeof(ValidPart));
+            part.GuideNumber = 310;
+            part.DescriptionText = "Tail lamp";
+            Repair repair = (Repair)estimate.AddAssociated("Repair");
+            repair.GuideNumber = 310;
+            repair.RepairMethod = RepairMethodEnum.Renew_E;
+
+            ReportDefinition definition = new ReportDefinition();
+            definition.ReportCode = "MOBILEFULL";
+            ((ReportStyleSheet)definition.AddAssociated("ReportStyleSheet")).StyleSheet = "td { color: black; }";
+            ReportElement element = (ReportElement)definition.AddAssociated("ReportElement");
+            element.SequenceNumber = 1;
+            SystemReport report = (SystemReport)element.AddAssociated("SystemReport");
+            report.ReportCode = "M_BODY";
+            report.BodyTemplate = "<p>Estimate $Root.DamageEstimate.EstimateDescription</p><$<EntityList><Item>$FullPartList.Entity</Item><ItemTemplate><p>Line $Item.GuideNumber $Item.Description</p></ItemTemplate></EntityList>$>#!FINAL_TOTALS!#";
+            report.HeaderTemplate = "Header of $Root.AssessmentNumber";
+            report.FooterTemplate = "Footer";
+
+            ReportsBuilder builder = new ReportsBuilder(Guid.Empty);
+            builder.DataDocuments.Add(new Garvidor.Enterprise.Common.WebReports.ClientReportsData(null, document) { Definition = definition });
+            builder.ReportCode = definition.ReportCode;
+
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture, uiCulture = Thread.CurrentThread.CurrentUICulture;
+            try
+            {
+                string text;
+                using (PdfDocument pdf = PdfDocument.Open(builder.GeneratePdfReport(true).ToArray()))
+                    text = string.Join(" ", pdf.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text));
+                Assert.Contains("Header of " + number, text);
+                Assert.Contains("Estimate Rear damage", text);
+                Assert.Contains("Line 310 Tail lamp", text);
+                Assert.Contains("SUBTOTAL EUR850.5", text);
+                Assert.Contains("Footer", text);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                Thread.CurrentThread.CurrentUICulture = uiCulture;
+            }
         }
     }
 }
