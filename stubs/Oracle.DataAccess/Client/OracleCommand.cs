@@ -112,7 +112,9 @@ namespace Oracle.DataAccess.Client
                 List<DataTable> result = CallProcedure();
                 return result[0].Rows.Count > 0 && result[0].Columns.Count > 0 ? result[0].Rows[0][0] : null;
             }
-            return Run(c => c.ExecuteScalar());
+            object value = Run(c => c.ExecuteScalar());
+            // a text value comes back as an OracleString: callers test it through INullable
+            return value is string ? new OracleString((string)value) : value;
         }
 
         public new OracleDataReader ExecuteReader()

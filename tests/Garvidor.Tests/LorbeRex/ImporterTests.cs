@@ -100,6 +100,21 @@ namespace Garvidor.Tests.LorbeRex
         }
 
         [Fact]
+        public void InstructionMail_ToATerminalWithAnMUShortcut_IsAssignedToItsUserInsteadOfSentOn()
+        {
+            LorbeRexServiceTests.Sql("INSERT INTO muashortcut VALUES (@p0, @p1, @p2)", Guid.NewGuid(), m_terminal, m_user);
+            Tuple<int, string, object> result = Import(Message("MSGTYPE_MAIL", "IM2",
+                "<Assessment><WorkProvider><Code>" + m_workProviderCode + "</Code></WorkProvider><Claim><ClaimReferenceNumber>CL-2</ClaimReferenceNumber></Claim>" +
+                "<MailHeader><MessageType>requestForAssignment</MessageType></MailHeader></Assessment>"));
+
+            Assert.True(result.Item1 == 2, result.Item2);
+            Guid snapshot = new Guid((byte[])result.Item3);
+            Assert.Equal((int)AeeEventTypeEnum.Assigned, Convert.ToInt32(LorbeRexServiceTests.Sql("SELECT aeeeventtype_fk FROM aeeeventlog WHERE snapshotid = @p0", snapshot)));
+            Assert.Equal(0L, LorbeRexServiceTests.Sql("SELECT count(*) FROM drep_send WHERE datakey = @p0", snapshot));
+            Assert.Contains("<InstrResultCode>0</InstrResultCode>", Confirmation().Message);
+        }
+
+        [Fact]
         public void InstructionMailExt_WithoutAnAssessmentNumber_IsRefusedAndTheRefusalConfirmed()
         {
             string reference = "REF" + Guid.NewGuid().ToString("N").Substring(0, 8);
