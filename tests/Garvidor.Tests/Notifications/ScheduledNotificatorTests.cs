@@ -84,5 +84,61 @@ namespace Garvidor.Tests.Notifications
                 Assert.Contains("En inventario", xml);
             }
         }
+            /// <summary>A role of the company's work provider held by a new user of the company with the given e-mail.</summary>
+        private static void UserWithRole(Guid company, int workProviderCode, string role, string email)
+        {
+            Guid workProvider = Guid.NewGuid(), expressRole = Guid.NewGuid(), user = BusRole(AeeBusRoleTypeEnum.User, role, email, company);
+            Sql("INSERT INTO workprovider (obid, code, description) VALUES (@p0, @p1, 'WP')", workProvider, workProviderCode);
+            Sql("INSERT INTO aexpressrole (obid, name, isactive, workprovider_fk) VALUES (@p0, @p1, -1, @p2)", expressRole, role, workProvider);
+            Sql("INSERT INTO user_role VALUES (@p0, @p1)", user, expressRole);
+        }
+
+        [Fact]
+        public void ExecuteProcess_SendsTheCompanysDueAppointmentAndInventoryMails_TheStatusStrategyHasNoScheduledCases()
+        {
+            int code = new Random().Next(700000, 799999);
+            if (Sql("SELECT 1 FROM aeecompanyoptions WHERE companycode = 'AUTO'") == null)
+            {
+                Guid auto = BusRole(AeeBusRoleTypeEnum.Company, "AO", null, Guid.Empty);
+                Sql("INSERT INTO aeecompanyoptions (obid, companycode, workprovidercode, company_fk) VALUES (@p0, 'AUTO', @p1, @p2)", Guid.NewGuid(), code, auto);
+                UserWithRole(auto, code, "AO - Supervisor", "super@ao.example");
+            }
+            Guid insurer = BusRole(AeeBusRoleTypeEnum.Company, "Seguros Dos", null, Guid.Empty);
+            Sql("INSERT INTO aeecompanyoptions (obid, companycode, workprovidercode, company_fk) VALUES (@p0, @p1, @p2, @p3)", Guid.NewGuid(), "S" + code, code + 1, insurer);
+            UserWithRole(insurer, code + 1, "INS - Total Loss Handler", "lot@seguros.example");
+            Guid expert = BusRole(AeeBusRoleTypeEnum.User, "Eva Experta", "eva@ao.example", insurer);
+            Guid status = Guid.NewGuid(), aoCase = NewCase(insurer, expert, BusRole(AeeBusRoleTypeEnum.User, "Ivan Seguro", "ivan@seguros.example", insurer), status);
+            Sql("INSERT INTO wfstatus (obid, code, description) VALUES (@p0, 'INV', 'En inventario')", status);
+            // the lot the car stands in, ten days of five allowed, and an appointment in an hour
+            Guid lot = BusRole(AeeBusRoleTypeEnum.Company, "Lote Norte", null, Guid.Empty), terminal = Guid.NewGuid(), master = Guid.NewGuid(), site = Guid.NewGuid();
+            Sql("UPDATE aeebusrole SET terminalid_fk = @p0 WHERE obid = @p1", terminal, lot);
+            Sql("INSERT INTO terminalid (obid, isactive, aeebusrole_fk, masterterminalid_fk) VALUES (@p0, 1, @p1, @p2)", terminal, lot, master);
+            Sql("INSERT INTO masterlist_terminalid (obid, terminalid, siteid_fk) VALUES (@p0, 'T0078', @p1)", master, site);
+            Sql("INSERT INTO masterlist_siteid (obid, siteid) VALUES (@p0, 'S0078')", site);
+            Guid location = Guid.NewGuid(), compromise = Guid.NewGuid();
+            Sql("INSERT INTO aocaselocation (obid, entrydate, locationdaysallowed, vehiclelocation_fk, aoassessment_fk, lotcompany_fk) VALUES (@p0, localtimestamp - interval '10 days', 5, @p1, @p2, @p3)",
+                location, (int)AoVehicleLocationEnum.Lot, aoCase, lot);
+            Sql("INSERT INTO aocompromise (obid, compromisedate, compromisetype_fk, isactive, aoassessment_fk, registeredby_fk) VALUES (@p0, localtimestamp + interval '1 hour', 0, -1, @p1, @p2)",
+                compromise, aoCase, expert);
+            Sql("INSERT INTO aocaseconfig (obid, configurationtype_fk, hoursnotifycompromise, insurercompany_fk) VALUES (@p0, @p1, 2, @p3), (@p2, @p4, NULL, @p3)",
+                Guid.NewGuid(), (int)AoConfigurationTypeEnum.Custom, Guid.NewGuid(), insurer, (int)AoConfigurationTypeEnum.Location);
+
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                ScheduledNotificator notificator = Notificator(persistence);
+                notificator.ExecuteProcess(NotificationTypes.Appointment, insurer);
+                notificator.ExecuteProcess(NotificationTypes.LocationInventory, insurer);
+                Assert.Throws<NotSupportedException>(() => notificator.ExecuteProcess(NotificationTypes.Status, insurer));
+                // both are registered as sent today, so a second run sends nothing
+                notificator.ExecuteProcess(NotificationTypes.Appointment, insurer);
+                notificator.ExecuteProcess(NotificationTypes.LocationInventory, insurer);
+            }
+
+            Assert.Equal(2L, Sql("SELECT count(*) FROM agtpsh WHERE requestxml LIKE '%VAL-78%' AND aeebusrole_fk = @p0", insurer));
+            Assert.NotNull(Sql("SELECT 1 FROM agtpsh WHERE aeebusrole_fk = @p0 AND requestxml LIKE '%compromiso%' AND requestxml LIKE '%eva@ao.example%'", insurer));
+            Assert.NotNull(Sql("SELECT 1 FROM agtpsh WHERE aeebusrole_fk = @p0 AND requestxml LIKE '%Lote Norte%' AND requestxml LIKE '%lot@seguros.example%' AND requestxml LIKE '%super@ao.example%'", insurer));
+            Assert.NotNull(Sql("SELECT 1 FROM aocaselocation WHERE obid = @p0 AND lastnotifdate IS NOT NULL", location));
+            Assert.NotNull(Sql("SELECT 1 FROM aocompromise WHERE obid = @p0 AND lastnotifdate IS NOT NULL", compromise));
+        }
     }
 }
