@@ -221,7 +221,8 @@ namespace Garvidor.Enterprise.Entities
 
 		public AssessmentStateEnum State
 		{
-			get { return (AssessmentStateEnum)Attributes["State"].Value; }
+			// a state never set reads as Uninitialised, as the DataObject keeps the enum's zero value
+			get { return Attributes["State"].Value == null ? AssessmentStateEnum.Uninitialised : (AssessmentStateEnum)Attributes["State"].Value; }
 			set { Attributes["State"].Value = value; }
 		}
 
