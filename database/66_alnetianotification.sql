@@ -28,3 +28,10 @@ RETURNS void LANGUAGE sql AS $$
     WHERE obid = inobid
 $$;
 CREATE FUNCTION trunc(timestamp) RETURNS timestamp LANGUAGE sql IMMUTABLE AS $$ SELECT date_trunc('day', $1) $$;
+-- 045 AoWorkFlow.ChangeStatus: the event a status change logs on the case.
+CREATE FUNCTION alnetia.insertaoevents(inobid bytea, inrequestedby text, inrequesteddate timestamp, inaoassessment bytea,
+    ineventtype bytea, inaeebusrole bytea)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO aoevents (obid, requestedby, requesteddate, aoassessment_fk, eventtype_fk, aeebusrole_fk)
+    VALUES (inobid, inrequestedby, inrequesteddate, inaoassessment, ineventtype, inaeebusrole)
+$$;

@@ -10,6 +10,7 @@ using Garvidor.Enterprise.Database;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Common;
 using Garvidor.Tests.DocumentSaver;
+using Garvidor.Tests.Notifications;
 using Garvidor.Tests.Persistence;
 using Xunit;
 using static Garvidor.Tests.LorbeRex.LorbeRexServiceTests;
@@ -127,6 +128,26 @@ namespace Garvidor.Tests.Business
             Assert.Equal(rule, found.OBID);
             Assert.Equal("Send", found.EventType.EventName);
             Assert.Equal("SENT", found.TargetStatus.Code);
+        }
+
+        [Fact]
+        public void AoWorkFlow_ChangeStatus_MovesTheCaseByTheRule_LogsTheEvent_AndMailsTheNewStatus()
+        {
+            Guid insurer = ScheduledNotificatorTests.BusRole(AeeBusRoleTypeEnum.Company, "Seguros Tres", null, Guid.Empty);
+            Guid expert = ScheduledNotificatorTests.BusRole(AeeBusRoleTypeEnum.User, "Eva Experta", "eva@ao.example", insurer);
+            Guid status = Guid.NewGuid(), next = Guid.NewGuid(), rule = Guid.NewGuid(), send = Guid.NewGuid(), session = Guid.NewGuid();
+            Guid aoCase = ScheduledNotificatorTests.NewCase(insurer, expert, ScheduledNotificatorTests.BusRole(AeeBusRoleTypeEnum.User, "Ivan Seguro", "ivan@seguros.example", insurer), status);
+            Sql("INSERT INTO wfstatus (obid, code, description) VALUES (@p0, 'OPEN', 'Abierto'), (@p1, 'SENT', 'Enviado a subasta')", status, next);
+            Sql("INSERT INTO eventtype (obid, code, eventname) VALUES (@p0, @p1, 'Send')", send, Unique().Substring(0, 8));
+            Sql("INSERT INTO wfrules (obid, sourcestatus_fk, eventtype_fk, targetstatus_fk) VALUES (@p0, @p1, @p2, @p3)", rule, status, send, next);
+            Sql("INSERT INTO aeesessionhistory (obid, starttime, aeebusrole_fk) VALUES (@p0, localtimestamp, @p1)", session, expert);
+
+            ReturnClass result = new Garvidor.Enterprise.Business.AssessmentStorageCommon.AlneTia.AoWorkFlow().ChangeStatus(session, aoCase, rule);
+
+            Assert.True(result.IsOk, result.ReturnMessage);
+            Assert.Equal(next.ToByteArray(), Sql("SELECT wfstatus_fk FROM aoassessment WHERE obid = @p0", aoCase));
+            Assert.Equal("evaexperta", Sql("SELECT requestedby FROM aoevents WHERE aoassessment_fk = @p0 AND eventtype_fk = @p1 AND aeebusrole_fk = @p2", aoCase, send, expert));
+            Assert.NotNull(Sql("SELECT 1 FROM agtpsh WHERE aeebusrole_fk = @p0 AND requestxml LIKE '%Enviado a subasta%' AND requestxml LIKE '%eva@ao.example%'", insurer));
         }
 
         [Fact]

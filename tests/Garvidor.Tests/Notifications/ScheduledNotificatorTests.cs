@@ -39,7 +39,7 @@ namespace Garvidor.Tests.Notifications
                 new CaseLocationRepository(persistence), new CompromiseRepository(persistence), new CaseConfigRepository(persistence)));
         }
 
-        private static Guid BusRole(AeeBusRoleTypeEnum type, string name, string email, Guid company)
+        internal static Guid BusRole(AeeBusRoleTypeEnum type, string name, string email, Guid company)
         {
             Guid id = Guid.NewGuid();
             Sql("INSERT INTO aeebusrole (obid, aeebusroletype_fk, aeebusrolestatus_fk, description, login_name, email, company_fk) VALUES (@p0, @p1, 0, @p2, @p3, @p4, @p5)",
@@ -48,7 +48,7 @@ namespace Garvidor.Tests.Notifications
         }
 
         /// <summary>An AO case of an insurer on an assessment, at the given status, with its expert and insurer users.</summary>
-        private static Guid NewCase(Guid insurer, Guid expert, Guid insurerUser, Guid status)
+        internal static Guid NewCase(Guid insurer, Guid expert, Guid insurerUser, Guid status)
         {
             Guid workProvider = Guid.NewGuid(), assessment = Guid.NewGuid(), aoCase = Guid.NewGuid();
             Sql("INSERT INTO workprovider (obid, code, description) VALUES (@p0, 1, 'Seguros Uno')", workProvider);
