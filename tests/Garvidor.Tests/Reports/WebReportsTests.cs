@@ -2,10 +2,15 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
+using Garvidor.Enterprise.Architectural;
+using Garvidor.Enterprise.Business;
+using Garvidor.Enterprise.Business.AssessmentStorageCommon.Save;
 using Garvidor.Enterprise.Common;
+using Garvidor.Enterprise.Database;
 using Garvidor.Enterprise.Common.WebReports;
 using Garvidor.Enterprise.Common.WebReports.Models;
 using Garvidor.Enterprise.Entities;
+using Garvidor.Tests.DocumentSaver;
 using Garvidor.Tests.UserServicesJobs;
 using Npgsql;
 using UglyToad.PdfPig;
@@ -13,7 +18,7 @@ using Xunit;
 
 namespace Garvidor.Tests.Reports
 {
-    /// <summary>060 WebReports: an assessment rendered to a PDF through the legacy engine; a generated report saved against its assessment's snapshot.</summary>
+    /// <summary>060 WebReports: an assessment rendered to a PDF through the legacy engine, and so attached to its calculation when an upload authorises it (045); a generated report saved against its assessment's snapshot.</summary>
     [Collection("Database")]
     public class WebReportsTests
     {
@@ -108,6 +113,56 @@ namespace Garvidor.Tests.Reports
                 Thread.CurrentThread.CurrentCulture = culture;
                 Thread.CurrentThread.CurrentUICulture = uiCulture;
             }
+        }
+
+        [Fact]
+        public void UploadAssessment_OnAuthorisation_AttachesTheMobileFullReportToTheSavedCalculation()
+        {
+            Guid definition = Guid.NewGuid(), element = Guid.NewGuid(), body = Guid.NewGuid(), sheet = Guid.NewGuid();
+            Sql("INSERT INTO reportelement (obid, sequencenumber, systemreport_fk, reportdefinition_fk) VALUES (@p0, 1, @p1, @p2)", element, body, definition);
+            Sql("INSERT INTO reportdefinition (obid, reportcode, reporttype_fk, description, reportelement_fk, reportstylesheet_fk) VALUES (@p0, 'MOBILEFULL', 0, 'WebReportsTests', @p1, @p2)", definition, element, sheet);
+            Sql("INSERT INTO systemreport (obid, reportcode, bodytemplate, headertemplate, footertemplate, reportelement_fk) VALUES (@p0, 'M_BODY', '<p>Estimate $Root.DamageEstimate.EstimateDescription</p>', 'Header of $Root.AssessmentNumber', 'Footer', @p1)", body, element);
+            Sql("INSERT INTO reportstylesheet (obid, sheetcode, description, stylesheet, reportdefinition_fk) VALUES (@p0, 'S1', 'Sheet', 'td {}', @p1)", sheet, definition);
+            Guid busRole = Guid.NewGuid(), session = Guid.NewGuid();
+            Sql("INSERT INTO aeebusrole (obid, login_name, description) VALUES (@p0, 'saver', 'Saver')", busRole);
+            Sql("INSERT INTO aeeactivesession (obid, aeebusrole_fk) VALUES (@p0, @p1)", session, busRole);
+            AssessmentDocument document;
+            using (AEPersistence p = new AEPersistence(session))
+            {
+                document = DocumentSaverTests.StoredAssessment(p);
+                Assert.Equal(DocumentLockStatus.LockAcquired, DocumentCommands.AcquireLock(document.Root.OBID, session, false, p));
+            }
+            Assessment assessment = document.Root;
+            assessment.Owner = new AeeBusRole();
+            ((Garvidor.Enterprise.Entities.Events)assessment.AddAssociated("Events")).AddAssociated("EventType", new EventType { Code = "AUT" });
+            assessment.AddAssociated("Claim");
+            assessment.AddAssociated("Vehicle");
+            DamageEstimate estimate = (DamageEstimate)assessment.AddAssociated("DamageEstimate");
+            estimate.EstimateDescription = "Side damage";
+            estimate.AddAssociated("Model", typeof(FullModel));
+            Calculation calculation = (Calculation)estimate.AddAssociated("Calculation");
+            calculation.CalculationType = CalculationTypeEnum.Normal;
+            calculation.AddAssociated("GeneralCosts");
+
+            Guid snapshot;
+            string savedXml;
+            LockDetails lockDetails;
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture, uiCulture = Thread.CurrentThread.CurrentUICulture;
+            try
+            {
+                Assert.Equal(ReturnCode.Success, new SaveAssessment().UploadAssessment(document, AssessmentUploadType.Save, AssessmentUploadOption.CleanData,
+                    session, Guid.Empty, out snapshot, out savedXml, out lockDetails));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                Thread.CurrentThread.CurrentUICulture = uiCulture;
+                Sql("DELETE FROM reportdefinition WHERE obid = @p0", definition);
+            }
+
+            byte[] report = (byte[])Sql("SELECT completereport FROM h_calculation WHERE obid = @p0 AND completereport IS NOT NULL", calculation.OBID);
+            using (PdfDocument pdf = PdfDocument.Open(report))
+                Assert.Contains("Estimate Side damage", string.Join(" ", pdf.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text)));
         }
     }
 }
