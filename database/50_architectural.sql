@@ -79,8 +79,8 @@ BEGIN
       FROM assessment a JOIN h_vehicle v ON v.assessment_fk = a.obid WHERE v.vin = invin;
 END $$;
 
--- 037 EventLogger: AeeEventLog and its arguments (package DSL_NET, made by 011's file); the persistence layer hands
--- each insert the key of the association that the entity's children are reached by
+-- 037 EventLogger: AeeEventLog and its arguments (package DSL_NET, made by 011's file); the log holds the key of its
+-- argument (a shared link's source holds it), an argument holds none (its link back is shared too)
 CREATE TABLE aeeeventlog (obid bytea PRIMARY KEY, aeeeventtype_fk integer, eventdatetime timestamp, eventtimestamp timestamp,
     snapshotid bytea, aeeeventlogarguments_fk bytea, aeesession_fk bytea);
 CREATE TABLE aeeeventlogarguments (obid bytea PRIMARY KEY, argumentname varchar(255), argumentvalue varchar(1024), sequencenumber integer,
@@ -88,9 +88,8 @@ CREATE TABLE aeeeventlogarguments (obid bytea PRIMARY KEY, argumentname varchar(
 CREATE FUNCTION dsl_net.insertaeeeventlog(inobid bytea, inaeeeventtype integer, ineventdatetime timestamp, ineventtimestamp timestamp,
     insnapshotid bytea, inaeeeventlogarguments bytea, inaeesession bytea)
 RETURNS void LANGUAGE sql AS $$ INSERT INTO aeeeventlog VALUES (inobid, inaeeeventtype, ineventdatetime, ineventtimestamp, insnapshotid, inaeeeventlogarguments, inaeesession) $$;
-CREATE FUNCTION dsl_net.insertaeeeventlogarguments(inobid bytea, inargumentname varchar, inargumentvalue varchar, insequencenumber integer,
-    inaeeeventlog bytea)
-RETURNS void LANGUAGE sql AS $$ INSERT INTO aeeeventlogarguments VALUES (inobid, inargumentname, inargumentvalue, insequencenumber, inaeeeventlog) $$;
+CREATE FUNCTION dsl_net.insertaeeeventlogarguments(inobid bytea, inargumentname varchar, inargumentvalue varchar, insequencenumber integer)
+RETURNS void LANGUAGE sql AS $$ INSERT INTO aeeeventlogarguments VALUES (inobid, inargumentname, inargumentvalue, insequencenumber) $$;
 
 -- 034 DataRepository: import batches and their data (package DREP_Net)
 CREATE TABLE drep_import_batch (obid bytea PRIMARY KEY, dataimportstatus_fk integer, hubclientmachine varchar(255), hubclientthreadid varchar(255),

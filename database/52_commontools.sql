@@ -27,6 +27,6 @@ RETURNS void LANGUAGE sql AS $$
     INSERT INTO reportheader VALUES (inobid, inassessment_fk, incomments, increationdate, indeletiondate, inoriginalfilename, insequencenumber,
         inreportcontent)
 $$;
-CREATE TABLE IF NOT EXISTS reportcontent (obid bytea PRIMARY KEY, creationdate timestamp, data text, reporttype integer);
+CREATE TABLE IF NOT EXISTS reportcontent (obid bytea PRIMARY KEY, creationdate timestamp, data text, reporttype_fk integer);
 CREATE OR REPLACE FUNCTION reports_net.insertreportcontent(inobid bytea, increationdate timestamp, indata text, inreporttype double precision)
 RETURNS void LANGUAGE sql AS $$ INSERT INTO reportcontent VALUES (inobid, increationdate, indata, inreporttype) $$;

@@ -90,3 +90,7 @@ RETURNS void LANGUAGE sql AS $$
         logtext = inlogtext, originator = inoriginator, registration = inregistration, lorberexlogdetail_fk = inlorberexlogdetail, assessmentsummary_fk = inassessmentsummary
     WHERE obid = inobid
 $$;
+-- a log's details, saved with it (the log holds its detail's key)
+CREATE FUNCTION dsl_net.insertlorberexlogdetail(inobid bytea, indatereceived timestamp, indatesent timestamp, inerrorcode integer,
+    inlogtext text, innetworkto varchar)
+RETURNS void LANGUAGE sql AS $$ INSERT INTO lorberexlogdetail VALUES (inobid, indatereceived, indatesent, inerrorcode, inlogtext, innetworkto) $$;

@@ -168,8 +168,8 @@ namespace Garvidor.Common.BaseEntities
 			{
 				m_AssociationKey.CopyFrom(value);
 
-				// if the OID changed notify subscribers
-				if((m_AssociationChangedHandlers != null) && (this.IsSource && this.Aggregation == AggregationType.Shared || !this.IsSource && this.Aggregation == AggregationType.Composite))
+				// if the OID changed notify subscribers (a single composite holds its key as a shared one does)
+				if((m_AssociationChangedHandlers != null) && (this.IsSource && (this.Aggregation == AggregationType.Shared || this.Multiplicity == 1) || !this.IsSource && this.Aggregation == AggregationType.Composite))
 				{					
 					foreach(AssociationChanged invocation in m_AssociationChangedHandlers.GetInvocationList())
 						invocation(this);

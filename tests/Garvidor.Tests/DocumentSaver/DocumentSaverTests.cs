@@ -171,7 +171,7 @@ namespace Garvidor.Tests.DocumentSaver
                     Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(parameters, out snapshot));
 
                     // no rule of the company matches: its catch-all gets the assessment, and the assignment is logged
-                    // (the summary's key to it is not written by 075's save yet)
+                    Assert.Equal(catchAll, new Guid((byte[])Sql("SELECT assignedto_fk FROM assessmentsummary WHERE assessment_fk = @p0", assessment.OBID)));
                     Assert.Equal(1L, Sql("SELECT count(*) FROM aeeeventlog WHERE snapshotid = @p0 AND aeeeventtype_fk = @p1", snapshot, (int)AeeEventTypeEnum.Assignment));
                 }
             }
