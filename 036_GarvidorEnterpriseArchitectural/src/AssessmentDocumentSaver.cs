@@ -470,6 +470,9 @@ namespace Garvidor.Enterprise.Architectural
 
 				//after creation the document state of NewDocument will be new
 				//save this document to create a new document instance
+				// (the copy leaves its root, which is not versioned, unchanged: a never-stored assessment's root is new too)
+				if(m_VersioningMode == DocumentSaverMode.SaveNewAssessment)
+					NewDocument.Root.PersistenceHelper.RestoreState(Entity.EntityState.New, true);
 				NewDocument.Save(m_Persistence);
 
 				NewSnapshotId = TakeSnapshot(ParkNewVersion, CriticalDetailsChanged, DocumentTypeEnum.Full);

@@ -103,7 +103,7 @@ namespace Garvidor.Enterprise.Common
         SessionNotFound = 90,
         DBSessionAlreadyExists = 91,
         SaveFailed = 92,
-        SessionCreated = 93,
+        SessionCreated = Ok,
         AoCaseCreationError = 94,
         BadParameters = 95,
         err_no_resultados = 96,

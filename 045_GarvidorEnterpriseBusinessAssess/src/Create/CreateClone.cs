@@ -120,6 +120,8 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Create
         }
         private void FillAssessmentNumberAndOriginator()
         {
+            ((Assessment)NewAssessmentDocument.Root).AssessmentNumber = newAssessmentNumber;
+            ((Assessment)NewAssessmentDocument.Root).Originator = new_Originator;
         }
         /// <summary>
         /// Fills the workflow definition related with this assessment.

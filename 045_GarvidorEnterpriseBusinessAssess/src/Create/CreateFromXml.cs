@@ -95,7 +95,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Create
             if (((this.NewAssessmentDocument.Root as Assessment).DamageEstimate.Calculation).Count > 0)
                 (this.NewAssessmentDocument.Root as Assessment).DamageEstimate.Calculation.Clear();
 
-            (this.NewAssessmentDocument.Root as Assessment).DamageEstimate.Model.Delete();
+            (this.NewAssessmentDocument.Root as Assessment).DamageEstimate.Model?.Delete();
         }
 
         /// <summary>

@@ -61,9 +61,12 @@ namespace Oracle.DataAccess.Client
                     sb.Append(s, i, 2);
                     i += 2;
                 }
-                else if (c == ':' && i + 1 < s.Length && (char.IsLetterOrDigit(s[i + 1]) || s[i + 1] == '_'))
+                else if (c == ':' && i + 1 < s.Length && (char.IsLetterOrDigit(s[i + 1]) || s[i + 1] == '_' || BindAfterSpace(s, i, sb)))
                 {
                     int j = i + 1;
+                    while (char.IsWhiteSpace(s[j]))
+                        j++;
+                    i = j - 1;
                     while (j < s.Length && (char.IsLetterOrDigit(s[j]) || s[j] == '_' || s[j] == '$' || s[j] == '#'))
                         j++;
                     string name = s.Substring(i + 1, j - i - 1);
@@ -83,6 +86,16 @@ namespace Oracle.DataAccess.Client
                 }
             }
             return sb.ToString();
+        }
+
+        /// <summary>"=: name": Oracle also reads a bind variable whose name stands apart from its colon after an operator.</summary>
+        private static bool BindAfterSpace(string s, int colon, StringBuilder before)
+        {
+            int j = colon + 1;
+            while (j < s.Length && char.IsWhiteSpace(s[j]))
+                j++;
+            string done = before.ToString().TrimEnd();
+            return j > colon + 1 && j < s.Length && char.IsLetter(s[j]) && done.Length > 0 && "=<>(,".IndexOf(done[done.Length - 1]) >= 0;
         }
 
         /// <summary>
