@@ -70,19 +70,10 @@ namespace Oracle.DataAccess.Client
                     sb.Append(s, i, 2);
                     i += 2;
                 }
-<<<<<<< HEAD
-                else if (c == ':' && i + 1 < s.Length && (char.IsLetterOrDigit(s[i + 1]) || s[i + 1] == '_' || BindAfterSpace(s, i, sb)))
-                {
-                    int j = i + 1;
-                    while (char.IsWhiteSpace(s[j]))
-                        j++;
-                    i = j - 1;
-=======
                 else if (c == ':' && BindNameStart(s, i + 1) < s.Length)
                 {
                     // Oracle also reads a bind variable with blanks after its colon (": name")
                     int start = BindNameStart(s, i + 1), j = start;
->>>>>>> main
                     while (j < s.Length && (char.IsLetterOrDigit(s[j]) || s[j] == '_' || s[j] == '$' || s[j] == '#'))
                         j++;
                     string name = s.Substring(start, j - start);
@@ -102,16 +93,6 @@ namespace Oracle.DataAccess.Client
                 }
             }
             return sb.ToString();
-        }
-
-        /// <summary>"=: name": Oracle also reads a bind variable whose name stands apart from its colon after an operator.</summary>
-        private static bool BindAfterSpace(string s, int colon, StringBuilder before)
-        {
-            int j = colon + 1;
-            while (j < s.Length && char.IsWhiteSpace(s[j]))
-                j++;
-            string done = before.ToString().TrimEnd();
-            return j > colon + 1 && j < s.Length && char.IsLetter(s[j]) && done.Length > 0 && "=<>(,".IndexOf(done[done.Length - 1]) >= 0;
         }
 
         /// <summary>
