@@ -354,6 +354,9 @@ namespace Garvidor.Common.Persistence
             AxTrace.TraceEnter();
             //Indicate that an association has been introduced by a super class
             string foreignKeyFieldName = Owner.FindTypeWhereAssociationIntroduced(parentAssoc.Name).Name;
+            // A single link whose source holds the key (the save writes it there, NeedsForeignKey) is fetched by that key.
+            bool bySourceKey = parentAssoc.Multiplicity == 1 && NeedsForeignKey(parentAssoc);
+            Guid parentOBID = bySourceKey ? parentAssoc.AssociationKey.OBID : Owner.OID.OBID;
 
 
             //Create an Instance of the EntityType
@@ -365,6 +368,9 @@ namespace Garvidor.Common.Persistence
 
             //Returned EntityList
             EntityList retList = new EntityList(0, m_EntityType, parentAssoc);
+            if (bySourceKey && (parentOBID == Guid.Empty || parentOBID == Owner.OID.OBID))
+                return retList;
+
 
 
             foreach (Type subType in EntitySubTypes(m_EntityType))
@@ -385,8 +391,8 @@ namespace Garvidor.Common.Persistence
 
                     //Build the search SQL
                     sql.Append(
-                        String.Format("SELECT {0} FROM {1} WHERE {2}_FK = :PARENTOBID",
-                                    DBFieldList, DBTableName, foreignKeyFieldName));
+                        String.Format("SELECT {0} FROM {1} WHERE {2} = :PARENTOBID",
+                                    DBFieldList, DBTableName, bySourceKey ? m_PrimaryKey : foreignKeyFieldName + "_FK"));
                     if (IsVersioned)
                     {
                         sql.Append(" AND BranchId = :BranchId");
@@ -398,13 +404,13 @@ namespace Garvidor.Common.Persistence
                     }
                     sql.Append(LockSql);
                     var sql2 = sql.ToString();
-                    AxTrace.TraceMessage("Search SQL: {0}  OBID: {1}", sql2, Owner.OID.OBID.ToString());
+                    AxTrace.TraceMessage("Search SQL: {0}  OBID: {1}", sql2, parentOBID.ToString());
                     using (OracleCommand cmd = m_Conn.CreateOracleCommand(sql.ToString()))
                     {
                         cmd.BindByName = true;
 
                         OracleParameter parentOBIDParam = cmd.Parameters.Add("PARENTOBID", OracleDbType.Raw);
-                        parentOBIDParam.Value = Owner.OID.OBID.ToByteArray();
+                        parentOBIDParam.Value = parentOBID.ToByteArray();
                         if (IsVersioned)
                         {
                             OracleParameter branchIdParam = cmd.Parameters.Add("BranchId", OracleDbType.Int32);

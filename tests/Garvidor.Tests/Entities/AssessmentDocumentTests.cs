@@ -25,6 +25,8 @@ namespace Garvidor.Tests.Entities
             estimate.EstimateDescription = "Front damage";
             Repair repair = (Repair)estimate.AddAssociated("Repair");
             repair.ADBReference = "R1";
+            // a single link declared None: the assessment holds the claim's key (assessment.claim_fk)
+            ((Claim)assessment.AddAssociated("Claim")).ClaimReferenceNumber = "CLAIM01";
 
             using (OraclePersistence p = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
             {
@@ -39,6 +41,7 @@ namespace Garvidor.Tests.Entities
                 DamageEstimate estBack = (DamageEstimate)Assert.Single(back.Associated["DamageEstimate"].AsList);
                 Assert.Equal("Front damage", estBack.EstimateDescription);
                 Assert.Equal("R1", ((Repair)Assert.Single(estBack.Associated["Repair"].AsList)).ADBReference);
+                Assert.Equal("CLAIM01", ((Claim)Assert.Single(back.Associated["Claim"].AsList)).ClaimReferenceNumber);
                 Assert.Equal("Front damage", p.Find<DamageEstimate>(estimate.OID, false).EstimateDescription);
                 Assert.Equal("R1", p.Find<Repair>(repair.OID, false).ADBReference);
 
