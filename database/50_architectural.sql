@@ -247,3 +247,10 @@ CREATE TABLE ammanufacturer (obid bytea PRIMARY KEY, country varchar(3), datecre
     manufacturercode varchar(10), description varchar(80));
 CREATE TABLE ammodel (obid bytea PRIMARY KEY, ammanufacturer_fk varchar(32), country varchar(3), datecreated timestamp,
     dateupdated timestamp, modelcode varchar(10), description varchar(80));
+
+-- 035 GetWANForNewCase: the next WAN sequence number, then its row under the case's country (entity WANSequence)
+CREATE TABLE wanseq (obid bytea PRIMARY KEY DEFAULT uuid_send(gen_random_uuid()), countrycode char(2), currentsequence integer);
+CREATE FUNCTION documentcommands_net.getcurrentwanseq(OUT currentsequence integer) LANGUAGE sql AS $$
+    SELECT coalesce(max(w.currentsequence), 0) + 1 FROM wanseq w $$;
+CREATE FUNCTION documentcommands_net.insertwansequence(incountrycode char, innextsequence integer) RETURNS void LANGUAGE sql AS $$
+    INSERT INTO wanseq (countrycode, currentsequence) VALUES (incountrycode, innextsequence) $$;
