@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using Garvidor.Common.BaseEntities;
 using Garvidor.Common.MessageQueue;
 using Garvidor.Enterprise.Architectural;
 using Garvidor.Enterprise.Database;
@@ -109,6 +110,8 @@ namespace Garvidor.Tests.LorbeRex
 
             Assert.True(result.Item1 == 2, result.Item2);
             Guid snapshot = new Guid((byte[])result.Item3);
+            Assert.Equal(m_user, new Guid((byte[])LorbeRexServiceTests.Sql("SELECT s.assignedto_fk FROM assessmentsnapshot n JOIN assessmentsummary s " +
+                "ON s.assessment_fk = n.documentid WHERE n.vid = @p0", snapshot)));
             Assert.Equal((int)AeeEventTypeEnum.Assigned, Convert.ToInt32(LorbeRexServiceTests.Sql("SELECT aeeeventtype_fk FROM aeeeventlog WHERE snapshotid = @p0", snapshot)));
             Assert.Equal(0L, LorbeRexServiceTests.Sql("SELECT count(*) FROM drep_send WHERE datakey = @p0", snapshot));
             Assert.Contains("<InstrResultCode>0</InstrResultCode>", Confirmation().Message);
@@ -130,14 +133,25 @@ namespace Garvidor.Tests.LorbeRex
             Assert.Contains("<Reference>" + reference + "</Reference><InstrResultCode>4353</InstrResultCode>", confirmation);
         }
     
+        /// <summary>The company's internal user, under whom a salvage confirmation opens its data service session.</summary>
+        private void DataServicesUser()
+        {
+            LorbeRexServiceTests.Sql("INSERT INTO aeebusrole (obid, aeebusroletype_fk, aeebusrolestatus_fk, description, login_name, email, incorrectlogincount, passwordexpiry, company_fk) " +
+                "VALUES (@p0, @p1, 0, 'Data services', @p2, '', 0, @p3, @p4)", Guid.NewGuid(), (int)AeeBusRoleTypeEnum.InternalUser, "ds" + m_login, DateTime.Now.AddDays(30), m_company);
+        }
+
+        private string SalvageConfirmation(string body)
+        {
+            return "<MsgData><Header><MsgTypeIdentifier>MSGTYPE_SALVAGE_CONF</MsgTypeIdentifier><Originator>" + m_terminal +
+                "</Originator></Header><Body>" + body + "</Body></MsgData>";
+        }
+
         [Fact]
         public void SalvageConfirmation_OfAnUnknownTransaction_IsRefusedUnderTheCompanysDataServiceSession()
         {
-            Guid internalUser = Guid.NewGuid(), transaction = Guid.NewGuid();
-            LorbeRexServiceTests.Sql("INSERT INTO aeebusrole (obid, aeebusroletype_fk, aeebusrolestatus_fk, description, login_name, email, incorrectlogincount, passwordexpiry, company_fk) " +
-                "VALUES (@p0, @p1, 0, 'Data services', @p2, '', 0, @p3, @p4)", internalUser, (int)AeeBusRoleTypeEnum.InternalUser, "ds" + m_login, DateTime.Now.AddDays(30), m_company);
-            string message = "<MsgData><Header><MsgTypeIdentifier>MSGTYPE_SALVAGE_CONF</MsgTypeIdentifier><Originator>" + m_terminal +
-                "</Originator></Header><Body><SalvageParts><TransactionId>" + transaction + "</TransactionId></SalvageParts></Body></MsgData>";
+            Guid transaction = Guid.NewGuid();
+            DataServicesUser();
+            string message = SalvageConfirmation("<SalvageParts><TransactionId>" + transaction + "</TransactionId></SalvageParts>");
 
             object started = LorbeRexServiceTests.Sql("SELECT localtimestamp");
             Tuple<int, string, object> result = Import(message);
@@ -276,6 +290,26 @@ namespace Garvidor.Tests.LorbeRex
             string confirmation = Confirmation().Message;
             Assert.Contains("<AssessmentNumber>" + assessment.AssessmentNumber + "</AssessmentNumber><Originator>" + m_terminal + "</Originator>", confirmation);
             Assert.Contains("<InstrResultCode>0</InstrResultCode>", confirmation);
+        }
+
+        [Fact]
+        public void SAXIFAssessment_OfAnUnknownClaim_CreatesACaseNumberedForTheTerminal_SendsItOn_AndConfirmsIt()
+        {
+            string claim = "CL" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Tuple<int, string, object> result = Import(Message("MSGTYPE_MAIL_SAXIF", "SX3", "<Assessment><WorkProvider><Code>" + m_workProviderCode +
+                "</Code></WorkProvider><Claim><ClaimReferenceNumber>" + claim + "</ClaimReferenceNumber><OtherReference>7</OtherReference></Claim>" +
+                "<NetworkDestinationList><NetworkDestination><ToLocation>" + m_terminal + "</ToLocation></NetworkDestination></NetworkDestinationList></Assessment>"));
+
+            Assert.True(result.Item1 == 2, result.Item2);
+            Guid snapshot = new Guid((byte[])result.Item3);
+            Assert.Equal(claim, LorbeRexServiceTests.Sql("SELECT c.claimreferencenumber FROM assessmentsnapshot n JOIN assessment a ON a.obid = n.documentid " +
+                "JOIN h_claim c ON (c.obid = a.claim_fk OR c.assessment_fk = a.obid) AND c.dvs = 'infinity' " +
+                "WHERE n.vid = @p0 AND a.assessmentnumber = '00000001' AND a.originator = @p1 LIMIT 1", snapshot, m_terminal));
+            Assert.Equal(m_terminal, LorbeRexServiceTests.Sql("SELECT r.recipient FROM drep_send s JOIN drep_send_recipients r ON r.drep_send_fk = s.obid " +
+                "WHERE s.datakey = @p0 AND s.sender_session_fk = @p1", snapshot, m_session));
+            string confirmation = Confirmation().Message;
+            Assert.Contains("<AssessmentNumber>00000001</AssessmentNumber><Originator>" + m_terminal + "</Originator>", confirmation);
+            Assert.Contains("<Reference>SX3</Reference><InstrResultCode>0</InstrResultCode>", confirmation);
         }
 
         [Fact]
