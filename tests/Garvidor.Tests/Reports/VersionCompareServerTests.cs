@@ -86,9 +86,9 @@ namespace Garvidor.Tests.Reports
             Assert.Contains("<LabourRate diff='y'>35.00,GBP</LabourRate>", xml);
             Assert.Contains("<AssessmentNumber diff='n'>" + number, xml);
 
-            // the Full and Summary reports fill the template of their report definition with the two versions
+            // the Full, Summary and Additional reports fill the template of their report definition with the two versions
             byte[] report;
-            foreach (string code in new[] { "VCOMPAREFULL", "VCOMPARESUMMARY" })
+            foreach (string code in new[] { "VCOMPAREFULL", "VCOMPARESUMMARY", "ADDITIONALPARTS" })
             {
                 Guid definition = Guid.NewGuid(), element = Guid.NewGuid(), body = Guid.NewGuid();
                 Sql("DELETE FROM reportdefinition WHERE reportcode = @p0", code);
@@ -103,6 +103,8 @@ namespace Garvidor.Tests.Reports
             Assert.Contains("35.00", full);
             Assert.Equal(ServerCompareResult.Ok, server.GetComparison_SummaryReport(first, second, session, 0, out report));
             Assert.Contains("<p>35.00</p>", (string)Garvidor.Common.Compression.UncompressAndDeserialise(report));
+            Assert.Equal(ServerCompareResult.Ok, server.GetComparison_AdditionalReport(first, second, session, 0, new EntityList<ValidBlockCode>(0), out report));
+            Assert.Contains("<p>35.00,GBP</p>", (string)Garvidor.Common.Compression.UncompressAndDeserialise(report));
             // a session that is not signed on gets nothing
             Assert.Equal(ServerCompareResult.InvalidSessionId, server.GetComparison_FullReport(first, second, Guid.NewGuid(), 0, new EntityList<ValidBlockCode>(0), out report));
             Assert.Null(report);
