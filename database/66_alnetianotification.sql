@@ -35,3 +35,78 @@ RETURNS void LANGUAGE sql AS $$
     INSERT INTO aoevents (obid, requestedby, requesteddate, aoassessment_fk, eventtype_fk, aeebusrole_fk)
     VALUES (inobid, inrequestedby, inrequesteddate, inaoassessment, ineventtype, inaeebusrole)
 $$;
+-- 045 AoCreation.CreateCase: the AO case it opens, the creator and responsible users it assigns, and the
+-- assessment's creation date it copies.
+CREATE FUNCTION alnetia.insertaoassessment(inobid bytea,
+    inaccidentcause text,
+    inassessment_fk bytea,
+    inassessmentnumber text,
+    inassessmenttype double precision,
+    inauthorizationdate timestamp,
+    inbodyshopjoindate timestamp,
+    incalculationdate timestamp,
+    incalculationtotal double precision,
+    incalculationtotaliva double precision,
+    inclaimdate timestamp,
+    inclaimtype double precision,
+    increationdate timestamp,
+    indoorsnumber double precision,
+    inenginenumber text,
+    ininspectiondate timestamp,
+    inisuniqueowner double precision,
+    inlastupdateddate timestamp,
+    inlicensenumber text,
+    inmanufacturer text,
+    inmanufactureyear double precision,
+    inmarketvalue double precision,
+    inmodelname text,
+    inmotortype text,
+    inodometer double precision,
+    inownerbusphone text,
+    inownercellphone text,
+    inowneremail text,
+    inownerfirstname text,
+    inownerhomephone text,
+    inownerlastname text,
+    inpolicynumber text,
+    inpolicystatus text,
+    inpolicytype text,
+    inseatsnumber double precision,
+    intransmissiontype double precision,
+    invaluationnumber text,
+    invalueremains double precision,
+    invehiclecolor text,
+    invehicletype text,
+    invehicleversion text,
+    invin text,
+    inaocompromise bytea,
+    inaoevents bytea,
+    inaocaselog bytea,
+    inaocaseauctionhist bytea,
+    inaocaseimage bytea,
+    inaocaseauction bytea,
+    inaodemerit bytea,
+    inaocasehistorical bytea,
+    inaocasesale bytea,
+    inaotransactions bytea,
+    inaocaselocation bytea,
+    inaocasecomments bytea,
+    inaocaseattachment bytea,
+    inaoassignedusers bytea,
+    incompany bytea,
+    inwfstatus bytea)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO aoassessment (obid, accidentcause, assessment_fk, assessmentnumber, assessmenttype_fk, authorizationdate, bodyshopjoindate, calculationdate, calculationtotal, calculationtotaliva, claimdate, claimtype_fk, creationdate, doorsnumber, enginenumber, inspectiondate, isuniqueowner, lastupdateddate, licensenumber, manufacturer, manufactureyear, marketvalue, modelname, motortype, odometer, ownerbusphone, ownercellphone, owneremail, ownerfirstname, ownerhomephone, ownerlastname, policynumber, policystatus, policytype, seatsnumber, transmissiontype_fk, valuationnumber, valueremains, vehiclecolor, vehicletype, vehicleversion, vin, aocompromise_fk, aoevents_fk, aocaselog_fk, aocaseauctionhist_fk, aocaseimage_fk, aocaseauction_fk, aodemerit_fk, aocasehistorical_fk, aocasesale_fk, aotransactions_fk, aocaselocation_fk, aocasecomments_fk, aocaseattachment_fk, aoassignedusers_fk, company_fk, wfstatus_fk)
+    VALUES (inobid, inaccidentcause, inassessment_fk, inassessmentnumber, inassessmenttype, inauthorizationdate, inbodyshopjoindate, incalculationdate, incalculationtotal, incalculationtotaliva, inclaimdate, inclaimtype, increationdate, indoorsnumber, inenginenumber, ininspectiondate, inisuniqueowner, inlastupdateddate, inlicensenumber, inmanufacturer, inmanufactureyear, inmarketvalue, inmodelname, inmotortype, inodometer, inownerbusphone, inownercellphone, inowneremail, inownerfirstname, inownerhomephone, inownerlastname, inpolicynumber, inpolicystatus, inpolicytype, inseatsnumber, intransmissiontype, invaluationnumber, invalueremains, invehiclecolor, invehicletype, invehicleversion, invin, inaocompromise, inaoevents, inaocaselog, inaocaseauctionhist, inaocaseimage, inaocaseauction, inaodemerit, inaocasehistorical, inaocasesale, inaotransactions, inaocaselocation, inaocasecomments, inaocaseattachment, inaoassignedusers, incompany, inwfstatus)
+$$;
+CREATE FUNCTION alnetia.insertaoassignedusers(inobid bytea, inrelationtype double precision, inassignedcase bytea, inassigneduser bytea)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO aoassignedusers (obid, relationtype_fk, assignedcase_fk, assigneduser_fk) VALUES (inobid, inrelationtype, inassignedcase, inassigneduser)
+$$;
+CREATE FUNCTION documentcommands_net.getcreationdatebyasmtfk(inassessmentfk bytea, OUT outcreationdate timestamp) LANGUAGE sql AS $$
+    SELECT creationdate FROM assessment WHERE obid = inassessmentfk
+$$;
+-- the calculation's parts that 045's GetAssessment loads by the calculation's key (H_EXTRA, and CALCULATION_FK of H_LABOUR and H_PAINT)
+CREATE TABLE h_extra (obid bytea, branchid integer, amount double precision, amountindicator text, descriptiontext text, guidenumber integer, labourtext text, referencesequence integer, repairmethod_fk integer, calculation_fk bytea, dvc timestamp, dvs timestamp);
+ALTER TABLE h_labour ADD COLUMN calculation_fk bytea;
+ALTER TABLE h_paint ADD COLUMN calculation_fk bytea;

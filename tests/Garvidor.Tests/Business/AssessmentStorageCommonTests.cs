@@ -151,6 +151,58 @@ namespace Garvidor.Tests.Business
         }
 
         [Fact]
+        public void AoCreation_CreateCase_OpensTheCaseOfAStoredAssessmentAtItsInitialStatus_Once()
+        {
+            Guid aoDefinition = new Guid("05A4D50D-5F09-F760-E053-743D420A2BA6"), status = Guid.NewGuid(), session = Guid.NewGuid();
+            Guid insurer = ScheduledNotificatorTests.BusRole(AeeBusRoleTypeEnum.Company, "Seguros Cuatro", null, Guid.Empty);
+            Guid expert = ScheduledNotificatorTests.BusRole(AeeBusRoleTypeEnum.User, "Eva Creadora", "eva@ao.example", insurer);
+            Sql("INSERT INTO wfdefinition (obid, code) SELECT @p0, 'AO' WHERE NOT EXISTS (SELECT 1 FROM wfdefinition WHERE obid = @p0)", aoDefinition);
+            Sql("UPDATE wfrules SET statusoncreate = 0 WHERE wfdefinition_fk = @p0", aoDefinition);
+            Sql("INSERT INTO wfstatus (obid, code, description) VALUES (@p0, 'NEW', 'Nuevo')", status);
+            Sql("INSERT INTO wfstatustranslation (obid, translate, wfdefinition_fk, wfstatus_fk) VALUES (@p0, 'Caso nuevo', @p1, @p2)", Guid.NewGuid(), aoDefinition, status);
+            Sql("INSERT INTO wfrules (obid, wfdefinition_fk, sourcestatus_fk, statusoncreate) VALUES (@p0, @p1, @p2, 1)", Guid.NewGuid(), aoDefinition, status);
+            Sql("INSERT INTO eventtype (obid, code, eventname) SELECT @p0, 'CNF', 'Confirm' WHERE NOT EXISTS (SELECT 1 FROM eventtype WHERE code = 'CNF')", Guid.NewGuid());
+            Sql("INSERT INTO aeesessionhistory (obid, starttime, aeebusrole_fk) VALUES (@p0, localtimestamp, @p1)", session, expert);
+
+            AssessmentDocument document = new AssessmentDocument();
+            Assessment assessment = document.Root;
+            assessment.AssessmentNumber = "AO" + Unique();
+            assessment.AssessmentType = AssessmentTypeEnum.Standard;
+            assessment.CreationDate = DateTime.Today;
+            ((Claim)assessment.AddAssociated("Claim")).ClaimReferenceNumber = "VAL-45";
+            ((Authorisation)assessment.AddAssociated("Authorisation")).AuthorisationDate = DateTime.Today;
+            ((Vehicle)assessment.AddAssociated("Vehicle")).VIN = "VIN45";
+            ((Policy)assessment.AddAssociated("Policy")).PolicyNumber = "POL45";
+            DamageEstimate estimate = (DamageEstimate)assessment.AddAssociated("DamageEstimate");
+            estimate.EstimateDescription = "Front damage";
+            Calculation calculation = (Calculation)estimate.AddAssociated("Calculation");
+            calculation.CalculationType = CalculationTypeEnum.Normal;
+            calculation.SubModelText = "GL ";
+            ((Model)estimate.AddAssociated("Model", typeof(FullModel))).ModelName = "Tsuru";
+            using (Garvidor.Common.Persistence.OraclePersistence p = new Garvidor.Common.Persistence.OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
+            {
+                Assert.True(p.Save(document));
+            }
+            // the calculation's row is saved without its estimate's key (Calculation declares no link back to DamageEstimate)
+            Sql("UPDATE h_calculation SET damageestimate_fk = @p0 WHERE obid = @p1", estimate.OBID, calculation.OBID);
+            Sql("INSERT INTO t_assessmentsummary (assessment_fk, secure_company_fk) VALUES (@p0, @p1)", assessment.OBID, insurer);
+            Sql("INSERT INTO assessmentsnapshot (vid, documentid, branchid, dvc) VALUES (@p0, @p1, 0, localtimestamp)", Guid.NewGuid(), assessment.OBID);
+
+            var creation = new Garvidor.Enterprise.Business.AssessmentStorageCommon.AlneTia.AoCreation();
+            WFStatusTransLation initial;
+            ReturnClass result = creation.CreateCase(session, assessment.OBID, expert, out initial);
+
+            Assert.True(result.IsOk, result.ReturnMessage);
+            Assert.Equal("Caso nuevo", initial.Translate);
+            Assert.Equal("VIN45", Sql("SELECT vin FROM aoassessment WHERE assessment_fk = @p0 AND wfstatus_fk = @p1 AND company_fk = @p2 AND modelname = 'Tsuru' AND vehicleversion = 'GL'", assessment.OBID, status, insurer));
+            Assert.Equal(2L, Convert.ToInt64(Sql("SELECT count(*) FROM aoassignedusers a JOIN aoassessment c ON c.obid = a.assignedcase_fk WHERE c.assessment_fk = @p0 AND a.assigneduser_fk = @p1", assessment.OBID, expert)));
+            // a second creation finds the case already there and opens none
+            ReturnClass again = creation.CreateCase(session, assessment.OBID, expert, out initial);
+            Assert.Equal("Case is already created", again.ReturnMessage);
+            Assert.Equal(1L, Convert.ToInt64(Sql("SELECT count(*) FROM aoassessment WHERE assessment_fk = @p0", assessment.OBID)));
+        }
+
+        [Fact]
         public void AuthorizedLevels_PicksTheWorkProvidersFirstRuleThatTheAmountMeets()
         {
             WorkProvider workProvider = new WorkProvider();
