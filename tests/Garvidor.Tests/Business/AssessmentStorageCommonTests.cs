@@ -137,6 +137,8 @@ namespace Garvidor.Tests.Business
             Guid expert = ScheduledNotificatorTests.BusRole(AeeBusRoleTypeEnum.User, "Eva Experta", "eva@ao.example", insurer);
             Guid status = Guid.NewGuid(), next = Guid.NewGuid(), rule = Guid.NewGuid(), send = Guid.NewGuid(), session = Guid.NewGuid();
             Guid aoCase = ScheduledNotificatorTests.NewCase(insurer, expert, ScheduledNotificatorTests.BusRole(AeeBusRoleTypeEnum.User, "Ivan Seguro", "ivan@seguros.example", insurer), status);
+            // the AO workflow definition, whose status names the mail reads
+            Sql("INSERT INTO wfdefinition (obid, code) SELECT @p0, 'AO' WHERE NOT EXISTS (SELECT 1 FROM wfdefinition WHERE obid = @p0)", new Guid("05A4D50D-5F09-F760-E053-743D420A2BA6"));
             Sql("INSERT INTO wfstatus (obid, code, description) VALUES (@p0, 'OPEN', 'Abierto'), (@p1, 'SENT', 'Enviado a subasta')", status, next);
             Sql("INSERT INTO eventtype (obid, code, eventname) VALUES (@p0, @p1, 'Send')", send, Unique().Substring(0, 8));
             Sql("INSERT INTO wfrules (obid, sourcestatus_fk, eventtype_fk, targetstatus_fk) VALUES (@p0, @p1, @p2, @p3)", rule, status, send, next);
