@@ -162,6 +162,53 @@ namespace Garvidor.Tests.LorbeRex
         }
     
         [Fact]
+        public void SalvageConfirmation_ReservesTheAcceptedPartOfItsCase_AndPutsTheCaseInReservation()
+        {
+            Guid transaction = Guid.NewGuid(), partId = Guid.NewGuid();
+            DataServicesUser();
+            AssessmentDocument document = new AssessmentDocument();
+            Assessment assessment = (Assessment)document.Root;
+            assessment.AssessmentNumber = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            assessment.Originator = m_terminal;
+            assessment.CreationDate = assessment.LastUpdatedDate = DateTime.Now;
+            ((Claim)assessment.AddAssociated("Claim")).ClaimReferenceNumber = "CL-S";
+            Salvage salvage = (Salvage)assessment.AddAssociated("Vehicle").AddAssociated("Salvage");
+            salvage.SalvageProcessStatusEnum = SalvageProcessStatusEnum.Requested;
+            Repair repair = (Repair)assessment.AddAssociated("DamageEstimate").AddAssociated("Repair");
+            SalvagePart part = (SalvagePart)repair.AddAssociated("SalvagePart");
+            part.ZendarexSalvageId = transaction;
+            part.PartId = partId;
+            part.ReplacementType = PartTypeEnum.SalvagePart;
+            part.Amount = new Garvidor.Common.BaseEntities.Currency(80);
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                assessment.WorkProvider = (WorkProvider)persistence.Search("Code = :Code", null, typeof(WorkProvider), new[] { "Code" }, new object[] { m_workProviderCode }, 1)[0];
+                Assert.True(persistence.Save(document));
+                salvage.PersistenceHelper.RestoreState(Entity.EntityState.New); // a composition, which the document's save does not walk
+                persistence.SaveEntity(salvage);
+            }
+            // the part's key to its repair, by which its repair's parts are found and loaded (the save writes none: both sides declare None)
+            LorbeRexServiceTests.Sql("UPDATE h_salvagepart SET repair_fk = @p0 WHERE obid = @p1", repair.OBID, part.OBID);
+            Guid snapshot = Guid.NewGuid();
+            LorbeRexServiceTests.Sql("INSERT INTO assessmentsnapshot (vid, documentid, branchid, documenttype_fk, criticalchanges, parked, dvc, dvs) " +
+                "VALUES (@p0, @p1, @p2, 1, 0, 0, now(), '9999-12-31')", snapshot, assessment.OBID, document.BranchID);
+            SEGSalvagePart accepted = new SEGSalvagePart();
+            accepted.PartId = partId;
+            accepted.Status = (int)SalvagePartConfirmationStatus.Accepted;
+            accepted.Indicator = "Accepted"; // the SEG XML carries the status on its indicator
+            EntityList<SEGSalvagePart> parts = new EntityList<SEGSalvagePart>(0);
+            parts.Add(accepted);
+
+            Tuple<int, string, object> result = Import(SalvageConfirmation(SEGSalvagePart.ToSEGXml(parts, transaction)));
+
+            Assert.True(result.Item1 == 2, result.Item2);
+            Assert.Equal((int)SalvagePartConfirmationStatus.Accepted * 10 + (int)SalvagePartProcessStatusEnum.Reserved, LorbeRexServiceTests.Sql(
+                "SELECT confirmationstatus * 10 + salvpartprocstatusenum_fk FROM h_salvagepart WHERE zendarexsalvageid = @p0 AND dvs = 'infinity'", transaction));
+            Assert.Equal((int)SalvageProcessStatusEnum.InReservation, LorbeRexServiceTests.Sql("SELECT salvageprocessstatusenum_fk FROM h_salvage WHERE obid = @p0 AND dvs = 'infinity'", salvage.OBID));
+            Assert.Equal((int)AeeEventTypeEnum.SalvageReservation, Convert.ToInt32(LorbeRexServiceTests.Sql("SELECT aeeeventtype_fk FROM aeeeventlog WHERE snapshotid = @p0", snapshot)));
+        }
+
+        [Fact]
         public void SAXIFAssessment_WithoutAClaimReference_IsRefused()
         {
             Tuple<int, string, object> result = Import(Message("MSGTYPE_MAIL_SAXIF", "SX1",
