@@ -206,6 +206,8 @@ namespace Garvidor.Tests.LorbeRex
                 "SELECT confirmationstatus * 10 + salvpartprocstatusenum_fk FROM h_salvagepart WHERE zendarexsalvageid = @p0 AND dvs = 'infinity'", transaction));
             Assert.Equal((int)SalvageProcessStatusEnum.InReservation, LorbeRexServiceTests.Sql("SELECT salvageprocessstatusenum_fk FROM h_salvage WHERE obid = @p0 AND dvs = 'infinity'", salvage.OBID));
             Assert.Equal((int)AeeEventTypeEnum.SalvageReservation, Convert.ToInt32(LorbeRexServiceTests.Sql("SELECT aeeeventtype_fk FROM aeeeventlog WHERE snapshotid = @p0", snapshot)));
+            // the receipt is ticketed against the case
+            Assert.Equal("SlvgPrtsConfirmReq", LorbeRexServiceTests.Sql("SELECT t.action FROM ticket t JOIN ticketdatadetail d ON d.ticket_fk = t.obid WHERE d.assessmentnumber = @p0", assessment.AssessmentNumber));
         }
 
         [Fact]
