@@ -16,6 +16,17 @@ namespace Garvidor.Enterprise.Common.WebReports
             return GeneratePDFReportFromHTML(new List<HTMLReport> { new HTMLReport(stylesheet, reportData, header, footer) }, topBorderPageNumber, useMarginSettings);
         }
 
+        /// <summary>The engine for the builder's current assessment, whose case state the RDLC binders print as this engine does.</summary>
+        internal static LegacyRenderEngine ForCaseState(ReportsBuilder builder)
+        {
+            return new LegacyRenderEngine(builder) { currentAssessment = builder.CurrentAssessment };
+        }
+
+        internal string GetCaseState()
+        {
+            return GetState(null);
+        }
+
         /// <summary>The case's first authorised assessment, which a final costing report compares with; null for other reports.</summary>
         private EntityDocument CheckForFirstAuthAssessment(ClientReportsData reportData, ReportTypeEnum reportType)
         {

@@ -87,30 +87,16 @@ namespace Garvidor.Enterprise.Common.WebReports
             return RenderEngineCommon.GetDateTimeOffset(sessionId);
         }
 
-        /// <summary>Replaces the text between "!#!" markers with the state of the assessment being rendered.</summary>
+        /// <summary>Replaces the text between "!#!" markers with the state of the assessment being rendered, as the legacy engine does.</summary>
         public string GetCaseState(string html)
         {
-            return new Regex("!#!+.+!#!").Replace(html, GetState);
+            return LegacyRenderEngine.ForCaseState(this).GetCaseState(html);
         }
 
-        /// <summary>The assessment's workflow status where it has a workflow, else the text its state and authorisation give.</summary>
+        /// <summary>The assessment's workflow status where it has a workflow, else the text its state and authorisation give (the legacy engine's).</summary>
         public string GetState(Match m = null)
         {
-            Assessment assessment = CurrentAssessment;
-            if (assessment.WFDefinition != null)
-                return assessment.StatusDescription;
-            AuthorisationStatusEnum status = assessment.Authorisation.AuthorisationStatus;
-            if (status == AuthorisationStatusEnum.Rejected)
-                return Properties.Resources.TXT_REPORTS_REJECTED;
-            if (status == AuthorisationStatusEnum.Approved)
-                return Properties.Resources.TXT_REPORTS_AUTHORISED;
-            if (status == AuthorisationStatusEnum.Supplementary)
-                return Properties.Resources.TXT_REPORTS_SUPPLEMENTARY;
-            if (assessment.State == AssessmentStateEnum.Open)
-                return Properties.Resources.TXT_REPORTS_NOTSENT;
-            if (assessment.State == AssessmentStateEnum.Authorised)
-                return Properties.Resources.TXT_REPORTS_NOTAPPROVED;
-            return Properties.Resources.TXT_REPORTS_UNKNOWN;
+            return LegacyRenderEngine.ForCaseState(this).GetCaseState();
         }
 
         /// <summary>The paint level the claim's FIR number gives (its third letter), unless its second letter is L.</summary>
