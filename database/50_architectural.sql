@@ -86,10 +86,10 @@ CREATE TABLE aeeeventlog (obid bytea PRIMARY KEY, aeeeventtype_fk integer, event
 CREATE TABLE aeeeventlogarguments (obid bytea PRIMARY KEY, argumentname varchar(255), argumentvalue varchar(1024), sequencenumber integer,
     aeeeventlog_fk bytea);
 CREATE FUNCTION dsl_net.insertaeeeventlog(inobid bytea, inaeeeventtype integer, ineventdatetime timestamp, ineventtimestamp timestamp,
-    insnapshotid bytea, inaeeeventlogarguments bytea, inaeesession bytea)
-RETURNS void LANGUAGE sql AS $$ INSERT INTO aeeeventlog VALUES (inobid, inaeeeventtype, ineventdatetime, ineventtimestamp, insnapshotid, inaeeeventlogarguments, inaeesession) $$;
-CREATE FUNCTION dsl_net.insertaeeeventlogarguments(inobid bytea, inargumentname varchar, inargumentvalue varchar, insequencenumber integer)
-RETURNS void LANGUAGE sql AS $$ INSERT INTO aeeeventlogarguments VALUES (inobid, inargumentname, inargumentvalue, insequencenumber) $$;
+    insnapshotid bytea, inaeesession bytea)
+RETURNS void LANGUAGE sql AS $$ INSERT INTO aeeeventlog VALUES (inobid, inaeeeventtype, ineventdatetime, ineventtimestamp, insnapshotid, NULL, inaeesession) $$;
+CREATE FUNCTION dsl_net.insertaeeeventlogarguments(inobid bytea, inargumentname varchar, inargumentvalue varchar, insequencenumber integer, inaeeeventlog bytea)
+RETURNS void LANGUAGE sql AS $$ INSERT INTO aeeeventlogarguments VALUES (inobid, inargumentname, inargumentvalue, insequencenumber, inaeeeventlog) $$;
 
 -- 034 DataRepository: import batches and their data (package DREP_Net)
 CREATE TABLE drep_import_batch (obid bytea PRIMARY KEY, dataimportstatus_fk integer, hubclientmachine varchar(255), hubclientthreadid varchar(255),

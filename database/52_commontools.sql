@@ -22,11 +22,11 @@ CREATE SCHEMA IF NOT EXISTS reports_net;
 CREATE TABLE IF NOT EXISTS reportheader (obid bytea PRIMARY KEY, assessment_fk bytea, comments varchar(1024), creationdate timestamp,
     deletiondate timestamp, originalfilename varchar(512), sequencenumber integer, reportcontent_fk bytea);
 CREATE OR REPLACE FUNCTION reports_net.insertreportheader(inobid bytea, inassessment_fk bytea, incomments varchar, increationdate timestamp,
-    indeletiondate timestamp, inoriginalfilename varchar, insequencenumber double precision, inreportcontent bytea)
+    indeletiondate timestamp, inoriginalfilename varchar, insequencenumber double precision)
 RETURNS void LANGUAGE sql AS $$
     INSERT INTO reportheader VALUES (inobid, inassessment_fk, incomments, increationdate, indeletiondate, inoriginalfilename, insequencenumber,
-        inreportcontent)
+        NULL)
 $$;
-CREATE TABLE IF NOT EXISTS reportcontent (obid bytea PRIMARY KEY, creationdate timestamp, data text, reporttype_fk integer);
-CREATE OR REPLACE FUNCTION reports_net.insertreportcontent(inobid bytea, increationdate timestamp, indata text, inreporttype double precision)
-RETURNS void LANGUAGE sql AS $$ INSERT INTO reportcontent VALUES (inobid, increationdate, indata, inreporttype) $$;
+CREATE TABLE IF NOT EXISTS reportcontent (obid bytea PRIMARY KEY, creationdate timestamp, data text, reporttype_fk integer, reportheader_fk bytea);
+CREATE OR REPLACE FUNCTION reports_net.insertreportcontent(inobid bytea, increationdate timestamp, indata text, inreporttype double precision, inreportheader bytea)
+RETURNS void LANGUAGE sql AS $$ INSERT INTO reportcontent VALUES (inobid, increationdate, indata, inreporttype, inreportheader) $$;

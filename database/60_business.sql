@@ -49,7 +49,7 @@ $$;
 -- 027/070 MUAssign: a company's assignment rules (MUACOMPANY -> MUARULE -> MUAEXPRESSION, whose LHS/RHS may point
 -- at sub-expressions), the business roles each rule assigns to (MUARULERESULTS), and the assessments a role owns,
 -- counted for its workload (HEXTORAW and NVL in 52_commontools.sql).
-CREATE TABLE muacompany (obid bytea PRIMARY KEY, company_fk bytea, catchall_fk bytea);
+CREATE TABLE muacompany (obid bytea PRIMARY KEY, company_fk bytea, catchall_fk bytea, muarule_fk bytea);
 CREATE TABLE muarule (obid bytea PRIMARY KEY, muacompany_fk bytea, description text, ruleorder integer);
 CREATE TABLE muaexpression (obid bytea PRIMARY KEY, muarule_fk bytea, exprorder integer, description text, expressiontype integer,
     casesensitive integer, comparison integer, operation integer, lhsfield text, lhsvalue text, rhsfield text, rhsvalue text,

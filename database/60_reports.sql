@@ -12,5 +12,5 @@ CREATE TABLE reportstylesheet (obid bytea PRIMARY KEY, description varchar(255),
 
 -- The block codes that the assessment reports describe, and the report sections each one prints in (051).
 CREATE TABLE validblockcode (obid bytea PRIMARY KEY, blockcode integer, description varchar(50), incompatibilitycode varchar(50),
-    isdiscount integer, valuetype varchar(20), rateblockcodes_fk bytea, vblockcode_sectrep_fk bytea);
-CREATE TABLE vblockcode_sectrep (obid bytea PRIMARY KEY, sectionreport_fk integer);
+    isdiscount integer, valuetype varchar(20), rateblockcodes_fk bytea, vblockcode_sectrep_fk bytea, blockcodegroup_fk bytea);
+CREATE TABLE vblockcode_sectrep (obid bytea PRIMARY KEY, sectionreport_fk integer, validblockcode_fk bytea);

@@ -106,7 +106,5 @@ $$;
 CREATE FUNCTION documentcommands_net.getcreationdatebyasmtfk(inassessmentfk bytea, OUT outcreationdate timestamp) LANGUAGE sql AS $$
     SELECT creationdate FROM assessment WHERE obid = inassessmentfk
 $$;
--- the calculation's parts that 045's GetAssessment loads by the calculation's key (H_EXTRA, and CALCULATION_FK of H_LABOUR and H_PAINT)
+-- the calculation's extras, which 045's GetAssessment loads by the calculation's key
 CREATE TABLE h_extra (obid bytea, branchid integer, amount double precision, amountindicator text, descriptiontext text, guidenumber integer, labourtext text, referencesequence integer, repairmethod_fk integer, calculation_fk bytea, dvc timestamp, dvs timestamp);
-ALTER TABLE h_labour ADD COLUMN calculation_fk bytea;
-ALTER TABLE h_paint ADD COLUMN calculation_fk bytea;

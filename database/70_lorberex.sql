@@ -4,7 +4,7 @@
 CREATE SCHEMA IF NOT EXISTS dsl_net;
 
 CREATE TABLE xsltransformdefinition (obid bytea PRIMARY KEY, description varchar(255), name varchar(25), transform text,
-    version varchar(25));
+    version varchar(25), datatypedefinition_fk bytea);
 CREATE TABLE datatypedefqueuedef (obid bytea PRIMARY KEY, queuedefinition_fk bytea);
 CREATE TABLE datatypedefinition (obid bytea PRIMARY KEY, category_fk integer, datatype varchar(255), donotprocess integer,
     handlertype varchar(255), messageenvelopetype varchar(255), messagetemplate text, processingorder integer, ticketable integer,
@@ -21,11 +21,11 @@ CREATE TABLE exporthistory (obid bytea PRIMARY KEY, dataexportid varchar(255), d
 
 CREATE FUNCTION dsl_net.insertdatatypedefinition(inobid bytea, incategory double precision, indatatype varchar,
     indonotprocess double precision, inhandlertype varchar, inmessageenvelopetype varchar, inmessagetemplate text,
-    inprocessingorder double precision, inticketable double precision, inxsltransformdefinition bytea,
+    inprocessingorder double precision, inticketable double precision,
     incompanyconfiguration bytea, indatatypedefqueuedef bytea)
 RETURNS void LANGUAGE sql AS $$
     INSERT INTO datatypedefinition VALUES (inobid, incategory, indatatype, indonotprocess, inhandlertype, inmessageenvelopetype,
-        inmessagetemplate, inprocessingorder, inticketable, inxsltransformdefinition, incompanyconfiguration, indatatypedefqueuedef)
+        inmessagetemplate, inprocessingorder, inticketable, NULL, incompanyconfiguration, indatatypedefqueuedef)
 $$;
 CREATE FUNCTION dsl_net.insertqueuedefinition(inobid bytea, inconnectionstring varchar, inname varchar,
     inschedulenextruntime timestamp, inschedulerunmachine varchar, incompanyconfiguration bytea, indatatypedefqueuedef bytea, inqueueprovidertype bytea)
@@ -72,25 +72,23 @@ CREATE TABLE lorberexlogdetail (obid bytea PRIMARY KEY, datereceived timestamp, 
     networkto varchar(8), lorberexlog_fk bytea);
 CREATE FUNCTION dsl_net.insertlorberexlog(inobid bytea, inassessmentnumber varchar, inboireference varchar,
     inclaimreferencenumber varchar, indateallocated timestamp, indatecompleted timestamp, indatecreated timestamp,
-    indatequeued timestamp, inexportedxml text, inimportedxml text, inlogtext text, inoriginator varchar, inregistration varchar,
-    inlorberexlogdetail bytea, inassessmentsummary bytea)
+    indatequeued timestamp, inexportedxml text, inimportedxml text, inlogtext text, inoriginator varchar, inregistration varchar, inassessmentsummary bytea)
 RETURNS void LANGUAGE sql AS $$
     INSERT INTO lorberexlog VALUES (inobid, inassessmentnumber, inboireference, inclaimreferencenumber, indateallocated,
         indatecompleted, indatecreated, indatequeued, inexportedxml, inimportedxml, inlogtext, inoriginator, inregistration,
-        inlorberexlogdetail, inassessmentsummary)
+        NULL, inassessmentsummary)
 $$;
 CREATE FUNCTION dsl_net.updatelorberexlog(inobid bytea, inassessmentnumber varchar, inboireference varchar,
     inclaimreferencenumber varchar, indateallocated timestamp, indatecompleted timestamp, indatecreated timestamp,
-    indatequeued timestamp, inexportedxml text, inimportedxml text, inlogtext text, inoriginator varchar, inregistration varchar,
-    inlorberexlogdetail bytea, inassessmentsummary bytea)
+    indatequeued timestamp, inexportedxml text, inimportedxml text, inlogtext text, inoriginator varchar, inregistration varchar, inassessmentsummary bytea)
 RETURNS void LANGUAGE sql AS $$
     UPDATE lorberexlog SET assessmentnumber = inassessmentnumber, boireference = inboireference,
         claimreferencenumber = inclaimreferencenumber, dateallocated = indateallocated, datecompleted = indatecompleted,
         datecreated = indatecreated, datequeued = indatequeued, exportedxml = inexportedxml, importedxml = inimportedxml,
-        logtext = inlogtext, originator = inoriginator, registration = inregistration, lorberexlogdetail_fk = inlorberexlogdetail, assessmentsummary_fk = inassessmentsummary
+        logtext = inlogtext, originator = inoriginator, registration = inregistration, lorberexlogdetail_fk = NULL, assessmentsummary_fk = inassessmentsummary
     WHERE obid = inobid
 $$;
--- a log's details, saved with it (the log holds its detail's key)
+-- a log's details, saved with it (each detail holds its log's key)
 CREATE FUNCTION dsl_net.insertlorberexlogdetail(inobid bytea, indatereceived timestamp, indatesent timestamp, inerrorcode integer,
-    inlogtext text, innetworkto varchar)
-RETURNS void LANGUAGE sql AS $$ INSERT INTO lorberexlogdetail VALUES (inobid, indatereceived, indatesent, inerrorcode, inlogtext, innetworkto) $$;
+    inlogtext text, innetworkto varchar, inlorberexlog bytea)
+RETURNS void LANGUAGE sql AS $$ INSERT INTO lorberexlogdetail VALUES (inobid, indatereceived, indatesent, inerrorcode, inlogtext, innetworkto, inlorberexlog) $$;

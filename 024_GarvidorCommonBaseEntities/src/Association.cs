@@ -134,7 +134,8 @@ namespace Garvidor.Common.BaseEntities
 		{
 			m_AssociationData = attrData;
 			m_EntityAssociated = new EntityList(attrData.Multiplicity, typeof(DocumentEntity), this);
-			if( attrData.Aggregation == AggregationType.Shared || (attrData.IsSource && attrData.Multiplicity == 1))
+			// a single link holds the key of the one it names; a list keeps its owner's key, which its members take
+			if (attrData.IsSource ? attrData.Multiplicity == 1 : attrData.Aggregation == AggregationType.Shared)
 				m_AssociationKey = new OID();
 			else
 				m_AssociationKey = new OID(AssociationKey);
@@ -261,6 +262,11 @@ namespace Garvidor.Common.BaseEntities
 		{
 			get{ return (m_AssociationData.Multiplicity != 1); }
 		}
+
+		/// <summary>
+		/// On a target role: its source declares the link as a list, so this side (a member) holds the owner's key
+		/// </summary>
+		public bool IsListMember { get; internal set; }
 
 		/// <summary>
 		/// indicates whether this object should be loaded automatically

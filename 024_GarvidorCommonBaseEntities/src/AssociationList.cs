@@ -64,6 +64,37 @@ namespace Garvidor.Common.BaseEntities
   
                         );
 			}
+			foreach (Association a in m_Associations)
+				if (!a.IsSource)
+					a.IsListMember = SourceDeclaresList(Parent.GetType(), a);
+		}
+
+		// A target role names only its source's class: that class's own declaration of the link (in the role's namespace first) tells whether it is a list.
+		private static bool SourceDeclaresList(Type target, Association role)
+		{
+			string key = target.FullName + "/" + role.Name + "/" + role.ClassName;
+			lock (m_associationAttributesCacheLock)
+			{
+				if (m_associationAttributesCache[key] == null)
+				{
+					Type[] types;
+					try { types = target.Assembly.GetTypes(); }
+					catch (ReflectionTypeLoadException e) { types = e.Types; }
+					bool? same = null, other = null;
+					foreach (Type t in types)
+						if (t != null && (t.Name == role.ClassName || t.FullName == role.ClassName) && typeof(DocumentEntity).IsAssignableFrom(t))
+							foreach (AssociationAttribute src in GetAssociationAttributes(t))
+								if (src.IsSource && src.Name == role.Name)
+								{
+									// a composite list whose members name it by a shared role (WorkProvider.AeeRuleSet) is found by the members' own columns
+									bool isList = src.Multiplicity != 1 && (src.Aggregation == AggregationType.Shared || role.Aggregation == AggregationType.Composite);
+									if (t.Namespace == target.Namespace) same = isList;
+									else if (other == null) other = isList;
+								}
+					m_associationAttributesCache[key] = same ?? other ?? false;
+				}
+				return (bool)m_associationAttributesCache[key];
+			}
 		}
 
 		private static AssociationAttribute[] GetAssociationAttributes(Type type)
@@ -93,7 +124,7 @@ namespace Garvidor.Common.BaseEntities
 			{
 				if (a.IsSource)
 				{
-					if (a.Aggregation != AggregationType.Shared)
+					if (a.Aggregation != AggregationType.Shared || a.Multiplicity != 1)
 					{
 						Garvidor.Common.AxTrace.TraceMessage(a.ClassName + " : OLD = " + a.AssociationKey.ToString() + " NEW: " + Parent.OID.ToString());
 						// A single composite holds the key of the entity it names (as a shared one does), loaded or set.

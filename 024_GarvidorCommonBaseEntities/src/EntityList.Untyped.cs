@@ -376,10 +376,10 @@ namespace Garvidor.Common.BaseEntities
             get { return m_Owner != null && m_Owner.IsSource && m_Owner.Aggregation != AggregationType.Shared; }
         }
 
-        // A shared association, or a single composite one, holds the key of the entity it refers to in its own entity.
+        // A single association holds the key of the entity it refers to in its own entity; a list's members hold their owner's.
         private bool IsKeyHolder
         {
-            get { return m_Owner != null && m_Owner.IsSource && (m_Owner.Aggregation == AggregationType.Shared || m_Owner.Multiplicity == 1); }
+            get { return m_Owner != null && m_Owner.IsSource && m_Owner.Multiplicity == 1; }
         }
 
         private void OnAdded(DocumentEntity entity)

@@ -2016,8 +2016,9 @@ namespace Garvidor.Common.Persistence
         // determine if access to the foreign key attribute storage is required for supplying relationship from parent type 
         public static bool NeedsForeignKey(Association AssocToTest)
         {
-            return (AssocToTest.IsSource && AssocToTest.Aggregation == AggregationType.Composite) ||
-                ((! AssocToTest.IsSource) && AssocToTest.Aggregation == AggregationType.Aggregate); 
+            // a single composite is held by its source (fetched by that key); a list's members and a shared link's target hold the owner's key
+            return (AssocToTest.IsSource && AssocToTest.Aggregation == AggregationType.Composite && AssocToTest.Multiplicity == 1) ||
+                ((! AssocToTest.IsSource) && (AssocToTest.Aggregation == AggregationType.Aggregate || AssocToTest.IsListMember)); 
         }
 
 	}

@@ -270,7 +270,7 @@ namespace Garvidor.Common.Persistence
 						Load = LoadingDocument.ShouldLoadAssociation(a);
 					if (Load)
 					{
-						if(a.Aggregation == AggregationType.Composition)
+						if(a.Aggregation == AggregationType.Composition && a.Multiplicity == 1)
 						{ 
 							// forward load of associated entity (we only have the key - discovered from the FKRole name)
 							BaseDBEntity  dbTerminal = CreateDBEntity(assemblyName, nameSpace, a.ClassName);

@@ -269,8 +269,9 @@ namespace Garvidor.Common.Persistence
 
         private bool NeedsForeignKey(Association AssocToTest)
         {
-            return ((AssocToTest.IsSource && AssocToTest.Aggregation == AggregationType.IsAggregatedAt) || IsSingleComposition(AssocToTest) ||
-                       (!AssocToTest.IsSource && (AssocToTest.Aggregation == AggregationType.ComposedBy)));
+            // a single link is held by its source; a list's members hold their owner's key
+            return ((AssocToTest.IsSource && AssocToTest.Multiplicity == 1) ||
+                       (!AssocToTest.IsSource && (AssocToTest.Aggregation == AggregationType.ComposedBy || AssocToTest.IsListMember)));
         }
 
         // A single Composition is fetched by the key its source holds (OraclePersistence.LoadAssociated), so the source keeps

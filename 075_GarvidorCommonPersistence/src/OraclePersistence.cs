@@ -864,7 +864,7 @@ namespace Garvidor.Common.Persistence
                             // Compositions point at one keyed object fetched directly; every other
                             // aggregation is loaded by searching for the rows that refer to the
                             // parent.
-                            if (assAssoc.Aggregation == AggregationType.Composition)
+                            if (assAssoc.Aggregation == AggregationType.Composition && assAssoc.Multiplicity == 1)
                             {
                                 // Data-contract compositions are not Oracle rows: the object comes
                                 // from a remote persistence service through the service factory.
@@ -1066,7 +1066,7 @@ namespace Garvidor.Common.Persistence
 
                         if (doLoad)
                         {
-                            if (assAssoc.Aggregation == AggregationType.Composition)
+                            if (assAssoc.Aggregation == AggregationType.Composition && assAssoc.Multiplicity == 1)
                             {
                                 // DTO handling is the same as in the original loader and still
                                 // keys the table by OBID alone, a Guid key that cannot equal the
@@ -2271,7 +2271,7 @@ namespace Garvidor.Common.Persistence
         /// Searches the type graph depth-first from a blank instance of each associated class,
         /// without touching the database. On the first path that reaches className it adds the
         /// classes on the way back up: the target first, then each intermediate class. For example
-        /// Root→A→B with target B adds B and then A. Compositions can be the target but are not
+        /// Root→A→B with target B adds B and then A. A single composition can be the target but is not
         /// searched beyond.
         /// </summary>
         private bool LoadObjectsToAdd(string className, DocumentEntity entParent)
@@ -2311,7 +2311,7 @@ namespace Garvidor.Common.Persistence
                             // each required class.
                             return true;
                         }
-                        if (assAssoc.Aggregation != AggregationType.Composition)
+                        if (assAssoc.Aggregation != AggregationType.Composition || assAssoc.Multiplicity != 1)
                         {
                             if (LoadObjectsToAdd(className, entChild))
                             {
@@ -2420,7 +2420,7 @@ namespace Garvidor.Common.Persistence
 
                 // Composition handling is the same as in the original loader, and its results are
                 // not written into the section tree.
-                if (assAssoc.Aggregation == AggregationType.Composition)
+                if (assAssoc.Aggregation == AggregationType.Composition && assAssoc.Multiplicity == 1)
                 {
                     if (assAssoc.IsDataContract)
                     {

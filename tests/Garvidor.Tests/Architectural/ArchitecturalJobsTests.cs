@@ -69,8 +69,8 @@ namespace Garvidor.Tests.Architectural
                 EventLogger.LogEvent(AeeEventTypeEnum.SendAssessment, snapshot, p, "Vehicle_Id", "V-1");
             Assert.Equal(2, Convert.ToInt32(Sql("SELECT aeeeventtype_fk FROM aeeeventlog WHERE snapshotid = {0}", snapshot)));
             Assert.Equal(true, Sql("SELECT eventdatetime > localtimestamp - interval '1 minute' FROM aeeeventlog WHERE snapshotid = {0}", snapshot));
-            // its argument's row, whose key the log holds
-            Assert.Equal("Vehicle_Id=V-1", Sql("SELECT a.argumentname || '=' || a.argumentvalue FROM aeeeventlog l JOIN aeeeventlogarguments a ON a.obid = l.aeeeventlogarguments_fk WHERE l.snapshotid = {0}", snapshot));
+            // its argument's row, which holds the log's key
+            Assert.Equal("Vehicle_Id=V-1", Sql("SELECT a.argumentname || '=' || a.argumentvalue FROM aeeeventlog l JOIN aeeeventlogarguments a ON a.aeeeventlog_fk = l.obid WHERE l.snapshotid = {0}", snapshot));
         }
 
         [Fact]

@@ -52,8 +52,8 @@ namespace Garvidor.Tests.Reports
             Assert.Equal(ReturnCode.OK, new ReportServices().Save(Guid.Empty, model, out sequenceNumber));
 
             Assert.Equal(1, sequenceNumber);
-            // the header row, numbered, holding the key of its content row
-            Assert.Equal(1L, Sql("SELECT count(*) FROM reportheader h JOIN reportcontent c ON c.obid = h.reportcontent_fk WHERE h.originalfilename = @p0 AND h.comments = @p1 AND h.sequencenumber = 1 AND h.creationdate > now() - interval '1 hour' AND c.data = @p2 AND c.reporttype_fk = @p3", "mobilefull.pdf", "full report " + snapshot, "JVBERi0xLjQ=", (int)ReportTypeEnum.Assessment));
+            // the header row, numbered, and its content row, which holds the header's key
+            Assert.Equal(1L, Sql("SELECT count(*) FROM reportheader h JOIN reportcontent c ON c.reportheader_fk = h.obid WHERE h.originalfilename = @p0 AND h.comments = @p1 AND h.sequencenumber = 1 AND h.creationdate > now() - interval '1 hour' AND c.data = @p2 AND c.reporttype_fk = @p3", "mobilefull.pdf", "full report " + snapshot, "JVBERi0xLjQ=", (int)ReportTypeEnum.Assessment));
         }
 
         [Fact]

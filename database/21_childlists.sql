@@ -1,0 +1,15 @@
+-- The tables of the composite lists that 075 loads with their owner (an assessment's vehicle, work provider, model,
+-- costs, salvage, image types and prefixes): each row holds its owner's key, by which the list is searched.
+CREATE TABLE h_impactarea (obid bytea, branchid integer, area_fk integer, vehicle_fk bytea, dvc timestamp, dvs timestamp);
+CREATE TABLE h_impactdirection (obid bytea, branchid integer, destination_fk integer, source_fk integer, vehicle_fk bytea, dvc timestamp, dvs timestamp);
+CREATE TABLE h_valuation (obid bytea, branchid integer, adjustmentpercent text, baseprice double precision, bottomprice double precision, conditionadjustment double precision, editionmonth integer, editionyear integer, finalvaluation double precision, guidemileage integer, lowprice double precision, mandmcode text, marketvalue double precision, midprice double precision, mileageadjustment double precision, minusoptionsadjustment double precision, modifierscondition text, modifiersmileage text, modifiersyear text, optionsadjustment double precision, pagenumber integer, plateadjustment double precision, priceselected integer, reference text, retailprice double precision, salvagevalue double precision, specialeditiondate timestamp, specialname text, specialtelephone integer, topprice double precision, valuationguide_fk integer, vehiclemake text, vehiclemodel text, vehicle_fk bytea, dvc timestamp, dvs timestamp);
+CREATE TABLE h_vc_lookup (obid bytea, branchid integer, name text, note text, required integer, value integer, vctype_fk integer, vehicle_fk bytea, dvc timestamp, dvs timestamp);
+CREATE TABLE h_vc_stringdesc (obid bytea, branchid integer, description text, name text, note text, required integer, vctype_fk integer, vehicle_fk bytea, dvc timestamp, dvs timestamp);
+CREATE TABLE h_vc_tyre (obid bytea, branchid integer, axle integer, condition text, name text, note text, position text, required integer, treaddepth double precision, tyreindex integer, vctype_fk integer, vehicle_fk bytea, dvc timestamp, dvs timestamp);
+CREATE TABLE attachmentpermissions (obid bytea, permitted integer, workprovider_fk bytea, attachmenttype_fk bytea, mimetype_fk bytea);
+CREATE TABLE workprovidermessages (obid bytea, isactive integer, messagetype text, workprovidermessage_fk bytea, workprovider_fk bytea);
+CREATE TABLE h_addmodelopts (obid bytea, branchid integer, description text, fullmodel_fk bytea, dvc timestamp, dvs timestamp);
+CREATE TABLE h_repairtypetotals (obid bytea, branchid integer, parttype_fk integer, totalcost double precision, generalcosts_fk bytea, dvc timestamp, dvs timestamp);
+CREATE TABLE imagetypesubtype (obid bytea, isactive integer, isdefault integer, imagesubtype_fk bytea, imagetypecustom_fk bytea);
+CREATE TABLE h_salvagetypeofdamage (obid bytea, branchid integer, typeofdamage_fk integer, salvage_fk bytea, dvc timestamp, dvs timestamp);
+CREATE TABLE assessmentprefix (obid bytea, prefix text, sequence integer, workprovidercode integer, aeebusrolesettings_fk bytea);
