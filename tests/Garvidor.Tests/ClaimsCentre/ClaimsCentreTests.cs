@@ -9,6 +9,7 @@ using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using AllaTiaService;
@@ -143,6 +144,40 @@ namespace Garvidor.Tests.ClaimsCentre
             finally
             {
                 if (!program.HasExited) program.Kill();
+            }
+        }
+
+        // The README's run: the sign-on stand-in started from its own bin folder with its own settings
+        // (not the tests'), on the port the tests' App.config points the login screen at.
+        [Fact]
+        public void SignOn_ThroughTheStandInStartedFromItsBinFolder_GivesTheUsersApplications()
+        {
+            sso.Dispose();
+            DirectoryInfo bin = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'));
+            DirectoryInfo root = bin;
+            while (!File.Exists(Path.Combine(root.FullName, "Enterprise.sln"))) root = root.Parent;
+            string exe = Path.Combine(root.FullName, "stubs", "ZendarexSSO", "bin", bin.Parent.Name, bin.Name, "ZendarexSSO.exe");
+            Process server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" 18091 \"" + Path.Combine(folder, "sso.xml") + "\"")
+                { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = folder });
+            try
+            {
+                Task<string> started = server.StandardOutput.ReadLineAsync();
+                Assert.True(started.Wait(60000), "the stand-in did not start");
+                Assert.StartsWith("Sign-on stand-in at http://localhost:18091/", started.Result);
+
+                LoginScreen wrong = SignOn(company, "alice", "Wrong1234");
+                Assert.Equal(SignOnMessages.GetMessage(SignOnStatusEnum.InvalidCredentials), ((Label)Field(wrong, "validationLabel")).Text);
+                wrong.Dispose();
+                LoginScreen login = SignOn(company, "alice", AXAuthServicesTests.GoodPassword);
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+                Assert.Equal(new[] { "Claims" + tag, "Notes" + tag, "Plugin" + tag },
+                    login.SignOnResult.Applications.Cast<AppDefinition>().Select(a => a.ApplicationName).OrderBy(n => n).ToArray());
+                login.Dispose();
+            }
+            finally
+            {
+                if (!server.HasExited) server.Kill();
+                server.WaitForExit(30000);
             }
         }
 
