@@ -63,6 +63,8 @@ namespace Garvidor.Common.Services.Authentication
                     
                     if (!newCompany.IsNull.Status)
                         companyDef.Status = newCompany.Status;//only update if there was actually a status passed through
+                    else
+                        companyDef.Status = AccessStatusEnum.Active;
 
                     persist.SaveEntity(companyDef);
 

@@ -106,12 +106,14 @@ namespace Garvidor.Tests.Authentication
         }
 
         [Fact]
-        public void ValidateUser_SuspendedCompany_IsRefusedUntilReactivated()
+        public void CompanyStatus_ActiveWhenAdded_ASuspendedCompanyIsRefusedUntilReactivated()
         {
             string company = NewCompanyWithUser("ann");
+            AccessStatusEnum status;
+            Assert.Equal(AuthResult.Success, AXAuthServices.GetCompanyStatus(company, out status));
+            Assert.Equal(AccessStatusEnum.Active, status);
             Assert.Equal(AuthResult.Success, AXAuthServices.SuspendCompany(Admin, company));
             Assert.Equal(AuthResult.CompanySuspended, Validate(company, "ann", GoodPassword));
-            AccessStatusEnum status;
             AXAuthServices.GetCompanyStatus(company, out status);
             Assert.Equal(AccessStatusEnum.Suspended, status);
 
