@@ -34,7 +34,8 @@ namespace Garvidor.Enterprise.Entities
         ADMWEB           = 35,
         Ace              = 36,
         JudgementUK      = 37,
-        Default          = 38,
+        // the system of 053's calls that name none, whose sessions they look for as AE's
+        Default          = AE,
         ZendarexCapture  = 39,
         // The systems that 045 names: none, and the two that hold an assessment's images.
         NotSpecified     = NotSet,

@@ -102,7 +102,7 @@ namespace Garvidor.Tests.UserServicesJobs
         }
 
         [Fact]
-        public void LogonWithPermission_GoodCredentials_WritesASessionValidUntilLoggedOff_AWrongPasswordIsRefused()
+        public void LogonWithPermission_GoodCredentials_WritesOneSessionValidUntilLoggedOff_AWrongPasswordIsRefused()
         {
             Sql("INSERT INTO changeshistory (motorapiversion, changedate) VALUES ('3.2.0', now())");
             string login = Unique("ann");
@@ -130,6 +130,12 @@ namespace Garvidor.Tests.UserServicesJobs
             Assert.Equal(userId, logon.AeeBusRole.OBID);
             Assert.Equal("C0042", logon.CustomerNumber);
             Assert.Equal("T0042", logon.TerminalId);
+
+            // a second logon, not overwriting, finds the session open
+            Guid again = Guid.Empty;
+            Assert.Equal(ReturnCode.ExistingSession, UserServices.LogonWithPermission(login, Garvidor.Common.Encryption.EncryptString(Garvidor.Tests.Authentication.AXAuthServicesTests.GoodPassword, login),
+                "127.0.0.1", client, false, SystemEnum.ZendarexPad, ref again, out logon, out message));
+            Assert.Equal(1L, Scalar("SELECT count(*) FROM aeeactivesession WHERE aeebusrole_fk = @p0", userId.ToByteArray()));
 
             // the session is valid for its user and company until logged off
             using (AEPersistence p = new AEPersistence())
