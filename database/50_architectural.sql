@@ -48,6 +48,19 @@ BEGIN
      WHERE obid = inobid AND (lockingsession = insessionid OR inerrorondifferentsession = 0);
 END $$;
 
+-- GetLockDetails: a lock is its session (the lock's id), the session's user holds it; its time as yyyymmddhh24missffffff
+CREATE FUNCTION documentcommands_net.getlockdetails(inobid bytea, OUT outuserlockid bytea, OUT outaeebusrole_fk bytea,
+    OUT outaeebusroledescription varchar, OUT outlocktimestamp varchar, OUT outaeebusroletype integer, OUT outischeckedout integer)
+LANGUAGE sql AS $$
+    SELECT d.lockingsession, s.aeebusrole_fk, r.description::varchar, to_char(d.locktime, 'YYYYMMDDHH24MISSUS'), r.aeebusroletype_fk, d.ischeckedout
+      FROM (SELECT inobid AS obid) k LEFT JOIN aeedocument d ON d.obid = k.obid AND d.lockingsession IS NOT NULL
+      LEFT JOIN aeesessionhistory s ON s.obid = d.lockingsession LEFT JOIN aeebusrole r ON r.obid = s.aeebusrole_fk
+$$;
+-- the company of a session (its AeeSessionHistory row)
+CREATE FUNCTION documentcommands.getcompanyidfromsessionid(insessionid bytea, OUT outcompanyid bytea) LANGUAGE sql AS $$
+    SELECT company_fk FROM aeesessionhistory WHERE obid = insessionid LIMIT 1
+$$;
+
 -- snapshots of a document (entity AssessmentSnapshot) and the branch numbering over them
 CREATE TABLE assessmentsnapshot (vid bytea PRIMARY KEY, assessmentdata text, branchid integer, closed integer, criticalchanges integer,
     documentid bytea, documenttype_fk integer, dvc timestamp, dvs timestamp, parked integer);
@@ -72,6 +85,16 @@ BEGIN
     END IF;
 END $$;
 
+-- searches: the assessment numbers of the assessments whose vehicle has the registration, or whose claim has the
+-- reference, one a line (tables of the entity parts)
+CREATE FUNCTION documentcommands_net.searchbyregnumber(inregistration varchar, OUT outresponsedata text) LANGUAGE sql AS $$
+    SELECT string_agg(DISTINCT a.assessmentnumber, E'\n') FROM assessment a JOIN h_vehicle v ON v.assessment_fk = a.obid
+     WHERE v.registration = inregistration
+$$;
+CREATE FUNCTION documentcommands_net.searchbyclaimreference(inclaimreference varchar, OUT outresponsedata text) LANGUAGE sql AS $$
+    SELECT string_agg(DISTINCT a.assessmentnumber, E'\n') FROM assessment a JOIN h_claim c ON c.obid = a.claim_fk
+     WHERE c.claimreferencenumber = inclaimreference
+$$;
 -- searches: the assessment numbers of the assessments whose vehicle has the VIN, one a line (tables of the entity parts)
 CREATE FUNCTION documentcommands_net.searchbyvin(invin varchar, OUT outresponsedata text) LANGUAGE plpgsql AS $$
 BEGIN
@@ -180,6 +203,25 @@ RETURNS void LANGUAGE sql AS $$ INSERT INTO batchrecord VALUES (inobid, inassess
 CREATE TABLE serviceorder (wan varchar(20) PRIMARY KEY, ordernumber varchar(20), repairer varchar(80), phase varchar(40), promiseddate timestamp);
 CREATE FUNCTION valdetia_rest.getserviceorderinfo(inwan varchar)
 RETURNS SETOF serviceorder LANGUAGE sql AS $$ SELECT * FROM serviceorder WHERE wan = inwan $$;
+-- a service order's repair phases, inventory, contacts and the images taken in a phase
+CREATE TABLE serviceorderphase (obid bytea PRIMARY KEY, wan varchar(20), phase varchar(40), startdate timestamp, enddate timestamp, closed integer);
+CREATE TABLE serviceorderinventory (wan varchar(20), item varchar(80), quantity integer, comments varchar(255));
+CREATE TABLE serviceordercontact (wan varchar(20), contacttype varchar(40), name varchar(80), phone varchar(40), email varchar(255));
+CREATE TABLE serviceorderimage (obid bytea PRIMARY KEY, wan varchar(20), phase_fk bytea, filename varchar(255), createddate timestamp, image bytea);
+CREATE FUNCTION valdetia_rest.getserviceorderphases(inwan varchar)
+RETURNS SETOF serviceorderphase LANGUAGE sql AS $$ SELECT * FROM serviceorderphase WHERE wan = inwan ORDER BY startdate $$;
+CREATE FUNCTION valdetia_rest.getserviceorderinventory(inwan varchar)
+RETURNS SETOF serviceorderinventory LANGUAGE sql AS $$ SELECT * FROM serviceorderinventory WHERE wan = inwan ORDER BY item $$;
+CREATE FUNCTION valdetia_rest.getserviceordercontacts(inwan varchar)
+RETURNS SETOF serviceordercontact LANGUAGE sql AS $$ SELECT * FROM serviceordercontact WHERE wan = inwan ORDER BY contacttype $$;
+CREATE FUNCTION valdetia_rest.getsoimagelist(inwan varchar, inphaseid bytea)
+RETURNS TABLE (obid bytea, filename varchar, createddate timestamp) LANGUAGE sql AS $$
+    SELECT obid, filename, createddate FROM serviceorderimage WHERE wan = inwan AND phase_fk = inphaseid ORDER BY createddate
+$$;
+CREATE FUNCTION valdetia_rest.getsoimage(inwan varchar, inimageid bytea)
+RETURNS TABLE (obid bytea, filename varchar, image bytea) LANGUAGE sql AS $$
+    SELECT obid, filename, image FROM serviceorderimage WHERE wan = inwan AND obid = inimageid
+$$;
 
 CREATE TABLE vehicle (idauto integer PRIMARY KEY, licenseplate varchar(20), vin varchar(20), manufacturer varchar(40), model varchar(40), year integer);
 CREATE TABLE vehicleclaim (idauto integer, assessmentnumber varchar(40), assessmentyear integer, claimreferencenumber varchar(40));
@@ -247,6 +289,13 @@ CREATE TABLE ammanufacturer (obid bytea PRIMARY KEY, country varchar(3), datecre
     manufacturercode varchar(10), description varchar(80));
 CREATE TABLE ammodel (obid bytea PRIMARY KEY, ammanufacturer_fk varchar(32), country varchar(3), datecreated timestamp,
     dateupdated timestamp, modelcode varchar(10), description varchar(80));
+-- and a model's versions, parts and equipment
+CREATE TABLE amversion (obid bytea PRIMARY KEY, ammodel_fk varchar(32), country varchar(3), datecreated timestamp,
+    dateupdated timestamp, versioncode varchar(10), description varchar(80));
+CREATE TABLE amparts (obid bytea PRIMARY KEY, ammodel_fk varchar(32), country varchar(3), datecreated timestamp,
+    dateupdated timestamp, position varchar(10), referencecode varchar(20), description varchar(80));
+CREATE TABLE amequipment (obid bytea PRIMARY KEY, ameqgroup_fk varchar(32), ammodel_fk varchar(32), country varchar(3),
+    datecreated timestamp, dateupdated timestamp, equipmentcode varchar(10), description varchar(80));
 
 -- 035 GetWANForNewCase: the next WAN sequence number, then its row under the case's country (entity WANSequence)
 CREATE TABLE wanseq (obid bytea PRIMARY KEY DEFAULT uuid_send(gen_random_uuid()), countrycode char(2), currentsequence integer);

@@ -76,17 +76,35 @@ namespace Garvidor.Tests.Architectural
         [Fact]
         public void DocumentCommands_Locks_AcquireResumeRefuseAndRelease()
         {
-            Guid doc = Guid.NewGuid(), mine = Guid.NewGuid(), other = Guid.NewGuid();
+            Guid doc = Guid.NewGuid(), mine = Guid.NewGuid(), other = Guid.NewGuid(), user = Guid.NewGuid();
             Sql("INSERT INTO aeedocument (obid) VALUES ({0})", doc);
+            Sql("INSERT INTO aeesessionhistory (obid, aeebusrole_fk) VALUES ({0}, {1})", mine, user);
+            Sql("INSERT INTO aeebusrole (obid, description, aeebusroletype_fk) VALUES ({0}, 'Assessor', {1})", user, (int)AeeBusRoleTypeEnum.User);
             using (AEPersistence p = new AEPersistence())
             {
                 // a document not seen before is registered, its save going ahead as under the session's lock
                 Assert.Equal(DocumentLockStatus.LockResumed, DocumentCommands.AcquireLock(Guid.NewGuid(), mine, false, p));
+                Assert.False(DocumentCommands.IsAssessmentLocked(doc, p));
                 Assert.Equal(DocumentLockStatus.LockAcquired, DocumentCommands.AcquireLock(doc, mine, true, p));
+                // the lock's holder: the session's user, since when, checked out
+                Guid lockId, holder;
+                string description;
+                DateTime since;
+                AeeBusRoleTypeEnum type;
+                bool checkedOut;
+                DocumentCommands.GetLockDetails(doc, out lockId, out holder, out description, out since, out type, out checkedOut, p);
+                Assert.Equal(mine, lockId);
+                Assert.Equal(user, holder);
+                Assert.Equal("Assessor", description);
+                Assert.True(since > DateTime.Now.AddMinutes(-1));
+                Assert.Equal(AeeBusRoleTypeEnum.User, type);
+                Assert.True(checkedOut);
+                Assert.True(DocumentCommands.IsAssessmentLocked(doc, p));
                 Assert.Equal(DocumentLockStatus.LockResumed, DocumentCommands.AcquireLock(doc, mine, true, p));
                 Assert.Equal(DocumentLockStatus.LockedByOther, DocumentCommands.AcquireLock(doc, other, false, p));
                 Assert.Throws<DocumentCommandsException>(() => DocumentCommands.ReleaseLock(doc, other, p));
                 DocumentCommands.ReleaseLock(doc, mine, p);
+                Assert.False(DocumentCommands.IsAssessmentLocked(doc, p));
                 Assert.Equal(DocumentLockStatus.LockAcquired, DocumentCommands.AcquireLock(doc, other, false, p));
             }
         }
@@ -100,6 +118,27 @@ namespace Garvidor.Tests.Architectural
             DocumentCommands.GetSessionDetails(session, out busRole, out sessionCompany, new AEPersistence());
             Assert.Equal(user, busRole);
             Assert.Equal(company, sessionCompany);
+            Assert.Equal(company, DocumentCommands.GetCompanyIDFromSessionID(session, new AEPersistence()));
+            Assert.Equal(Guid.Empty, DocumentCommands.GetCompanyIDFromSessionID(Guid.NewGuid(), new AEPersistence()));
+        }
+
+        [Fact]
+        public void DocumentCommands_SearchByRegNumberAndByClaimReference_FindTheStoredAssessments()
+        {
+            string registration = "R" + Unique().Substring(0, 8), reference = "C" + Unique();
+            AssessmentDocument document = new AssessmentDocument();
+            Assessment assessment = (Assessment)document.Root;
+            assessment.AssessmentNumber = "S" + Unique();
+            assessment.Originator = "ORIG01";
+            ((Vehicle)assessment.AddAssociated("Vehicle")).Registration = registration;
+            ((Claim)assessment.AddAssociated("Claim")).ClaimReferenceNumber = reference;
+            using (AEPersistence p = new AEPersistence())
+            {
+                Assert.True(p.Save(document));
+                Assert.Equal(new[] { assessment.AssessmentNumber }, DocumentCommands.SearchByRegNumber(p, registration));
+                Assert.Equal(new[] { assessment.AssessmentNumber }, DocumentCommands.SearchByClaimReference(p, reference));
+                Assert.Empty(DocumentCommands.SearchByRegNumber(p, "NOSUCH"));
+            }
         }
 
         [Fact]
@@ -229,7 +268,7 @@ namespace Garvidor.Tests.Architectural
         }
 
         [Fact]
-        public void LorsaFen_BatchProcessServiceOrderAndVehicleLookups()
+        public void LorsaFen_BatchProcessServiceOrderRepairProgressAndVehicleLookups()
         {
             Guid batch = Guid.NewGuid(), status = Guid.NewGuid();
             Assert.True(PackageBatch.InsertBatchProcess(batch, null, DateTime.Today, "a@b.c", null, DateTime.Today, null, null, null, new EditorialPersistence()));
@@ -243,6 +282,20 @@ namespace Garvidor.Tests.Architectural
 
             int id = Math.Abs(Guid.NewGuid().GetHashCode());
             string plate = "P" + Unique().Substring(0, 8);
+            Guid phase = Guid.NewGuid(), image = Guid.NewGuid();
+            Sql("INSERT INTO serviceorderphase VALUES ({0}, {1}, 'BODY', localtimestamp, NULL, 0)", phase, wan);
+            Sql("INSERT INTO serviceorderinventory VALUES ({0}, 'Spare wheel', 1, NULL)", wan);
+            Sql("INSERT INTO serviceordercontact VALUES ({0}, 'Repairer', 'J. Smith', '555', NULL)", wan);
+            Sql("INSERT INTO serviceorderimage VALUES ({0}, {1}, {2}, 'front.jpg', localtimestamp, {3})", image, wan, phase, new byte[] { 1, 2 });
+            using (AEPersistence p = new AEPersistence())
+            {
+                Assert.Equal(phase, new Guid((byte[])One(PackageRepairProgress.GetServiceOrderPhases(wan, p))["obid"]));
+                Assert.Equal("Spare wheel", One(PackageRepairProgress.GetServiceOrderInventory(wan, p))["item"]);
+                Assert.Equal("J. Smith", One(PackageRepairProgress.GetServiceOrderContacts(wan, p))["name"]);
+                Assert.Equal("front.jpg", One(PackageRepairProgress.GetServiceOrderImageList(wan, phase, p))["filename"]);
+                Assert.Equal(new byte[] { 1, 2 }, One(PackageRepairProgress.GetServiceOrderImage(wan, image, p))["image"]);
+            }
+
             Sql("INSERT INTO vehicle VALUES ({0}, {1}, 'VIN1', 'VW', 'Golf', 2019)", id, plate);
             Sql("INSERT INTO vehicleclaim VALUES ({0}, 'A-1', 2020, 'C-1'), ({0}, 'A-2', 2021, 'C-2')", id);
             Assert.Equal(id, One(PackageVehicle.GetVehicles(plate, null, new VehiclePersistence()))["idauto"]);
@@ -300,7 +353,7 @@ namespace Garvidor.Tests.Architectural
         }
 
         [Fact]
-        public void SylaRia_VehicleCatalogue_ManufacturersAndModelsOfACountry()
+        public void SylaRia_VehicleCatalogue_ManufacturersModelsAndAModelsVersionsPartsAndEquipment()
         {
             Guid maker = Guid.NewGuid();
             string country = Unique().Substring(0, 3);
@@ -318,6 +371,18 @@ namespace Garvidor.Tests.Architectural
                 DataTable models = new PackageSylaRia(p.OpenConnection().OracleConnection).ExtractAxModels(new SoltarexGetAxModelRequest { Country = country, Manufacturer = maker });
                 Assert.Equal("GOLF", One(models)["MODELCODE"]);
             }
+            // a model's versions, parts and equipment, found by the model's key as text
+            Guid model = Guid.NewGuid();
+            string modelKey = Garvidor.Common.DataConversions.ConvertGuidToOracleRaw(model).ToUpper();
+            Sql("INSERT INTO amversion VALUES ({0}, {1}, {2}, localtimestamp, NULL, 'GTI', 'Golf GTI')", Guid.NewGuid(), modelKey, country);
+            Sql("INSERT INTO amparts VALUES ({0}, {1}, {2}, localtimestamp, NULL, 'FL', 'P-100', 'Front bumper')", Guid.NewGuid(), modelKey, country);
+            Sql("INSERT INTO amequipment VALUES ({0}, NULL, {1}, {2}, localtimestamp, NULL, 'AC', 'Air conditioning')", Guid.NewGuid(), modelKey, country);
+            using (AEPersistence p = new AEPersistence())
+                Assert.Equal("GTI", One(new PackageSylaRia(p.OpenConnection().OracleConnection).ExtractAxVersion(new SoltarexGetAxVersionRequest { Country = country, Model = model }))["VERSIONCODE"]);
+            using (AEPersistence p = new AEPersistence())
+                Assert.Equal("P-100", One(new PackageSylaRia(p.OpenConnection().OracleConnection).ExtractParts(new SoltarexGetAxPartsRequest { Country = country, Model = model }))["REFERENCECODE"]);
+            using (AEPersistence p = new AEPersistence())
+                Assert.Equal("AC", One(new PackageSylaRia(p.OpenConnection().OracleConnection).ExtractAxEquipment(new SoltarexGetAxEquipmentRequest { Country = country, Model = model }))["EQUIPMENTCODE"]);
         }
     }
 }
