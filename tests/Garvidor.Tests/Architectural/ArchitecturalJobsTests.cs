@@ -74,6 +74,21 @@ namespace Garvidor.Tests.Architectural
         }
 
         [Fact]
+        public void EventLogger_TwoArgumentsLoadBackWithTheirEvent()
+        {
+            Guid snapshot = Guid.NewGuid();
+            using (AEPersistence p = new AEPersistence())
+            {
+                EventLogger logger = new EventLogger(AeeEventTypeEnum.SendAssessment, snapshot, p);
+                logger.AddArgument("Vehicle_Id", "V-1");
+                logger.AddArgument("Claim_Id", "C-1");
+                logger.LogEvent();
+                AeeEventLog log = (AeeEventLog)Assert.Single(p.Search("SNAPSHOTID = :s", null, typeof(AeeEventLog), new[] { "s" }, new object[] { snapshot }));
+                Assert.Equal(2, p.Search("AEEEVENTLOG_FK = :k", null, typeof(AeeEventLogArguments), new[] { "k" }, new object[] { log.OBID }).Count);
+            }
+        }
+
+        [Fact]
         public void DocumentCommands_Locks_AcquireResumeRefuseAndRelease()
         {
             Guid doc = Guid.NewGuid(), mine = Guid.NewGuid(), other = Guid.NewGuid(), user = Guid.NewGuid();

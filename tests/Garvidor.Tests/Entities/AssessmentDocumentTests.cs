@@ -27,6 +27,9 @@ namespace Garvidor.Tests.Entities
             repair.ADBReference = "R1";
             // a single link declared None: the assessment holds the claim's key (assessment.claim_fk)
             ((Claim)assessment.AddAssociated("Claim")).ClaimReferenceNumber = "CLAIM01";
+            // a list declared None: each note holds the assessment's key (localnote.assessment_fk)
+            ((LocalNote)assessment.AddAssociated("LocalNote")).Header = "first";
+            ((LocalNote)assessment.AddAssociated("LocalNote")).Header = "second";
 
             using (OraclePersistence p = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
             {
@@ -42,6 +45,7 @@ namespace Garvidor.Tests.Entities
                 Assert.Equal("Front damage", estBack.EstimateDescription);
                 Assert.Equal("R1", ((Repair)Assert.Single(estBack.Associated["Repair"].AsList)).ADBReference);
                 Assert.Equal("CLAIM01", ((Claim)Assert.Single(back.Associated["Claim"].AsList)).ClaimReferenceNumber);
+                Assert.Equal(2, back.LocalNote.Count);
                 Assert.Equal("Front damage", p.Find<DamageEstimate>(estimate.OID, false).EstimateDescription);
                 Assert.Equal("R1", p.Find<Repair>(repair.OID, false).ADBReference);
 

@@ -65,6 +65,26 @@ namespace Garvidor.Tests.Persistence
             }
         }
 
+        internal static ApplicationEvent WithDetails(ApplicationEvent evt)
+        {
+            for (int i = 0; i < 3; i++)
+                ((EventDetail)evt.AddAssociated(ApplicationEvent.Association.EventDetail)).DetailKey = "key" + i;
+            return evt;
+        }
+
+        [Fact]
+        public void SaveEntityGroup_AnEventsDetailsLoadBackWithIt()
+        {
+            ApplicationEvent evt = WithDetails(NewEvent(NewArea()));
+            using (OraclePersistence p = NewPersistence())
+            {
+                p.SaveEntityGroup(evt);
+                Assert.Equal(3, p.Find<ApplicationEvent>(evt.OID, true).EventDetail.Count);
+                EntityList loaded = p.LoadEntity("APPLICATIONAREA = :area", null, typeof(ApplicationEvent), new[] { "area" }, new object[] { evt.ApplicationArea });
+                Assert.Equal(3, ((ApplicationEvent)Assert.Single(loaded)).EventDetail.Count);
+            }
+        }
+
         [Fact]
         public void SaveInTransaction_IsUndoneByAbortAndKeptByCommit_AndLockedRowsRefuseASecondLock()
         {

@@ -31,7 +31,9 @@ namespace Garvidor.Tests.Persistence
                 create.CommandText = "CREATE TABLE APPLICATIONEVENT (OBID GUID PRIMARY KEY, JOBTRACKINGID GUID, LOGGINGAPPLICATION_FK INT, " +
                     "APPLICATIONAREA NVARCHAR(25), EVENTSUMMARY NVARCHAR(4000), EVENTDATETIME DATETIME, EVENTVISIBILITY_FK INT, DATAKEY GUID, " +
                     "USERID GUID, COMPANYID GUID, USERNAME NVARCHAR(25), COMPANYNAME NVARCHAR(25), TRACELEVEL_FK INT, EVENTDETAIL_FK GUID); " +
-                    "CREATE INDEX AREA ON APPLICATIONEVENT (APPLICATIONAREA)";
+                    "CREATE INDEX AREA ON APPLICATIONEVENT (APPLICATIONAREA); " +
+                    "CREATE TABLE EVENTDETAIL (OBID GUID PRIMARY KEY, DETAILKEY NVARCHAR(255), DETAILVALUE NVARCHAR(4000), DETAILVALUELARGE NTEXT, " +
+                    "SEQUENCENUMBER INT, APPLICATIONEVENT_FK GUID)";
                 create.ExecuteNonQuery();
             }
             return file;
@@ -61,6 +63,18 @@ namespace Garvidor.Tests.Persistence
                 Assert.Equal(evt.UserID, found.UserID);
                 Assert.Equal(evt.EventDateTime, found.EventDateTime);
                 Assert.Equal(LoggingApplicationEnum.FNOL, found.LoggingApplication);
+            }
+        }
+
+        [Fact]
+        public void SaveEntityGroup_AnEventsDetailsLoadBackWithIt()
+        {
+            string file = NewDatabase();
+            ApplicationEvent evt = OraclePersistenceTests.WithDetails(NewEvent("area"));
+            using (VistaPersistence p = new VistaPersistence("DataSource=" + file))
+            {
+                p.SaveEntityGroup(evt);
+                Assert.Equal(3, p.Find<ApplicationEvent>(evt.OID, true).EventDetail.Count);
             }
         }
 
