@@ -4,7 +4,7 @@
 // parameters take the result columns of the same name, a ReturnValue the first column. A RefCursor
 // output takes the rows of the refcursor returned under its name or, when the function returns a
 // set instead, those rows. Values are sent as untyped text so that PostgreSQL gives them the
-// type of the column or function argument, as Oracle converts bind values.
+// type of the column or function argument, as Oracle converts bind values (a hex string bound against RAW as its bytes).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -180,7 +180,33 @@ namespace Oracle.DataAccess.Client
             cmd.CommandTimeout = CommandTimeout;
             if (connection.Transaction != null)
                 cmd.Transaction = connection.Transaction.Inner;
+            if (cmd.Parameters.Any(p => IsHex(p.Value as string)))
+                HexToRaw(cmd);
             return cmd;
+        }
+
+        private static bool IsHex(string value)
+        {
+            return !string.IsNullOrEmpty(value) && value.All(Uri.IsHexDigit);
+        }
+
+        /// <summary>
+        /// Oracle reads a string bound against a RAW column or argument as hex (HEXTORAW): PostgreSQL
+        /// is asked which parameters it reads as bytea, and a hex string among them is sent in bytea's hex form.
+        /// </summary>
+        private static void HexToRaw(NpgsqlCommand cmd)
+        {
+            using (NpgsqlCommand describe = new NpgsqlCommand(cmd.CommandText, cmd.Connection, cmd.Transaction))
+            {
+                NpgsqlCommandBuilder.DeriveParameters(describe);
+                foreach (NpgsqlParameter typed in describe.Parameters)
+                {
+                    NpgsqlParameter p = cmd.Parameters[typed.ParameterName];
+                    string hex = p.Value as string;
+                    if (typed.NpgsqlDbType == NpgsqlDbType.Bytea && IsHex(hex))
+                        p.Value = "\\x" + (hex.Length % 2 == 1 ? "0" : "") + hex;
+                }
+            }
         }
 
         /// <summary>Calls the function, fills the output parameters and returns the rows it gave back.</summary>

@@ -1,6 +1,6 @@
 // Part of the ODP.NET stand-in: turns the Oracle SQL that the code writes into PostgreSQL SQL.
 // Bind variables ":name" become Npgsql parameters; ROWNUM limits become LIMIT; SYSDATE, a table in parentheses,
-// subqueries without an alias, TO_TIMESTAMP's fractional seconds "FF", one-call PL/SQL blocks, ALTER SESSION SET CURRENT_SCHEMA and "(+)" outer joins
+// subqueries without an alias, TO_TIMESTAMP's fractional seconds "FF", TO_DATE's time, one-call PL/SQL blocks, ALTER SESSION SET CURRENT_SCHEMA and "(+)" outer joins
 // get their PostgreSQL form. Tables, views (such as DUAL) and functions come from database/.
 using System.Collections.Generic;
 using System.Linq;
@@ -34,6 +34,7 @@ namespace Oracle.DataAccess.Client
             s = Regex.Replace(s, @"\bSYSDATE\b", "LOCALTIMESTAMP", Opt);
             s = Regex.Replace(s, @"\bSYSTIMESTAMP\b", "CURRENT_TIMESTAMP", Opt);
             s = Regex.Replace(s, @"(\bTO_TIMESTAMP\s*\([^,]*,\s*'[^']*?)FF(?![1-9])", "$1US", Opt);
+            s = ToDate(s);
             s = RownumLimits(s);
             s = Regex.Replace(s, @"\bROWNUM\b", "row_number() over ()", Opt);
             s = Regex.Replace(s, @"\bFROM\s*\(\s*(\w+)\s*\)", "FROM $1", Opt);
@@ -93,6 +94,26 @@ namespace Oracle.DataAccess.Client
                 }
             }
             return sb.ToString();
+        }
+
+        /// <summary>
+        /// Oracle's TO_DATE keeps the time its format mask reads, PostgreSQL's to_date drops it:
+        /// "TO_DATE(x, mask)" becomes "TO_TIMESTAMP(x, mask)::timestamp".
+        /// </summary>
+        private static string ToDate(string s)
+        {
+            Match m;
+            while ((m = Regex.Match(s, @"\bTO_DATE\s*\(", Opt)).Success)
+            {
+                int k = m.Index + m.Length, depth = 1;
+                for (; k < s.Length && depth > 0; k++)
+                {
+                    if (s[k] == '(') depth++;
+                    else if (s[k] == ')') depth--;
+                }
+                s = s.Substring(0, m.Index) + "TO_TIMESTAMP(" + s.Substring(m.Index + m.Length, k - m.Index - m.Length) + "::timestamp" + s.Substring(k);
+            }
+            return s;
         }
 
         /// <summary>

@@ -188,15 +188,27 @@ namespace Garvidor.Tests.Authentication
         }
 
         [Fact]
-        public void ExtendedSessions_CreateValidateEnd()
+        public void ExtendedSessions_CreateFindValidateEnd()
         {
             string company = NewCompanyWithUser("ann");
             SessionHistoryExtended session = AXAuthServices.CreateExtendedSession(company, "ann", ModuleEnum.Dashboard);
+            Assert.Equal(session.OBID, AXAuthServices.FindActiveSessionForUser(company, "ann", ModuleEnum.Dashboard, 20).OBID);
+            // idle for ten minutes: still open within a 20 minute limit, not within a 5 minute one
+            using (NpgsqlConnection db = new NpgsqlConnection(OracleConnection.Target))
+            {
+                db.Open();
+                NpgsqlCommand idle = new NpgsqlCommand("UPDATE sessionhistoryextended SET lastaccessed = lastaccessed - interval '10 minutes' WHERE obid = @obid", db);
+                idle.Parameters.AddWithValue("obid", session.OBID.ToByteArray());
+                idle.ExecuteNonQuery();
+            }
+            Assert.Null(AXAuthServices.FindActiveSessionForUser(company, "ann", ModuleEnum.Dashboard, 5));
+            Assert.NotNull(AXAuthServices.FindActiveSessionForUser(company, "ann", ModuleEnum.Dashboard, 20));
             SessionHistoryExtended found;
             Assert.True(AXAuthServices.ValidateExtendedSession(session.OBID, 20, ModuleEnum.Dashboard, true, out found));
 
             AXAuthServices.EndExtendedSession(session.OBID);
             Assert.False(AXAuthServices.ValidateExtendedSession(session.OBID, 20, ModuleEnum.Dashboard, true, out found));
+            Assert.Null(AXAuthServices.FindActiveSessionForUser(company, "ann", ModuleEnum.Dashboard, 20));
         }
 
         [Fact]
