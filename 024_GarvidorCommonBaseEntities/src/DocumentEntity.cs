@@ -902,10 +902,11 @@ namespace Garvidor.Common.BaseEntities
             if (ent.PersistState != EntityState.Deleted)
                 entList.Add(ent);
 
-            // the composite links and the shared lists (their members are children, as 075 loads them); a single shared link only names another entity
+            // the composite links and the shared lists (their members are children, as 075 loads them); a single shared link
+            // only names another entity, unless that one is new, held by this one alone (an image header's content)
             foreach (Association assoc in ent.Associated)
                 if (assoc.IsSource)
-                    if (assoc.Aggregation == AggregationType.Composite || assoc.Multiplicity != 1)
+                    if (assoc.Aggregation == AggregationType.Composite || assoc.Multiplicity != 1 || (assoc.AsList.Count > 0 && ((DocumentEntity)assoc.AsList[0]).PersistState == EntityState.New))
                         if (assoc.AsList.Count > 0 || assoc.AsList.DeletedCount > 0)
                         {
                             foreach (object o in assoc.AsList.DeletedEntities)

@@ -185,8 +185,6 @@ namespace Garvidor.Tests.Business
             {
                 Assert.True(p.Save(document));
             }
-            // the calculation's row is saved without its estimate's key (Calculation declares no link back to DamageEstimate)
-            Sql("UPDATE h_calculation SET damageestimate_fk = @p0 WHERE obid = @p1", estimate.OBID, calculation.OBID);
             Sql("INSERT INTO t_assessmentsummary (assessment_fk, secure_company_fk) VALUES (@p0, @p1)", assessment.OBID, insurer);
             Sql("INSERT INTO assessmentsnapshot (vid, documentid, branchid, dvc) VALUES (@p0, @p1, 0, localtimestamp)", Guid.NewGuid(), assessment.OBID);
 

@@ -85,7 +85,7 @@ namespace Garvidor.Tests.DataServices
             {
                 Assert.Equal(DocumentSaverResult.Ok, DataImporterFactory.GetDataImporterInstance(ImporterDataType.Image)
                     .ImportData(null, p, new MemoryStream(image), DocumentSaverSources.Import, "Import", Guid.Empty, Guid.Empty, out imageKey, out stored));
-                Assert.NotNull(p.Find<ZendarexImageHeader>(new OID((Guid)imageKey), false));
+                Assert.Equal(image, p.Find<ZendarexImageHeader>(new OID((Guid)imageKey), true).ZendarexImageContent.Image);
                 // anything but a stream is refused
                 Assert.Throws<ArgumentException>(() => DataImporterFactory.GetDataImporterInstance(ImporterDataType.Image)
                     .ImportData(null, p, image, DocumentSaverSources.Import, "Import", Guid.Empty, Guid.Empty, out imageKey, out stored));
@@ -151,7 +151,11 @@ namespace Garvidor.Tests.DataServices
                 Assert.Equal(assessment.OBID, version.OBID);
                 Assert.Equal(1, version.BranchID);
                 Assert.Contains("Rear damage", (string)stored);
-                Assert.Equal("Rear damage", Garvidor.Tests.LorbeRex.LorbeRexServiceTests.Sql("SELECT estimatedescription FROM damageestimate WHERE obid = @p0", estimate.OBID));
+                // 062's download hands back the imported estimate
+                byte[] packaged;
+                Assert.Equal(PackagerResult.OK, DataPackagerFactory.GetDataPackagerInstance(PackagerDataType.Assessment_XML)
+                    .PackageForDownload(new OID(assessment.OBID), p, out packaged));
+                Assert.Equal("Rear damage", ((Assessment)Unpack<AssessmentDocument>(packaged).Root).DamageEstimate.EstimateDescription);
             }
         }
     }

@@ -55,8 +55,6 @@ namespace Garvidor.Tests.Reports
             // saved as the document savers do, through AEPersistence's package
             using (OraclePersistence p = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
                 Assert.True(p.Save(document));
-            // the rate's key to its estimate, which the version is loaded by and which 075's save does not write yet
-            Sql("UPDATE h_rate SET damageestimate_fk = @p0 WHERE obid = @p1", estimate.OBID, estimate.Rate.OBID);
             return Snapshot(assessment.OBID, document.BranchID, 1);
         }
 
