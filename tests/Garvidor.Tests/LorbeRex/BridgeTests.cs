@@ -65,25 +65,32 @@ namespace Garvidor.Tests.LorbeRex
             Assert.NotNull(LorbeRexServiceTests.Sql("SELECT company_fk FROM aeesessionhistory WHERE obid = (SELECT session_fk FROM drep_import_batch WHERE obid = @p0)", batch));
         }
 
-        [Fact]
-        public void BridgeService_RunsItsThreadsAndStopsOnRequest()
+        /// <summary>Starts the bridge service as the README does, over the queues of WMQ_ROOT, once it has started its threads.</summary>
+        internal static Process StartBridge()
         {
             string here = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
             string root = here;
             while (!File.Exists(Path.Combine(root, "Enterprise.sln")))
                 root = Path.GetDirectoryName(root);
             string exe = Path.Combine(root, "042_GarvidorEnterpriseLorbeRex", "bin", new DirectoryInfo(here).Parent.Name, "net48", "LorbeRexBridge.exe");
-            LorbeRexServiceTests.Sql("DELETE FROM aee_queuework");
 
             ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\"")
             {
                 UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = Path.GetTempPath()
             };
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
-            info.EnvironmentVariables["WMQ_ROOT"] = m_queueRoot;
-            using (Process process = Process.Start(info))
+            info.EnvironmentVariables["WMQ_ROOT"] = Environment.GetEnvironmentVariable("WMQ_ROOT");
+            Process process = Process.Start(info);
+            Assert.Equal("LorbeRexBridge started 2 threads.", process.StandardOutput.ReadLine());
+            return process;
+        }
+
+        [Fact]
+        public void BridgeService_RunsItsThreadsAndStopsOnRequest()
+        {
+            LorbeRexServiceTests.Sql("DELETE FROM aee_queuework");
+            using (Process process = StartBridge())
             {
-                Assert.Equal("LorbeRexBridge started 2 threads.", process.StandardOutput.ReadLine());
                 process.StandardInput.WriteLine("status");
                 Assert.StartsWith("QueueConnectionThread 0:", process.StandardOutput.ReadLine());
                 Assert.StartsWith("DataImporterThread 0:", process.StandardOutput.ReadLine());

@@ -1,7 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.MessageQueue;
 using Garvidor.Enterprise.Architectural;
@@ -359,6 +361,39 @@ namespace Garvidor.Tests.LorbeRex
             string confirmation = Confirmation().Message;
             Assert.Contains("<AssessmentNumber>00000001</AssessmentNumber><Originator>" + m_terminal + "</Originator>", confirmation);
             Assert.Contains("<Reference>SX3</Reference><InstrResultCode>0</InstrResultCode>", confirmation);
+        }
+
+        [Fact]
+        public void SAXIFAssessment_OnTheGaragesQueue_IsReceivedAndImportedByTheBridgeService_IntoANewCase()
+        {
+            string claim = "CL" + Guid.NewGuid().ToString("N").Substring(0, 8), queueName = "GQ" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            LorbeRexServiceTests.Sql("DELETE FROM aee_queuework");
+            LorbeRexServiceTests.Sql("UPDATE drep_import_batch SET importstart = localtimestamp WHERE importstart IS NULL");
+            LorbeRexServiceTests.Sql("INSERT INTO aee_queuework (obid, company_fk, terminalid, queuename, queuemanager, connectionstring, channelname) " +
+                "VALUES (@p0, @p1, @p2, @p3, 'QM1', 'localhost(1414)', 'SVRCONN')", Guid.NewGuid(), m_company, m_terminal, queueName);
+            using (MQConnection connection = new MQConnection(MQConnection.BuildConnectionStringFromParts("QM1", "localhost(1414)", "SVRCONN")))
+            {
+                MQItem item = connection.OpenQueue(queueName, MQQueueAccess.Write).NewMQItem();
+                item.Message = Message("MSGTYPE_MAIL_SAXIF", "SX4", "<Assessment><WorkProvider><Code>" + m_workProviderCode + "</Code></WorkProvider><Claim><ClaimReferenceNumber>" +
+                    claim + "</ClaimReferenceNumber><OtherReference>7</OtherReference></Claim></Assessment>");
+                item.Put();
+            }
+
+            // the bridge service, started as the README says, until the batch the queue went into is imported
+            const string imported = "SELECT d.drep_status_fk FROM drep_import_batch b JOIN drep_import_data d ON d.batch_fk = b.obid WHERE b.terminalid = @p0 AND b.importend IS NOT NULL";
+            using (Process bridge = BridgeTests.StartBridge())
+            {
+                Stopwatch waited = Stopwatch.StartNew();
+                while (LorbeRexServiceTests.Sql(imported, m_terminal) == null && waited.Elapsed < TimeSpan.FromMinutes(3))
+                    Thread.Sleep(200);
+                bridge.StandardInput.WriteLine("stop");
+                Assert.True(bridge.WaitForExit(60000), "the service did not stop");
+            }
+
+            Assert.True(2 == Convert.ToInt32(LorbeRexServiceTests.Sql(imported, m_terminal)), Convert.ToString(LorbeRexServiceTests.Sql("SELECT details FROM drep_import_data WHERE terminalid = @p0", m_terminal)));
+            Assert.Equal(claim, LorbeRexServiceTests.Sql("SELECT c.claimreferencenumber FROM assessment a JOIN h_claim c ON (c.obid = a.claim_fk OR c.assessment_fk = a.obid) " +
+                "AND c.dvs = 'infinity' WHERE a.assessmentnumber = '00000001' AND a.originator = @p0 LIMIT 1", m_terminal));
+            Assert.Contains("<Reference>SX4</Reference><InstrResultCode>0</InstrResultCode>", Confirmation().Message);
         }
 
         [Fact]
