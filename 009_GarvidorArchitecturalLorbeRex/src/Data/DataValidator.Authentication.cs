@@ -20,7 +20,7 @@ namespace Garvidor.Architectural.LorbeRex.Data
 			userId = Guid.Empty;
 
 			LogonData logonData;
-			if (UserServices.Logon_BackOffice(username, password, null, "LorbeRex", ref sessionId, out logonData) != ReturnCode.VerificationOK)
+			if (UserServices.Logon_BackOffice(username, password, null, "LorbeRex", ref sessionId, out logonData) != ReturnCode.OK)
 				return false;
 
 			EntityList results = persistence.Search(

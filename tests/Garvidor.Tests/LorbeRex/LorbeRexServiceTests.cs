@@ -6,6 +6,7 @@ using Garvidor.Architectural.LorbeRex.Entities;
 using Garvidor.Architectural.LorbeRex.Exporters;
 using Garvidor.Architectural.LorbeRex.Queue;
 using Garvidor.Common.MessageQueue;
+using Garvidor.Enterprise.Entities;
 using Garvidor.Tests.Persistence;
 using Microsoft.Win32;
 using Npgsql;
@@ -127,6 +128,29 @@ namespace Garvidor.Tests.LorbeRex
 
             ExportResult unknown = m_service.ExportData(Guid.NewGuid(), company, Guid.NewGuid(), system, "NO_SUCH_TYPE", data, null, false, null);
             Assert.Equal(ExportResultEnum.ValidationError, unknown.ReturnCode);
+        }
+
+        [Fact]
+        public void AuthenticateAndExportData_LogsTheBackOfficeUserOnAndExports_AndRefusesAWrongPassword()
+        {
+            string login = "lrx" + Unique().ToLower(), folder = Path.Combine(Path.GetTempPath(), "lrx-" + Unique()), system = "SYS_" + Unique();
+            Guid userId;
+            string companyCode = Garvidor.Tests.Authentication.AXAuthServicesTests.NewCompanyWithUser(login);
+            Garvidor.Tests.UserServicesJobs.UserServicesTests.NewCompanyWithUser(companyCode, login, AeeBusRoleTypeEnum.User, out userId);
+            Guid company = Guid.NewGuid();
+            Sql("INSERT INTO systemdefinition (obid, systemname) VALUES (@p0, @p1)", Guid.NewGuid(), system);
+            Sql("INSERT INTO companydefinition (obid, description) VALUES (@p0, @p1)", company, companyCode);
+            Sql("INSERT INTO companyconfiguration (obid, sequencenumber, companydefinition_fk) VALUES (@p0, 1, @p1)", Guid.NewGuid(), company);
+            string dataType = DataTypeOnQueue(typeof(EstimateExporter), folder, typeof(FileSystemQueue));
+            string data = "<Assessment><AssessmentNumber>A7654321</AssessmentNumber></Assessment>";
+
+            ExportResult refused = m_service.AuthenticateAndExportData(new BackOfficeCredentials(companyCode, login, "Wrong1234x"), system, dataType, data, null, null);
+            ExportResult exported = m_service.AuthenticateAndExportData(new BackOfficeCredentials(companyCode, login,
+                Garvidor.Tests.Authentication.AXAuthServicesTests.GoodPassword), system, dataType, data, null, null);
+
+            Assert.Equal(ExportResultEnum.ValidationError, refused.ReturnCode);
+            Assert.True(exported.ReturnCode == ExportResultEnum.OK, exported.Message);
+            Assert.Contains("<AssessmentNumber>A7654321</AssessmentNumber>", File.ReadAllText(Directory.GetFiles(folder).Single()));
         }
 
         [Fact]
