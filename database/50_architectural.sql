@@ -18,18 +18,17 @@ CREATE FUNCTION documentcommands.getserverdate(OUT outserverdate timestamp) LANG
 
 CREATE TABLE aeedocument (obid bytea PRIMARY KEY, lockingsession bytea, ischeckedout integer NOT NULL DEFAULT 0, locktime timestamp);
 
--- DocumentLockStatus: 1 acquired, 2 held by the same session, 3 locked by another. A document not seen before is a new one: it
--- is registered with its summary row (ASSESSMENTSUMMARY, 54), which the savers read before they write, and its save goes
--- ahead as under the session's own lock (2)
+-- DocumentLockStatus: 0 a document never stored (new), 1 free and now locked for the session, 2 held by the same session,
+-- 3 locked by another. A new document gets its summary row (ASSESSMENTSUMMARY, 62), which the savers read before they write
 CREATE FUNCTION documentcommands_net.acquirelock(inobid bytea, insessionid bytea, inischeckout integer, OUT outacquirelockresult integer)
 LANGUAGE plpgsql AS $$
 DECLARE d aeedocument;
 BEGIN
     SELECT * INTO d FROM aeedocument WHERE obid = inobid FOR UPDATE;
     IF NOT FOUND THEN
-        INSERT INTO aeedocument (obid) VALUES (inobid);
-        INSERT INTO assessmentsummary (obid, assessment_fk, creationdate) VALUES (uuid_send(gen_random_uuid()), inobid, localtimestamp);
-        outacquirelockresult := 2;
+        INSERT INTO assessmentsummary (obid, assessment_fk, creationdate) SELECT uuid_send(gen_random_uuid()), inobid, localtimestamp
+         WHERE NOT EXISTS (SELECT 1 FROM assessmentsummary WHERE assessment_fk = inobid);
+        outacquirelockresult := 0;
     ELSIF d.lockingsession = insessionid THEN outacquirelockresult := 2;
     ELSIF d.lockingsession IS NOT NULL THEN outacquirelockresult := 3;
     ELSE

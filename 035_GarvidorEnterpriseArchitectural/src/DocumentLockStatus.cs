@@ -9,11 +9,13 @@ namespace Garvidor.Enterprise.Architectural
         LockAcquired = 1,
         LockResumed = 2,
         LockedByOther = 3,
-        NewAssessment = DocumentDoesNotExist,
+        // 036's names: a stored document the save has just locked (it loads the stored version to compare with, and
+        // releases the lock after), the session's own lock, another session's lock
+        NewAssessment = LockAcquired,
+        NewBranch = LockAcquired,
         DocumentWasLocked = LockAcquired,
         Locked = LockResumed,
         AlreadyLocked = LockedByOther,
-        NewBranch = 4,
-        Unknown = 5
+        Unknown = 4
     }
 }

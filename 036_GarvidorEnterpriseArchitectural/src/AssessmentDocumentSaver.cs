@@ -1276,7 +1276,7 @@ namespace Garvidor.Enterprise.Architectural
 					//0007112: WFT-Candidates: Handling of Web-BO in combination with shared claims
 					NewSnapshotId = SaveSnapshot(false);
 				}
-				else if(LockStatus == DocumentLockStatus.Locked)
+				else if(LockStatus == DocumentLockStatus.Locked || LockStatus == DocumentLockStatus.DocumentDoesNotExist)
 				{
 					if(UpdateDocument)
 						NewSnapshotId = UpdateBranch(statusChange, false);

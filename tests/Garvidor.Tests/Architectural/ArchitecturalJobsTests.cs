@@ -82,8 +82,10 @@ namespace Garvidor.Tests.Architectural
             Sql("INSERT INTO aeebusrole (obid, description, aeebusroletype_fk) VALUES ({0}, 'Assessor', {1})", user, (int)AeeBusRoleTypeEnum.User);
             using (AEPersistence p = new AEPersistence())
             {
-                // a document not seen before is registered, its save going ahead as under the session's lock
-                Assert.Equal(DocumentLockStatus.LockResumed, DocumentCommands.AcquireLock(Guid.NewGuid(), mine, false, p));
+                // a document never stored is new: nothing is locked
+                Guid unknown = Guid.NewGuid();
+                Assert.Equal(DocumentLockStatus.DocumentDoesNotExist, DocumentCommands.AcquireLock(unknown, mine, false, p));
+                Assert.False(DocumentCommands.IsAssessmentLocked(unknown, p));
                 Assert.False(DocumentCommands.IsAssessmentLocked(doc, p));
                 Assert.Equal(DocumentLockStatus.LockAcquired, DocumentCommands.AcquireLock(doc, mine, true, p));
                 // the lock's holder: the session's user, since when, checked out

@@ -58,6 +58,98 @@ namespace Garvidor.Tests.DocumentSaver
             return stored;
         }
 
+        /// <summary>A back-office save of the document from a terminal of a site, by the persistence session's user.</summary>
+        private static DocumentSaverParameters AtTerminal(AEPersistence persistence, AssessmentDocument document)
+        {
+            Guid site = Guid.NewGuid(), user = Guid.NewGuid();
+            DocumentSaverParameters parameters = new DocumentSaverParameters();
+            parameters.DocumentToSave = document;
+            parameters.TerminalId = "T" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpper();
+            parameters.Source = DocumentSaverSources.BackOfficeInstruction;
+            Sql("INSERT INTO masterlist_siteid (obid, siteid) VALUES (@p0, 'S01')", site);
+            Sql("INSERT INTO masterlist_terminalid (obid, terminalid, siteid_fk) VALUES (@p0, @p1, @p2)", Guid.NewGuid(), parameters.TerminalId, site);
+            Sql("INSERT INTO aeebusrole (obid, description, aeebusroletype_fk) VALUES (@p0, 'Assessor', @p1)", user, (int)AeeBusRoleTypeEnum.User);
+            Sql("INSERT INTO aeesessionhistory (obid, aeebusrole_fk) VALUES (@p0, @p1)", persistence.SessionID, user);
+            return parameters;
+        }
+
+        /// <summary>A stored assessment whose authorisation is initial.</summary>
+        private static AssessmentDocument StoredInitialAssessment(AEPersistence persistence)
+        {
+            AssessmentDocument document = StoredAssessment(persistence);
+            ((Authorisation)document.Root.AddAssociated("Authorisation")).AuthorisationStatus = AuthorisationStatusEnum.Initial;
+            Assert.True(persistence.Save(document));
+            InCapitals((Assessment)document.Root);
+            return document;
+        }
+
+        [Fact]
+        public void AssessmentDocumentSaver_ANeverStoredAssessmentIsSavedAsItsFirstBranch_WithoutALock()
+        {
+            Guid snapshot;
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                AssessmentDocument document = new AssessmentDocument();
+                Assessment assessment = (Assessment)document.Root;
+                assessment.AssessmentNumber = "N" + Guid.NewGuid().ToString("N").Substring(0, 9).ToUpper();
+                assessment.Originator = "ORIG01";
+                WorkProvider workProvider = (WorkProvider)assessment.AddAssociated("WorkProvider");
+                workProvider.Code = new Random().Next(100000, 999999);
+                Sql("INSERT INTO workprovider (obid, code) VALUES (@p0, @p1)", Guid.NewGuid(), workProvider.Code);
+                DocumentSaverParameters parameters = new DocumentSaverParameters();
+                parameters.DocumentToSave = document;
+                parameters.TerminalId = "TERM01";
+                parameters.Source = DocumentSaverSources.BackOfficeInstruction;
+                Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(parameters, out snapshot));
+
+                Assert.Equal(1, Convert.ToInt32(Sql("SELECT branchid FROM assessmentsnapshot WHERE vid = @p0 AND documentid = @p1 AND parked <> 0", snapshot, assessment.OBID)));
+                Assert.Equal(1L, Sql("SELECT count(*) FROM assessment WHERE obid = @p0", assessment.OBID));
+                Assert.False(DocumentCommands.IsAssessmentLocked(assessment.OBID, persistence));
+            }
+        }
+
+        [Fact]
+        public void AssessmentDocumentSaver_AStoredFreeAssessment_IsLockedComparedWithItsStoredVersionSnapshottedAndReleased()
+        {
+            Guid snapshot;
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                AssessmentDocument document = StoredInitialAssessment(persistence);
+                Assessment assessment = (Assessment)document.Root;
+                assessment.Authorisation.AuthorisationStatus = AuthorisationStatusEnum.Authorised;
+                Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(AtTerminal(persistence, document), out snapshot));
+
+                // initial to authorised: a snapshot in the stored branch, not parked, its final state logged, the terminal's
+                // site's user tagged, and the lock given back
+                Assert.Equal("0:0", Sql("SELECT branchid || ':' || parked FROM assessmentsnapshot WHERE vid = @p0 AND documentid = @p1", snapshot, assessment.OBID));
+                Assert.Equal(1L, Sql("SELECT count(*) FROM aeeeventlog WHERE snapshotid = @p0 AND aeeeventtype_fk = @p1", snapshot, (int)AeeEventTypeEnum.AssessmentFinal));
+                Assert.Equal("Assessor", assessment.AssessmentTag.AssessorUserName);
+                Assert.False(DocumentCommands.IsAssessmentLocked(assessment.OBID, persistence));
+
+                // authorised back to initial is no transition the saver allows: refused
+                assessment.Authorisation.AuthorisationStatus = AuthorisationStatusEnum.Initial;
+                Assert.Contains("Illegal Authorisation Status Transition", Assert.Throws<DocumentSaverException>(() => new AssessmentDocumentSaver(persistence).Execute(AtTerminal(persistence, document), out snapshot)).ToString());
+                Assert.False(DocumentCommands.IsAssessmentLocked(assessment.OBID, persistence));
+            }
+        }
+
+        [Fact]
+        public void AssessmentDocumentSaver_AnAssessmentLockedByAnotherSession_GetsASnapshotOnly_TheLockStaysTheirs()
+        {
+            Guid snapshot, other = Guid.NewGuid();
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                AssessmentDocument document = StoredInitialAssessment(persistence);
+                Assessment assessment = (Assessment)document.Root;
+                Assert.Equal(DocumentLockStatus.LockAcquired, DocumentCommands.AcquireLock(assessment.OBID, other, false, persistence));
+                Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(AtTerminal(persistence, document), out snapshot));
+
+                Assert.Equal("0:0", Sql("SELECT branchid || ':' || parked FROM assessmentsnapshot WHERE vid = @p0 AND documentid = @p1", snapshot, assessment.OBID));
+                Assert.Equal(1L, Sql("SELECT count(*) FROM assessmentsnapshot WHERE documentid = @p0", assessment.OBID));
+                Assert.Equal(other, new Guid((byte[])Sql("SELECT lockingsession FROM aeedocument WHERE obid = @p0", assessment.OBID)));
+            }
+        }
+
         [Fact]
         public void AssessmentDocumentSaver_SavesANewBranchUnderTheSessionsLock_ParkedAndSnapshotted()
         {
