@@ -69,8 +69,23 @@ namespace Garvidor.Tests.Architectural
                 EventLogger.LogEvent(AeeEventTypeEnum.SendAssessment, snapshot, p, "Vehicle_Id", "V-1");
             Assert.Equal(2, Convert.ToInt32(Sql("SELECT aeeeventtype_fk FROM aeeeventlog WHERE snapshotid = {0}", snapshot)));
             Assert.Equal(true, Sql("SELECT eventdatetime > localtimestamp - interval '1 minute' FROM aeeeventlog WHERE snapshotid = {0}", snapshot));
-            // its argument's row, whose key the log holds
-            Assert.Equal("Vehicle_Id=V-1", Sql("SELECT a.argumentname || '=' || a.argumentvalue FROM aeeeventlog l JOIN aeeeventlogarguments a ON a.obid = l.aeeeventlogarguments_fk WHERE l.snapshotid = {0}", snapshot));
+            // its argument's row, which holds the log's key
+            Assert.Equal("Vehicle_Id=V-1", Sql("SELECT a.argumentname || '=' || a.argumentvalue FROM aeeeventlog l JOIN aeeeventlogarguments a ON a.aeeeventlog_fk = l.obid WHERE l.snapshotid = {0}", snapshot));
+        }
+
+        [Fact]
+        public void EventLogger_TwoArgumentsLoadBackWithTheirEvent()
+        {
+            Guid snapshot = Guid.NewGuid();
+            using (AEPersistence p = new AEPersistence())
+            {
+                EventLogger logger = new EventLogger(AeeEventTypeEnum.SendAssessment, snapshot, p);
+                logger.AddArgument("Vehicle_Id", "V-1");
+                logger.AddArgument("Claim_Id", "C-1");
+                logger.LogEvent();
+                AeeEventLog log = (AeeEventLog)Assert.Single(p.Search("SNAPSHOTID = :s", null, typeof(AeeEventLog), new[] { "s" }, new object[] { snapshot }));
+                Assert.Equal(2, p.Search("AEEEVENTLOG_FK = :k", null, typeof(AeeEventLogArguments), new[] { "k" }, new object[] { log.OBID }).Count);
+            }
         }
 
         [Fact]
