@@ -18,18 +18,17 @@ CREATE FUNCTION documentcommands.getserverdate(OUT outserverdate timestamp) LANG
 
 CREATE TABLE aeedocument (obid bytea PRIMARY KEY, lockingsession bytea, ischeckedout integer NOT NULL DEFAULT 0, locktime timestamp);
 
--- DocumentLockStatus: 1 acquired, 2 held by the same session, 3 locked by another. A document not seen before is a new one: it
--- is registered with its summary row (ASSESSMENTSUMMARY, 54), which the savers read before they write, and its save goes
--- ahead as under the session's own lock (2)
+-- DocumentLockStatus: 0 a document never stored (new), 1 free and now locked for the session, 2 held by the same session,
+-- 3 locked by another. A new document gets its summary row (ASSESSMENTSUMMARY, 62), which the savers read before they write
 CREATE FUNCTION documentcommands_net.acquirelock(inobid bytea, insessionid bytea, inischeckout integer, OUT outacquirelockresult integer)
 LANGUAGE plpgsql AS $$
 DECLARE d aeedocument;
 BEGIN
     SELECT * INTO d FROM aeedocument WHERE obid = inobid FOR UPDATE;
     IF NOT FOUND THEN
-        INSERT INTO aeedocument (obid) VALUES (inobid);
-        INSERT INTO assessmentsummary (obid, assessment_fk, creationdate) VALUES (uuid_send(gen_random_uuid()), inobid, localtimestamp);
-        outacquirelockresult := 2;
+        INSERT INTO assessmentsummary (obid, assessment_fk, creationdate) SELECT uuid_send(gen_random_uuid()), inobid, localtimestamp
+         WHERE NOT EXISTS (SELECT 1 FROM assessmentsummary WHERE assessment_fk = inobid);
+        outacquirelockresult := 0;
     ELSIF d.lockingsession = insessionid THEN outacquirelockresult := 2;
     ELSIF d.lockingsession IS NOT NULL THEN outacquirelockresult := 3;
     ELSE
@@ -109,10 +108,10 @@ CREATE TABLE aeeeventlog (obid bytea PRIMARY KEY, aeeeventtype_fk integer, event
 CREATE TABLE aeeeventlogarguments (obid bytea PRIMARY KEY, argumentname varchar(255), argumentvalue varchar(1024), sequencenumber integer,
     aeeeventlog_fk bytea);
 CREATE FUNCTION dsl_net.insertaeeeventlog(inobid bytea, inaeeeventtype integer, ineventdatetime timestamp, ineventtimestamp timestamp,
-    insnapshotid bytea, inaeeeventlogarguments bytea, inaeesession bytea)
-RETURNS void LANGUAGE sql AS $$ INSERT INTO aeeeventlog VALUES (inobid, inaeeeventtype, ineventdatetime, ineventtimestamp, insnapshotid, inaeeeventlogarguments, inaeesession) $$;
-CREATE FUNCTION dsl_net.insertaeeeventlogarguments(inobid bytea, inargumentname varchar, inargumentvalue varchar, insequencenumber integer)
-RETURNS void LANGUAGE sql AS $$ INSERT INTO aeeeventlogarguments VALUES (inobid, inargumentname, inargumentvalue, insequencenumber) $$;
+    insnapshotid bytea, inaeesession bytea)
+RETURNS void LANGUAGE sql AS $$ INSERT INTO aeeeventlog VALUES (inobid, inaeeeventtype, ineventdatetime, ineventtimestamp, insnapshotid, NULL, inaeesession) $$;
+CREATE FUNCTION dsl_net.insertaeeeventlogarguments(inobid bytea, inargumentname varchar, inargumentvalue varchar, insequencenumber integer, inaeeeventlog bytea)
+RETURNS void LANGUAGE sql AS $$ INSERT INTO aeeeventlogarguments VALUES (inobid, inargumentname, inargumentvalue, insequencenumber, inaeeeventlog) $$;
 
 -- 034 DataRepository: import batches and their data (package DREP_Net)
 CREATE TABLE drep_import_batch (obid bytea PRIMARY KEY, dataimportstatus_fk integer, hubclientmachine varchar(255), hubclientthreadid varchar(255),
