@@ -9,14 +9,14 @@ using Garvidor.Soltarex.Contracts.DataContracts.BridgeLibrary;
 
 namespace Garvidor.Soltarex.Contracts.MessageContracts
 {
-    [MessageContract]
+    [MessageContract(WrapperName = "SoltaRexReportsRequest")]
     public class SoltaRexReportsRequest<T>
     {
         [MessageBodyMember]
         public PagingModel Paging { get; set; }
     }
 
-    [MessageContract]
+    [MessageContract(WrapperName = "SoltaRexReportsResponse")]
     public class SoltaRexReportsResponse<T>
     {
         [MessageBodyMember]

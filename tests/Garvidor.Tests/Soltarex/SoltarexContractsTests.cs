@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
@@ -7,6 +8,8 @@ using System.ServiceModel.Description;
 using System.Text;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Soltarex.Contracts.DataContracts;
+using Garvidor.Soltarex.Contracts.DataContracts.BridgeLibrary;
+using Garvidor.Soltarex.Contracts.DataContracts.BridgeLibrary.EvteRas;
 using Garvidor.Soltarex.Contracts.FaultContracts.V1;
 using Garvidor.Soltarex.Contracts.MessageContracts;
 using Garvidor.Soltarex.Contracts.ServiceContracts;
@@ -14,8 +17,8 @@ using Xunit;
 
 namespace Garvidor.Tests.Soltarex
 {
-    // The messages of ISoltaRexManagementService.SoltarexCreateCase as WCF sends them: SOAP 1.1 text
-    // through the operation's own actions, bodies and declared faults.
+    // The messages of ISoltaRexManagementService.SoltarexCreateCase and of ISoltaRexBridgeService's GetAll* as WCF
+    // sends them: SOAP 1.1 text through the operation's own actions, bodies and declared faults.
     public class SoltarexContractsTests
     {
         private static readonly OperationDescription CreateCase =
@@ -32,9 +35,9 @@ namespace Garvidor.Tests.Soltarex
             return Encoder.ReadMessage(wire, int.MaxValue);
         }
 
-        private static T RoundTrip<T>(T body, MessageDirection direction)
+        private static T RoundTrip<T>(T body, MessageDirection direction, OperationDescription operation = null)
         {
-            MessageDescription description = CreateCase.Messages.First(m => m.Direction == direction);
+            MessageDescription description = (operation ?? CreateCase).Messages.First(m => m.Direction == direction);
             TypedMessageConverter converter = TypedMessageConverter.Create(typeof(T), description.Action);
             return (T)converter.FromMessage(OverTheWire(converter.ToMessage(body, MessageVersion.Soap11)));
         }
@@ -81,6 +84,26 @@ namespace Garvidor.Tests.Soltarex
             MessageFault received = MessageFault.CreateFault(wire, int.MaxValue);
             Assert.Equal("Invalid VIN", received.Reason.ToString());
             Assert.Equal(detail.Message, received.GetDetail<InvalidVINFault>().Message);
+        }
+
+        [Fact]
+        public void BridgeGetAll_RequestAndResponseRoundTrip()
+        {
+            OperationDescription getAll = ContractDescription.GetContract(typeof(ISoltaRexBridgeService)).Operations.Find("GetAllReportType");
+            SoltaRexReportsRequest<ReportType> request = new SoltaRexReportsRequest<ReportType>();
+            request.Paging = new PagingModel { ActualPage = 2, PageRecords = 10 };
+            SoltaRexReportsResponse<ReportType> response = new SoltaRexReportsResponse<ReportType>();
+            response.Entities = new List<ReportType> { new ReportType { Id = Guid.NewGuid(), Name = "Daily" } };
+            response.Paging = new PagingModel { TotalRecords = 1 };
+
+            SoltaRexReportsRequest<ReportType> sent = RoundTrip(request, MessageDirection.Input, getAll);
+            SoltaRexReportsResponse<ReportType> answered = RoundTrip(response, MessageDirection.Output, getAll);
+
+            Assert.Equal(2, sent.Paging.ActualPage);
+            Assert.Equal(10, sent.Paging.PageRecords);
+            Assert.Equal("Daily", answered.Entities.Single().Name);
+            Assert.Equal(response.Entities[0].Id, answered.Entities[0].Id);
+            Assert.Equal(1, answered.Paging.TotalRecords);
         }
     }
 }
