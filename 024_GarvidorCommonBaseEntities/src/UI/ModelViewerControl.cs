@@ -195,10 +195,11 @@ namespace Garvidor.Common.BaseEntities.UI
 					// in this case the node should have an additional icon, to indicate this
 					// when there is no subclass, then there will be no expansion node as well
 					ArrayList implementationTypes = new ArrayList();
-					// The class is looked up by name in the entity's own assembly and namespace.
-					// With throwOnError true, an unknown name throws, and EnumerateDocumentSchema
-					// wraps that exception.
-					System.Type type = entity.GetType().Assembly.GetType(entity.GetType().Namespace + "." + association.ClassName,true);
+					// The class is looked up by name in the assembly and namespace of the type that
+					// declares the association. With throwOnError true, an unknown name throws, and
+					// EnumerateDocumentSchema wraps that exception.
+					System.Type declaring = entity.FindTypeWhereAssociationIntroduced(association.Name);
+					System.Type type = declaring.Assembly.GetType(declaring.Namespace + "." + association.ClassName,true);
 					if (!type.IsAbstract)
 						implementationTypes.Add(type);
 					// Every type in the assembly is scanned for each association. IsSubclassOf
@@ -255,7 +256,7 @@ namespace Garvidor.Common.BaseEntities.UI
 								if (!showOnly)
 									AddClassAssociations(nodeExpression, node, subEntity, 
 										association.Aggregation==AggregationType.Composite
-										, !recurse);
+										, !recurse || IsShownAbove(parentNode, tpImplentation));
 								AddClassAttributes(nodeExpression, node, subEntity);
 							}
 							else
@@ -267,13 +268,25 @@ namespace Garvidor.Common.BaseEntities.UI
 								if (!showOnly)
 									AddClassAssociations(nodeExpression,subNode, subEntity, 
 										association.Aggregation==AggregationType.Composite
-										, !recurse);
+										, !recurse || IsShownAbove(parentNode, tpImplentation));
 								AddClassAttributes(nodeExpression, subNode, subEntity);
 							}
 						}
 					}
 				}
 			}
+		}
+
+		/// <summary>
+		/// True when the node or one above it shows the type: a composite association leading back to it
+		/// (AeeBusRole's Company, AeeFilter's parent) is then only listed, so that the tree ends
+		/// </summary>
+		private static bool IsShownAbove(TreeNode node, System.Type type)
+		{
+			for (; node != null; node = node.Parent)
+				if (((BranchInfo) node.Tag).EntityType == type)
+					return true;
+			return false;
 		}
 
 		private void AddClassAttributes(string parentExpression, TreeNode parentNode, DocumentEntity entity)

@@ -42,5 +42,24 @@ namespace Garvidor.Tests.BaseEntities
             }
             Assert.Equal("$Document.Order.Lines[].Qty", expression);
         }
+
+        [Fact]
+        public void ModelViewer_OpensTheAssessmentModel()
+        {
+            using (Form form = new Form())
+            {
+                ModelViewerControl viewer = new ModelViewerControl();
+                form.Controls.Add(viewer);
+                form.Show();
+                viewer.RootType = typeof(Garvidor.Enterprise.Entities.AssessmentDocument);
+
+                TreeView tree = null;
+                foreach (Control c in viewer.Controls)
+                    if (c is TreeView)
+                        tree = (TreeView)c;
+                Assert.Contains(All(tree.Nodes), n => n.Text.StartsWith("SalvagePart"));
+                form.Close();
+            }
+        }
     }
 }
