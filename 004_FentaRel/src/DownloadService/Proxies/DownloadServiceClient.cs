@@ -172,7 +172,10 @@ namespace FentaRel.DownloadService.Proxies
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         DownloadFileResponse IDownloadService.DownloadChunk(DownloadChunkRequest request) {
-            return base.Channel.DownloadChunk(request);
+            // The download threads share this client, and Mono's message formatter fills its serializer
+            // cache without a lock, so calls made at once corrupt it: they go one at a time.
+            lock (this)
+                return base.Channel.DownloadChunk(request);
         }
         
         public bool DownloadChunk(int ChunkSize, string CountryCode, string LastVersion, string ManufacturerCode, string ModelNumber, long Offset, RunModes RunMode, ref string FileName, string RequestId, string SessionId, out bool IsCompleted, out bool IsSuccessful, out long Length, out MessageCodes MessageCode, out string MessageText, out System.IO.Stream FileByteStream) {
