@@ -137,7 +137,16 @@ namespace Garvidor.Tests.DataServices
             object snapshot, stored;
             using (AEPersistence p = new AEPersistence())
             {
-                AssessmentDocument document = Garvidor.Tests.DocumentSaver.DocumentSaverTests.StoredAssessment(p);
+                AssessmentDocument saved = Garvidor.Tests.DocumentSaver.DocumentSaverTests.StoredAssessment(p);
+                RepairerContact repairer = (RepairerContact)saved.Root.AddAssociated("POC", typeof(RepairerContact));
+                repairer.ContactType = ContactTypeEnum.Repairer;
+                repairer.CityCode = "BS1";
+                Assert.True(p.Save(saved));
+                // the user downloads the stored assessment, adds an estimate and imports it
+                byte[] packaged;
+                Assert.Equal(PackagerResult.OK, DataPackagerFactory.GetDataPackagerInstance(PackagerDataType.Assessment_XML)
+                    .PackageForDownload(new OID(saved.Root.OBID), p, out packaged));
+                AssessmentDocument document = Unpack<AssessmentDocument>(packaged);
                 Assessment assessment = (Assessment)document.Root;
                 Assert.Equal(DocumentLockStatus.LockAcquired, DocumentCommands.AcquireLock(assessment.OBID, p.SessionID, false, p));
                 DamageEstimate estimate = (DamageEstimate)assessment.AddAssociated("DamageEstimate");
@@ -151,11 +160,12 @@ namespace Garvidor.Tests.DataServices
                 Assert.Equal(assessment.OBID, version.OBID);
                 Assert.Equal(1, version.BranchID);
                 Assert.Contains("Rear damage", (string)stored);
-                // 062's download hands back the imported estimate
-                byte[] packaged;
+                // 062's download hands back the imported estimate and the repairer
                 Assert.Equal(PackagerResult.OK, DataPackagerFactory.GetDataPackagerInstance(PackagerDataType.Assessment_XML)
                     .PackageForDownload(new OID(assessment.OBID), p, out packaged));
-                Assert.Equal("Rear damage", ((Assessment)Unpack<AssessmentDocument>(packaged).Root).DamageEstimate.EstimateDescription);
+                Assessment back = (Assessment)Unpack<AssessmentDocument>(packaged).Root;
+                Assert.Equal("Rear damage", back.DamageEstimate.EstimateDescription);
+                Assert.Equal("BS1", ((RepairerContact)back.POC.FindEntity("ContactType", ContactTypeEnum.Repairer)).CityCode);
             }
         }
     }
