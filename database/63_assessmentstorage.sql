@@ -1,9 +1,18 @@
 -- 045 AssessmentStorageCommon: the authorisation rules of a work provider (approval by amount). A rule set
 -- (RuleType AuthorisationRule) holds rule groups through RuleSetGroup, each group its rules; the rules are tried in
--- sequence. workprovider_fk holds the work provider's key as Oracle raw text, as the job's query compares it. Each
+-- sequence. A rule set holds its work provider's key (the job's query binds it as raw hex). Each
 -- link has its key column on both sides (the persistence joins through one of them).
+CREATE SCHEMA IF NOT EXISTS logicalengine_net;
 CREATE TABLE aeeruleset (obid bytea PRIMARY KEY, datakey varchar(50), description varchar(255), ruletype_fk integer,
-    workprovider_fk varchar(32), wfrules_fk bytea, rulesetfeatures_fk bytea, rulesetgroup_fk bytea);
+    workprovider_fk bytea, wfrules_fk bytea, rulesetfeatures_fk bytea, rulesetgroup_fk bytea);
+CREATE FUNCTION logicalengine_net.insertaeeruleset(inobid bytea, indatakey text, indescription text, inruletype double precision,
+    inwfrules bytea, inrulesetfeatures bytea, inworkprovider bytea)
+RETURNS void LANGUAGE sql AS $$ INSERT INTO aeeruleset (obid, datakey, description, ruletype_fk, wfrules_fk, rulesetfeatures_fk, workprovider_fk)
+    VALUES (inobid, indatakey, indescription, inruletype, inwfrules, inrulesetfeatures, inworkprovider) $$;
+CREATE FUNCTION logicalengine_net.updateaeeruleset(inobid bytea, indatakey text, indescription text, inruletype double precision,
+    inwfrules bytea, inrulesetfeatures bytea, inworkprovider bytea)
+RETURNS void LANGUAGE sql AS $$ UPDATE aeeruleset SET datakey = indatakey, description = indescription, ruletype_fk = inruletype,
+    wfrules_fk = inwfrules, rulesetfeatures_fk = inrulesetfeatures, workprovider_fk = inworkprovider WHERE obid = inobid $$;
 CREATE TABLE rulesetgroup (obid bytea PRIMARY KEY, aeeruleset_fk bytea, aeerulegroup_fk bytea, adtaudit_fk bytea, adtpush_fk bytea,
     adtresultdetails_fk bytea, adtaudithistory_fk bytea);
 CREATE TABLE aeerulegroup (obid bytea PRIMARY KEY, description varchar(255), preprocessor text, aeerule_fk bytea,

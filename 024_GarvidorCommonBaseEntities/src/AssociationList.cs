@@ -86,8 +86,8 @@ namespace Garvidor.Common.BaseEntities
 							foreach (AssociationAttribute src in GetAssociationAttributes(t))
 								if (src.IsSource && src.Name == role.Name)
 								{
-									// a composite list whose members name it by a shared role (WorkProvider.AeeRuleSet) is found by the members' own columns
-									bool isList = src.Multiplicity != 1 && (src.Aggregation == AggregationType.Shared || role.Aggregation == AggregationType.Composite);
+									// a list's members hold its owner's key, also where they name it by a shared role (WorkProvider.AeeRuleSet)
+									bool isList = src.Multiplicity != 1;
 									if (t.Namespace == target.Namespace) same = isList;
 									else if (other == null) other = isList;
 								}

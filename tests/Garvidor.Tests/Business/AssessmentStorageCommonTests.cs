@@ -208,7 +208,7 @@ namespace Garvidor.Tests.Business
             WorkProvider workProvider = new WorkProvider();
             Guid ruleSet = Guid.NewGuid();
             Sql("INSERT INTO aeeruleset (obid, datakey, description, ruletype_fk, workprovider_fk) VALUES (@p0, 'AUTH', 'Authorisation levels', 25, @p1)",
-                ruleSet, Garvidor.Common.DataConversions.ConvertGuidToOracleRaw(workProvider.OBID).ToUpper());
+                ruleSet, workProvider.OBID);
             Level(ruleSet, "Senior", 1, "$Document.Root.DamageEstimate.Calculation[1==1].GrandTotalIncludingVAT>5000");
             Level(ruleSet, "Manager", 2, "$Document.Root.DamageEstimate.Calculation[1==1].GrandTotalIncludingVAT>0");
 

@@ -1,9 +1,11 @@
 using System;
 using System.Data;
 using System.Diagnostics;
+using System.Linq;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.Persistence;
 using Garvidor.Common.Services.EventLogging.Entities;
+using Garvidor.Enterprise.Entities;
 using Npgsql;
 using Oracle.DataAccess.Client;
 using Xunit;
@@ -73,15 +75,22 @@ namespace Garvidor.Tests.Persistence
         }
 
         [Fact]
-        public void SaveEntityGroup_AnEventsDetailsLoadBackWithIt()
+        public void SaveEntityGroup_AListsMembersLoadBackWithTheirOwner()
         {
             ApplicationEvent evt = WithDetails(NewEvent(NewArea()));
+            // a work provider's rule sets name it back by a shared role of their own
+            WorkProvider provider = new WorkProvider { Code = 7, Description = "provider" };
+            foreach (string key in new[] { "A", "B" })
+                ((AeeRuleSet)provider.AddAssociated(WorkProvider.Association.AeeRuleSet)).DataKey = key;
             using (OraclePersistence p = NewPersistence())
             {
                 p.SaveEntityGroup(evt);
                 Assert.Equal(3, p.Find<ApplicationEvent>(evt.OID, true).EventDetail.Count);
                 EntityList loaded = p.LoadEntity("APPLICATIONAREA = :area", null, typeof(ApplicationEvent), new[] { "area" }, new object[] { evt.ApplicationArea });
                 Assert.Equal(3, ((ApplicationEvent)Assert.Single(loaded)).EventDetail.Count);
+
+                p.SaveEntityGroup(provider);
+                Assert.Equal(new[] { "A", "B" }, p.Find<WorkProvider>(provider.OID, true).AeeRuleSet.Select(r => r.DataKey).OrderBy(k => k));
             }
         }
 
