@@ -341,7 +341,7 @@ namespace Garvidor.Tests.DocumentSaver
                 Sql("INSERT INTO aeebusrole (obid, description) VALUES (@p0, 'Body shop')", company);
                 Sql("INSERT INTO aeebusrole_workprovider VALUES (@p0, @p1)", company, workProvider);
                 Sql("INSERT INTO aeeruleset (obid, datakey, description, ruletype_fk, workprovider_fk) VALUES (@p0, 'VS', 'Same case', @p1, @p2)",
-                    ruleSet, (int)RulesTypeEnum.CompareRule, Garvidor.Common.DataConversions.ConvertGuidToOracleRaw(workProvider).ToUpper());
+                    ruleSet, (int)RulesTypeEnum.CompareRule, workProvider);
                 Sql("INSERT INTO rulesetgroup (obid, aeeruleset_fk, aeerulegroup_fk) VALUES (@p0, @p1, @p2)", setGroup, ruleSet, group);
                 Sql("INSERT INTO aeerulegroup (obid, description, rulesetgroup_fk, aeerule_fk) VALUES (@p0, 'Same case', @p1, @p2)", group, setGroup, rule);
                 Sql("INSERT INTO aeerule VALUES (@p0, NULL, 0, 'Same case', @p1, 0, 1, 'System.String', @p2)",
