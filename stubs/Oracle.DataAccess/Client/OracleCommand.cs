@@ -6,6 +6,7 @@
 // set instead, those rows. Values are sent as untyped text so that PostgreSQL gives them the
 // type of the column or function argument, as Oracle converts bind values (a hex string bound against RAW as its bytes).
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
@@ -190,22 +191,29 @@ namespace Oracle.DataAccess.Client
             return !string.IsNullOrEmpty(value) && value.All(Uri.IsHexDigit);
         }
 
+        // The parameters that PostgreSQL reads as bytea, a SQL text's own (it is asked once a text).
+        private static readonly ConcurrentDictionary<string, string[]> ByteaParameters = new ConcurrentDictionary<string, string[]>();
+
         /// <summary>
         /// Oracle reads a string bound against a RAW column or argument as hex (HEXTORAW): PostgreSQL
         /// is asked which parameters it reads as bytea, and a hex string among them is sent in bytea's hex form.
         /// </summary>
         private static void HexToRaw(NpgsqlCommand cmd)
         {
-            using (NpgsqlCommand describe = new NpgsqlCommand(cmd.CommandText, cmd.Connection, cmd.Transaction))
+            string[] bytea = ByteaParameters.GetOrAdd(cmd.CommandText, text =>
             {
-                NpgsqlCommandBuilder.DeriveParameters(describe);
-                foreach (NpgsqlParameter typed in describe.Parameters)
+                using (NpgsqlCommand describe = new NpgsqlCommand(text, cmd.Connection, cmd.Transaction))
                 {
-                    NpgsqlParameter p = cmd.Parameters[typed.ParameterName];
-                    string hex = p.Value as string;
-                    if (typed.NpgsqlDbType == NpgsqlDbType.Bytea && IsHex(hex))
-                        p.Value = "\\x" + (hex.Length % 2 == 1 ? "0" : "") + hex;
+                    NpgsqlCommandBuilder.DeriveParameters(describe);
+                    return describe.Parameters.Where(typed => typed.NpgsqlDbType == NpgsqlDbType.Bytea).Select(typed => typed.ParameterName).ToArray();
                 }
+            });
+            foreach (string name in bytea)
+            {
+                NpgsqlParameter p = cmd.Parameters[name];
+                string hex = p.Value as string;
+                if (IsHex(hex))
+                    p.Value = "\\x" + (hex.Length % 2 == 1 ? "0" : "") + hex;
             }
         }
 

@@ -105,13 +105,9 @@ namespace Oracle.DataAccess.Client
             Match m;
             while ((m = Regex.Match(s, @"\bTO_DATE\s*\(", Opt)).Success)
             {
-                int k = m.Index + m.Length, depth = 1;
-                for (; k < s.Length && depth > 0; k++)
-                {
-                    if (s[k] == '(') depth++;
-                    else if (s[k] == ')') depth--;
-                }
-                s = s.Substring(0, m.Index) + "TO_TIMESTAMP(" + s.Substring(m.Index + m.Length, k - m.Index - m.Length) + "::timestamp" + s.Substring(k);
+                int open = m.Index + m.Length - 1, k = ClosingParenthesis(s, open);
+                if (k >= s.Length) break;
+                s = s.Substring(0, m.Index) + "TO_TIMESTAMP(" + s.Substring(open + 1, k - open) + "::timestamp" + s.Substring(k + 1);
             }
             return s;
         }
@@ -180,6 +176,18 @@ namespace Oracle.DataAccess.Client
             return sb.Append(m.Groups[4].Value).ToString();
         }
 
+        /// <summary>The index of the parenthesis that closes the one at open, or the text's length.</summary>
+        private static int ClosingParenthesis(string s, int open)
+        {
+            int k = open, depth = 0;
+            for (; k < s.Length; k++)
+            {
+                if (s[k] == '(') depth++;
+                else if (s[k] == ')' && --depth == 0) break;
+            }
+            return k;
+        }
+
         /// <summary>PostgreSQL wants an alias on every subquery in FROM.</summary>
         private static string AliasSubqueries(string s)
         {
@@ -188,12 +196,7 @@ namespace Oracle.DataAccess.Client
             Match m;
             while ((m = open.Match(s, start)).Success)
             {
-                int k = s.IndexOf('(', m.Index), depth = 0;
-                for (; k < s.Length; k++)
-                {
-                    if (s[k] == '(') depth++;
-                    else if (s[k] == ')' && --depth == 0) break;
-                }
+                int k = ClosingParenthesis(s, s.IndexOf('(', m.Index));
                 if (k >= s.Length) break;
                 string rest = s.Substring(k + 1);
                 Match next = Regex.Match(rest, @"^\s*(\w*)");
