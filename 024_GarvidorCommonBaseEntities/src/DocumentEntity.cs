@@ -724,13 +724,15 @@ namespace Garvidor.Common.BaseEntities
             }
 
             result.OnAfterLoad(false);
-            if (bSetStateToNew)
+            // a copy for a new branch makes its versioned entities new; one that is not versioned keeps its state (a stored
+            // root given a new single link stays dirty, so its row is rewritten with the link's key)
+            if (bSetStateToNew && IsVersioned)
             {
                 result.PersistenceHelper.RestoreState(EntityState.New);
             }
             else
             {
-                result.PersistenceHelper.RestoreState(this.PersistState);
+                result.PersistenceHelper.RestoreState(this.PersistState, true);
             }
 
             return result;

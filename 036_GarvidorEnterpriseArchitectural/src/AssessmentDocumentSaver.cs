@@ -470,7 +470,7 @@ namespace Garvidor.Enterprise.Architectural
 
 				//after creation the document state of NewDocument will be new
 				//save this document to create a new document instance
-				// (the copy leaves its root, which is not versioned, unchanged: a never-stored assessment's root is new too)
+				// (the copy keeps the state of its root, which is not versioned: a never-stored assessment's root is new, whatever state it came with)
 				if(m_VersioningMode == DocumentSaverMode.SaveNewAssessment)
 					NewDocument.Root.PersistenceHelper.RestoreState(Entity.EntityState.New, true);
 				NewDocument.Save(m_Persistence);

@@ -22,7 +22,7 @@ namespace Garvidor.Tests.DataServices
             ProgramConfiguration.Restore();
         }
 
-        private static T Unpack<T>(byte[] packaged) where T : EntityDocument, new()
+        internal static T Unpack<T>(byte[] packaged) where T : EntityDocument, new()
         {
             MemoryStream ms = new MemoryStream();
             StreamWriter writer = new StreamWriter(ms);
@@ -164,6 +164,7 @@ namespace Garvidor.Tests.DataServices
                 Assert.Equal(PackagerResult.OK, DataPackagerFactory.GetDataPackagerInstance(PackagerDataType.Assessment_XML)
                     .PackageForDownload(new OID(assessment.OBID), p, out packaged));
                 Assessment back = (Assessment)Unpack<AssessmentDocument>(packaged).Root;
+                Assert.Equal(estimate.OBID, back.DamageEstimate.OBID);
                 Assert.Equal("Rear damage", back.DamageEstimate.EstimateDescription);
                 Assert.Equal("BS1", ((RepairerContact)back.POC.FindEntity("ContactType", ContactTypeEnum.Repairer)).CityCode);
             }

@@ -1,10 +1,13 @@
 using System;
 using System.Linq;
+using Garvidor.Common.BaseEntities;
 using Garvidor.Common.Configuration;
 using Garvidor.Common.MessageQueue;
 using Garvidor.Enterprise.Architectural;
 using Garvidor.Enterprise.Database;
+using Garvidor.Enterprise.DataServices;
 using Garvidor.Enterprise.Entities;
+using Garvidor.Tests.DataServices;
 using Garvidor.Tests.Persistence;
 using Npgsql;
 using Xunit;
@@ -34,13 +37,13 @@ namespace Garvidor.Tests.DocumentSaver
             }
         }
 
-        /// <summary>A stored assessment (saved as the savers' callers store one), its number and work provider.</summary>
+        /// <summary>A stored assessment (saved as the savers store one, its number and originator in capitals) and its work provider.</summary>
         internal static AssessmentDocument StoredAssessment(AEPersistence persistence)
         {
             AssessmentDocument document = new AssessmentDocument();
             Assessment assessment = (Assessment)document.Root;
-            assessment.AssessmentNumber = "a" + Guid.NewGuid().ToString("N").Substring(0, 9);
-            assessment.Originator = "orig01";
+            assessment.AssessmentNumber = "A" + Guid.NewGuid().ToString("N").Substring(0, 9).ToUpper();
+            assessment.Originator = "ORIG01";
             assessment.State = AssessmentStateEnum.Draft;
             WorkProvider workProvider = (WorkProvider)assessment.AddAssociated("WorkProvider");
             workProvider.Code = new Random().Next(100000, 999999);
@@ -79,7 +82,6 @@ namespace Garvidor.Tests.DocumentSaver
             AssessmentDocument document = StoredAssessment(persistence);
             ((Authorisation)document.Root.AddAssociated("Authorisation")).AuthorisationStatus = AuthorisationStatusEnum.Initial;
             Assert.True(persistence.Save(document));
-            InCapitals((Assessment)document.Root);
             return document;
         }
 
@@ -166,7 +168,6 @@ namespace Garvidor.Tests.DocumentSaver
                 parameters.Source = DocumentSaverSources.BackOfficeInstruction;
                 Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(parameters, out snapshot));
 
-                Assert.Equal("A" + assessment.AssessmentNumber.Substring(1), assessment.AssessmentNumber);
                 Assert.Equal(AssessmentStateEnum.Parked, assessment.State);
                 // the new branch, parked, with the authorisation the save opened and the summary of the snapshot
                 Assert.Equal(1, Convert.ToInt32(Sql("SELECT branchid FROM assessmentsnapshot WHERE vid = @p0 AND documentid = @p1 AND parked <> 0", snapshot, assessment.OBID)));
@@ -177,6 +178,29 @@ namespace Garvidor.Tests.DocumentSaver
                 Guid second;
                 Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(parameters, out second));
                 Assert.Equal(2, Convert.ToInt32(Sql("SELECT branchid FROM assessmentsnapshot WHERE vid = @p0", second)));
+            }
+        }
+
+        [Fact]
+        public void AssessmentDocumentSaver_AnEstimateAddedToAStoredAssessmentComesBackFromTheDownload()
+        {
+            Guid snapshot;
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                AssessmentDocument document = StoredAssessment(persistence);
+                Assessment assessment = (Assessment)document.Root;
+                Assert.Equal(DocumentLockStatus.LockAcquired, DocumentCommands.AcquireLock(assessment.OBID, persistence.SessionID, false, persistence));
+                DamageEstimate estimate = (DamageEstimate)assessment.AddAssociated("DamageEstimate");
+                estimate.EstimateDescription = "Side damage";
+                Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(AtTerminal(persistence, document), out snapshot));
+
+                // the assessment's row holds the new estimate's key, so 062's download hands back that estimate
+                byte[] packaged;
+                Assert.Equal(PackagerResult.OK, DataPackagerFactory.GetDataPackagerInstance(PackagerDataType.Assessment_XML)
+                    .PackageForDownload(new OID(assessment.OBID), persistence, out packaged));
+                DamageEstimate back = ((Assessment)DataServicesTests.Unpack<AssessmentDocument>(packaged).Root).DamageEstimate;
+                Assert.Equal(estimate.OBID, back.OBID);
+                Assert.Equal("Side damage", back.EstimateDescription);
             }
         }
 
@@ -209,7 +233,7 @@ namespace Garvidor.Tests.DocumentSaver
             Guid snapshot;
             using (AEPersistence persistence = new AEPersistence())
             {
-                Assessment stored = InCapitals((Assessment)StoredAssessment(persistence).Root);
+                Assessment stored = (Assessment)StoredAssessment(persistence).Root;
                 MailDocument mail = new MailDocument();
                 Assessment root = (Assessment)mail.Root;
                 root.AssessmentNumber = stored.AssessmentNumber;
@@ -253,7 +277,7 @@ namespace Garvidor.Tests.DocumentSaver
                 {
                     Sql("INSERT INTO aeesessionhistory (obid, company_fk) VALUES (@p0, @p1)", persistence.SessionID, company);
                     AssessmentDocument document = StoredAssessment(persistence);
-                    Assessment assessment = InCapitals((Assessment)document.Root);
+                    Assessment assessment = (Assessment)document.Root;
                     DocumentCommands.AcquireLock(assessment.OBID, persistence.SessionID, false, persistence);
 
                     DocumentSaverParameters parameters = new DocumentSaverParameters();
@@ -290,7 +314,7 @@ namespace Garvidor.Tests.DocumentSaver
                 {
                     Sql("INSERT INTO aeesessionhistory (obid, company_fk) VALUES (@p0, @p1)", persistence.SessionID, company);
                     AssessmentDocument document = StoredAssessment(persistence);
-                    Assessment assessment = InCapitals((Assessment)document.Root);
+                    Assessment assessment = (Assessment)document.Root;
                     // the company's body-shop compare rule: the saved version is this assessment
                     Sql("INSERT INTO aeeruleset (obid, datakey, description, ruletype_fk) VALUES (@p0, @p1, 'Export', @p2)",
                         ruleSet, Garvidor.Common.DataConversions.ConvertGuidToOracleRaw(company).ToUpper(), (int)RulesTypeEnum.BodyShopCompare);

@@ -31,7 +31,7 @@ namespace Garvidor.Tests.Networking
             AssessmentDocument document;
             using (AEPersistence persistence = new AEPersistence())
                 document = DocumentSaverTests.StoredAssessment(persistence);
-            Assessment assessment = DocumentSaverTests.InCapitals((Assessment)document.Root);
+            Assessment assessment = (Assessment)document.Root;
             ((NetworkOrigin)assessment.AddAssociated("NetworkOrigin")).FromLocation = "SENDER01";
 
             const string importsEnded = "SELECT count(*) FROM aeeeventlog WHERE snapshotid = @p0 AND aeeeventtype_fk = @p1";
