@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Security.Cryptography;
+using System.Text;
 using System.Threading;
 using Npgsql;
 using Xunit;
@@ -26,6 +27,7 @@ namespace Garvidor.Tests.FentaRel
         private readonly string files, wtb, off, vehicle, home, tmp;
         private readonly string companyId = Guid.NewGuid().ToString("N");
         private readonly List<Process> processes = new List<Process>();
+        private readonly StringBuilder errors = new StringBuilder();
         private int port;
 
         public FentaRelTests()
@@ -180,7 +182,9 @@ namespace Garvidor.Tests.FentaRel
         {
             port = FreePort();
             Process server = Start(Path.Combine(Root, "stubs", "FentaRel.Services", BinDir, "FentaRel.Services.exe"), files, port.ToString());
-            Assert.StartsWith("FentaRel services at", server.StandardOutput.ReadLine());
+            string first = server.StandardOutput.ReadLine();
+            if (first == null) server.WaitForExit();
+            Assert.True(first != null && first.StartsWith("FentaRel services at"), "the stand-in did not start: " + first + errors);
         }
 
         private Process RunClient(string[] args)
@@ -193,12 +197,14 @@ namespace Garvidor.Tests.FentaRel
         {
             var info = new ProcessStartInfo("mono", string.Join(" ", new[] {exe}.Concat(args).Select(a => "\"" + a + "\"")))
                            {
-                               UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true, WorkingDirectory = dir
+                               UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true, RedirectStandardError = true, WorkingDirectory = dir
                            };
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             info.EnvironmentVariables["HOME"] = home;
             info.EnvironmentVariables["TMPDIR"] = tmp;
             Process process = Process.Start(info);
+            process.ErrorDataReceived += (sender, e) => { lock (errors) errors.AppendLine(e.Data); };
+            process.BeginErrorReadLine();
             processes.Add(process);
             return process;
         }
@@ -254,14 +260,27 @@ namespace Garvidor.Tests.FentaRel
                 return BitConverter.ToString(md5.ComputeHash(stream));
         }
 
-        // The server takes two ports in a row: the Sync service's and the Download service's.
+        // The server takes two ports in a row: the Sync service's and the Download service's; both must be free.
         private static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int found = ((IPEndPoint) listener.LocalEndpoint).Port;
-            listener.Stop();
-            return found < 65535 ? found : FreePort();
+            try
+            {
+                var next = new TcpListener(IPAddress.Loopback, found < 65535 ? found + 1 : found);
+                next.Start();
+                next.Stop();
+                return found;
+            }
+            catch (SocketException)
+            {
+                return FreePort();
+            }
+            finally
+            {
+                listener.Stop();
+            }
         }
 
         private static string FindRoot(string start)
