@@ -52,15 +52,6 @@ namespace Garvidor.Tests.DocumentSaver
             return document;
         }
 
-        /// <summary>The stored assessment's number and originator in capitals, as a saver keeps them.</summary>
-        internal static Assessment InCapitals(Assessment stored)
-        {
-            stored.AssessmentNumber = stored.AssessmentNumber.ToUpperInvariant();
-            stored.Originator = stored.Originator.ToUpperInvariant();
-            Sql("UPDATE assessment SET assessmentnumber = @p0, originator = @p1 WHERE obid = @p2", stored.AssessmentNumber, stored.Originator, stored.OBID);
-            return stored;
-        }
-
         /// <summary>A back-office save of the document from a terminal of a site, by the persistence session's user.</summary>
         private static DocumentSaverParameters AtTerminal(AEPersistence persistence, AssessmentDocument document)
         {
@@ -360,7 +351,7 @@ namespace Garvidor.Tests.DocumentSaver
                 ((Claim)assessment.AddAssociated("Claim")).ClaimReferenceNumber = "CLAIM01";
                 // the push queue keeps 8 characters of the number
                 assessment.AssessmentNumber = assessment.AssessmentNumber.Substring(0, 8);
-                InCapitals(assessment);
+                Sql("UPDATE assessment SET assessmentnumber = @p0 WHERE obid = @p1", assessment.AssessmentNumber, assessment.OBID);
                 Guid workProvider = new Guid((byte[])Sql("SELECT obid FROM workprovider WHERE code = @p0", assessment.WorkProvider.Code));
                 Sql("INSERT INTO aeebusrole (obid, description) VALUES (@p0, 'Body shop')", company);
                 Sql("INSERT INTO aeebusrole_workprovider VALUES (@p0, @p1)", company, workProvider);
