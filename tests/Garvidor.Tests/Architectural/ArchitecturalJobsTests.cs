@@ -333,6 +333,15 @@ namespace Garvidor.Tests.Architectural
         }
 
         [Fact]
+        public void SylaRia_SectionReadThroughThePersistenceOnly()
+        {
+            Guid doc = Guid.NewGuid();
+            Sql("INSERT INTO lorberexsection VALUES ({0}, 'Vehicle', 'fieldvalue', 'Golf')", doc);
+            using (AEPersistence p = new AEPersistence())
+                Assert.Equal("Golf", One(new PackageSylaRia().GetAssessmentSingleSection("Vehicle", "urn:a", "LORBEREX", "GetAssessmentSection", doc, p))["Value"]);
+        }
+
+        [Fact]
         public void SylaRia_SearchAssessments_ByVinAndByEventCode()
         {
             string vin = "V" + Unique(), number = "S" + Unique();

@@ -36,8 +36,8 @@ namespace Garvidor.Enterprise.Architectural.SylaRia
                 //outparameters  
                 dbCommand.Parameters.Add("result_messageTableRelations", OracleDbType.RefCursor).Direction = ParameterDirection.Output;
 
-                OracleDataAdapter da = new OracleDataAdapter(dbCommand);
-                da.Fill(dt);
+                using (OracleDataAdapter da = new OracleDataAdapter(dbCommand))
+                    da.Fill(dt);
             }
             catch (Exception ex)
             {
@@ -45,6 +45,7 @@ namespace Garvidor.Enterprise.Architectural.SylaRia
             }
             finally
             {
+                dbCommand.Dispose();
                 persistence.CloseConnection();
             }
             return dt;
@@ -362,7 +363,16 @@ namespace Garvidor.Enterprise.Architectural.SylaRia
                 OracleDataAdapter da = new OracleDataAdapter(dbCommand);
                 da.Fill(dt);
 
-                this.StandarizeDTColumnNames(ref dt);
+                OracleConnection previousConn = orclConn;
+                orclConn = dbCommand.Connection;
+                try
+                {
+                    this.StandarizeDTColumnNames(ref dt);
+                }
+                finally
+                {
+                    orclConn = previousConn;
+                }
             }
             catch (Exception ex)
             {
