@@ -74,8 +74,7 @@ namespace ZendarexClaimsGold.ZendarexPad2kLauncher
                     LogWritter.WriteMessage("launchNewSchema activo", "ZendarexPenStation", "ZendarexPad2kLauncher.log");
                     string systemRootPath = baseTempPath;
                     string tempFolder = Path.Combine(systemRootPath, @"TempData");
-                    int idx = ComandStringArg.LastIndexOf(@"\");
-                    tempFileName = ComandStringArg.Substring(idx).Replace(@"\", "");
+                    tempFileName = Path.GetFileName(args[3]);
                     LogWritter.WriteMessage("tempFileName" + tempFileName, "ZendarexPenStation", "ZendarexPad2kLauncher.log");
                     combinePathAndFile = Path.Combine(tempFolder, tempFileName);
                     LogWritter.WriteMessage("combinePathAndFile: " + combinePathAndFile, "ZendarexPenStation", "ZendarexPad2kLauncher.log");
