@@ -128,7 +128,14 @@ namespace PelveVo
 
             if (agtPushConfigHDR.ClientCredentials != null)
             {
-                clientCredentials = Utilities.XmlDeserializeFromString<ClientCredentials>(agtPushConfigHDR.ClientCredentials);
+                ZendarexClientCredentials configClientCredentials = Utilities.XmlDeserializeFromString<ZendarexClientCredentials>(agtPushConfigHDR.ClientCredentials);
+
+                if (configClientCredentials != null)
+                {
+                    clientCredentials = new ClientCredentials();
+                    clientCredentials.UserName.UserName = configClientCredentials.UserName;
+                    clientCredentials.UserName.Password = configClientCredentials.Password;
+                }
             }
 
             if (agtPushConfigHDR.WSBinding != null)
@@ -179,7 +186,9 @@ namespace PelveVo
                 }
             }
 
-            webServiceInvokerCompany = new WebServiceInvoker(endpoint, networkCredential, basicHttpBinding);
+            webServiceInvokerCompany = clientCredentials != null
+                ? new WebServiceInvoker(endpoint, clientCredentials, basicHttpBinding)
+                : new WebServiceInvoker(endpoint, networkCredential, basicHttpBinding);
 
             return webServiceInvokerCompany;
         }

@@ -51,11 +51,14 @@ namespace Garvidor.Tests.Notifications
 <wsdl:service name=""InsurerService""><wsdl:port name=""BasicHttpBinding_IInsurerService"" binding=""tns:BasicHttpBinding_IInsurerService""><soap:address location=""{0}"" /></wsdl:port></wsdl:service>
 </wsdl:definitions>";
 
-        /// <summary>An insurer's SOAP service on loopback: its WSDL on GET, and Notify answering "received " and the number.</summary>
-        private static HttpListener InsurerService(Uri address)
+        /// <summary>An insurer's SOAP service on loopback: its WSDL on GET, and Notify answering "received " and the number
+        /// (with basic, Notify asks for Basic authentication and the answer names the user).</summary>
+        private static HttpListener InsurerService(Uri address, bool basic = false)
         {
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(address.GetLeftPart(UriPartial.Authority) + "/");
+            if (basic)
+                listener.AuthenticationSchemeSelectorDelegate = request => request.HttpMethod == "POST" ? AuthenticationSchemes.Basic : AuthenticationSchemes.Anonymous;
             listener.Start();
             new Thread(() =>
             {
@@ -69,7 +72,7 @@ namespace Garvidor.Tests.Notifications
                         XNamespace ns = "http://tempuri.org/";
                         string number = (string)XDocument.Load(context.Request.InputStream).Descendants(ns + "assessmentNumber").Single();
                         reply = "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><NotifyResponse xmlns=\"http://tempuri.org/\">" +
-                            "<NotifyResult>received " + number + "</NotifyResult></NotifyResponse></s:Body></s:Envelope>";
+                            "<NotifyResult>received " + number + (context.User != null ? " from " + context.User.Identity.Name : "") + "</NotifyResult></NotifyResponse></s:Body></s:Envelope>";
                     }
                     byte[] body = Encoding.UTF8.GetBytes(reply);
                     context.Response.ContentType = "text/xml; charset=utf-8";
@@ -105,6 +108,31 @@ namespace Garvidor.Tests.Notifications
                 Assert.Equal("received A1", invoker.InvokeMethod(invoker.AvailableServices[0], "Notify", "A1"));
                 Assert.Throws<ApplicationException>(() => helper.GetWebServiceInvokerByCompanyId(persistence, Guid.NewGuid(), ruleGroup,
                     AGTTypeWebServicesEnum.CustomWebServices, AGTActionEnum.SendWebServices));
+            }
+            service.Close();
+        }
+
+        [Fact]
+        public void GetWebServiceInvokerByCompanyId_SendsTheConfiguredClientCredentials()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            Uri address = new Uri("http://localhost:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/insurer");
+            probe.Stop();
+            Guid insurer = Guid.NewGuid(), ruleGroup = Guid.NewGuid(), action = Guid.NewGuid(), header = Guid.NewGuid();
+            Sql("INSERT INTO rulegroupaction VALUES (@p0, @p1, -1, @p2, @p3)", action, (int)AGTActionEnum.SendWebServices, (int)SystemEnum.ZendarexPad, ruleGroup);
+            Sql("INSERT INTO agtpushconfighdr (obid, wsbinding, clientcredentials) VALUES (@p0, @p1, @p2)", header,
+                "<GalvoVanBasicHttpBinding><binding><security mode=\"TransportCredentialOnly\"><transport clientCredentialType=\"Basic\" /></security></binding></GalvoVanBasicHttpBinding>",
+                "<ZendarexClientCredentials><userName>insurer-user</userName><password>secret</password></ZendarexClientCredentials>");
+            Sql("INSERT INTO agtpushconfigins (obid, typewebservices_fk, urlcompany, rulegroupaction_fk, aeebusrole_fk, agtpushconfighdr_fk) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                Guid.NewGuid(), (int)AGTTypeWebServicesEnum.CustomWebServices, address.ToString(), action, insurer, header);
+
+            HttpListener service = InsurerService(address, true);
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                WebServiceInvoker invoker = new PushSubscriptorHelper().GetWebServiceInvokerByCompanyId(persistence, insurer, ruleGroup, AGTTypeWebServicesEnum.CustomWebServices, AGTActionEnum.SendWebServices);
+
+                Assert.Equal("received A1 from insurer-user", invoker.InvokeMethod(invoker.AvailableServices[0], "Notify", "A1"));
             }
             service.Close();
         }
