@@ -27,7 +27,7 @@ namespace PelveVo.Util
         /// <returns></returns>
         public static string RemoveAllXmlns(string sourceXML)
         {
-            return Regex.Replace(sourceXML, @"xmlns[:xsi|:xsd]*="".*?""", "");
+            return Regex.Replace(sourceXML, @"xmlns(?::[\w.-]+)?="".*?""", "");
         }
 
         public static object XmlDeserializeFromString(string objectData, Type type)
