@@ -173,10 +173,12 @@ namespace FentaRel.Activities
 
             try
             {
-                if (DownloadServiceClientProxy != null &&
-                    DownloadServiceClientProxy.State == CommunicationState.Opened)
+                if (DownloadServiceClientProxy != null)
                 {
-                    DownloadServiceClientProxy.Close();
+                    if (DownloadServiceClientProxy.State == CommunicationState.Opened)
+                        DownloadServiceClientProxy.Close();
+                    else
+                        DownloadServiceClientProxy.Abort();
                     DownloadServiceClientProxy = null;
                 }
             }
@@ -187,10 +189,12 @@ namespace FentaRel.Activities
 
             try
             {
-                if (SyncServiceClientProxy != null &&
-                    SyncServiceClientProxy.State == CommunicationState.Opened)
+                if (SyncServiceClientProxy != null)
                 {
-                    SyncServiceClientProxy.Close();
+                    if (SyncServiceClientProxy.State == CommunicationState.Opened)
+                        SyncServiceClientProxy.Close();
+                    else
+                        SyncServiceClientProxy.Abort();
                     SyncServiceClientProxy = null;
                 }
             }
