@@ -113,6 +113,7 @@ namespace FentaRel.Activities
                 foreach (WaitHandle waitHandle in waitHandles)
                 {
                     waitHandle.WaitOne();
+                    waitHandle.Close();
                 }
 
                 if (CancellationPending)
