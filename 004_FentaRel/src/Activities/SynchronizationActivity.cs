@@ -214,6 +214,7 @@ namespace FentaRel.Activities
                 foreach (WaitHandle waitHandle in waitHandles)
                 {
                     waitHandle.WaitOne();
+                    waitHandle.Close();
                 }
 
                 if (CancellationPending)
