@@ -45,12 +45,15 @@ namespace FentaRel.Activities
 
             ActivityStopwatch.Start();
 
+            TransferTestingProcessor processor = null;
+            EventPublisher publisher = null;
+
             try
             {
-                var processor = new TransferTestingProcessor(DownloadServiceClientProxy, ChunkSize, RunMode);
+                processor = new TransferTestingProcessor(DownloadServiceClientProxy, ChunkSize, RunMode);
                 processor.WorkItemProgressChanged += ProcessorOnWorkItemProgressChanged;
 
-                var publisher = arguments as EventPublisher;
+                publisher = arguments as EventPublisher;
 
                 if (publisher != null)
                 {
@@ -80,7 +83,7 @@ namespace FentaRel.Activities
 
                 var handles = new List<WaitHandle>();
 
-                do
+                while (queue.Count > 0)
                 {
                     WorkItem item = queue.Dequeue();
 
@@ -104,13 +107,12 @@ namespace FentaRel.Activities
                     handles.Add(threadInfo.WaitHandle);
                                         
                     ThreadPool.QueueUserWorkItem(processor.ExecuteProcess, threadInfo);
-                } while (queue.Count > 0);
+                }
                 
-                WaitHandle.WaitAll(handles.ToArray());
-
-                if (publisher != null)
+                foreach (WaitHandle handle in handles)
                 {
-                    publisher.RemoveListener(processor);
+                    handle.WaitOne();
+                    handle.Close();
                 }
 
                 if (CancellationPending)
@@ -153,6 +155,11 @@ namespace FentaRel.Activities
             }
             finally
             {
+                if (publisher != null)
+                {
+                    publisher.RemoveListener(processor);
+                }
+
                 ActivityStopwatch.Stop();
 
                 Logger.Debug("Termina");
