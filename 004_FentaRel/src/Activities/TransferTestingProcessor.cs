@@ -83,6 +83,8 @@ namespace FentaRel.Activities
 							string clientSafeDescription;
 							MessageCodes clientMessageCode;
 							_downloadServiceClientProxy.DownloadChunk(chunkSize, userName, hubAlphabeticalCode, userFamily, userEmail, chunkIni, runMode, ref fileName, accessToken, id, out eof, out chunkContinue, out chunkNum, out clientMessageCode, out clientSafeDescription, out stream);
+							using (stream)
+							{
 
 							if (!chunkContinue) throw new ApplicationException(clientSafeDescription);
 
@@ -96,6 +98,7 @@ namespace FentaRel.Activities
 								var pct = (int)((pos * 100L) / chunkNum);
 								threadInfo.WorkItem.DownloadedBytes = pos;
 								threadInfo.WorkItem.CurrentState = new ProcessState(100, pct, JobStatuses.Downloading, Resources.MainForm_Downloading); OnWorkItemProgressChanged(new WorkItemProgressChangedEventArgs(threadInfo.WorkItem, threadInfo.WorkItem.CurrentState.PctCompleted, null));
+							}
 							}
 
 							var pctChunk = (int)((pos * 100L) / chunkNum);
@@ -116,7 +119,7 @@ namespace FentaRel.Activities
 					stream.Dispose();
 
 					stopwatch.Stop();
-					threadInfo.WorkItem.TransferSpeed = (pos*8) / stopwatch.ElapsedMilliseconds;
+					threadInfo.WorkItem.TransferSpeed = (pos*8L) / Math.Max(1L, stopwatch.ElapsedMilliseconds);
 					threadInfo.WorkItem.TransferDuration = stopwatch.ElapsedMilliseconds;
 					threadInfo.WorkItem.DownloadedBytes = pos;
 					Logger.DebugFormat("Speed: {0} kbps", threadInfo.WorkItem.TransferSpeed.ToString("N", numberFormat));
