@@ -4,7 +4,7 @@
  * its events, runs it, unsubscribes, then follows NextActivity until null, a failure or a cancel
  * request. Activity events arrive on the worker thread, so every screen change goes through
  * UpdateUi, which hands the work synchronously to the UI thread captured in the constructor.
- * LogError also sets IsFailed, which the completion handler reads to choose between success,
+ * LogError also sets IsFailed (not after a cancel request), which the completion handler reads to choose between success,
  * failure and abort, and closing while work runs is routed through the cancel path.
  */
 using System;
@@ -53,6 +53,12 @@ namespace FentaRel
         /// while true, MainForm_FormClosing lets the window close without further checks.
         /// </summary>
         private bool _forzeToClose;
+        /// <summary>
+        /// Set by btnCancel_Click before it waits for the worker: the errors logged while the
+        /// worker winds down no longer mark the run as failed, and the run's end, handled during
+        /// that wait, leaves closing the window to btnCancel_Click without an error box.
+        /// </summary>
+        private bool _cancelRequested;
         /// <summary>
         /// Character count of the log box at which ClearLog empties it; for example, once the log
         /// reaches 500000 characters the next appended line first clears everything and writes a
@@ -325,6 +331,7 @@ namespace FentaRel
                     // Clears the details panel and the log and disables both buttons before the
                     // cancel request goes out.
                     SetDisabledViewState(Resources.MainForm_Cancelling);
+                    _cancelRequested = true;
 
                     if (backgroundWorker1.IsBusy)
                         {
@@ -335,13 +342,21 @@ namespace FentaRel
                         }
 
                     int msecondsToCancel = 0;
-                    // Blocks the UI thread in two-second waits, adding a dot to the status text
-                    // each time; the counter reaches 6 after three waits, which sets _forzeToClose
-                    // and stops waiting.
-                    while (backgroundWorker1.CancellationPending)
+                    // Waits in two-second steps while the worker is busy, pumping messages so its
+                    // UpdateUi calls can run, adding a dot to the status text each time; the
+                    // counter reaches 6 after three waits, which sets _forzeToClose and stops
+                    // waiting.
+                    while (backgroundWorker1.IsBusy)
                         {
-                            var waitCancellation = new AutoResetEvent(false);
-                            waitCancellation.WaitOne(TimeSpan.FromSeconds(2));
+                            using (var waitCancellation = new AutoResetEvent(false))
+                                {
+                                    DateTime waitEnd = DateTime.Now.AddSeconds(2);
+                                    while (backgroundWorker1.IsBusy && DateTime.Now < waitEnd)
+                                        {
+                                            Application.DoEvents();
+                                            waitCancellation.WaitOne(TimeSpan.FromMilliseconds(50));
+                                        }
+                                }
                             msecondsToCancel += 2;
                             lblGlobalStateDetails.Text += ".";
 
@@ -597,7 +612,7 @@ namespace FentaRel
                     {
                         Close();
                     }
-                    else
+                    else if (!_cancelRequested)
                     {
                         DisplayMessageErrorBox(ex);    
                     }
@@ -652,6 +667,7 @@ namespace FentaRel
                     // Testing mode always starts with details shown; otherwise the DisplayDetails
                     // setting saved by MainForm_FormClosed decides.
                     activity.IsDetailsVisible = IsRunningInTestingMode || Settings.Default.DisplayDetails;
+                    DetachViewState(activity);
                 }
             
             Activate();
@@ -802,6 +818,7 @@ namespace FentaRel
         {
             if (activity == null) return;
 
+            activity.WorkItemProgressChanged -= ActivityOnWorkItemProgressChanged;
             activity.ProcessStarted -= ActivityOnProcessStarted;
             activity.ProgressChanged -= ActivityOnProgressChanged;
             activity.ProcessCompleted -= ActivityOnProcessCompleted;
@@ -927,13 +944,15 @@ namespace FentaRel
         }
 
         /// <summary>
-        /// Appends a red line and marks the run as failed through IsFailed.
+        /// Appends a red line and, unless the user has asked to cancel, marks the run as failed
+        /// through IsFailed.
         /// </summary>
         protected void LogError(string error)
         {
             UpdateUi(delegate(object state)
             {
-                IsFailed = true;
+                if (!_cancelRequested)
+                    IsFailed = true;
                 ClearLog(MaxLengthForLog);
 
                 logDetails.SelectionStart = logDetails.TextLength;
