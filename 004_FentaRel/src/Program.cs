@@ -62,7 +62,7 @@ namespace FentaRel
         
         if (!configPath.StartsWith("resource:", StringComparison.OrdinalIgnoreCase))
         {
-          throw new InvalidOperationException("The 'ConfigurationPath' entry at 'appSettings' section at file '{0}' must started with 'resource:' pattern");
+          throw new InvalidOperationException(string.Format("The 'ConfigurationPath' entry at 'appSettings' section at file '{0}' must started with 'resource:' pattern", appConfigFile));
         }
         configPath = configPath.Replace("Garvidor Mobile Solution", "FentaRel");
         configPath = configPath.Replace("TorsaVex", "FentaRel");
