@@ -25,12 +25,12 @@ namespace FentaRel
       {
         num2 = FindAndReplace(findText, replaceText, start, options);
 
-        if (!(num2 <= 0))
+        if (!(num2 < 0))
         {
-          start += (replaceText.Length + 1);
+          start = num2 + replaceText.Length;
           ++num1;
         }
-      } while ((num2 > 0) || num2 >= TextLength);
+      } while (num2 >= 0);
 
       return num1;
     }
