@@ -113,7 +113,7 @@ namespace FentaRel.Common
 
             foreach (string path in SearchPaths)
             {
-                string[] files = Directory.GetFiles(path, SearchPattern);
+                string[] files = Directory.GetFiles(path, SearchPattern ?? "*");
                 if (files.Length > 0)
                 {
                     foreach (var file in files)
@@ -161,6 +161,7 @@ namespace FentaRel.Common
             foreach (WaitHandle waitHandle in threadsList)
             {
                 waitHandle.WaitOne();
+                waitHandle.Close();
             }
 
             data.ForEach(info => info.ClientPath = ConvertToClientPath(info.ClientPath));
@@ -204,8 +205,22 @@ namespace FentaRel.Common
             var item = (FileToDownloadInfo)array[0];
             var resetEvent = (ManualResetEvent)array[1];
 
-            item.FileHash = FileUtils.GetChecksum(item.ClientPath);
-            resetEvent.Set();
+            try
+            {
+                item.FileHash = FileUtils.GetChecksum(item.ClientPath);
+            }
+            catch (IOException)
+            {
+                // hash stays unset when the file cannot be read
+            }
+            catch (UnauthorizedAccessException)
+            {
+                // hash stays unset when the file cannot be read
+            }
+            finally
+            {
+                resetEvent.Set();
+            }
         }
 
     }
