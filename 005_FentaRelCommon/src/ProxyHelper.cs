@@ -11,6 +11,7 @@ namespace FentaRel.Common
             IWebProxy proxy = new WebProxy(WebRequest.DefaultWebProxy.GetProxy(new Uri(webServiceUrl)));
             proxy.Credentials = CredentialCache.DefaultCredentials;
 
+            if (!string.IsNullOrEmpty(ProxyData.RegProxyUsername))
             proxy.Credentials = string.IsNullOrEmpty(ProxyData.RegProxyDomain) ? 
                 new NetworkCredential(ProxyData.RegProxyUsername, ProxyData.RegProxyPassword) :
                 new NetworkCredential(ProxyData.RegProxyUsername, ProxyData.RegProxyPassword, ProxyData.RegProxyDomain);
