@@ -294,6 +294,7 @@ namespace TorsaVex
             string jsonFilePath = string.Empty;
             try
             {
+                this.PublicData = "0";
                 ConfigManager.AppConfigFilePathOverride = string.Format("{0}.config", Assembly.GetExecutingAssembly().Location);
                 LogWritter.WriteMessage("ConfigManager.AppConfigFilePathOverride = " + ConfigManager.AppConfigFilePathOverride, appLogDirName, appLogFileName);
 
@@ -324,14 +325,16 @@ namespace TorsaVex
 
                 this.PublicData = p.StandardOutput.ReadToEnd();
                 LogWritter.WriteMessage("PublicData = " + this.PublicData, appLogDirName, appLogFileName);
-
-                DeleteZendarexGraphicAssessmentFile(jsonFilePath);
             }
             catch (Exception ex1)
             {
                 LogWritter.WriteMessage("error = " + ex1.Message, appLogDirName, appLogFileName);
                 LogWritter.WriteMessage("error = " + ex1.Message, appLogDirName, appLogFileName);
                 MessageBox.Show(ex1.Message + ex1.StackTrace + ex1.InnerException);
+            }
+            finally
+            {
+                DeleteZendarexGraphicAssessmentFile(jsonFilePath);
             }
 
             LogWritter.WriteMessage("LaunchModelOptionSelection finish", appLogDirName, appLogFileName);
@@ -346,6 +349,7 @@ namespace TorsaVex
 
             try
             {
+                this.PublicData = "0";
                 LogWritter.WriteMessage("SwitchMaintenanceRepairerLic", appLogDirName, appLogFileName);
                 SwitchMaintenanceRepairerLic();
 
@@ -379,14 +383,17 @@ namespace TorsaVex
                 this.PublicData = p.StandardOutput.ReadToEnd();
                 LogWritter.WriteMessage("PublicData = " + this.PublicData, appLogDirName, appLogFileName);
 
-                // Delete File
-                DeleteZendarexGraphicAssessmentFile(jsonFilePath);
             }
             catch (Exception ex1)
             {
                 LogWritter.WriteMessage("error = " + ex1.Message, appLogDirName, appLogFileName);
                 LogWritter.WriteMessage("error = " + ex1.StackTrace, appLogDirName, appLogFileName);
                 MessageBox.Show(ex1.Message + ex1.StackTrace + ex1.InnerException);
+            }
+            finally
+            {
+                // Delete File
+                DeleteZendarexGraphicAssessmentFile(jsonFilePath);
             }
         }
 
@@ -443,6 +450,7 @@ namespace TorsaVex
             string jsonFilePath = string.Empty;
             try
             {
+                this.PublicData = "0";
                 ConfigManager.AppConfigFilePathOverride = string.Format("{0}.config", Assembly.GetExecutingAssembly().Location);
 
                 string exePath = System.IO.Path.Combine(AssemblyDirectory, "ZendarexClaimsGold.ZendarexPad2kLauncher.exe");
@@ -472,14 +480,16 @@ namespace TorsaVex
 
                 this.PublicData = p.StandardOutput.ReadToEnd();
                 LogWritter.WriteMessage("PublicData = " + this.PublicData, appLogDirName, appLogFileName);
-
-                DeleteZendarexGraphicAssessmentFile(jsonFilePath);
             }
             catch (Exception ex1)
             {
                 LogWritter.WriteMessage("error = " + ex1.Message, appLogDirName, appLogFileName);
                 LogWritter.WriteMessage("error = " + ex1.StackTrace, appLogDirName, appLogFileName);
                 MessageBox.Show(ex1.Message + ex1.StackTrace + ex1.InnerException);
+            }
+            finally
+            {
+                DeleteZendarexGraphicAssessmentFile(jsonFilePath);
             }
         }
 
@@ -496,7 +506,7 @@ namespace TorsaVex
                 string exePath = System.IO.Path.Combine(AssemblyDirectory, "ZendarexClaimsGold.ZendarexPad2kLauncher.exe");
                 LogWritter.WriteMessage("exePath = " + exePath, appLogDirName, appLogFileName);
 
-                string args = string.Format("{0} {1} {2}", Convert.ToInt32(EnumZendarexPad2kLauncherType.CarEquipmentModelCode).ToString(), string.Format("{0}|{1}", this.ManufDatCode, this.ManufacturerName), this.ReadOnly);
+                string args = string.Format("{0} {1} {2}", Convert.ToInt32(EnumZendarexPad2kLauncherType.CarEquipmentModelCode).ToString(), string.Format("\"{0}|{1}\"", this.ManufDatCode, this.ManufacturerName), this.ReadOnly);
                 LogWritter.WriteMessage("args = " + args, appLogDirName, appLogFileName);
 
                 ProcessStartInfo start = new ProcessStartInfo(exePath, args);
@@ -717,6 +727,7 @@ namespace TorsaVex
             }
             
             filePath = System.IO.Path.GetTempFileName();
+            System.IO.File.Delete(filePath);
             filePath = filePath.Substring(filePath.LastIndexOf("\\") + 1);
             filePath = System.IO.Path.Combine(jsonDataPath, filePath);
 
@@ -731,6 +742,8 @@ namespace TorsaVex
 			{
 				LogWritter.WriteMessage("Exception on WriteZendarexGraphicsParamsToFile:" + ex.Message, appLogDirName, appLogFileName);
                 AxTrace.TraceException(ex);
+                DeleteZendarexGraphicAssessmentFile(filePath);
+                filePath = string.Empty;
 			}
 		}
 
