@@ -9,10 +9,13 @@ namespace Garvidor.Architectural.LorbeRex.Data
 {
 	public static class DataUtils
 	{
+		private static readonly object sequenceLock = new object();
+
 		public static int GetNextSequenceNumber(Guid companyId)
 		{
 			int result = -1;
 
+			lock (sequenceLock)
 			using (LorbeRexPersistence persistence = new LorbeRexPersistence())
 			{
 				persistence.OpenConnection();
