@@ -19,7 +19,7 @@ namespace Garvidor.Architectural.LorbeRex.Exporters
     /// </summary>
     public class MIPropertyEndOfDayEnvelopeParameters : MessageEnvelopeHeaderParameterWrapper
     {
-        private const string EMPTY_CONTENT = @"<Params><DataFormatVersion/><Version><BatchID/><DataDate/><NumberExpected/><NumberErrors/></Version></Params>";
+        private const string EMPTY_CONTENT = @"<Params><DataFormatVersion/><Version><BatchID/><DataDate/><NumberExported/><NumberErrors/></Version></Params>";
 
         private const string XPATH_DATA_FORMAT_VERSION = @"Params/DataFormatVersion";
         private const string XPATH_VERSION_BATCHID = @"Params/Version/BatchID";
