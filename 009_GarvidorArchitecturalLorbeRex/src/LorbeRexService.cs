@@ -300,7 +300,7 @@ namespace Garvidor.Architectural.LorbeRex
 			{ throw new ArgumentNullException("dataType"); }
 
 			if (processingOrder <= 0)
-			{ throw new ArgumentOutOfRangeException("processingOrder needs to be greater than 0."); }
+			{ throw new ArgumentOutOfRangeException("processingOrder", "processingOrder needs to be greater than 0."); }
 
 			if (envelope == null)
 			{ throw new ArgumentNullException("envelope"); }
@@ -370,7 +370,7 @@ namespace Garvidor.Architectural.LorbeRex
 		public MessageEnvelopeHeaderParameterWrapper GetHeaderParameterWrapperByDataType(string dataType)
 		{
 			if (string.IsNullOrEmpty(dataType))
-			{ throw new ArgumentNullException("dataType is null or a zero length string", "dataType"); }
+			{ throw new ArgumentNullException("dataType", "dataType is null or a zero length string"); }
 
 			MessageEnvelopeHeaderParameterWrapper extraHeaderParameters = null;
 
@@ -386,8 +386,11 @@ namespace Garvidor.Architectural.LorbeRex
 					ConstructorInfo info = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public, null, new Type[] { }, null);
 					IMessageHandler handler = (IMessageHandler)info.Invoke(new object[] { });
 
-					info = handler.HeaderParameterWrapperType.GetConstructor(BindingFlags.Instance | BindingFlags.Public, null, new Type[] { }, null);
-					extraHeaderParameters = (MessageEnvelopeHeaderParameterWrapper)info.Invoke(new object[] { });
+					if (handler.HeaderParameterWrapperType != null)
+					{
+						info = handler.HeaderParameterWrapperType.GetConstructor(BindingFlags.Instance | BindingFlags.Public, null, new Type[] { }, null);
+						extraHeaderParameters = (MessageEnvelopeHeaderParameterWrapper)info.Invoke(new object[] { });
+					}
 				}
 			}
 
