@@ -134,7 +134,8 @@ namespace Garvidor.Architectural.LorbeRex
 			{
 				if (m_msgSequence <= 0)
 				{
-					string seqvalue = HeaderPairs[MSG_SEQUENCE_TOKEN];
+					string seqvalue;
+					HeaderPairs.TryGetValue(MSG_SEQUENCE_TOKEN, out seqvalue);
 
 					if (!string.IsNullOrEmpty(seqvalue))
 					{ m_msgSequence = Convert.ToInt32(seqvalue); }
@@ -161,7 +162,8 @@ namespace Garvidor.Architectural.LorbeRex
 			{
 				if (m_msgCreatedTime == DateTime.MinValue)
 				{
-					string seqvalue = HeaderPairs[MSG_CREATED_TIME_TOKEN];
+					string seqvalue;
+					HeaderPairs.TryGetValue(MSG_CREATED_TIME_TOKEN, out seqvalue);
 
 					if (!string.IsNullOrEmpty(seqvalue))
 					{ m_msgCreatedTime = Convert.ToDateTime(seqvalue); }
@@ -184,7 +186,7 @@ namespace Garvidor.Architectural.LorbeRex
 			get
 			{
 				if (string.IsNullOrEmpty(m_assessmentNumber))
-				{ m_assessmentNumber = HeaderPairs[MSG_ASSESSMENT_NUMBER_TOKEN]; }
+				{ HeaderPairs.TryGetValue(MSG_ASSESSMENT_NUMBER_TOKEN, out m_assessmentNumber); }
 
 				return m_assessmentNumber;
 			}
@@ -203,7 +205,7 @@ namespace Garvidor.Architectural.LorbeRex
 			get
 			{
 				if (string.IsNullOrEmpty(m_originator))
-				{ m_originator = HeaderPairs[MSG_ORIGINATOR_TOKEN]; }
+				{ HeaderPairs.TryGetValue(MSG_ORIGINATOR_TOKEN, out m_originator); }
 
 				return m_originator;
 			}
@@ -222,7 +224,7 @@ namespace Garvidor.Architectural.LorbeRex
 			get
 			{
 				if (string.IsNullOrEmpty(m_reference))
-				{ m_reference = HeaderPairs[MSG_REFERENCE_TOKEN]; }
+				{ HeaderPairs.TryGetValue(MSG_REFERENCE_TOKEN, out m_reference); }
 
 				return m_reference;
 			}
@@ -323,7 +325,17 @@ namespace Garvidor.Architectural.LorbeRex
 			//Validate that we have the standard envelope plus the correct body element
 			XmlTextReader xmlReader = new XmlTextReader(message, XmlNodeType.Document, null);
 			xmlReader.XmlResolver = null;
-			XPathDocument doc = new XPathDocument(xmlReader);
+			XPathDocument doc;
+			try
+			{ doc = new XPathDocument(xmlReader); }
+			catch (XmlException ex)
+			{
+				xmlReader.Close();
+				errorMessage = "Invalid data";
+				additionalData = ex.Message;
+				AxTrace.TraceExit();
+				return false;
+			}
 			XPathNavigator navigator = doc.CreateNavigator();
 			XPathNodeIterator niter = navigator.Select("MsgData/Header");
 			
