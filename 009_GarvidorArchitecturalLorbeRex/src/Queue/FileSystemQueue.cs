@@ -54,7 +54,7 @@ namespace Garvidor.Architectural.LorbeRex.Queue
             //** Here there is a weakness. We can have only one instance of the BridgeEngine using the FileSystem
             //** queue as a provider.
 
-            string[] files = Directory.GetFiles(connectionString);
+            string[] files = Directory.Exists(connectionString) ? Directory.GetFiles(connectionString) : new string[0];
             if (files.Length == 0)
             {
                 result.ReturnCode = ImportResultEnum.QueueEmpty;
