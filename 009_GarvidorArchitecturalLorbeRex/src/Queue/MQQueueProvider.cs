@@ -299,6 +299,7 @@ namespace Garvidor.Architectural.LorbeRex.Queue
                                     {
                                         ackMsg = mqMsg;
                                         mqMsg = null;
+                                        ++count;
                                         continue;
                                     }
                                 }

@@ -154,6 +154,26 @@ namespace Garvidor.Tests.LorbeRex
         }
 
         [Fact]
+        public void MQQueuePop_AcknowledgingTheFirstOfThreeMessages_ReturnsTheSecond()
+        {
+            using (MQConnection connection = new MQConnection(MQConnectionString + "LRXACK"))
+            {
+                MQQueue queue = connection.OpenQueue("LRXACK", MQQueueAccess.Write);
+                foreach (int sequence in new[] { 21, 22, 23 })
+                {
+                    MQItem item = queue.NewMQItem();
+                    item.Message = "<MsgData><Header><MsgSequence>" + sequence + "</MsgSequence><MsgTypeIdentifier>MSGTYPE_COMMAND</MsgTypeIdentifier></Header><Body/></MsgData>";
+                    item.Put();
+                }
+            }
+
+            ImportResult result = new MQQueueProvider().Pop(MQConnectionString + "LRXACK", 21);
+
+            Assert.True(result.ReturnCode == ImportResultEnum.OK, result.Message);
+            Assert.Equal(22, result.MessageId);
+        }
+
+        [Fact]
         public void ImportData_PopsTheFirstMessageOfTheQueue()
         {
             string system = "SYS_" + Unique();
