@@ -191,7 +191,7 @@ namespace Garvidor.Architectural.Services.AllaTia.Client
 				//reset the throttle and end with the appropriate message type
 				if (ProgressUpdateEvent != null)
 				{
-					if (downloadComplete)
+					if (downloadComplete || updatesAvailable == 0)
 					{
 						AllaTiaLog.Log(m_manager.HistoryDataPath, "All downloads complete for this component");
 						e.ProgressType = ProgressUpdateType.AllFilesCompleted;
@@ -201,6 +201,7 @@ namespace Garvidor.Architectural.Services.AllaTia.Client
 					{
 						AllaTiaLog.Log(m_manager.HistoryDataPath, "Component downloads aborted");
 						e.ProgressType = ProgressUpdateType.Aborted;
+						ProgressUpdateEvent(this, e);
 					}
 				}
 			
