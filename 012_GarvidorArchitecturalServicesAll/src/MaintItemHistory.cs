@@ -52,12 +52,15 @@ namespace Garvidor.Architectural.Services.AllaTia.Client
 
         private static object GetLock(String dataFilename)
 		{
-			if (!locks.ContainsKey(dataFilename))
+			lock (locks.SyncRoot)
 			{
-				locks.Add(dataFilename, new Object());
-			}
+				if (!locks.ContainsKey(dataFilename))
+				{
+					locks.Add(dataFilename, new Object());
+				}
 
-			return locks[dataFilename];
+				return locks[dataFilename];
+			}
 		}
 
 		#endregion
@@ -128,7 +131,7 @@ namespace Garvidor.Architectural.Services.AllaTia.Client
 				SaveHistory();
 
 			// Create / reset the item history
-			if (itemHistory == null)
+			if (itemHistory == null && LoadAll)
 				itemHistory = new Hashtable();
 			historyModified = false;
 

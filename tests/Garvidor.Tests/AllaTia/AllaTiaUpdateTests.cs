@@ -73,6 +73,21 @@ namespace Garvidor.Tests.AllaTia
         }
 
         [Fact]
+        public void MaintItemHistory_AppendAfterReadingTheLastCheck_KeepsTheStoredItems()
+        {
+            string historyPath = NewFolder("allatia-history");
+            Guid stored = Guid.NewGuid(), added = Guid.NewGuid();
+            new MaintItemHistory("WELMELIO", "Software", historyPath).AppendNewItem(stored, DateTime.Now.AddDays(1), "first");
+
+            MaintItemHistory history = new MaintItemHistory("WELMELIO", "Software", historyPath);
+            Assert.Equal(DateTime.MinValue, history.LastOnlineCheck);
+            history.AppendNewItem(added, DateTime.Now.AddDays(1), "second");
+
+            Assert.Equal(new[] { stored, added }.OrderBy(id => id),
+                new MaintItemHistory("WELMELIO", "Software", historyPath).Filter(null, MaintItemDecision.New).OrderBy(id => id));
+        }
+
+        [Fact]
         public void ApplyUpdates_InstallsTheDownloadedUpdateAtItsPath()
         {
             string updatePath = NewFolder("allatia-updates");
