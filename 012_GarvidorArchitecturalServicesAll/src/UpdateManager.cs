@@ -172,6 +172,7 @@ namespace Garvidor.Architectural.Services.AllaTia.Client
 				{
 					if (updateHandler.CanHandleContent(info, info.ServerPath))
 					{
+						Handled = true;
 						Log("Calling " + updateHandler.GetType().ToString() + " update handler");
 						UpdateResult result = updateHandler.HandleUpdate(info, GetDatFilename(info.OBID), this);
 						Log("Handler returned " + result.ToString());
@@ -183,7 +184,6 @@ namespace Garvidor.Architectural.Services.AllaTia.Client
 						}
 						
 						// Finished here
-						Handled = true;
 						break;
 					}
 				}
