@@ -38,6 +38,7 @@ namespace Garvidor.Architectural.ServiceShell.Core
         public void StartThread()
         {
             m_Stopped = false;
+            m_Finished = false;
 
             var thread = new Thread(RealThreadMethod);
             thread.Start();
@@ -145,7 +146,10 @@ namespace Garvidor.Architectural.ServiceShell.Core
         {
             lock (m_lock)
             {
-                Monitor.Wait(m_lock, time);
+                if (!m_Stopped)
+                {
+                    Monitor.Wait(m_lock, time);
+                }
             }
         }
 
