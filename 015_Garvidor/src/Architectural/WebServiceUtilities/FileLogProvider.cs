@@ -6,7 +6,10 @@ namespace Garvidor.Architectural.WebServiceUtilities {
     public class FileLogProvider : ILogProvider {
         private const string ROOTNODE = "<LogEntries></LogEntries>";
         
-        private string m_filename = @"C:\Web logger {0}.xml";
+        private const string FILENAME_FORMAT = @"C:\Web logger {0}.xml";
+        private static readonly object s_logLock = new object();
+        
+        private string m_filename = FILENAME_FORMAT;
 
         public FileLogProvider()
         {
@@ -14,6 +17,8 @@ namespace Garvidor.Architectural.WebServiceUtilities {
         }
 
         public void LogMessage(CommunicationMode mode, string envelope, string soapAction) {
+            lock (s_logLock) {
+            m_filename = string.Format(FILENAME_FORMAT, DateTime.Today.ToString("yyyy_MM_dd"));
             XmlNode afterRoot = InitializeLoggingInstrumentation();
             XmlNode logEntryNode = null;
 
@@ -50,6 +55,7 @@ namespace Garvidor.Architectural.WebServiceUtilities {
             XmlCDataSection cData = document.CreateCDataSection(envelope);
             logEntryNode.AppendChild(cData);
             document.Save(m_filename);
+            }
         }
 
         private XmlNode InitializeLoggingInstrumentation() {
@@ -59,7 +65,7 @@ namespace Garvidor.Architectural.WebServiceUtilities {
                 try {
                     logDoc.Load(m_filename);
                 } catch (Exception) { //If theres invalid XML in the file, then create a new file. //#8551
-                    System.IO.File.Move(m_filename, String.Format("{0}.{1}", System.IO.Path.GetFileNameWithoutExtension(m_filename), "bak"));
+                    System.IO.File.Copy(m_filename, System.IO.Path.ChangeExtension(m_filename, "bak"), true);
                     logDoc.LoadXml(ROOTNODE);
                 }
             } else {
