@@ -133,5 +133,30 @@ public class EchoService : WebService
                 ProgramConfiguration.Restore();
             }
         }
+
+        [Fact]
+        public void LoggingExtension_RegisteredByWebConfig_LogsTheCall()
+        {
+            string site = Path.Combine(Path.GetTempPath(), "asmx-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(site, "bin"));
+            foreach (Assembly assembly in new[] { typeof(LoggingExtension).Assembly, typeof(AsmxHost).Assembly })
+                File.Copy(assembly.Location, Path.Combine(site, "bin", Path.GetFileName(assembly.Location)));
+            File.WriteAllText(Path.Combine(site, "Service.asmx"), Service.Replace(", Garvidor.Schedule.Web.LoggingExtension", ""));
+            File.WriteAllText(Path.Combine(site, "web.config"), string.Format(WebConfig.Replace(".TraceExtension,", ".LoggingExtension,"), Path.Combine(site, "trace.log")));
+            try
+            {
+                AsmxHost host = (AsmxHost)ApplicationHost.CreateApplicationHost(typeof(AsmxHost), "/", site);
+                string response = host.Post("Service.asmx", "\"http://tempuri.org/Echo\"",
+                    "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\">" +
+                    "<soap:Body><Echo xmlns=\"http://tempuri.org/\"><text>hi</text></Echo></soap:Body></soap:Envelope>");
+
+                Assert.True(response.Contains("<EchoResult>echo hi</EchoResult>"), response);
+                Assert.Equal(2, File.ReadAllLines(Path.Combine(site, "soap.log")).Length);
+            }
+            finally
+            {
+                ProgramConfiguration.Restore();
+            }
+        }
     }
 }

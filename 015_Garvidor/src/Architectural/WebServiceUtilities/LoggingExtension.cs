@@ -31,7 +31,7 @@ namespace Garvidor.Architectural.WebServiceUtilities {
         }
 
         public override void Initialize(object initializer) {
-            Garvidor.Schedule.Web.LoggingExtensionAttribute attribute = (Garvidor.Schedule.Web.LoggingExtensionAttribute)initializer;
+            Garvidor.Schedule.Web.LoggingExtensionAttribute attribute = initializer as Garvidor.Schedule.Web.LoggingExtensionAttribute;
         }
 
         public override void ProcessMessage(SoapMessage message) {
