@@ -76,7 +76,7 @@ namespace Garvidor.Architectural.WebServiceUtilities
 
         public DateTime GetDateTime(string key)
         {
-            return DateTime.ParseExact(this[key], "o", CultureInfo.InvariantCulture);
+            return DateTime.ParseExact(this[key], "o", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
         }
 
         public void SetBoolean(string key, bool value)
