@@ -272,11 +272,14 @@ namespace Garvidor.Architectural.WebServiceUtilities
             }
 
             // Call method of instance
-            return type.InvokeMember(methodName,
-                   BindingFlags.InvokeMethod,
-                   null,
-                   instance,
-                   args);
+            using ((IDisposable)instance)
+            {
+                return type.InvokeMember(methodName,
+                       BindingFlags.InvokeMethod,
+                       null,
+                       instance,
+                       args);
+            }
         }
         public object InvokeMethod(string serviceName, string methodName, string expectedResultType, Dictionary<string, object> messageHeaders, params object[] args)
         {
@@ -307,6 +310,7 @@ namespace Garvidor.Architectural.WebServiceUtilities
             Type type = instance.GetType();
 
             IClientChannel innerchannel = (IClientChannel)getPropertyDataContract(instance, "InnerChannel");
+            using ((IDisposable)instance)
             using (new OperationContextScope(innerchannel))
             {
                 foreach (var header in messageHeaders)
@@ -435,7 +439,7 @@ namespace Garvidor.Architectural.WebServiceUtilities
             _credentials = credentials;
             _webServiceUri = webServiceUri;
             _defaultBinding = binding;
-            _clientCredentials = null;
+            _clientCredentials = clientCredentials;
             _webServiceAssembly = BuildAssemblyFromWSDL(webServiceUri);
 
             Type[] exportedTypes = _webServiceAssembly.GetExportedTypes();
@@ -617,7 +621,8 @@ namespace Garvidor.Architectural.WebServiceUtilities
 
                 foreach (CompilerError error in results.Errors)
                 {
-                    throw new Exception("Compilation Error Creating Assembly");
+                    if (!error.IsWarning)
+                        throw new Exception("Compilation Error Creating Assembly: " + error.ErrorText);
                 }
 
                 return results.CompiledAssembly;
