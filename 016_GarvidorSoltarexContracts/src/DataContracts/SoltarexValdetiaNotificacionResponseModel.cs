@@ -9,7 +9,9 @@ namespace Garvidor.Soltarex.Contracts.DataContracts
     [MessageContract(WrapperName = "SoltarexValdetiaNotificacion", WrapperNamespace = "Soltarex.ValdetiaNotificacion")]
     public class SoltarexValdetiaNotificacionResponseModel
     {
+        [MessageBodyMember]
         public bool Success { get; set; }
+        [MessageBodyMember]
         public string Message { get; set; }
     }
 
