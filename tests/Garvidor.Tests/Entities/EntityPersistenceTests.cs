@@ -48,6 +48,15 @@ namespace Garvidor.Tests.Entities
         }
 
         [Fact]
+        public void RulesetNotificationMask_ListsOutcomesWithoutAStrayComma()
+        {
+            RulesetNotificationMask mask = new RulesetNotificationMask();
+            mask.RepNotificationMask = 1 | 4 | 32;
+            Assert.Equal("Mails are being sent to Repairers for the following Audit outcomes: Authorised, Pass"
+                + ". Assessments are being sent to Repairers for the following Audit outcomes: Warnings", mask.ToString());
+        }
+
+        [Fact]
         public void CyriNiaPaintMaterial_IsSavedAndLoaded()
         {
             AmPaintMaterial paint = new AmPaintMaterial();
