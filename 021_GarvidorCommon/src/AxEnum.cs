@@ -39,7 +39,7 @@ namespace Garvidor.Common
 		        int i = 0;
 		        foreach (string fileName in resourceFiles)
 		        {
-		            m_ResourceManagers[i++] = ResourceManager.CreateFileBasedResourceManager(fileName, codeBaseUri.LocalPath, null);
+		            m_ResourceManagers[i++] = ResourceManager.CreateFileBasedResourceManager(Path.GetFileNameWithoutExtension(fileName), codeBaseUri.LocalPath, null);
 		        }
 		    }
 
@@ -89,9 +89,10 @@ namespace Garvidor.Common
             {
                 try
                 {
-                    text = m_ResourceManager.GetString(key, m_CultureInfo);
-                    if (!string.IsNullOrEmpty(text))
+                    string found = m_ResourceManager.GetString(key, m_CultureInfo);
+                    if (!string.IsNullOrEmpty(found))
                     {
+                        text = found;
                         keyFound = true;
                         break;
                     }
@@ -106,7 +107,7 @@ namespace Garvidor.Common
             try
             {
                 ResourceManager m_ResourceManager = new ResourceManager(type.Namespace + ".EnumStrings", type.Assembly);
-                text = m_ResourceManager.GetString(key);
+                text = m_ResourceManager.GetString(key) ?? text;
             }
             catch {}
             }
