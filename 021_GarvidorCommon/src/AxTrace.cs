@@ -71,23 +71,28 @@ namespace Garvidor.Common
 		{
 			public void Dispose()
 			{
-				AxTrace.TraceExit();
+				AxTrace.TraceExitAt(null, 2);
 			}
 		}
 
 		public static TraceFlowHelper TraceFlow()
 		{
-			TraceEnter();
+			TraceEnterAt(2);
 			return new TraceFlowHelper();
 		}
 
 		public static void TraceEnter()
 		{
+			TraceEnterAt(2);
+		}
+
+		private static void TraceEnterAt(int skipFrames)
+		{
 			if (m_TraceLevel < TraceLevel.Verbose) return;
 
 			try
 			{
-				StackFrame oCallStackFrame = new StackFrame(1, true);
+				StackFrame oCallStackFrame = new StackFrame(skipFrames, true);
 
 				string sMethod = oCallStackFrame.GetMethod().Name;
 				string sTypeName = oCallStackFrame.GetMethod().DeclaringType.Name;
@@ -104,16 +109,21 @@ namespace Garvidor.Common
 		{
 			if (m_TraceLevel < TraceLevel.Verbose) return;
 
-			TraceExit(null);
+			TraceExitAt(null, 2);
 		}
 
 		public static void TraceExit(string OutputMessage)
+		{
+			TraceExitAt(OutputMessage, 2);
+		}
+
+		private static void TraceExitAt(string OutputMessage, int skipFrames)
 		{
 			if (m_TraceLevel < TraceLevel.Verbose) return;
 
 			try
 			{
-				StackFrame oCallStackFrame = new StackFrame(2, true);
+				StackFrame oCallStackFrame = new StackFrame(skipFrames, true);
 				string sMethod = oCallStackFrame.GetMethod().Name;
 				string sTypeName = oCallStackFrame.GetMethod().DeclaringType.Name;
 				string sParams = ParametersToString(oCallStackFrame.GetMethod().GetParameters());
