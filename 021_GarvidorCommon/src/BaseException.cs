@@ -107,10 +107,16 @@ namespace Garvidor.Common
 			if ( System.IO.File.Exists( filename ) )
 			{
 				System.Xml.XmlTextReader xmlreader = new System.Xml.XmlTextReader( filename );
-				xmlreader.XmlResolver = null;
-				_doc = new System.Xml.XmlDocument ( ); 
-				_doc.Load( xmlreader );
-				xmlreader.Close();
+				try
+				{
+					xmlreader.XmlResolver = null;
+					_doc = new System.Xml.XmlDocument ( ); 
+					_doc.Load( xmlreader );
+				}
+				finally
+				{
+					xmlreader.Close();
+				}
 				_node = _doc.DocumentElement;
 				LoadFromNode();
 			}
