@@ -83,7 +83,8 @@ namespace Garvidor.Common
 					{
                         cValue = RegAxConfig.GetValue(ValueToRetrieve.ToString()) as string;
 
-						int iPos1 = cValue.IndexOf("%");
+						ArrayList expandedNames = new ArrayList();
+						int iPos1 = cValue == null ? -1 : cValue.IndexOf("%");
 						while(iPos1>=0)
 						{
 							int iPos2 = cValue.IndexOf("%", iPos1 + 1);
@@ -92,6 +93,12 @@ namespace Garvidor.Common
 								break;
 							}
 							string subRegval = cValue.Substring(iPos1+1, iPos2 - iPos1 - 1);
+							if (expandedNames.Contains(subRegval))
+							{
+								iPos1 = cValue.IndexOf("%", iPos2 + 1);
+								continue;
+							}
+							expandedNames.Add(subRegval);
 							string subRegvalValue = RegAxConfig.GetValue(subRegval,"") as string;
 							cValue = cValue.Replace("%" + subRegval +"%",
 												  subRegvalValue);
