@@ -22,10 +22,15 @@ namespace Garvidor.Common.Configuration
 
                         if (!string.IsNullOrEmpty(m_appConfigFilePath))
                         {
-                            pathStr = ConfigurationManager.OpenMappedExeConfiguration(
+                            KeyValueConfigurationElement pathElement = ConfigurationManager.OpenMappedExeConfiguration(
                                 new ExeConfigurationFileMap() { ExeConfigFilename = m_appConfigFilePath },
                                 ConfigurationUserLevel.None)
-                                .AppSettings.Settings["ConfigurationPath"].Value;
+                                .AppSettings.Settings["ConfigurationPath"];
+                            if (pathElement == null || pathElement.Value == null)
+                            {
+                                throw new InvalidConfigurationException("The ConfigurationPath application setting has not been set");
+                            }
+                            pathStr = pathElement.Value;
                         }
                         else
                         {
@@ -115,7 +120,7 @@ namespace Garvidor.Common.Configuration
             {
                 foreach (KeyValuePair<string, object> t in provider.Settings)
                 {
-                    if (t.Key.Contains(Section))
+                    if (t.Key.StartsWith(Section + ".", StringComparison.Ordinal))
                     {
                         string value = t.Key.Substring(Section.Length + 1);
                         string key = value.Split(charArray)[0];
