@@ -40,9 +40,11 @@ namespace Garvidor.Common.Configuration
                 throw new InvalidConfigurationException("Extension " + extension + " is not supported");
             }
 
-            System.IO.TextReader configText = m_loader.LoadConfig(configPath.Path);
-
-            SettingsCollection settings = parser.ParseConfig(configText);
+            SettingsCollection settings;
+            using (System.IO.TextReader configText = m_loader.LoadConfig(configPath.Path))
+            {
+                settings = parser.ParseConfig(configText);
+            }
 
             return new DefaultConfigProvider(settings, m_creator); 
         }
