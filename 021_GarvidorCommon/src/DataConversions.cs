@@ -88,9 +88,15 @@ namespace Garvidor.Common
 			if (Input != null)
 			{
 				StringBuilder sbTemp = new StringBuilder(Input.Length);
-				foreach (char ch in Input)
+				for (int i = 0; i < Input.Length; i++)
 				{
+					char ch = Input[i];
 					int iVal = ch;
+					if (char.IsSurrogatePair(Input, i))
+					{
+						iVal = char.ConvertToUtf32(Input, i);
+						i++;
+					}
 					if (iVal >= 32 && iVal <= 126 && iVal != 38 && iVal != 60 && iVal != 62)
 						sbTemp.Append(ch);
 					else if (ch == '&')
@@ -121,7 +127,7 @@ namespace Garvidor.Common
 		// </returns>
 		public static Boolean IsInteger(string sInput)
 		{
-			Boolean bValid = true;
+			Boolean bValid = sInput.Length > 0;
 
 			foreach (Char chCurrent in sInput)
 			{
@@ -157,7 +163,8 @@ namespace Garvidor.Common
 			{
 				strExpression = strExpression.Remove(iLoc, strSearch.Length);
 				strExpression = strExpression.Insert(iLoc, strReplace);
-				return CReplace(strExpression, strSearch, strReplace, IsCaseSensitive);
+				int iNext = iLoc + strReplace.Length;
+				return strExpression.Substring(0, iNext) + CReplace(strExpression.Substring(iNext), strSearch, strReplace, IsCaseSensitive);
 			}
 			else
 			{

@@ -8,7 +8,7 @@ namespace Garvidor.Tests.Reports
     /// <summary>055: the difference of two assessment versions, as XML and through an XSL report template.</summary>
     public class VersionCompareTests
     {
-        private static AssessmentDocument Version(string number, double partAmount)
+        private static AssessmentDocument Version(string number, double partAmount, string description = "BUMPER")
         {
             AssessmentDocument document = new AssessmentDocument();
             Assessment assessment = (Assessment)document.Root;
@@ -19,7 +19,7 @@ namespace Garvidor.Tests.Reports
             calculation.CalculationType = CalculationTypeEnum.Normal;
             ValidPart part = (ValidPart)calculation.AddAssociated("Part", typeof(ValidPart));
             part.GuideNumber = 7;
-            part.DescriptionText = "BUMPER";
+            part.DescriptionText = description;
             part.Amount = new Currency(partAmount);
             return document;
         }
@@ -40,6 +40,14 @@ namespace Garvidor.Tests.Reports
             string html = compare.BuildVersionCompareFullReport(Version("A1", 100), Version("A1", 150), 0, xsl, "td { color: red; }", blockCodes);
             Assert.StartsWith("<style type=\"text/css\">td { color: red; }</style><table>", html);
             Assert.Contains("BUMPER", html);
+        }
+
+        [Fact]
+        public void APartDescribedWithAnEmojiKeepsItInTheXmlReport()
+        {
+            string xml = new VersionCompareCommon().BuildVersionCompareXmlReport(Version("A1", 100, "BUMPER \U0001F697"),
+                Version("A1", 150, "BUMPER \U0001F697"), 0, new EntityList<ValidBlockCode>(0));
+            Assert.Contains("<DescriptionText diff='n'>BUMPER &#128663;</DescriptionText>", xml);
         }
     }
 }
