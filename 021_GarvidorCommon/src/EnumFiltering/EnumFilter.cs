@@ -228,6 +228,10 @@ namespace Garvidor.Common.EnumFiltering
             {
                 list.AddRange(ApplySingleCountryCodeFilter(type, enums, CountryCodeEnum.IT));
             }
+            if ((cc & CountryCodeEnum.NL) == CountryCodeEnum.NL)
+            {
+                list.AddRange(ApplySingleCountryCodeFilter(type, enums, CountryCodeEnum.NL));
+            }
             if ((cc & CountryCodeEnum.SE) == CountryCodeEnum.SE)
             {
                 list.AddRange(ApplySingleCountryCodeFilter(type, enums, CountryCodeEnum.SE));
@@ -317,6 +321,7 @@ namespace Garvidor.Common.EnumFiltering
                             & filterFor) == filterFor)
                         {
                             resultList.Add(e);
+                            exclude = false;
                             break;
                         }
                         else if (customAttribute.ExcludeFilterCodeEnum != CountryCodeEnum.None)
