@@ -15,9 +15,11 @@ namespace Garvidor.Common.EnumFiltering
     internal class UniqueEnumList : IEnumerable<Enum>, IEnumerator<Enum>
     {
         /// <summary>
-        /// Holds the values in first-seen order; every member reads or writes only this list.
+        /// Holds the values in first-seen order; the enumerator members walk this list through m_enumerator.
         /// </summary>
         private List<Enum> m_innerList;
+
+        private IEnumerator<Enum> m_enumerator;
 
         /// <summary>
         /// Initializes a new instance of the Garvidor.Common.EnumFiltering.UniqueEnumList class
@@ -49,7 +51,8 @@ namespace Garvidor.Common.EnumFiltering
         /// </param>
         internal UniqueEnumList(IEnumerable<Enum> collection)
         {
-            m_innerList = new List<Enum>(collection);
+            m_innerList = new List<Enum>();
+            AddRange(collection);
         }
 
         /// <summary>
@@ -122,13 +125,17 @@ namespace Garvidor.Common.EnumFiltering
         // Return current item.
         public Enum Current
         {
-            get { return GetEnumerator().Current; }
+            get { return m_enumerator == null ? null : m_enumerator.Current; }
         }
 
         // Dispose collection.
         public void Dispose()
         {
-            GetEnumerator().Dispose();
+            if (m_enumerator != null)
+            {
+                m_enumerator.Dispose();
+                m_enumerator = null;
+            }
         }
 
         #endregion
@@ -138,19 +145,27 @@ namespace Garvidor.Common.EnumFiltering
         // Interface
         object System.Collections.IEnumerator.Current
         {
-            get { return GetEnumerator().Current; }
+            get { return m_enumerator == null ? null : m_enumerator.Current; }
         }
 
         // Fast forward to next index.
         public bool MoveNext()
         {
-            return GetEnumerator().MoveNext();
+            if (m_enumerator == null)
+            {
+                m_enumerator = m_innerList.GetEnumerator();
+            }
+            return m_enumerator.MoveNext();
         }
 
         // Reset index to start from the first.
         public void Reset()
         {
-            GetEnumerator().Reset();
+            if (m_enumerator != null)
+            {
+                m_enumerator.Dispose();
+                m_enumerator = null;
+            }
         }
 
         #endregion
