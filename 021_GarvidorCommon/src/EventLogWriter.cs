@@ -115,7 +115,7 @@ namespace Garvidor.Common
             } 
             catch( Exception ex ) 
             {
-                throw new EventLogWriterException("Could not write error: " + LoggedException.ToString()+ " ---*>",ex);
+                throw new EventLogWriterException("Could not write error: " + LoggedException + " ---*>",ex);
             }
         }
 
