@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Diagnostics;
 using System.Collections.Generic;
+using System.Security;
 
 namespace Garvidor.Common
 {
@@ -108,6 +109,8 @@ namespace Garvidor.Common
 					Directory.CreateDirectory(directoryName);
 				}					
 				m_ExceptionFileName = string.Format(@"{0}\{1}_{2}_Exceptions.xml", directoryName, Process.GetCurrentProcess().Id, AppDomain.CurrentDomain.Id);
+				if (m_ExceptionWriter != null)
+					m_ExceptionWriter.Close();
 				m_ExceptionStream = new FileStream(m_ExceptionFileName, FileMode.OpenOrCreate, FileAccess.Write, FileShare.Read);
 				m_ExceptionWriter = new StreamWriter(m_ExceptionStream);
 				m_ExceptionFileDate = DateTime.Now.Date;
@@ -131,7 +134,10 @@ namespace Garvidor.Common
 					Directory.CreateDirectory(directoryName);
 				}
 				m_TraceFileName = string.Format(@"{0}\{1}_{2}_Trace.trc", directoryName, Process.GetCurrentProcess().Id, AppDomain.CurrentDomain.Id);
+				if (m_TraceWriter != null)
+					m_TraceWriter.Close();
 				m_TraceStream = new FileStream(m_TraceFileName, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+				m_TraceStream.Seek(0, SeekOrigin.End);
 				m_TraceWriter = new StreamWriter(m_TraceStream);
 				m_TraceFileDate = DateTime.Now.Date; 
 			}
@@ -154,12 +160,12 @@ namespace Garvidor.Common
 					// Step back over the closing tag and its line break so it can be rewritten after the new entry
 					m_ExceptionWriter.BaseStream.Seek(-1 * (EXCEPTION_END_TAG.Length + 2) , SeekOrigin.Current);
 					m_ExceptionWriter.WriteLine(@"<exception>");
-					m_ExceptionWriter.WriteLine(string.Format(@"<message>{0}</message>", e_Exception.Message));
-					m_ExceptionWriter.WriteLine(string.Format(@"<stackTrace>{0}</stackTrace>", e_Exception.StackTrace));
+					m_ExceptionWriter.WriteLine(string.Format(@"<message>{0}</message>", SecurityElement.Escape(e_Exception.Message)));
+					m_ExceptionWriter.WriteLine(string.Format(@"<stackTrace>{0}</stackTrace>", SecurityElement.Escape(e_Exception.StackTrace)));
 					m_ExceptionWriter.WriteLine(string.Format(@"<machinetime>{0}</machinetime>", DateTime.Now.ToString()));
-					m_ExceptionWriter.WriteLine(string.Format(@"<source>{0}</source>", e_Exception.Source));
+					m_ExceptionWriter.WriteLine(string.Format(@"<source>{0}</source>", SecurityElement.Escape(e_Exception.Source)));
 					if (e_Exception.InnerException != null)
-						m_ExceptionWriter.WriteLine(string.Format(@"<innerexception>{0}</innerexception>", e_Exception.InnerException.ToString()));
+						m_ExceptionWriter.WriteLine(string.Format(@"<innerexception>{0}</innerexception>", SecurityElement.Escape(e_Exception.InnerException.ToString())));
 					if (e_Exception is BaseException)
 					{
 						m_ExceptionWriter.WriteLine(string.Format(@"<module>{0}</module>", (e_Exception as BaseException).Module));
@@ -192,7 +198,7 @@ namespace Garvidor.Common
 				SetupExceptionFile();
 				m_ExceptionWriter.BaseStream.Seek(-1 * (EXCEPTION_END_TAG.Length + 2) , SeekOrigin.Current);
 				m_ExceptionWriter.WriteLine(@"<exception>");
-				m_ExceptionWriter.WriteLine(string.Format(@"<message>{0}</message>", Message));
+				m_ExceptionWriter.WriteLine(string.Format(@"<message>{0}</message>", SecurityElement.Escape(Message)));
 				m_ExceptionWriter.WriteLine(@"</exception>");
 				m_ExceptionWriter.WriteLine(EXCEPTION_END_TAG);
 				m_ExceptionWriter.Flush();
