@@ -106,13 +106,13 @@ namespace Garvidor.Common.BaseEntities
 
         public static bool operator >(Currency x, Currency y)
         {
-            return x.innerValue > y.innerValue;
+            return (x == null ? 0 : x.innerValue) > (y == null ? 0 : y.innerValue);
 
         }
 
         public static bool operator <(Currency x, Currency y)
         {
-            return x.innerValue < y.innerValue;
+            return (x == null ? 0 : x.innerValue) < (y == null ? 0 : y.innerValue);
         }
 
         public static Currency operator +(Currency x, Currency y)
@@ -160,6 +160,7 @@ namespace Garvidor.Common.BaseEntities
                 if (obj != null && obj is Currency) return this.innerValue == ((Currency)obj).innerValue;
             }
             catch (Exception) { return false; }
+            if (obj is int || obj is decimal) return this.innerValue == Convert.ToDouble(obj);
             return this.innerValue.Equals(obj);
         }
 
