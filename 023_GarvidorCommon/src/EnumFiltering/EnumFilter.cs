@@ -58,6 +58,10 @@ namespace Garvidor.Common.EnumFiltering
             {
                 result.AddRange(FilterSingleCountryCode(type, CountryCodeEnum.SG));
             }
+            if ((cc & CountryCodeEnum.MT) == CountryCodeEnum.MT)
+            {
+                result.AddRange(FilterSingleCountryCode(type, CountryCodeEnum.MT));
+            }
 
             return result.ToArray();
         }
@@ -197,6 +201,10 @@ namespace Garvidor.Common.EnumFiltering
             if ((cc & CountryCodeEnum.SG) == CountryCodeEnum.SG)
             {
                 result.AddRange(ApplySingleCountryCodeFilter(type, enums, CountryCodeEnum.SG));
+            }
+            if ((cc & CountryCodeEnum.MT) == CountryCodeEnum.MT)
+            {
+                result.AddRange(ApplySingleCountryCodeFilter(type, enums, CountryCodeEnum.MT));
             }
             return result.ToArray();
         }
