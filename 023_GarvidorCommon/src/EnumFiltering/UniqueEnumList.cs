@@ -6,6 +6,7 @@ namespace Garvidor.Common.EnumFiltering
     internal class UniqueEnumList : IEnumerable<Enum>, IEnumerator<Enum>
     {
         private List<Enum> m_innerList;
+        private IEnumerator<Enum> m_enumerator;
 
         internal UniqueEnumList()
         {
@@ -19,7 +20,8 @@ namespace Garvidor.Common.EnumFiltering
 
         internal UniqueEnumList(IEnumerable<Enum> collection)
         {
-            m_innerList = new List<Enum>(collection);
+            m_innerList = new List<Enum>();
+            AddRange(collection);
         }
 
         internal void Add(Enum e)
@@ -57,31 +59,39 @@ namespace Garvidor.Common.EnumFiltering
         {
             get
             {
-                return GetEnumerator().Current;
+                return m_enumerator == null ? null : m_enumerator.Current;
             }
         }
 
         public void Dispose()
         {
-            GetEnumerator().Dispose();
+            if (m_enumerator != null)
+            {
+                m_enumerator.Dispose();
+                m_enumerator = null;
+            }
         }
 
         object System.Collections.IEnumerator.Current
         {
             get
             {
-                return GetEnumerator().Current;
+                return Current;
             }
         }
 
         public bool MoveNext()
         {
-            return GetEnumerator().MoveNext();
+            if (m_enumerator == null)
+            {
+                m_enumerator = m_innerList.GetEnumerator();
+            }
+            return m_enumerator.MoveNext();
         }
 
         public void Reset()
         {
-            GetEnumerator().Reset();
+            m_enumerator = m_innerList.GetEnumerator();
         }
     }
 }
