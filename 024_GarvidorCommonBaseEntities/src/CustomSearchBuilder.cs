@@ -43,7 +43,7 @@ namespace Garvidor.Common.BaseEntities
 
 			foreach(Type t in BaseEntity.Assembly.GetTypes())
 			{
-				if(t.Name == SourceEntity.Name)
+				if(t.FullName == SourceEntity.FullName)
 				{
 					bFound = true;
 					break;
