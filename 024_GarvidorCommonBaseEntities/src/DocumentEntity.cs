@@ -332,7 +332,7 @@ namespace Garvidor.Common.BaseEntities
             System.Xml.XmlDocument xDoc = new System.Xml.XmlDocument();
             xDoc.XmlResolver = null;
 
-            System.IO.Stream stream = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(xmlData));
+            System.IO.TextReader stream = new StringReader(xmlData);
 
             try
             {

@@ -32,6 +32,19 @@ namespace Garvidor.Tests.BaseEntities
         }
 
         [Fact]
+        public void LoadFromXml_KeepsAccentedLettersOfAnElementsOuterXml()
+        {
+            Customer customer = new Customer();
+            customer.Attributes["Name"].Value = "Peña Hermanos";
+            System.Xml.XmlDocument stored = new System.Xml.XmlDocument();
+            stored.LoadXml(customer.ToXml(XmlOutputFlags.IncludeOIDs));
+
+            Customer copy = new Customer();
+            copy.LoadFromXml(stored.DocumentElement.OuterXml);
+            Assert.Equal("Peña Hermanos", copy.Attributes["Name"].Value);
+        }
+
+        [Fact]
         public void AssociationLists_KeepDeletedEntitiesForTheSaveAndSortByAttribute()
         {
             Order order = TestOrders.Create();
