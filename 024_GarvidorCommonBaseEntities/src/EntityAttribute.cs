@@ -112,23 +112,23 @@ namespace Garvidor.Common.BaseEntities
 					}
 					if(_decline==false)
 					{
-						m_Value=value;
-						if(m_Value!=null)
+						if(value!=null)
 						{
 							// Exact type or any assignable subtype passes, for example a string
 							// for an object-typed attribute.
-							if ( m_Value.GetType() != AttributeType 
-								&&  AttributeType.IsInstanceOfType(m_Value) == false )
-								throw new BaseEntityException("Cannot set attribute "+this.Name+" with type "+m_Value.GetType().Name+"; expecting type "+this.AttributeType.Name);
+							if ( value.GetType() != AttributeType 
+								&&  AttributeType.IsInstanceOfType(value) == false )
+								throw new BaseEntityException("Cannot set attribute "+this.Name+" with type "+value.GetType().Name+"; expecting type "+this.AttributeType.Name);
 							m_State=AttributeState.Dirty;
 						}
 						else
 						{
 							m_State = AttributeState.Null;
 						}
+						m_Value=value;
 					}
 					else
-						throw new BaseEntityException("Attribute "+m_Name+" cannot be set to '"+value.ToString()+"'");
+						throw new BaseEntityException("Attribute "+m_Name+" cannot be set to '"+value+"'");
 				}
 				// A second edit goes from Dirty to Dirty and raises nothing, and OnAfterLoad and
 				// OnAfterSave never raise this event.
@@ -142,9 +142,9 @@ namespace Garvidor.Common.BaseEntities
 			get
 			{
 				string _Values=string.Empty;
-				if(m_Type.IsEnum==true)
+				if(m_Type.IsEnum==true && this.Value!=null)
 				{
-					CultureInfo ui =  Thread.CurrentThread.CurrentCulture;
+					CultureInfo ui =  Thread.CurrentThread.CurrentUICulture;
 					try
 					{
 						// The key is the enum's full type name plus the member name, for example

@@ -45,6 +45,14 @@ namespace Garvidor.Tests.BaseEntities
         }
 
         [Fact]
+        public void Attribute_RefusingAValueOfAnotherType_KeepsItsValue()
+        {
+            OrderLine bolt = (OrderLine)TestOrders.Create().Associated["Lines"].AsList[0];
+            Assert.Throws<BaseEntityException>(() => bolt.Attributes["Qty"].Value = "two");
+            Assert.Equal(2, bolt.Attributes["Qty"].Value);
+        }
+
+        [Fact]
         public void AssociationLists_KeepDeletedEntitiesForTheSaveAndSortByAttribute()
         {
             Order order = TestOrders.Create();
