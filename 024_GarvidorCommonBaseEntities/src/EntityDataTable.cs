@@ -31,6 +31,8 @@ namespace Garvidor.Common.BaseEntities
 		{
 			if (lst.Count > 0)
 			{
+				int[] assocColCounts = null;
+
 				if ((flags & EntityDataTableFlags.IncludeOBIDs) == EntityDataTableFlags.IncludeOBIDs)
 					m_DataTable.Columns.Add(new DataColumn("OBID"));
 
@@ -57,8 +59,11 @@ namespace Garvidor.Common.BaseEntities
 
 				if (AdditionalAssociations != null && AdditionalAssociations.Length > 0)
 				{
+					assocColCounts = new int[AdditionalAssociations.Length];
+					int nAssoc = 0;
 					foreach(string strAssoc in AdditionalAssociations)
 					{
+						int nColsBefore = m_DataTable.Columns.Count;
 						Association assoc = ((DocumentEntity)lst[0]).Associated[strAssoc];
 						string strClassName = assoc.ClassName;
 						Type objType = ((DocumentEntity) lst[0]).GetType();
@@ -71,6 +76,7 @@ namespace Garvidor.Common.BaseEntities
 							foreach (EntityAttribute attr in objDocEnt.Attributes)
 								m_DataTable.Columns.Add(new DataColumn(attr.Name));
 						}
+						assocColCounts[nAssoc++] = m_DataTable.Columns.Count - nColsBefore;
 					}
 				}
 
@@ -79,6 +85,7 @@ namespace Garvidor.Common.BaseEntities
 				{
 					DataRow row = m_DataTable.NewRow();
 					int i = 0;
+					int nAssocIdx = 0;
 
 					if ((flags & EntityDataTableFlags.IncludeOBIDs) == EntityDataTableFlags.IncludeOBIDs)
 						row[i++] = ent.OID.OBID.ToString();
@@ -121,6 +128,9 @@ namespace Garvidor.Common.BaseEntities
 									else
 										row[i++] = null;
 							}
+							else
+								i += assocColCounts[nAssocIdx];
+							nAssocIdx++;
 						}
 
 					m_DataTable.Rows.Add(row);
