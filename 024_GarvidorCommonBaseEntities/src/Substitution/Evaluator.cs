@@ -70,7 +70,7 @@ namespace Garvidor.Common.BaseEntities.Substitution
 
     public void AddPreProcessor(string search, string replace)
     {
-      m_Preprocessors.Add(String.Format(search+"="+replace ));
+      m_Preprocessors.Add(search+"="+replace);
     }
 
     public string EvaluateString(string inputString, bool formatResult)
@@ -198,7 +198,7 @@ namespace Garvidor.Common.BaseEntities.Substitution
       if(sp!=null)
       {
         if(sp is FunctionParameter)
-          return sp.DoSubstitute(EvaluateString(result.Arguments,false));
+          return sp.DoSubstitute(result.Arguments);
         else
           return sp.DoSubstitute(result.Block);
       }
