@@ -181,7 +181,7 @@ namespace Garvidor.Common
 					do
 					{
 						byte[] bufferUncompressed = new byte[entry.Size];
-						bytesRead = zipStream.Read(bufferUncompressed, (int) entry.Offset, (int) entry.Size);
+						bytesRead = zipStream.Read(bufferUncompressed, 0, (int) entry.Size);
 						outputStream.Write(bufferUncompressed, 0, bytesRead);
 					} while(bytesRead > 0);
 					
