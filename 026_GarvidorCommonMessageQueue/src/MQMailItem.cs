@@ -134,11 +134,17 @@ namespace Garvidor.Common.MessageQueue {
 
 				if (msg.MessageLength > 0) {
 
-					string tempMessage = null;
-					tempMessage = msg.ReadString(msg.MessageLength);
+					System.Text.StringBuilder sb = new System.Text.StringBuilder();
+					while (msg.DataLength > 0) {
+						sb.Append(msg.ReadString(1));
+					}
+					string tempMessage = sb.ToString();
 
 					if (tempMessage.StartsWith("<MsgData>")) {
 						if (tempMessage.IndexOf("</Header>") < 0) {
+							if (loadEntireMessage || msg.MessageLength >= msg.TotalMessageLength) {
+								throw new Garvidor.Common.MessageQueue.MQException("The mail message on the queue does not contain a complete header.");
+							}
 							continue; // we need more data, the header is not loaded yet.
 						} else {
 							// header is completely loaded.
@@ -151,7 +157,7 @@ namespace Garvidor.Common.MessageQueue {
 					int startIndex = tempMessage.IndexOf("<Header>");
 					int endIndex = tempMessage.IndexOf("</Header>");
 
-					m_header = tempMessage.Substring(startIndex, endIndex);
+					m_header = tempMessage.Substring(startIndex, endIndex - startIndex + "</Header>".Length);
 
 					if (loadEntireMessage) {
 						this.Message = tempMessage;

@@ -29,6 +29,9 @@ namespace IBM.WMQ
 
         public int DataLength { get { return data.Length - position; } }
 
+        /// <summary>The length of the message on the queue, truncated part included.</summary>
+        public int TotalMessageLength { get; internal set; }
+
         internal static Encoding EncodingOf(int ccsid)
         {
             switch (ccsid)

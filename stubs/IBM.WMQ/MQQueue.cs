@@ -96,6 +96,7 @@ namespace IBM.WMQ
                 message.ReasonCode = ReasonCode;
                 throw new MQException(MQC.MQCC_WARNING, ReasonCode);
             }
+            message.TotalMessageLength = bytes.Length;
             if (truncated)
                 Array.Resize(ref bytes, maxMessageSize);
             message.Load(bytes, FromHex(IdOf(file)), CcsidOf(file));
