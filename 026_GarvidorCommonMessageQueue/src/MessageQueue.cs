@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Text;
 using Garvidor.Common;
 using IBM.WMQ;
 
@@ -309,7 +310,11 @@ namespace Garvidor.Common.MessageQueue {
                 m_Queue.Get(msg, queueGetMessageOptions);
 
                 if (msg.MessageLength > 0) {
-                    MsgData = msg.ReadString(msg.MessageLength);
+                    StringBuilder sb = new StringBuilder();
+                    while (msg.DataLength > 0) {
+                        sb.Append(msg.ReadString(1));
+                    }
+                    MsgData = sb.ToString();
                 }
 
                 MessageID = msg.MessageId;
