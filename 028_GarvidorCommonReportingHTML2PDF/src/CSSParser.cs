@@ -128,18 +128,23 @@ namespace Garvidor.Common.Reporting.HTML2PDF
 						{
 							string tmp=S.Replace(";","");
 							// now split the string into the key and the value
-							string[] KeyValue = tmp.Split(':');
+							string[] KeyValue = tmp.Split(new char[] {':'},2);
 							if (KeyValue.Length==2)
 							{
 								// add it into the hashtable
-								HT.Add(KeyValue[0].ToUpper().Trim(),KeyValue[1].Trim());
+								HT[KeyValue[0].ToUpper().Trim()]=KeyValue[1].Trim();
 							}
 						}
 					}
 					// finally - add the HT (hashtable) that holds the attributes for the
 					// entire style into the m_ParsedStyles table.  We can then refer
 					// to this information when extracting data.
-					m_ParsedStyles.Add(StyleName.ToUpper(),HT);
+					Hashtable Existing=(Hashtable)m_ParsedStyles[StyleName.ToUpper()];
+					if (Existing==null)
+						m_ParsedStyles.Add(StyleName.ToUpper(),HT);
+					else
+						foreach(DictionaryEntry DE in HT)
+							Existing[DE.Key]=DE.Value;
 				}
 			}
 			// if any exception is generated, eat it but state what it was.
