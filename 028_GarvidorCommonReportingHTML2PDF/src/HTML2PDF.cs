@@ -229,7 +229,7 @@ namespace Garvidor.Common.Reporting.HTML2PDF
 
 		private Siberix.Graphics.Font GetSiberixFont(string fontFamily, string fontWeight, string fontStyle, int fontSize)
 		{
-			switch ((fontFamily != null ? fontFamily.ToUpper() : string.Empty)
+			switch ((fontFamily != null ? fontFamily.ToUpper().Replace(" ", "") : string.Empty)
 				+ (fontWeight != null ? fontWeight.ToUpper() : string.Empty)
 				+ (fontStyle != null ? fontStyle.ToUpper() : string.Empty))
 			{
@@ -288,7 +288,11 @@ namespace Garvidor.Common.Reporting.HTML2PDF
 				case("WINGDING"):
 					return new Siberix.Graphics.Fonts.Wingding(fontSize);
 				default:
-					return GetCurrentFont();
+					if (fontFamily == null && (fontWeight != null || fontStyle != null))
+					{
+						return GetSiberixFont(GetCurrentFont().GetType().Name.Replace("Bold", "").Replace("Italic", ""), fontWeight, fontStyle, fontSize);
+					}
+					return (Siberix.Graphics.Font)Activator.CreateInstance(GetCurrentFont().GetType(), fontSize);
 			}
 		}
 		#endregion		
@@ -380,7 +384,7 @@ namespace Garvidor.Common.Reporting.HTML2PDF
 					else
 					{
 						bIsStartTag = true;
-						int EndPos = Temp.IndexOfAny(new char[]{'>',' '});
+						int EndPos = Temp.IndexOfAny(new char[]{'>',' ','/'});
 						TagType = Temp.Substring(1, EndPos - 1);
 					}
 				}
@@ -523,6 +527,7 @@ namespace Garvidor.Common.Reporting.HTML2PDF
 		private Stack m_ObjectStack = new Stack();
 		private Stack m_StyleStack = new Stack();
 		private Stack m_TableStack = new Stack();
+		private Stack m_ClassStyleStack = new Stack();
 
 		private Siberix.Report.HorizontalAlignment GetCurrentAlignment()
 		{
@@ -823,7 +828,7 @@ namespace Garvidor.Common.Reporting.HTML2PDF
 					// Now process the Hyperlink part
 					string Href = (TagAttributes["HREF"] != null) ? (string)TagAttributes["HREF"] : string.Empty;
 					m_Hyperlink = new Hyperlink(Href);
-					NewText.AddContent(Href, m_Hyperlink);
+					NewText.AddContent(string.Empty, m_Hyperlink);
 
 					ObjectStackObject ObjStack = new ObjectStackObject();
 					ObjStack.PopStyleToo = StyleAddedToStack;
@@ -844,7 +849,10 @@ namespace Garvidor.Common.Reporting.HTML2PDF
 			if (bIsStartTag)
 			{
 				ProcessText( "&#10;", true);
-				SetFontOptionsFromStyle (sTagType.Trim(),true);
+				if (SetFontOptionsFromStyle (sTagType.Trim(),true) == null)
+				{
+					m_StyleStack.Push(CopyCurrentStyle());
+				}
 			}
 			else
 			{
@@ -1548,8 +1556,21 @@ namespace Garvidor.Common.Reporting.HTML2PDF
 			}
 		}
 
+		private void Process_ClassStyle(bool IsStartTag, bool StyleAdded)
+		{
+			if (IsStartTag)
+			{
+				m_ClassStyleStack.Push(StyleAdded);
+			}
+			else if (m_ClassStyleStack.Count > 0 && (bool)m_ClassStyleStack.Pop())
+			{
+				m_StyleStack.Pop();
+			}
+		}
+
 		private void Process_DIV_P(string FullTag, string TagType, bool IsStartTag, bool StyleAdded, string Class)
 		{
+			Process_ClassStyle(IsStartTag, StyleAdded);
 
 		}
 
@@ -1744,7 +1765,7 @@ namespace Garvidor.Common.Reporting.HTML2PDF
 						{
 							iHeight = HelperFunctions.ExtractSizeFromString(sHeight, TheImage.Height, m_Errors);
 							NewImage.Height = new DirectHeight(iHeight);
-							if (bWidthSet)
+							if (sWidth == null)
 							{
 								NewImage.Width = new DirectWidth(iHeight / ImageRatio);
 							}
@@ -1887,7 +1908,7 @@ namespace Garvidor.Common.Reporting.HTML2PDF
 
 					IText WatermarkText = TheMark.AddText(0, 0, (float)-55);
 					WatermarkText.Style = new Siberix.Report.Text.Style(new Siberix.Graphics.Fonts.Arial(System.Convert.ToInt32(WatermarkTextSize)), new Siberix.Graphics.SolidColorBrush(RetColor));
-					WatermarkText.AddContent(sTemp);
+					WatermarkText.AddContent(HelperFunctions.ExtractDirectiveValue(Directive.Trim()));
 
 				}
 			}
@@ -1982,6 +2003,7 @@ namespace Garvidor.Common.Reporting.HTML2PDF
 					case "H2":
 					case "H3":
 						Process_Hx(FullTag, TagType, IsStartTag);
+						Process_ClassStyle(IsStartTag, IsStyleApplied);
 						break;
 					case "A":
 						Process_A(FullTag, TagType, IsStartTag, IsStyleApplied, Class);
@@ -1997,11 +2019,15 @@ namespace Garvidor.Common.Reporting.HTML2PDF
 						break;
 					case "IMG":
 						Process_IMG(FullTag, TagType, IsStartTag);
+						if (IsStyleApplied)
+						{
+							m_StyleStack.Pop();
+						}
 						break;
 					case "B":
-						
-						break;
 					case "I":
+						Process_ClassStyle(IsStartTag, IsStyleApplied);
+						
 						break;
 					case "FONT":
 						Process_Font(FullTag, TagType, IsStartTag, IsStyleApplied);

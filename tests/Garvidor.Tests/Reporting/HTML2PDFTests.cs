@@ -36,6 +36,18 @@ namespace Garvidor.Tests.Reporting
         }
 
         [Fact]
+        public void ConvertHTML_AppliesAClassThatSetsOnlyTheSizeToItsParagraphAlone()
+        {
+            HTML2PDF converter = new HTML2PDF("<p class=\"BIG\">Large</p><p>Small</p>", "<p>h</p>", "<p>f</p>", ".BIG { font-size: 20pt; }");
+            using (PdfDocument document = PdfDocument.Open(converter.ConvertHTML().ToArray()))
+            {
+                var words = document.GetPage(1).GetWords().ToDictionary(w => w.Text, w => w.Letters[0].PointSize);
+                Assert.Equal(20, words["Large"]);
+                Assert.Equal(10, words["Small"]);
+            }
+        }
+
+        [Fact]
         public void MultiSectionPDF_PutsEachSectionOnItsOwnPagesWithItsOwnHeader()
         {
             MultiSectionPDF multi = new MultiSectionPDF();
