@@ -120,6 +120,7 @@ namespace Garvidor.Common.Reporting.HTML2PDF {
                         "Exception caught in ExtractHeightFromString.  String: {0}. Exception: {1}",
 						Input,
 						ex.ToString()));
+                RetVal=DefaultSize;
             }
             return RetVal;
         }
@@ -165,6 +166,7 @@ namespace Garvidor.Common.Reporting.HTML2PDF {
 					ErrorLog.Add(string.Format(
 						"Exception caught in ExtractSizeFromString.  String: {0}. Exception: {1}",
 						Input,ex.ToString()));
+				RetVal=DefaultSize;
 			}
 			return RetVal;
 		}
