@@ -53,7 +53,7 @@ namespace Garvidor.Common.Reporting.HTML2PDF
             }
 
             MemoryStream msRetVal = new MemoryStream();
-            m_Report.Publish(msRetVal, FileFormat.PDF);
+            Report.Publish(msRetVal, FileFormat.PDF);
 
             return msRetVal;
         }
