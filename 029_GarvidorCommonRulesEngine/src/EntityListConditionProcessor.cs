@@ -91,6 +91,11 @@ namespace Garvidor.Common.RulesEngine
                         listObject = ((EntityParameter)aParam).GetEntityOrAttribute(aListItem, ref outError);
                     }
 
+                    if (listObject == null && !string.IsNullOrEmpty(outError))
+                    {
+                        throw new RulesEngineException(outError);
+                    }
+
                     if (listObject != null)
                     {
                         if (listObject.GetType() != typeof(EntityList))
@@ -104,7 +109,7 @@ namespace Garvidor.Common.RulesEngine
 
                         foreach (DocumentEntity aEntity in (EntityList)listObject)
                         {
-                            if (subclass != null && type == null)
+                            if (!string.IsNullOrEmpty(subclass) && type == null)
                             {
                                 Type entityType = aEntity.GetType();
                                 type = entityType.Assembly.GetType(subclass, false, true);
