@@ -68,7 +68,7 @@ namespace Garvidor.Common.RulesEngine
                         aList = new EntityList(0, (oEntity as EntityList).ValidType, null);
                         foreach (DocumentEntity ent in (oEntity as EntityList))
                         {
-                            if (filterSubclass != null && subclassType == null)
+                            if (filterSubclass != null && filterSubclass != "" && subclassType == null)
                             {
                                 Type entityType = ent.GetType();
                                 subclassType = entityType.Assembly.GetType(filterSubclass, false, true);
@@ -125,7 +125,7 @@ namespace Garvidor.Common.RulesEngine
                                 StringEvaluator EvaluateIteration = CloneEvaluator();
                                 EvaluateIteration.AddParameter(itemParm);
                                 string Expression = templateNormal;
-                                if (doAltItem == true && templateAlt != null)
+                                if (doAltItem == true && templateAlt != null && templateAlt != "")
                                     Expression = templateAlt;
                                 Output.Append(EvaluateIteration.EvaluateString(Expression));
                                 doAltItem = !doAltItem;
