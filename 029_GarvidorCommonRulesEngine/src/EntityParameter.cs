@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Text.RegularExpressions;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.Configuration;
 
@@ -277,7 +278,11 @@ namespace Garvidor.Common.RulesEngine
                     foreach (EntityAttribute entAttribute in e.Attributes)
                     {
                         if (f.IndexOf(entAttribute.Name) != -1 && entAttribute.Value != null)
-                            f = f.Replace(entAttribute.Name, entAttribute.Value.ToString());
+                        {
+                            string attrValue = entAttribute.Value.ToString();
+                            string pattern = "'[^']*'|(?<![\\w])" + Regex.Escape(entAttribute.Name) + "(?![\\w])";
+                            f = Regex.Replace(f, pattern, delegate(Match m) { return m.Value.StartsWith("'") ? m.Value : attrValue; });
+                        }
                     }
 
                     AxTrace.TraceMessage("Expression to evaluate : " + f);
@@ -438,6 +443,7 @@ namespace Garvidor.Common.RulesEngine
                             strReplace = string.Format("{0}{1}{2}", "{", (returnObject as DocumentEntity).OID.OBID.ToString(), "}");
                             break;
                         case "PERISTSTATE":
+                        case "PERSISTSTATE":
                             strReplace = (returnObject as DocumentEntity).PersistState.ToString();
                             break;
                         case "COUNT":
@@ -563,7 +569,7 @@ namespace Garvidor.Common.RulesEngine
                     else
                         o = (returnObject as DocumentEntity).Associated[strToken].AsObject;
                     if (helperOn && o == null)
-                        o = CreateAssociated(returnObject as DocumentEntity, strToken, finalType, inExpression);
+                        o = CreateAssociated(returnObject as DocumentEntity, strToken, null, inExpression);
 
                     // If an object we are unsure about does not turn up, return null.  We may not have found the object type,
                     // or it may not exist at all on the template hierarchy
