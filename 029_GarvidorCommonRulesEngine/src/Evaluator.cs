@@ -290,7 +290,7 @@ namespace Garvidor.Common.RulesEngine
                     nNest -= 1;
             }
 
-            if (start < str.Length)
+            if (start < str.Length || al.Count > 0)
                 al.Add(str.Substring(start, str.Length - start));
 
             return (string[])al.ToArray(typeof(string));
