@@ -89,6 +89,7 @@ namespace Garvidor.Common.RulesEngine
             while (nOrderLevel != 0 && nOrderLevel < nMaxSeq)
             {
                 bool bLevelSuccess = false;
+                Rule failedRule = null;
 
                 foreach (Rule rule in m_lstRules)
                 {
@@ -104,16 +105,19 @@ namespace Garvidor.Common.RulesEngine
                         bool bCompareResult = (bool)parser.EvaluateExpression(sCompareExpr, rule.VarType, false, null);
                         if (bCompareResult)
                         {
+                            OnRulePassed(new RuleValidationEventArgs(rule, true));
                             bLevelSuccess = true;
                             nOrderLevel++;
                             break;
                         }
+                        failedRule = rule;
                     }
                 }
 
                 if (!bLevelSuccess)
                 {
                     AxTrace.TraceMessage("Rules at sequence " + nOrderLevel.ToString() + " failed");
+                    OnRuleFailed(new RuleValidationEventArgs(failedRule, true));
                     break;
                 }
             }

@@ -43,9 +43,14 @@ namespace Garvidor.Tests.RulesEngine
         {
             RuleGroup group = new RuleGroup();
             group.AddParameter(new DocumentRuleParameter("$Document", Document("A100"), Guid.Empty));
+            int passed = 0, failed = 0;
+            group.RulePassed += delegate { passed++; };
+            group.RuleFailed += delegate { failed++; };
 
             Assert.True(group.EvaluateRules(new[] { new Rule("$Document.Root.AssessmentNumber==A100", 1, TypeCode.String), new Rule("2+3*2>=8 && 1<2", 2, TypeCode.Int32) }));
             Assert.False(group.EvaluateRules(new[] { new Rule("$Document.Root.AssessmentNumber==A100", 1, TypeCode.String), new Rule("(2+3)*2<8", 2, TypeCode.Int32) }));
+            Assert.Equal(3, passed);
+            Assert.Equal(1, failed);
         }
 
         [Fact]
