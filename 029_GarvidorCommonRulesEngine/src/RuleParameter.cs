@@ -52,7 +52,7 @@ namespace Garvidor.Common.RulesEngine
         {
             string sParameterValue = inExpression;
 
-            while (sParameterValue.IndexOf(m_sName) > -1)
+            if (sParameterValue.IndexOf(m_sName) > -1)
             {
                 sParameterValue = sParameterValue.Replace(m_sName, m_Value.ToString());
             }
