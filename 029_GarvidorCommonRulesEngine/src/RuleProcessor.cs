@@ -69,6 +69,8 @@ namespace Garvidor.Common.RulesEngine
             m_sName = Name;
             m_sDescription = Description;
             m_Attributes = new Hashtable();
+            m_lstProcessors = new ArrayList();
+            m_lstParameters = new ArrayList();
         }
 
         protected string AttributeValue(string TagName)
