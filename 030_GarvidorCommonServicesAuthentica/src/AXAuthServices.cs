@@ -100,11 +100,10 @@ Email    : {2}".Replace("\r\n", "\n");
         /// <returns>The AuthResult.</returns>
         public static AuthResult DeleteUser(System.Guid changingUserId, string companyCode, string userName)
         {
+            BusinessRole busRole = GetBusinessRole(companyCode, userName);
             var result = Provider.DeleteUser(companyCode, userName);
             if (result == AuthResult.Success)
             {
-                BusinessRole busRole = GetBusinessRole(companyCode, userName);
-
                 AuthDBServices.WriteAuditAction(changingUserId, busRole, AuditActionEnum.DeleteUser, "User deleted");
             }
 
