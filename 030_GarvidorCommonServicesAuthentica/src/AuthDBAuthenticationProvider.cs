@@ -97,11 +97,10 @@ namespace Garvidor.Common.Services.Authentication
 
             BusinessRole busRole = null;
 
-            AuthResult authResult = ValidateUser(CompanyCode, UserName, OldPassword, null, out busRole);
+            AuthResult authResult = ValidateUser(CompanyCode, UserName, OldPassword, null, out busRole, true);
 
             if (authResult != AuthResult.Success &&
-                 authResult != AuthResult.PasswordExpired &&
-                 authResult != AuthResult.AccountLockedOut)  // not a password related problem
+                 authResult != AuthResult.PasswordExpired)  // not a password related problem
             {
                 return authResult;
             }
@@ -126,11 +125,10 @@ namespace Garvidor.Common.Services.Authentication
                 throw new ArgumentException("NewPassword");
 
             BusinessRole busRole = null;
-            AuthResult authResult = ValidateUser(CompanyCode, UserName, Password, null, out busRole);
+            AuthResult authResult = ValidateUser(CompanyCode, UserName, Password, null, out busRole, true);
 
             if (authResult != AuthResult.Success &&
-                 authResult != AuthResult.PasswordExpired &&
-                 authResult != AuthResult.AccountLockedOut)  // not a password related problem
+                 authResult != AuthResult.PasswordExpired)  // not a password related problem
             {
                 return authResult;
             }
@@ -525,7 +523,7 @@ namespace Garvidor.Common.Services.Authentication
                 EntityList<RoleDefinition> roles = null;
                 if (CompanyCode == null)
                 {
-                    roles = (EntityList<RoleDefinition>)ps.Search("UPPER(ApplicationName) = UPPER(:appName) and UPPER(Rolename)=UPPER(:roleName)", null, typeof(RoleDefinition), new String[] { "appName", "rolename" }, new Object[] { Application, RoleName }, 0);
+                    roles = (EntityList<RoleDefinition>)ps.Search("UPPER(ApplicationName) = UPPER(:appName) and UPPER(Rolename)=UPPER(:roleName) and companycode is null", null, typeof(RoleDefinition), new String[] { "appName", "rolename" }, new Object[] { Application, RoleName }, 0);
                 }
                 else
                 {
@@ -786,7 +784,7 @@ namespace Garvidor.Common.Services.Authentication
         {
             using (AuthServicePersistence ps = new AuthServicePersistence())
             {
-                EntityList<RoleDefinition> roleDefs = (EntityList<RoleDefinition>)ps.SearchDistinct("obid in (select roledefinition_fk from rolemembership where userdefinition_fk=:userId) and UPPER(rolename)=UPPER(:groupName) and applicationname is null and companycode is null", new string[] { "RoleName" }, null, typeof(RoleDefinition), new String[] { "userId", "groupName", "applicationName" }, new Object[] { user.OBID, GroupName }, 0);
+                EntityList<RoleDefinition> roleDefs = (EntityList<RoleDefinition>)ps.SearchDistinct("obid in (select roledefinition_fk from rolemembership where userdefinition_fk=:userId) and UPPER(rolename)=UPPER(:groupName) and applicationname is null and companycode is null", new string[] { "RoleName" }, null, typeof(RoleDefinition), new String[] { "userId", "groupName" }, new Object[] { user.OBID, GroupName }, 0);
                 return roleDefs.Count > 0;
             }
         }
@@ -1226,6 +1224,8 @@ namespace Garvidor.Common.Services.Authentication
                 try
                 {
                     CompanyDefinition coDef = GetCompanyDefinition(ps, companyCode);
+                    if (coDef == null)
+                        return AuthResult.CompanyNotFound;
 
                     passwordValidityDays = coDef.PasswordValidity;
                     passwordExpiryNotificationDays = coDef.PasswordExpiryNotification;

@@ -75,6 +75,7 @@ namespace Garvidor.Tests.Authentication
                 Assert.Equal(AuthResult.InvalidCredentials, Validate(company, "ann", "Wrong" + i));
             Assert.Equal(AuthResult.AccountLockedOut, Validate(company, "ann", "Wrong3"));
             Assert.Equal(AuthResult.AccountLockedOut, Validate(company, "ann", GoodPassword));
+            Assert.Equal(AuthResult.AccountLockedOut, AXAuthServices.UnlockPassword(company, "ann", "Wrong4"));
 
             Assert.Equal(AuthResult.Success, AXAuthServices.UnlockPassword(company, "ann", GoodPassword));
             Assert.Equal(AuthResult.Success, Validate(company, "ann", GoodPassword));
