@@ -75,7 +75,7 @@ namespace Garvidor.Common.Services.Authentication.AuthDBProvider
 
             // parse configuration settings
             Provider.PasswordAttemptsBeforeLockout = Convert.ToInt32(
-                GetConfigValue(config["maxInvalidPasswordAttemps"], "5"));
+                GetConfigValue(config["maxInvalidPasswordAttempts"], GetConfigValue(config["maxInvalidPasswordAttemps"], "5")));
             Provider.PasswordAttemptWindow = Convert.ToInt32(
                 GetConfigValue(config["passwordAttemptWindow"], "10"));
             Provider.MinRequiredNonAlphanumericCharacters = Convert.ToInt32(
@@ -174,6 +174,8 @@ namespace Garvidor.Common.Services.Authentication.AuthDBProvider
                     EventLogWriter.WriteToApplicationLog(Guid.Empty, "Membership Provider", e2, EventLogEntryType.Error, 2001);
                     throw;
                 }
+                if (status == MembershipCreateStatus.Success)
+                    return GetUser(username, false);
                 return null;
             }
         }
@@ -209,7 +211,7 @@ namespace Garvidor.Common.Services.Authentication.AuthDBProvider
 
         /// <summary>
         /// Takes a full set of user definitions from the provider and paginates
-        /// the items into a MembershipUserCollection, returning the number of records in the page.
+        /// the items into a MembershipUserCollection, returning the total number of matching records.
         /// </summary>
         MembershipUserCollection PageResults(int pageIndex, int pageSize, IEnumerable<UserDefinition> userDefs, out int totalRecords)
         {
@@ -223,20 +225,17 @@ namespace Garvidor.Common.Services.Authentication.AuthDBProvider
             foreach (UserDefinition def in userDefs)
             {
                 // compare the record index against the page start
-                if (totalRecs >= indexStart)
+                if (totalRecs >= indexStart && totalRecs <= indexEnd)
                 {
                     // convert from user definition to MembershipUser object
                     var addUser = UserFromUserDefinition(def);
                     // and add it to the result
                     result.Add(addUser);
                 }
-                // stop counting if this is the last record in the page
-                if (totalRecs >= indexEnd)
-                    break;
-
+                // keep counting past the page to get the total number of records
                 totalRecs++;
             }
-            totalRecords = result.Count;
+            totalRecords = totalRecs;
             return result;
         }
 
@@ -270,7 +269,7 @@ namespace Garvidor.Common.Services.Authentication.AuthDBProvider
                 userDef.IsLockedOut,
                 userDef.CreationDate, 
                 userDef.LastLoginDate, 
-                userDef.LastPasswordChangedDate, 
+                userDef.LastActivityDate, 
                 userDef.LastPasswordChangedDate, 
                 userDef.LastLockedOutDate);
             return result;
