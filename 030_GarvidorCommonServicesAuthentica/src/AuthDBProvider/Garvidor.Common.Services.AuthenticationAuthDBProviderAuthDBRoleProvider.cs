@@ -94,7 +94,7 @@ namespace Garvidor.Common.Services.Authentication.AuthDBProvider
             BusinessRole[] roles = Provider.GetGroupMembers(ApplicationName, roleName);
             return (from u in roles
                     where u.LoginName.Contains(usernameToMatch)
-                    select u.LoginName).ToArray();
+                    select String.Format("{0}\\{1}", u.CompanyCode, u.LoginName)).ToArray();
         }
 
         /// <summary>
