@@ -236,7 +236,10 @@ namespace Garvidor.Common.Services.Authentication
 
         public static void WriteCompanyAuditAction(Guid changedById, Guid changedCompanyId, AuditActionEnum actionType, string details)
         {
-            WriteCompanyAuditAction(changedById, changedCompanyId, actionType, details, new AuthServicePersistence());
+            using (AuthServicePersistence persist = new AuthServicePersistence())
+            {
+                WriteCompanyAuditAction(changedById, changedCompanyId, actionType, details, persist);
+            }
         }
 
         public static void WriteCompanyAuditAction(Guid changedById, string companyCode, AuditActionEnum actionType, string details)
@@ -469,10 +472,12 @@ namespace Garvidor.Common.Services.Authentication
                 persist.OpenConnection();
 
                 UserDefinition ud = FindUserDefinition(companyCode, username, persist);
+                if (ud == null)
+                    return null;
 
                 try{
                     TimeSpan ts = new TimeSpan(0, timeoutMins, 0);
-                    DateTime activeTimeOut = DateTime.Now.Subtract(ts);
+                    DateTime activeTimeOut = persist.DatabaseDateTime.Subtract(ts);
 
                     string userDefinitionFkStr = DataConversions.ConvertGuidToOracleRaw(ud.OBID);
                     string activeTimeoutStr = activeTimeOut.ToString("dd-MMM-yyyy:HH:mm:ss");
