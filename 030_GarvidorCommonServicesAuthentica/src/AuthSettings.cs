@@ -123,7 +123,10 @@ namespace Garvidor.Common.Services.Authentication
 
                 object tmp = domain.GetValue(CURRENTSET);
                 if (tmp is string)
+                {
                     sql = domain.OpenSubKey((string)tmp);
+                    domain.Close();
+                }
                 else
                     sql = domain;
                 keyRoot.Close();
@@ -150,9 +153,10 @@ namespace Garvidor.Common.Services.Authentication
             if (Monitor.TryEnter(typeof(AuthSettings)))
             {
                 RegistryKey keyRoot = Registry.LocalMachine.CreateSubKey(subkeyName);
+                RegistryKey domain = null;
                 try
                 {
-                    RegistryKey domain = keyRoot.CreateSubKey(folderName);
+                    domain = keyRoot.CreateSubKey(folderName);
                     object objDate = domain.GetValue(LASTFAILOVER);
                     DateTime lastFailoverDate = DateTime.MinValue;
                     if (objDate != null)
@@ -191,6 +195,9 @@ namespace Garvidor.Common.Services.Authentication
                 finally
                 {
                     Monitor.Exit(typeof(AuthSettings));
+                    if (domain != null)
+                        domain.Close();
+                    keyRoot.Close();
                 }
             }
             else
