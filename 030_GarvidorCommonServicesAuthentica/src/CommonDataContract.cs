@@ -340,6 +340,8 @@ namespace Garvidor.Common.Services.Authentication
             using (AuthServicePersistence persistence = new AuthServicePersistence())
             {
                 UserDefinition userDef = (UserDefinition)persistence.Find(new OID(userId), typeof(UserDefinition));
+                if (userDef == null)
+                    return false;
                 userDef.UserGroupMembership.Clear();
 
                 foreach (Guid appGroupId in appGroupIds)
