@@ -105,6 +105,9 @@ namespace Garvidor.Common.Services.Messaging
          {
             // Retreives the settings for the SMTP email server.
             SmtpClient smtpObject = new SmtpClient(GetSmtpServer(), GetSmtpPort());
+            MailMessage emailMessage = null;
+            try
+            {
             ICredentialsByHost credentials = GetSmtpCredentials();
             if (credentials != null)
             {
@@ -113,7 +116,7 @@ namespace Garvidor.Common.Services.Messaging
 
             // Creates an email message object based on the MailMessage object.
             // Use FromAddress rather than hard-coded protocol.
-            MailMessage emailMessage = new MailMessage(FromAddress, GetRecipientString(Recipients));
+            emailMessage = new MailMessage(FromAddress, GetRecipientString(Recipients));
 
             //	Populates the portions of the email message object.
             emailMessage.Subject = this.Subject;
@@ -144,9 +147,13 @@ namespace Garvidor.Common.Services.Messaging
 
             // Send the email message.
             smtpObject.Send(emailMessage);
-
-            // Clean up.
-            emailMessage.Dispose();
+            }
+            finally
+            {
+               // Clean up.
+               if (emailMessage != null) emailMessage.Dispose();
+               smtpObject.Dispose();
+            }
          }
          catch (Exception ex)
          {
