@@ -20,19 +20,25 @@ namespace Garvidor.Common.Services.Messaging
       public static object GetConfigSetting(string valueName, object defaultValue)
       {
          object retVal = null;
-         RegistryKey root = Registry.LocalMachine.CreateSubKey(SubkeyName);
+         RegistryKey root = Registry.LocalMachine.OpenSubKey(SubkeyName);
+         RegistryKey settings = null;
          try
          {
-            RegistryKey settings = root.CreateSubKey(FolderName);
-            retVal = settings.GetValue(valueName);
+            settings = root == null ? null : root.OpenSubKey(FolderName);
+            retVal = settings == null ? null : settings.GetValue(valueName);
             if (retVal == null)
                retVal = defaultValue;
-            settings.Close();
-            root.Close();
          }
          catch (Exception ex)
          {
             throw new MessagingException("Error accessing registry: " + RegistryKeyName + "\\" + valueName, ex);
+         }
+         finally
+         {
+            if (settings != null)
+               settings.Close();
+            if (root != null)
+               root.Close();
          }
          return retVal;
       }
@@ -58,7 +64,7 @@ namespace Garvidor.Common.Services.Messaging
       // the image out of a Base-64 string transport object and convert it into an embeded attachment.
       public static void LoadEmailBody(ref MailMessage message, string bodytext)
       {
-         string parsedbodytext = System.Text.RegularExpressions.Regex.Replace(bodytext.Replace("<br" + "\\>", Environment.NewLine).Replace("</p>", Environment.NewLine), "<[^>]*>", string.Empty);
+         string parsedbodytext = System.Text.RegularExpressions.Regex.Replace(bodytext.Replace("<br" + "/>", Environment.NewLine).Replace("</p>", Environment.NewLine), "<[^>]*>", string.Empty);
 
          parsedbodytext = System.Web.HttpUtility.HtmlDecode(parsedbodytext).Trim();
 
