@@ -415,7 +415,7 @@ namespace Garvidor.Enterprise.Architectural
 
 		/// <summary>
 		/// Creates a new import batch and a single FTP copy data row that points to it, with the
-		/// job details stored as ASCII-encoded XML in Data. GetNextFTPCopyJob later claims and
+		/// job details stored as UTF-8-encoded XML in Data. GetNextFTPCopyJob later claims and
 		/// decodes this row.
 		/// </summary>
 		public static DREP_Import_Data CreateFTPCopyJob(FTPCopyJobDetails jobDetails, Guid sessionID)
@@ -442,9 +442,9 @@ namespace Garvidor.Enterprise.Architectural
 			newJobData.TerminalID = jobDetails.TerminalID;
 
 			string xmlData = jobDetails.ToXml();
-			// This byte encoding must match the ASCII decoding in GetNextFTPCopyJob, or the XML
+			// This byte encoding must match the UTF-8 decoding in GetNextFTPCopyJob, or the XML
 			// will not load back.
-			newJobData.Data = System.Text.Encoding.ASCII.GetBytes(xmlData);
+			newJobData.Data = System.Text.Encoding.UTF8.GetBytes(xmlData);
 
 			using (AEPersistence p = new AEPersistence())
 			{
@@ -520,7 +520,7 @@ namespace Garvidor.Enterprise.Architectural
 					p.SaveEntity(job);
 
 					jobDetails = new FTPCopyJobDetails();
-					jobDetails.LoadFromXml(System.Text.Encoding.ASCII.GetString(job.Data));
+					jobDetails.LoadFromXml(System.Text.Encoding.UTF8.GetString(job.Data));
 				}
 			}
 
@@ -689,6 +689,10 @@ namespace Garvidor.Enterprise.Architectural
 				{
 					throw new DataRepositoryException(err);
 				}
+				finally
+				{
+					cmd.Dispose();
+				}
 			}
 		}
 
@@ -856,7 +860,7 @@ namespace Garvidor.Enterprise.Architectural
 					cmd.CommandType = System.Data.CommandType.Text;
 
 					OracleParameter inAeeDataType = cmd.Parameters.Add(new OracleParameter("Category", OracleDbType.Varchar2));
-					inAeeDataType.Value = category;
+					inAeeDataType.Value = (category != null) ? category.ToUpper() : null;
 
 					using (var dr = cmd.ExecuteReader())
 					{
@@ -1147,7 +1151,8 @@ namespace Garvidor.Enterprise.Architectural
 		{
 			try
 			{
-				OracleCommand cmd = inPersistence.OpenConnection().CreateOracleCommand("AEE_DREPG_NET.GetNextBatch");
+				using (OracleCommand cmd = inPersistence.OpenConnection().CreateOracleCommand("AEE_DREPG_NET.GetNextBatch"))
+				{
 				
 				cmd.CommandType = System.Data.CommandType.StoredProcedure;
 				cmd.BindByName = true;
@@ -1178,6 +1183,7 @@ namespace Garvidor.Enterprise.Architectural
 				outBatchId = ((Oracle.DataAccess.Types.INullable)outbatchid.Value).IsNull ? Guid.Empty : new Guid(((Oracle.DataAccess.Types.OracleBinary)outbatchid.Value).Value);
 				outTerminalId = outterminalid.Value.ToString();
 				outSessionId = ((Oracle.DataAccess.Types.INullable)outsessionid.Value).IsNull ? Guid.Empty : new Guid(((Oracle.DataAccess.Types.OracleBinary)outsessionid.Value).Value);
+				}
 			}
 			catch (Exception err)
 			{
