@@ -567,7 +567,7 @@ namespace Garvidor.Enterprise.Architectural
                 Guid outAeeBusRole_Fk;
                 bool outIsCheckedOut = false;
 
-                GetLockDetails(inOBID, out outAeeBusRole_Fk, out outUserLockId,
+                GetLockDetails(inOBID, out outUserLockId, out outAeeBusRole_Fk,
                     out outBusRoleDescription, out outLockTime, out outBusRoleType, out outIsCheckedOut,
                     inPersistence);
 
@@ -599,7 +599,7 @@ namespace Garvidor.Enterprise.Architectural
                 Guid outAeeBusRole_Fk;
                 bool outIsCheckedOut = false;
 
-                GetLockDetails(inOBID, out outAeeBusRole_Fk, out outUserLockId,
+                GetLockDetails(inOBID, out outUserLockId, out outAeeBusRole_Fk,
                     out outBusRoleDescription, out outLockTime, out outBusRoleType, out outIsCheckedOut,
                     inPersistence);
 
