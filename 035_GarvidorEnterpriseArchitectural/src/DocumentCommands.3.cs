@@ -51,6 +51,7 @@ namespace Garvidor.Enterprise.Architectural
 			}
 			finally
 			{
+				myCommand.Dispose();
 				inPersistence.CloseConnection();
 			}
 		}
@@ -76,6 +77,7 @@ namespace Garvidor.Enterprise.Architectural
 			}
 			finally
 			{
+				myCommand.Dispose();
 				inPersistence.CloseConnection();
 			}
 			return lockId;
@@ -102,6 +104,7 @@ namespace Garvidor.Enterprise.Architectural
 			}
 			finally
 			{
+				myCommand.Dispose();
 				inPersistence.CloseConnection();
 			}
 			return inx;
@@ -110,9 +113,10 @@ namespace Garvidor.Enterprise.Architectural
 		public static int GetNextImageSequenceNumber(System.Guid inAssessmentOBID, OraclePersistence inPersistence)
 		{
 			int inx = 0;
+			OracleCommand myCommand = null;
 			try
 			{
-				OracleCommand myCommand= new OracleCommand("DOCUMENTCOMMANDS.GETNEXTIMAGESEQUENCENUMBER", inPersistence.OpenConnection().OracleConnection);
+				myCommand= new OracleCommand("DOCUMENTCOMMANDS.GETNEXTIMAGESEQUENCENUMBER", inPersistence.OpenConnection().OracleConnection);
 				myCommand.CommandType = CommandType.StoredProcedure;
 				OracleParameter parIdParameter = myCommand.Parameters.Add(new OracleParameter("INASSESSMENTID", OracleDbType.Raw));
 				parIdParameter.Value = inAssessmentOBID.ToByteArray();
@@ -129,6 +133,7 @@ namespace Garvidor.Enterprise.Architectural
 			}
 			finally
 			{
+				if (myCommand != null) myCommand.Dispose();
 				inPersistence.CloseConnection();
 			}
 			return inx;
@@ -224,9 +229,10 @@ namespace Garvidor.Enterprise.Architectural
 		public static System.Guid GetAssessmentOBIDForClaimRefNumber(string inClaimRefNumber,string inOtherRefNumber, string inOriginator, OraclePersistence inPersistence)
 		{
 			System.Guid outAssessmentOBID = System.Guid.Empty;
+			OracleCommand myCommand = null;
 			try
 			{
-				OracleCommand myCommand = new OracleCommand("DOCUMENTCOMMANDS.GetAssOBIDForClaimRefNumber", inPersistence.OpenConnection().OracleConnection);
+				myCommand = new OracleCommand("DOCUMENTCOMMANDS.GetAssOBIDForClaimRefNumber", inPersistence.OpenConnection().OracleConnection);
 				myCommand.CommandType = CommandType.StoredProcedure;
 				OracleParameter param1 = myCommand.Parameters.Add(new OracleParameter("inClaimRefNumber", OracleDbType.Varchar2));
 				param1.Size=30;
@@ -249,6 +255,7 @@ namespace Garvidor.Enterprise.Architectural
 			}
 			finally
 			{
+				if (myCommand != null) myCommand.Dispose();
 				inPersistence.CloseConnection();
 			}
 			return outAssessmentOBID;
@@ -257,9 +264,10 @@ namespace Garvidor.Enterprise.Architectural
 		public static System.Guid GetOBIDForAssessment(System.Guid snapshotID, OraclePersistence inPersistence)
 		{
 			System.Guid outOBID = System.Guid.Empty;
+			OracleCommand myCommand = null;
 			try
 			{
-				OracleCommand myCommand = new OracleCommand("DOCUMENTCOMMANDS.GetOBIDfromSnapshotSummary", inPersistence.OpenConnection().OracleConnection);
+				myCommand = new OracleCommand("DOCUMENTCOMMANDS.GetOBIDfromSnapshotSummary", inPersistence.OpenConnection().OracleConnection);
 				myCommand.CommandType = CommandType.StoredProcedure;
 				OracleParameter param1 = myCommand.Parameters.Add(new OracleParameter("inSnapshotID", OracleDbType.Raw));
 				param1.Value=snapshotID.ToByteArray();
@@ -275,6 +283,7 @@ namespace Garvidor.Enterprise.Architectural
 			}
 			finally
 			{
+				if (myCommand != null) myCommand.Dispose();
 				inPersistence.CloseConnection();
 			}
 			return outOBID;
@@ -283,9 +292,10 @@ namespace Garvidor.Enterprise.Architectural
 		public static System.Guid GetSiteIDForRepairer(System.Guid repairerID, OraclePersistence inPersistence)
 		{
 			System.Guid outSiteID = System.Guid.Empty;
+			OracleCommand myCommand = null;
 			try
 			{
-				OracleCommand myCommand = new OracleCommand("DOCUMENTCOMMANDS.GetSiteIDForRepairer", inPersistence.OpenConnection().OracleConnection);
+				myCommand = new OracleCommand("DOCUMENTCOMMANDS.GetSiteIDForRepairer", inPersistence.OpenConnection().OracleConnection);
 				myCommand.CommandType = CommandType.StoredProcedure;
 				OracleParameter param1 = myCommand.Parameters.Add(new OracleParameter("inRepairerID", OracleDbType.Raw));
 				param1.Value=repairerID.ToByteArray();
@@ -301,6 +311,7 @@ namespace Garvidor.Enterprise.Architectural
 			}
 			finally
 			{
+				if (myCommand != null) myCommand.Dispose();
 				inPersistence.CloseConnection();
 			}
 			return outSiteID;
@@ -376,6 +387,7 @@ namespace Garvidor.Enterprise.Architectural
 			}
 			finally
 			{
+				myCommand.Dispose();
 				inPersistence.CloseConnection();
 			}
 			return outDate;
@@ -386,9 +398,10 @@ namespace Garvidor.Enterprise.Architectural
 		{
 			DataTable  dtBook = new DataTable ();
 			inPersistence.OpenConnection();
+			OracleCommand myCommand = null;
 			try
 			{
-				OracleCommand myCommand= new OracleCommand("DOCUMENTCOMMANDS.GETASSESSMENTEVENTS", inPersistence.OpenConnection().OracleConnection);				
+				myCommand= new OracleCommand("DOCUMENTCOMMANDS.GETASSESSMENTEVENTS", inPersistence.OpenConnection().OracleConnection);				
 				myCommand.CommandType = CommandType.StoredProcedure;			
 				OracleParameter myParameter = myCommand.Parameters.Add(new OracleParameter("inSnapshotId", OracleDbType.Raw));
 				myParameter.Value=inSnapshotID.ToByteArray();
@@ -403,6 +416,7 @@ namespace Garvidor.Enterprise.Architectural
 			}
 			finally
 			{
+				if (myCommand != null) myCommand.Dispose();
 				inPersistence.CloseConnection();
 			}
 			return dtBook;
@@ -412,9 +426,10 @@ namespace Garvidor.Enterprise.Architectural
 		{
 			DataTable  dtBook = new DataTable ();
 			inPersistence.OpenConnection();
+			OracleCommand myCommand = null;
 			try
 			{
-				OracleCommand myCommand = new OracleCommand("DOCUMENTCOMMANDS.GETADDEDPARTS", inPersistence.OpenConnection().OracleConnection);				
+				myCommand = new OracleCommand("DOCUMENTCOMMANDS.GETADDEDPARTS", inPersistence.OpenConnection().OracleConnection);				
 				myCommand.CommandType = CommandType.StoredProcedure;			
 				OracleParameter myParameter = myCommand.Parameters.Add(new OracleParameter("inSnapshotId", OracleDbType.Raw));
 				myParameter.Value=inSnapshotID.ToByteArray();
@@ -429,6 +444,7 @@ namespace Garvidor.Enterprise.Architectural
 			}
 			finally
 			{
+				if (myCommand != null) myCommand.Dispose();
 				inPersistence.CloseConnection();
 			}
 			return dtBook;
@@ -438,9 +454,10 @@ namespace Garvidor.Enterprise.Architectural
 		{
 			DataTable  dtBook = new DataTable ();
 			inPersistence.OpenConnection();
+			OracleCommand myCommand = null;
 			try
 			{
-				OracleCommand myCommand = new OracleCommand("DOCUMENTCOMMANDS.GETAUTHSNAPSHOTS", inPersistence.OpenConnection().OracleConnection);				
+				myCommand = new OracleCommand("DOCUMENTCOMMANDS.GETAUTHSNAPSHOTS", inPersistence.OpenConnection().OracleConnection);				
 				myCommand.CommandType = CommandType.StoredProcedure;			
 				OracleParameter myParameter = myCommand.Parameters.Add(new OracleParameter("inSnapshotId", OracleDbType.Raw));
 				myParameter.Value=inSnapshotID.ToByteArray();
@@ -455,6 +472,7 @@ namespace Garvidor.Enterprise.Architectural
 			}
 			finally
 			{
+				if (myCommand != null) myCommand.Dispose();
 				inPersistence.CloseConnection();
 			}
 			return dtBook;
@@ -501,6 +519,7 @@ namespace Garvidor.Enterprise.Architectural
 			}
 			finally
 			{
+				myCommand.Dispose();
 				inPersistence.CloseConnection();
 			}
 			return inx;
@@ -512,7 +531,7 @@ namespace Garvidor.Enterprise.Architectural
 			inPersistence.OpenConnection();
 			try
 			{
-				EntityList entityList = inPersistence.Search("DocumentId = :DocumentId and nvl(Parked) = 0",null,typeof(SnapshotAssessmentSummary),null,new string[]{"DocumentId"},new object[]{inOBID.ToByteArray()},0);
+				EntityList entityList = inPersistence.Search("DocumentId = :DocumentId and nvl(Parked,0) = 0",null,typeof(SnapshotAssessmentSummary),null,new string[]{"DocumentId"},new object[]{inOBID.ToByteArray()},0);
 				if (entityList==null || entityList.Count < 1)
 					throw new DocumentCommandsException("DocumentId not found: " + inOBID.ToString());
 				SnapshotAssessmentSummary sas = (SnapshotAssessmentSummary) entityList[0];

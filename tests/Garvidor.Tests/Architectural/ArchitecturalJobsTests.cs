@@ -205,6 +205,16 @@ namespace Garvidor.Tests.Architectural
         }
 
         [Fact]
+        public void DocumentCommands_GetSnapshotSummaryAttributeValue_ReadsTheUnparkedSnapshotsSummary()
+        {
+            Guid doc = Guid.NewGuid();
+            string reference = "R" + Unique();
+            Sql("INSERT INTO snapshotassessmentsummary (obid, documentid, parked, claimreferencenumber) VALUES ({0}, {1}, 0, {2})", Guid.NewGuid(), doc, reference);
+            using (AEPersistence p = new AEPersistence())
+                Assert.Equal(reference, DocumentCommands.GetSnapshotSummaryAttributeValue(doc, "ClaimReferenceNumber", p));
+        }
+
+        [Fact]
         public void PackageWorkFlowNet_TransactionsAndCompanyAndUserModels()
         {
             Guid assessment = Guid.NewGuid(), user = Guid.NewGuid(), eventType = Guid.NewGuid(), company = Guid.NewGuid();
