@@ -332,6 +332,10 @@ namespace Garvidor.Enterprise.Architectural
 					inPersistence.CloseConnection();  
 				}
 			}
+			else
+			{
+				inPersistence.CloseConnection();
+			}
 		}
 
 		public static void UpdateAssessmentSummaryAttribute(Guid inOBID, string inAttributeName, object inNewValue, OraclePersistence inPersistence)
