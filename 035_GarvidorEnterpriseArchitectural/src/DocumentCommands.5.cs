@@ -687,7 +687,11 @@ namespace Garvidor.Enterprise.Architectural
             catch (Exception ex)
             {
                 throw new DocumentCommandsException(ex);
-            }            
+            }
+            finally
+            {
+                persistence.CloseConnection();
+            }
 
             if (!string.IsNullOrEmpty(clobValue))
             {
