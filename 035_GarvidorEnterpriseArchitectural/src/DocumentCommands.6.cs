@@ -96,7 +96,7 @@ namespace Garvidor.Enterprise.Architectural
             {
                 AssessmentTag target = null;
 
-                EntityList assmntList = inPersistence.Search("Assessment_FK = :OBID", null, typeof(AssessmentSummary), null, new string[]{"OBID"}, new object[]{inOBID.ToByteArray()}, 0);
+                EntityList assmntList = inPersistence.Search("Assessment_FK = :OBID", null, typeof(AssessmentTag), null, new string[]{"OBID"}, new object[]{inOBID.ToByteArray()}, 0);
 
                 if ((assmntList == null) || assmntList.Count == 0)
                 {
