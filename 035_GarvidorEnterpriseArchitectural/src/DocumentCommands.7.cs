@@ -22,16 +22,18 @@ namespace Garvidor.Enterprise.Architectural
             inPersistence.OpenConnection();
             try
             {
-                OracleCommand command = new OracleCommand("DOCUMENTCOMMANDS_NET.UpdateTicketRequestStatus",
-                                                   inPersistence.OpenConnection().OracleConnection);
-                command.CommandType = CommandType.StoredProcedure;
-                OracleParameter pReqId = command.Parameters.Add(new OracleParameter("inTicketReqId", OracleDbType.Raw));
-                OracleParameter pStatus = command.Parameters.Add(new OracleParameter("inStatus", OracleDbType.Int32));
-                OracleParameter pDate = command.Parameters.Add(new OracleParameter("inUpdateDate", OracleDbType.Date));
-                pReqId.Value = TicketRequestId.ToByteArray();
-                pStatus.Value = newStatus;
-                pDate.Value = DateTime.UtcNow;
-                command.ExecuteNonQuery();
+                using (OracleCommand command = new OracleCommand("DOCUMENTCOMMANDS_NET.UpdateTicketRequestStatus",
+                                                   inPersistence.OpenConnection().OracleConnection))
+                {
+                    command.CommandType = CommandType.StoredProcedure;
+                    OracleParameter pReqId = command.Parameters.Add(new OracleParameter("inTicketReqId", OracleDbType.Raw));
+                    OracleParameter pStatus = command.Parameters.Add(new OracleParameter("inStatus", OracleDbType.Int32));
+                    OracleParameter pDate = command.Parameters.Add(new OracleParameter("inUpdateDate", OracleDbType.Date));
+                    pReqId.Value = TicketRequestId.ToByteArray();
+                    pStatus.Value = newStatus;
+                    pDate.Value = DateTime.UtcNow;
+                    command.ExecuteNonQuery();
+                }
             }
             catch (Exception exception)
             {
@@ -64,6 +66,7 @@ namespace Garvidor.Enterprise.Architectural
             }
             finally
             {
+                command.Dispose();
                 inPersistence.CloseConnection();
             }
         }
@@ -94,6 +97,10 @@ namespace Garvidor.Enterprise.Architectural
             catch (Exception exception)
             {
                 throw new DocumentCommandsException(exception);
+            }
+            finally
+            {
+                persistence.CloseConnection();
             }
             if (!String.IsNullOrEmpty(response))
             {
@@ -137,6 +144,10 @@ namespace Garvidor.Enterprise.Architectural
             {
                 throw new DocumentCommandsException(exception);
             }
+            finally
+            {
+                persistence.CloseConnection();
+            }
             if (!String.IsNullOrEmpty(response))
             {
                 using (StringReader reader = new StringReader(response))
@@ -172,6 +183,10 @@ namespace Garvidor.Enterprise.Architectural
             catch (Exception exception)
             {
                 throw new DocumentCommandsException(exception);
+            }
+            finally
+            {
+                persistence.CloseConnection();
             }
             return result;
         }
@@ -248,13 +263,22 @@ namespace Garvidor.Enterprise.Architectural
             inPersistence.OpenConnection();
             try
             {
-                OracleCommand command = new OracleCommand("DOCUMENTCOMMANDS_NET.GetUnprocessedinpartOrders",
-                                                   inPersistence.OpenConnection().OracleConnection);
-                command.CommandType = CommandType.StoredProcedure;
-                OracleParameter OutInpartOrders = command.Parameters.Add("inpartOrders", OracleDbType.RefCursor);
-                OutInpartOrders.Direction = ParameterDirection.Output;
-                OracleDataAdapter adapter = new OracleDataAdapter(command);
-                adapter.Fill(Orders);
+                using (OracleCommand command = new OracleCommand("DOCUMENTCOMMANDS_NET.GetUnprocessedinpartOrders",
+                                                   inPersistence.OpenConnection().OracleConnection))
+                {
+                    command.CommandType = CommandType.StoredProcedure;
+                    OracleParameter OutInpartOrders = command.Parameters.Add("inpartOrders", OracleDbType.RefCursor);
+                    OutInpartOrders.Direction = ParameterDirection.Output;
+                    using (OracleDataAdapter adapter = new OracleDataAdapter(command))
+                    {
+                        adapter.Fill(Orders);
+                    }
+                    IDisposable refCursor = OutInpartOrders.Value as IDisposable;
+                    if (refCursor != null)
+                    {
+                        refCursor.Dispose();
+                    }
+                }
             }
             catch (Exception exception)
             {
@@ -273,14 +297,16 @@ namespace Garvidor.Enterprise.Architectural
             inPersistence.OpenConnection();
             try
             {
-                OracleCommand command = new OracleCommand("DOCUMENTCOMMANDS_NET.EndProcessInpart",
-                                                   inPersistence.OpenConnection().OracleConnection);
-                command.CommandType = CommandType.StoredProcedure;
-                OracleParameter pReqId = command.Parameters.Add(new OracleParameter("inInpartOBID", OracleDbType.Raw));
-                OracleParameter pStatus = command.Parameters.Add(new OracleParameter("inStatus", OracleDbType.Int32));
-                pReqId.Value = inpartOBID.ToByteArray();
-                pStatus.Value = (int)status;
-                command.ExecuteNonQuery();
+                using (OracleCommand command = new OracleCommand("DOCUMENTCOMMANDS_NET.EndProcessInpart",
+                                                   inPersistence.OpenConnection().OracleConnection))
+                {
+                    command.CommandType = CommandType.StoredProcedure;
+                    OracleParameter pReqId = command.Parameters.Add(new OracleParameter("inInpartOBID", OracleDbType.Raw));
+                    OracleParameter pStatus = command.Parameters.Add(new OracleParameter("inStatus", OracleDbType.Int32));
+                    pReqId.Value = inpartOBID.ToByteArray();
+                    pStatus.Value = (int)status;
+                    command.ExecuteNonQuery();
+                }
             }
             catch (Exception exception)
             {
@@ -349,6 +375,7 @@ namespace Garvidor.Enterprise.Architectural
             }
             finally
             {
+                command.Dispose();
                 inPersistence.CloseConnection();
             }
             return result;
@@ -395,6 +422,7 @@ namespace Garvidor.Enterprise.Architectural
             }
             finally
             {
+                command.Dispose();
                 inPersistence.CloseConnection();
             }
             return result;
