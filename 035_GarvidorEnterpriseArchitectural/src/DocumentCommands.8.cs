@@ -186,10 +186,13 @@ namespace Garvidor.Enterprise.Architectural
 				else
 					assignedUserId = Guid.Empty;
 
+				if (oraCmd.Parameters["outAssignedCompanyId"].Value.ToString() != "null")
 				{
 					byte[] buffer = ((OracleBinary) (oraCmd.Parameters["outAssignedCompanyId"].Value)).Value;
 					assignedCompanyId = new Guid(buffer);
 				}
+				else
+					assignedCompanyId = Guid.Empty;
 
 				if (oraCmd.Parameters["outPoolID"].Value.ToString() != "null")
 				{
@@ -389,7 +392,7 @@ namespace Garvidor.Enterprise.Architectural
 				oraParam.Direction = ParameterDirection.Output;
 
 				oraCmd.ExecuteNonQuery();
-                if (oraParam.Value != null)
+                if (oraParam.Value != null && !((OracleBinary)(oraParam.Value)).IsNull)
                 {
                     byte[] buffer = ((OracleBinary)(oraParam.Value)).Value;
                     newAssessmentId = new Guid(buffer);
