@@ -143,10 +143,13 @@ namespace Garvidor.Enterprise.Architectural
                 object code = command.ExecuteScalar();
                 if (code != null)
                 {
-                    // Every occurrence of the configured CountryCode text is removed from the
-                    // maximum before adding one. With CountryCode "31" and a maximum of 31007, the
+                    // The configured CountryCode text is removed from the start of the maximum
+                    // before adding one. With CountryCode "31" and a maximum of 31007, the
                     // text becomes "007", which converts to 7 and gives 8.
-                    string _code = code.ToString().Replace(ConfigManager.Get<string>("CountryCode"), string.Empty);
+                    string _countryCode = ConfigManager.Get<string>("CountryCode");
+                    string _code = code.ToString();
+                    if (!string.IsNullOrEmpty(_countryCode) && _code.StartsWith(_countryCode, StringComparison.Ordinal))
+                        _code = _code.Substring(_countryCode.Length);
                     outNumber = Convert.ToInt32(_code) + 1;
                 }
             }
