@@ -133,6 +133,7 @@ namespace Garvidor.Enterprise.Architectural
             }
             finally
             {
+                Cmd.Dispose();
                 inPersistence.CloseConnection();
             }
 
@@ -240,6 +241,7 @@ namespace Garvidor.Enterprise.Architectural
             }
             finally
             {
+                Cmd.Dispose();
                 inPersistence.CloseConnection();
             }
 
@@ -548,9 +550,10 @@ namespace Garvidor.Enterprise.Architectural
         {
             string result = string.Empty;
 
+            OracleCommand Cmd = null;
             try
             {
-                OracleCommand Cmd = new OracleCommand("DOCUMENTCOMMANDS.GetAssessmentSummaryField", inPersistence.OpenConnection().OracleConnection);
+                Cmd = new OracleCommand("DOCUMENTCOMMANDS.GetAssessmentSummaryField", inPersistence.OpenConnection().OracleConnection);
 
                 Cmd.CommandType = CommandType.StoredProcedure;
 
@@ -576,6 +579,7 @@ namespace Garvidor.Enterprise.Architectural
             }
             finally
             {
+                if (Cmd != null) Cmd.Dispose();
                 inPersistence.CloseConnection();
             }
 
@@ -593,9 +597,10 @@ namespace Garvidor.Enterprise.Architectural
         {
             int result = 0;
 
+            OracleCommand Cmd = null;
             try
             {
-                OracleCommand Cmd = new OracleCommand("DOCUMENTCOMMANDS.UpdateAssessmentParked", inPersistence.OpenConnection().OracleConnection);
+                Cmd = new OracleCommand("DOCUMENTCOMMANDS.UpdateAssessmentParked", inPersistence.OpenConnection().OracleConnection);
 
                 Cmd.CommandType = CommandType.StoredProcedure;
 
@@ -616,6 +621,7 @@ namespace Garvidor.Enterprise.Architectural
             }
             finally
             {
+                if (Cmd != null) Cmd.Dispose();
                 inPersistence.CloseConnection();
             }
 
@@ -693,6 +699,7 @@ namespace Garvidor.Enterprise.Architectural
             }
             finally
             {
+                Cmd.Dispose();
                 inPersistence.CloseConnection();
             }
 
@@ -733,6 +740,7 @@ namespace Garvidor.Enterprise.Architectural
             }
             finally
             {
+                Cmd.Dispose();
                 inPersistence.CloseConnection();
             }
 
@@ -786,6 +794,7 @@ namespace Garvidor.Enterprise.Architectural
             }
             finally
             {
+                Cmd.Dispose();
                 inPersistence.CloseConnection();
             }
         }
