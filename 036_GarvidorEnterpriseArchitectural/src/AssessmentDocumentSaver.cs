@@ -568,7 +568,7 @@ namespace Garvidor.Enterprise.Architectural
 				if(m_CurrentDocument != null)
 					m_PendingDocument.BranchID = m_CurrentDocument.BranchID = ((Assessment)m_CurrentDocument.Root).OID.BranchID;
 
-				if(m_VersioningMode == DocumentSaverMode.UsePoorMansVersioning)
+				if(m_CurrentDocument != null && m_VersioningMode == DocumentSaverMode.UsePoorMansVersioning)
 				{
 					//used to cleanup any non snapshot views of the document for outlook users
 					((Assessment)m_CurrentDocument.Root).Delete();

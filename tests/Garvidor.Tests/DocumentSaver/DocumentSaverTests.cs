@@ -144,6 +144,25 @@ namespace Garvidor.Tests.DocumentSaver
         }
 
         [Fact]
+        public void AssessmentDocumentSaver_AnotherCopyOfAnAssessmentLockedByAnotherSession_GetsASnapshotOfTheStoredOne()
+        {
+            Guid snapshot, other = Guid.NewGuid();
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                Assessment stored = (Assessment)StoredInitialAssessment(persistence).Root;
+                Assert.Equal(DocumentLockStatus.LockAcquired, DocumentCommands.AcquireLock(stored.OBID, other, false, persistence));
+                AssessmentDocument copy = new AssessmentDocument();
+                Assessment assessment = (Assessment)copy.Root;
+                assessment.AssessmentNumber = stored.AssessmentNumber;
+                assessment.Originator = stored.Originator;
+                ((WorkProvider)assessment.AddAssociated("WorkProvider")).Code = stored.WorkProvider.Code;
+                Assert.Equal(DocumentSaverResult.Ok, new AssessmentDocumentSaver(persistence).Execute(AtTerminal(persistence, copy), out snapshot));
+
+                Assert.Equal(stored.OBID, new Guid((byte[])Sql("SELECT documentid FROM assessmentsnapshot WHERE vid = @p0", snapshot)));
+            }
+        }
+
+        [Fact]
         public void AssessmentDocumentSaver_SavesANewBranchUnderTheSessionsLock_ParkedAndSnapshotted()
         {
             Guid snapshot;
