@@ -195,6 +195,7 @@ namespace Garvidor.Enterprise.Architectural
 
             foreach (DataRow row in companyModelTable.Rows)
             {
+                workProviderModel = new WorkProviderModel();
                 companyModel.CompanyOBID = new Guid((byte[])row["CompanyOBID"]);
                 companyModel.CompanyName = string.IsNullOrEmpty(row["CompanyName"].ToString()) ? "" : row["CompanyName"].ToString();
                 companyModel.CompanyCode = string.IsNullOrEmpty(row["CompanyCode"].ToString()) ? "" : row["CompanyCode"].ToString();
@@ -249,7 +250,8 @@ namespace Garvidor.Enterprise.Architectural
         {
             foreach (var ruleSetGroup in aeeRuleSet.RuleSetGroup)
             {
-                return ValidateRuleSetGroup(ruleSetGroup);
+                if (!ValidateRuleSetGroup(ruleSetGroup))
+                    return false;
             }
             return true;
         }
