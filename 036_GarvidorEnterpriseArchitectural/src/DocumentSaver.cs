@@ -141,7 +141,7 @@ namespace Garvidor.Enterprise.Architectural
 
                             Guid _AssessmentIDToBeUsed = Guid.Empty;
                             _AssessmentIDToBeUsed = DocumentCommands.GetOBIDForAssessment(_Assessment.AssessmentNumber, _Assessment.Originator,
-                                                                                          _Assessment.WorkProvider.Code.ToString(), this.m_Persistence);
+                                                                                          _Assessment.WorkProvider == null ? null : _Assessment.WorkProvider.Code.ToString(), this.m_Persistence);
                             if (_AssessmentIDToBeUsed != Guid.Empty)
                             {
                                 if (_AssessmentIDToBeUsed == this.m_PendingDocument.Root.OID.OBID)
