@@ -116,7 +116,7 @@ namespace Garvidor.Enterprise.Architectural.InpartPackage
             }
             catch (Exception e)
             {
-                throw new Exception(e.StackTrace);
+                throw new PackageInpartNetException(e);
             }
 
             finally
@@ -281,7 +281,7 @@ namespace Garvidor.Enterprise.Architectural.InpartPackage
              }
             catch (Exception e)
             {
-                throw new Exception(e.StackTrace);
+                throw new PackageInpartNetException(e);
             }
 
             finally
