@@ -27,7 +27,8 @@ namespace Garvidor.Enterprise.Architectural.Networking
 			if (persistence == null)
 				throw new ArgumentNullException("persistence");
 
-			return SenderConfigured(sendingUser, persistence);
+			return SenderConfigured(sendingUser, persistence)
+				&& (assessmentBeingSent.NetworkDestination.Count == 0 || RecieversConfigured(assessmentBeingSent, persistence));
 		}
 
 		private static bool SenderConfigured(
@@ -99,7 +100,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
 				whereBuilder.Append(", ");
 
 				parmnames[i] = parmName;
-				parms[i] = assessmentBeingSent.NetworkDestination[i];
+				parms[i] = assessmentBeingSent.NetworkDestination[i].ToLocation;
 			}
 			whereBuilder.Remove(whereBuilder.Length - 2, 2);
 

@@ -62,5 +62,32 @@ namespace Garvidor.Tests.Networking
                 Assert.Throws<ArgumentException>(() => dispatcher.Dispatch(DispatchingAgent.AssessmentService, assessment, group));
             }
         }
+
+        [Fact]
+        public void Dispatch_SendsInternallyOnlyWhenEveryDestinationCompanyUsesInternalSend()
+        {
+            Guid sender = Guid.NewGuid(), internalCompany = Guid.NewGuid(), hubCompany = Guid.NewGuid();
+            Sql("INSERT INTO aeecompanyoptions (obid, company_fk, useinternalsend) VALUES (@p0, @p1, 1), (@p2, @p3, 1), (@p4, @p5, 0)",
+                Guid.NewGuid(), sender, Guid.NewGuid(), internalCompany, Guid.NewGuid(), hubCompany);
+            string[] terminals = { "I" + Guid.NewGuid().ToString("N").Substring(0, 7), "H" + Guid.NewGuid().ToString("N").Substring(0, 7) };
+            Guid[] companies = { internalCompany, hubCompany };
+            for (int i = 0; i < 2; i++)
+            {
+                Guid master = Guid.NewGuid();
+                Sql("INSERT INTO masterlist_terminalid (obid, terminalid) VALUES (@p0, @p1)", master, terminals[i]);
+                Sql("INSERT INTO aeebusrole (obid) VALUES (@p0)", companies[i]);
+                Sql("INSERT INTO terminalid (obid, aeebusrole_fk, masterterminalid_fk) VALUES (@p0, @p1, @p2)", Guid.NewGuid(), companies[i], master);
+            }
+
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                SendDispatcher dispatcher = new SendDispatcher(persistence);
+                Assessment assessment = new AssessmentDocument().Root;
+                ((NetworkDestination)assessment.AddAssociated("NetworkDestination")).ToLocation = terminals[0];
+                Assert.Equal(SendStrategy.Internal, dispatcher.Dispatch(DispatchingAgent.AssessmentService, assessment, UserOf(sender)));
+                ((NetworkDestination)assessment.AddAssociated("NetworkDestination")).ToLocation = terminals[1];
+                Assert.Equal(SendStrategy.Hub, dispatcher.Dispatch(DispatchingAgent.AssessmentService, assessment, UserOf(sender)));
+            }
+        }
     }
 }
