@@ -432,7 +432,7 @@ namespace Garvidor.Enterprise.Architectural.Networking
                             Garvidor.Enterprise.Architectural.DocumentCommands.GetSessionDetails(inSessionID, out userId, out workgroupId, persistence);
                             dashboardAEntity.EstimatorId = userId;
                             dashboardAEntity.CreationDate = sendDateTime;
-                            dashboardAEntity.GrandTotalExcludingVat = assesment.DamageEstimate.Calculation[0].GrandTotalExcludingVAT;
+                            dashboardAEntity.GrandTotalExcludingVat = calcRecord.GrandTotalExcludingVAT;
                             dashboardAEntity.ImagesSent = (imageSentCount > 0);
                             dashboardAEntity.NumberImagesSent = imageSentCount;
                             Garvidor.Common.BaseEntities.EntityList terminalTel = (Garvidor.Common.BaseEntities.EntityList)persistence.LoadEntity(
@@ -447,15 +447,15 @@ namespace Garvidor.Enterprise.Architectural.Networking
                             }
                             dashboardAEntity.SnapshotId = inSnapshotID;
                             dashboardAEntity.WorkproviderId = assesment.WorkProvider.OBID;
-                            dashboardAEntity.TotalLabour = assesment.DamageEstimate.Calculation[0].GeneralCosts.TotalLabourAmt;
+                            dashboardAEntity.TotalLabour = calcRecord.GeneralCosts.TotalLabourAmt;
                             dashboardAEntity.TotalLabourHours = assesment.Claim.IsNull.RepairEstDuration ? 0 : (double)assesment.Claim.RepairEstDuration; 
                             if (!assesment.Vehicle.Salvage.IsNull.SalvageCategory)
                                 dashboardAEntity.SalvageCategory = (int)assesment.Vehicle.Salvage.SalvageCategory;
                             else
                                 dashboardAEntity.SalvageCategory = 0;
-                            dashboardAEntity.TotalOther = assesment.DamageEstimate.Calculation[0].GeneralCosts.TotalAdditionalAmt;
-                            dashboardAEntity.TotalPaint = assesment.DamageEstimate.Calculation[0].GeneralCosts.TotalPaintMaterialAmt;
-                            dashboardAEntity.TotalParts = assesment.DamageEstimate.Calculation[0].GeneralCosts.TotalPartsAmt; 
+                            dashboardAEntity.TotalOther = calcRecord.GeneralCosts.TotalAdditionalAmt;
+                            dashboardAEntity.TotalPaint = calcRecord.GeneralCosts.TotalPaintMaterialAmt;
+                            dashboardAEntity.TotalParts = calcRecord.GeneralCosts.TotalPartsAmt; 
                             persistence.SaveEntity(dashboardAEntity);
                             if (ret != 0)
                             {
