@@ -759,6 +759,19 @@ namespace Garvidor.Enterprise.Architectural.WorkFlowNet
         }
 
         /// <summary>
+        /// Reads a string output parameter, returning an empty string when the database value is null
+        /// </summary>
+        /// <param name="oracleParameter">The oracle parameter to read</param>
+        /// <returns>string.Empty if the value is null, otherwise the string value</returns>
+        private static string GetOutputString(OracleParameter oracleParameter)
+        {
+            object value = oracleParameter.Value;
+            if (value == null || value == DBNull.Value || (value is OracleString && ((OracleString)value).IsNull))
+                return string.Empty;
+            return value.ToString();
+        }
+
+        /// <summary>
         /// Update the wf status to all the source snap shot and target snap shot passed on the parameters.
         /// </summary>
         /// <param name="inSourceSnapshotId">The in source snapshot id.</param>
@@ -918,9 +931,9 @@ namespace Garvidor.Enterprise.Architectural.WorkFlowNet
 
                 cmd.ExecuteNonQuery();
 
-                insurerExternalCode = ((System.Data.Common.DbParameter)cmd.Parameters["outINSUREREXTERNALCODE"]).Value.ToString().Trim();
-                repairerExternalCode = ((System.Data.Common.DbParameter)cmd.Parameters["outREPAIREREXTERNALCODE"]).Value.ToString().Trim();
-                repairerCompanyCode = ((System.Data.Common.DbParameter)cmd.Parameters["outREPAIRERCOMPANYCODE"]).Value.ToString().Trim();
+                insurerExternalCode = GetOutputString((OracleParameter)cmd.Parameters["outINSUREREXTERNALCODE"]).Trim();
+                repairerExternalCode = GetOutputString((OracleParameter)cmd.Parameters["outREPAIREREXTERNALCODE"]).Trim();
+                repairerCompanyCode = GetOutputString((OracleParameter)cmd.Parameters["outREPAIRERCOMPANYCODE"]).Trim();
             }
             catch (Exception ex)
             {
@@ -1036,7 +1049,7 @@ namespace Garvidor.Enterprise.Architectural.WorkFlowNet
                 outCompanyObid = ConvertToOracleGuid((OracleParameter)cmd.Parameters["outCompanyObid"]);
                 outWFDefinition = ConvertToOracleGuid((OracleParameter)cmd.Parameters["outWFDefinition"]);
 
-                outCompanyCode = cmd.Parameters["outCompanyCode"].Value.ToString();
+                outCompanyCode = GetOutputString((OracleParameter)cmd.Parameters["outCompanyCode"]);
             }
             catch (Exception ex)
             {
@@ -1086,7 +1099,7 @@ namespace Garvidor.Enterprise.Architectural.WorkFlowNet
                 outCompanyObid = ConvertToOracleGuid((OracleParameter)cmd.Parameters["outCompanyObid"]);
                 outWFDefinition = ConvertToOracleGuid((OracleParameter)cmd.Parameters["outWFDefinition"]);
 
-                outCompanyCode = cmd.Parameters["outCompanyCode"].Value.ToString();
+                outCompanyCode = GetOutputString((OracleParameter)cmd.Parameters["outCompanyCode"]);
             }
             catch (Exception ex)
             {

@@ -255,6 +255,17 @@ namespace Garvidor.Tests.Architectural
         }
 
         [Fact]
+        public void PackageWorkFlowNet_DetermineIfWPHasWFD_AWorkProviderWithoutAWorkflowGivesNoCompanyCode()
+        {
+            Guid company, definition;
+            string code;
+            using (AEPersistence p = new AEPersistence())
+                PackageWorkFlowNet.DetermineIfWPHasWFD(-424242, p, out company, out definition, out code);
+            Assert.Equal(Guid.Empty, definition);
+            Assert.Equal("", code);
+        }
+
+        [Fact]
         public void InpartNet_AssessmentPartsAndCalculationQueue()
         {
             string wan = "W" + Unique();
