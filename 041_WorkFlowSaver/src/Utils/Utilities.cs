@@ -27,6 +27,8 @@ namespace WorkFlowSaver.Utils
             try
             {
                 OracleCommand cmd = new OracleCommand("WorkFlowSaverPackage.ValidateBlockSave", ((OraclePersistence)persistance).OpenConnection().OracleConnection);
+                try
+                {
                 cmd.CommandType = CommandType.StoredProcedure;
 
                 OracleParameter T = cmd.Parameters.Add(new OracleParameter("inASSESSMENT_FK", OracleDbType.Raw));
@@ -57,6 +59,13 @@ namespace WorkFlowSaver.Utils
                         throw new WorkFlowSaverException("Assessment is on save by other process");
                     case 2: //Version does not match
                         throw new WorkFlowSaverException("Assessment is not the same version");
+                }
+                }
+                finally
+                {
+                    foreach (OracleParameter p in cmd.Parameters)
+                        p.Dispose();
+                    cmd.Dispose();
                 }
             }
             catch (WorkFlowSaverException wfse)
@@ -156,6 +165,8 @@ namespace WorkFlowSaver.Utils
             try
             {
                 OracleCommand cmd = new OracleCommand("WorkFlowSaverPackage.UnlockSave", ((OraclePersistence)persistance).OpenConnection().OracleConnection);
+                try
+                {
                 cmd.CommandType = CommandType.StoredProcedure;
 
                 // Os parametros passados para Oracle procedure precisam estar na sequencia correta
@@ -164,6 +175,11 @@ namespace WorkFlowSaver.Utils
 
                 //Executa a procedure
                 cmd.ExecuteNonQuery();
+                }
+                finally
+                {
+                    cmd.Dispose();
+                }
             }
             catch (WorkFlowSaverException wfse)
             {

@@ -91,5 +91,9 @@ namespace Oracle.DataAccess.Client
         {
             typeSet = false;
         }
+
+        public void Dispose()
+        {
+        }
     }
 }
