@@ -71,7 +71,7 @@ namespace WorkFlowSaver
 
         public void Dispose()
         {
-            
+            _internalPersistance.Dispose();
         }
 
         public DocumentSaverResult ExecuteSave()
