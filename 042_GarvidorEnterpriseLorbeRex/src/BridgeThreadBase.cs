@@ -23,6 +23,10 @@ namespace Garvidor.Enterprise.LorbeRex
                 if (m_intervalTime < m_maxIntervalTime)
                 {
                     m_intervalTime += m_intervalTime;
+                    if (m_intervalTime > m_maxIntervalTime)
+                    {
+                        m_intervalTime = m_maxIntervalTime;
+                    }
                 }
             }
             else
