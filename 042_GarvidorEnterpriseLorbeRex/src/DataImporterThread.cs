@@ -126,6 +126,7 @@ namespace Garvidor.Enterprise.LorbeRex
                             }
                             Guid newDataId;
                             string errors;
+                            newDataToImport.Position = 0;
                             ImportResultEnum result = CallAndRunImporter(sessionId, terminalId, newDataToImport,
                                 ImportSourceEnum.IS_Upload, dataType, out newDataId, out errors);
 
@@ -219,9 +220,12 @@ namespace Garvidor.Enterprise.LorbeRex
 
                 sb.Length = 0;
                 stream.Seek(0, SeekOrigin.Begin);
+                Decoder utf8Decoder = Encoding.UTF8.GetDecoder();
+                char[] chars = new char[Encoding.UTF8.GetMaxCharCount(buffer.Length)];
                 while ((bytesRead = stream.Read(buffer, 0, buffer.Length)) > 0)
                 {
-                    sb.Append(Encoding.UTF8.GetString(buffer, 0, bytesRead));
+                    int charCount = utf8Decoder.GetChars(buffer, 0, bytesRead, chars, 0);
+                    sb.Append(chars, 0, charCount);
                 }
 
                 try
