@@ -383,6 +383,7 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
                 assLog.DateCreated = DateTime.Now;
 
             // Log each ND in log (populates LorbeRexLogDetail table)            
+            if (networkDestinationList != null)
             foreach (NetworkDestination nd in networkDestinationList)
             {
                 LorbeRexLogDetail assetLogDetail = (LorbeRexLogDetail)assLog.AddAssociated("LorbeRexLogDetail");
@@ -391,7 +392,7 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
             }
 
             // If no ND's, set DateCompleted, as no more processing is required (AUD-2218)
-            if (networkDestinationList.Count == 0)
+            if (networkDestinationList == null || networkDestinationList.Count == 0)
             {
                 assLog.DateCompleted = persistence.DatabaseDateTime;
             }
@@ -481,10 +482,11 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
             {
                 using (AEPersistence p = new AEPersistence())
                 {
-                    OracleCommand cmd = new OracleCommand("SELECT RawToHex(AssignTo_FK) as AssignTo " +
+                    using (OracleCommand cmd = new OracleCommand("SELECT RawToHex(AssignTo_FK) as AssignTo " +
                         "FROM MUASHORTCUT " +
                         "WHERE UPPER(ReceiverTerminalId) = :TerminalId",
-                        p.OpenConnection().OracleConnection);
+                        p.OpenConnection().OracleConnection))
+                    {
 
                     cmd.CommandType = System.Data.CommandType.Text;
                     OracleParameter parameter = cmd.Parameters.Add(new OracleParameter("TerminalId", OracleDbType.Varchar2, 8));
@@ -495,12 +497,13 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
                     object oReturnValue = cmd.ExecuteScalar();
 
                     // did we get a result
-                    if (oReturnValue != null && !((INullable)oReturnValue).IsNull)
+                    if (oReturnValue != null && !Convert.IsDBNull(oReturnValue))
                     {
                         returnValue = DataConversions.ConvertOracleRawToGuid(oReturnValue.ToString());
                     }
 
                     return returnValue;
+                    }
                 }
             }
             catch (Exception ex)
