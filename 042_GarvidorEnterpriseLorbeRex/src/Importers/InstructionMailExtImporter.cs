@@ -92,6 +92,7 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
                 }
                 catch (Exception ex)
                 {
+                    assessmentCode = 4353;
                     errors = string.Format("Exception attempting to get the originator - {0}", ex);
                     importResult = ImportResultEnum.Error;
                     LogMessageError(assNum, originator, string.Format("Could not get the originator: {0}", ex.Message));
@@ -201,6 +202,7 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
                 }
 
 
+                if (importResult == ImportResultEnum.Completed)
                 try
                 {
                     AxTrace.TraceVerbose(string.Format("Doing the data repository send request, sessionId {0}, snapshotId {1}, newAssessmentOID.OBID {2}.", m_sessionId.ToString(), snapshotId, newAssessmentOID.OBID.ToString()));
