@@ -370,7 +370,7 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
             }
             #endregion 
 
-			if (ConfigManager.GetBoolean("GenerateInternalSequenceNumberOnCreateCase"))
+			if (importResult == ImportResultEnum.Completed && ConfigManager.GetBoolean("GenerateInternalSequenceNumberOnCreateCase"))
 				{
 					string internalSequence = string.Empty;
 
