@@ -53,17 +53,19 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
          {
             using (AEPersistence persistence = new AEPersistence())
             {
-               OracleCommand cmd = new OracleCommand("SELECT RawToHex(AssignTo_FK) as AssignTo FROM MUASHORTCUT WHERE UPPER(ReceiverTerminalId) = :TerminalId", persistence.OpenConnection().OracleConnection);
-               cmd.CommandType = CommandType.Text;
-               OracleParameter param = cmd.Parameters.Add(new OracleParameter("TerminalId", OracleDbType.Varchar2, 8));
-               param.Value = terminalId.ToUpper();
-               object retval = cmd.ExecuteScalar();
-               
-               if (retval != null && ((INullable)retval).IsNull == false)
+               using (OracleCommand cmd = new OracleCommand("SELECT RawToHex(AssignTo_FK) as AssignTo FROM MUASHORTCUT WHERE UPPER(ReceiverTerminalId) = :TerminalId", persistence.OpenConnection().OracleConnection))
                {
-                  assignTo = Garvidor.Common.DataConversions.ConvertOracleRawToGuid(retval.ToString());
+                  cmd.CommandType = CommandType.Text;
+                  OracleParameter param = cmd.Parameters.Add(new OracleParameter("TerminalId", OracleDbType.Varchar2, 8));
+                  param.Value = terminalId.ToUpper();
+                  object retval = cmd.ExecuteScalar();
+                  
+                  if (retval != null && ((INullable)retval).IsNull == false)
+                  {
+                     assignTo = Garvidor.Common.DataConversions.ConvertOracleRawToGuid(retval.ToString());
+                  }
+                  return assignTo;
                }
-               return assignTo;
             }
          }
          catch (Exception ex)
