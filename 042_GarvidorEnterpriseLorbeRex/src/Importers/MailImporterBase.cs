@@ -292,13 +292,14 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
          if (log.IsNull.DateCreated)
             log.DateCreated = DateTime.Now;
 
+         if (networkDestinationList != null)
          foreach (NetworkDestination nd in networkDestinationList)
          {
             LorbeRexLogDetail detail = (LorbeRexLogDetail)log.AddAssociated("LorbeRexLogDetail");
             detail.NetworkTo = nd.ToLocation;
             detail.DateSent = persistence.DatabaseDateTime;
          }
-         if (networkDestinationList.Count == 0)
+         if (networkDestinationList == null || networkDestinationList.Count == 0)
          {
             log.DateCompleted = persistence.DatabaseDateTime;
          }
