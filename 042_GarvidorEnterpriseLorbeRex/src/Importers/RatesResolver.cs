@@ -166,7 +166,7 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
             if (listfilter.Count > 0)
             {
                 var maxDate = listfilter.Max(r => r.ApplicableFromDate);
-                presetRate = listfilter.Single(r => r.ApplicableFromDate == maxDate);
+                presetRate = listfilter.First(r => r.ApplicableFromDate == maxDate);
             }
 
             return presetRate;
@@ -179,7 +179,7 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
             if (listfilter.Count > 0)
             {
                 var maxDate = listfilter.Max(r => r.ApplicableFromDate);
-                presetRate = listfilter.Single(r => r.ApplicableFromDate == maxDate);
+                presetRate = listfilter.First(r => r.ApplicableFromDate == maxDate);
             }
 
             return presetRate;
