@@ -306,6 +306,7 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
             {
                 result = ImportResultEnum.Error;
                 errors = string.Format( "error processing seg messade - Ex.Message {0} e.stacktrace {1} , XML {2}",e.Message  + e.GetBaseException().Message,e.StackTrace + e.GetBaseException().StackTrace,m_body.BodyXml);
+                throw;
             }
             return result;
         }

@@ -213,6 +213,43 @@ namespace Garvidor.Tests.LorbeRex
         }
 
         [Fact]
+        public void SalvageConfirmation_FailingPartway_SavesNoneOfItsChanges()
+        {
+            Guid transaction = Guid.NewGuid(), partId = Guid.NewGuid();
+            DataServicesUser();
+            // a case with a salvage part but no vehicle salvage: the import fails after saving the part
+            AssessmentDocument document = new AssessmentDocument();
+            Assessment assessment = (Assessment)document.Root;
+            assessment.AssessmentNumber = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            assessment.Originator = m_terminal;
+            assessment.CreationDate = assessment.LastUpdatedDate = DateTime.Now;
+            Repair repair = (Repair)assessment.AddAssociated("DamageEstimate").AddAssociated("Repair");
+            SalvagePart part = (SalvagePart)repair.AddAssociated("SalvagePart");
+            part.ZendarexSalvageId = transaction;
+            part.PartId = partId;
+            part.ReplacementType = PartTypeEnum.SalvagePart;
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                assessment.WorkProvider = (WorkProvider)persistence.Search("Code = :Code", null, typeof(WorkProvider), new[] { "Code" }, new object[] { m_workProviderCode }, 1)[0];
+                Assert.True(persistence.Save(document));
+            }
+            LorbeRexServiceTests.Sql("UPDATE h_salvagepart SET repair_fk = @p0 WHERE obid = @p1", repair.OBID, part.OBID);
+            LorbeRexServiceTests.Sql("INSERT INTO assessmentsnapshot (vid, documentid, branchid, documenttype_fk, criticalchanges, parked, dvc, dvs) " +
+                "VALUES (@p0, @p1, @p2, 1, 0, 0, now(), '9999-12-31')", Guid.NewGuid(), assessment.OBID, document.BranchID);
+            SEGSalvagePart accepted = new SEGSalvagePart();
+            accepted.PartId = partId;
+            accepted.Status = (int)SalvagePartConfirmationStatus.Accepted;
+            accepted.Indicator = "Accepted";
+            EntityList<SEGSalvagePart> parts = new EntityList<SEGSalvagePart>(0);
+            parts.Add(accepted);
+
+            Tuple<int, string, object> result = Import(SalvageConfirmation(SEGSalvagePart.ToSEGXml(parts, transaction)));
+
+            Assert.Equal(3, result.Item1);
+            Assert.Equal(0L, LorbeRexServiceTests.Sql("SELECT count(*) FROM h_salvagepart WHERE zendarexsalvageid = @p0 AND confirmationstatus IS NOT NULL", transaction));
+        }
+
+        [Fact]
         public void SAXIFAssessment_WithoutAClaimReference_IsRefused()
         {
             Tuple<int, string, object> result = Import(Message("MSGTYPE_MAIL_SAXIF", "SX1",
