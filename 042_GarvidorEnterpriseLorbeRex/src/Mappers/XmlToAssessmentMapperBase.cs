@@ -6,6 +6,7 @@ using Garvidor.Common.Persistence;
 using Garvidor.Enterprise.Architectural;
 using Garvidor.Enterprise.Entities;
 using System.Xml;
+using System.Globalization;
 using Garvidor.Enterprise.Common;
 
 namespace Garvidor.Enterprise.LorbeRex.Mappers
@@ -422,13 +423,13 @@ namespace Garvidor.Enterprise.LorbeRex.Mappers
 									entity.Attributes[i].Value = (nodeValue.ToUpper().CompareTo("TRUE")==0?true:false);
 									break;
 								case "DateTime":
-									entity.Attributes[i].Value = DateTime.Parse(nodeValue);
+									entity.Attributes[i].Value = DateTime.Parse(nodeValue, CultureInfo.InvariantCulture);
 									break;
 								case "Double" :
-									entity.Attributes[i].Value = Convert.ToDouble(nodeValue);
+									entity.Attributes[i].Value = Convert.ToDouble(nodeValue, CultureInfo.InvariantCulture);
 									break;
 								case "Currency":
-									entity.Attributes[i].Value = new Currency(Convert.ToDouble(nodeValue));
+									entity.Attributes[i].Value = new Currency(Convert.ToDouble(nodeValue, CultureInfo.InvariantCulture));
 									break;
 								case "Int32":
 									entity.Attributes[i].Value = Convert.ToInt32(nodeValue);
