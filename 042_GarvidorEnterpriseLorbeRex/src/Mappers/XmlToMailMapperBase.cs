@@ -375,6 +375,7 @@ namespace Garvidor.Enterprise.LorbeRex.Mappers
 							{
 								AxTrace.TraceException("Invalid enum value " + textValue + " for " + entity.Attributes[i].Name);
 								AxTrace.TraceException(args);
+								throw new XmlMapperException("Invalid enum value " + textValue + " for " + entity.Attributes[i].Name, args);
 							}
 						}
 						else
