@@ -103,7 +103,7 @@ namespace Garvidor.Enterprise.LorbeRex
                         //it is only good for one read / seek operation
                         byte[] bytes = new byte[dataToImport.Length];
                         dataToImport.Read(bytes, 0, bytes.Length);
-                        // a SAXIF message is stored compressed by the QueueConnectionThread: back to the bytes it compressed
+                        // a SAXIF message is stored compressed by the QueueConnectionThread: back to its text, as UTF-8
                         if (bytes.Length > 1 && bytes[0] == 'P' && bytes[1] == 'K')
                             bytes = Encoding.UTF8.GetBytes((string)Compression.UncompressAndDeserialise(bytes));
 

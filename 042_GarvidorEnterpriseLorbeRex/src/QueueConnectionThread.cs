@@ -95,7 +95,7 @@ namespace Garvidor.Enterprise.LorbeRex
                                     {
                                         using (MemoryStream newMemoryStream = new MemoryStream(
                                             System.Text.Encoding.Unicode.GetBytes(item.Message)))
-                                        using (StreamReader reader = new StreamReader(newMemoryStream, System.Text.Encoding.UTF8))
+                                        using (StreamReader reader = new StreamReader(newMemoryStream, System.Text.Encoding.Unicode))
                                         using (MemoryStream newMemoryStream2 = new MemoryStream(
                                             Garvidor.Common.Compression.SerialiseAndCompressObject(reader.ReadToEnd())))
                                         {
@@ -121,6 +121,10 @@ namespace Garvidor.Enterprise.LorbeRex
                             AxTrace.TraceVerbose("No messages on the MQ queue so no need to create a batch");
                         }
 
+                        MarkJobComplete(jobId, newBatch, persistence);
+
+                        persistence.Commit();
+
                         if (messagesProcessed != null && messagesProcessed.Count > 0)
                         {
                             foreach (MQMailItem item in messagesProcessed)
@@ -132,10 +136,6 @@ namespace Garvidor.Enterprise.LorbeRex
                             }
                         }
                     }
-
-                    MarkJobComplete(jobId, newBatch, persistence);
-
-                    persistence.Commit();
 
                     retVal = TriSateEnum.HasMoreWork;
                 }

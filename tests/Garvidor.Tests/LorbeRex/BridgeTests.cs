@@ -65,6 +65,29 @@ namespace Garvidor.Tests.LorbeRex
             Assert.NotNull(LorbeRexServiceTests.Sql("SELECT company_fk FROM aeesessionhistory WHERE obid = (SELECT session_fk FROM drep_import_batch WHERE obid = @p0)", batch));
         }
 
+        [Fact]
+        public void QueueConnectionThread_StoresASAXIFMessageCompressed_WithItsText()
+        {
+            string terminal = "T" + Unique(), queueName = "BRIN" + Unique();
+            string message = "<MsgData><Header><MsgSequence>1</MsgSequence><MsgTypeIdentifier>MSGTYPE_MAIL_SAXIF</MsgTypeIdentifier></Header>" +
+                "<Body><Assessment><Claim><InsuredName>J\u00fcrgen M\u00fcller</InsuredName></Claim></Assessment></Body></MsgData>";
+            Guid job = Guid.NewGuid();
+            LorbeRexServiceTests.Sql("DELETE FROM aee_queuework");
+            LorbeRexServiceTests.Sql("INSERT INTO aee_queuework (obid, company_fk, terminalid, queuename, queuemanager, connectionstring, channelname) " +
+                "VALUES (@p0, @p1, @p2, @p3, 'QM1', 'localhost(1414)', 'SVRCONN')", job, Guid.NewGuid(), terminal, queueName);
+            using (MQConnection conn = new MQConnection(MQConnection.BuildConnectionStringFromParts("QM1", "localhost(1414)", "SVRCONN")))
+            {
+                MQItem item = conn.OpenQueue(queueName, MQQueueAccess.Write).NewMQItem();
+                item.Message = message;
+                item.Put();
+            }
+
+            Assert.Equal(TriSateEnum.HasMoreWork, new QueueConnectionThread().DoWorkUnit());
+
+            byte[] stored = (byte[])LorbeRexServiceTests.Sql("SELECT data FROM drep_import_data WHERE batch_fk = (SELECT importbatch_fk FROM aee_queuework WHERE obid = @p0)", job);
+            Assert.Equal(message, Garvidor.Common.Compression.UncompressAndDeserialise(stored));
+        }
+
         /// <summary>Starts the bridge service as the README does, over the queues of WMQ_ROOT, once it has started its threads.</summary>
         internal static Process StartBridge()
         {
