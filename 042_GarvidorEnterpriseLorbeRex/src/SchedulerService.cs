@@ -43,23 +43,27 @@ namespace Garvidor.Enterprise.LorbeRex
                 try
                 {
                     command.CommandType = CommandType.StoredProcedure;
+                    OracleParameter outNextActiveDate =
+                        command.Parameters.Add(new OracleParameter("returnValue", OracleDbType.Date));
+                    outNextActiveDate.Direction = ParameterDirection.ReturnValue;
                     OracleParameter inScheduleId =
                         command.Parameters.Add(new OracleParameter("scheduleId", OracleDbType.Raw, 16));
                     inScheduleId.Value = scheduleId.ToByteArray();
                     OracleParameter inLastRunTime =
                         command.Parameters.Add(new OracleParameter("lastRunTime", OracleDbType.Date));
                     inLastRunTime.Value = lastRunTime;
-                    OracleParameter outNextActiveDate =
-                        command.Parameters.Add(new OracleParameter("returnValue", OracleDbType.Date));
-                    outNextActiveDate.Direction = ParameterDirection.ReturnValue;
 
                     command.ExecuteNonQuery();
 
-                    return (DateTime) outNextActiveDate.Value;
+                    return ((OracleDate) outNextActiveDate.Value).Value;
                 }
                 catch (Exception ex)
                 {
                     throw new SchedulerServiceException(ex);
+                }
+                finally
+                {
+                    command.Dispose();
                 }
             }
         }
@@ -88,8 +92,10 @@ namespace Garvidor.Enterprise.LorbeRex
 
                 command.ExecuteNonQuery();
 
-                OracleBlob blob = (OracleBlob) outDataParam.Value;
-                outData = new MemoryStream(blob.Value);
+                using (OracleBlob blob = (OracleBlob) outDataParam.Value)
+                {
+                    outData = new MemoryStream(blob.Value);
+                }
             }
             catch (Exception ex)
             {
@@ -97,6 +103,7 @@ namespace Garvidor.Enterprise.LorbeRex
             }
             finally
             {
+                command.Dispose();
                 persistence.CloseConnection();
             }
         }
@@ -172,6 +179,7 @@ namespace Garvidor.Enterprise.LorbeRex
             }
             finally
             {
+                command.Dispose();
                 persistence.CloseConnection();
             }
         }
@@ -194,6 +202,10 @@ namespace Garvidor.Enterprise.LorbeRex
                 catch (Exception ex)
                 {
                     throw new SchedulerServiceException(ex);
+                }
+                finally
+                {
+                    command.Dispose();
                 }
             }
         }
