@@ -52,10 +52,10 @@ namespace Garvidor.Enterprise.Business
             if(options.UpdatedDate != DateTime.MinValue)
                 assessment.LastUpdatedDate = options.UpdatedDate;
 
-            if (options.NewClaimReferenceNumber != null)
+            if (options.NewClaimReferenceNumber != null && assessment.Claim != null)
                 assessment.Claim.ClaimReferenceNumber = options.NewClaimReferenceNumber.ToUpper();
 
-            if (options.NewPlateNumber != null)
+            if (options.NewPlateNumber != null && assessment.Vehicle != null)
                 assessment.Vehicle.Registration = options.NewPlateNumber.ToUpper();
 
             if (options.NewOriginator != null)
@@ -220,7 +220,9 @@ namespace Garvidor.Enterprise.Business
                     rate.LabourVATRate = ConfigManager.Get<double>("LabourVATRate");
                     rate.MaterialVATRate = ConfigManager.Get<double>("MaterialVATRate");
                     double paintMatVATRate = rate.MaterialVATRate;
-                    ConfigManager.TryGet("PaintMatVATRate", out paintMatVATRate);
+                    double configuredPaintMatVATRate;
+                    if (ConfigManager.TryGet("PaintMatVATRate", out configuredPaintMatVATRate))
+                        paintMatVATRate = configuredPaintMatVATRate;
                     rate.PaintMatVATRate = paintMatVATRate;
                 }
 
