@@ -215,7 +215,7 @@ namespace Garvidor.Enterprise.Business
 
             bool retFlag = false;
             // check for null and placeholder VINs
-            if( VIN  != null)
+            if( VIN  != null && VIN.Length > 8)
 			{
                 if(!VIN.Equals("11111111111111111") && !VIN.Equals("00000000000000000"))
                 {
@@ -233,6 +233,7 @@ namespace Garvidor.Enterprise.Business
                         {
                             retFlag = false;
                             vin_curChar = -1;
+                            return retFlag;
                         }
                         //Muliply character units by weights and add and sum for all characters.
                         switch((ix+1))
