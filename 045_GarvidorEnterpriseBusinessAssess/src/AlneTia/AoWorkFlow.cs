@@ -63,7 +63,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.AlneTia
             var result = new ReturnClass { IsOk = false };
 
             var newStatusRules = (EntityList<WFRules>)persistence.Search("WFRules.OBID=:key", string.Empty, typeof(WFRules), new[] { "EventType", "TargetStatus" }, new[] { "key" }, new object[] { wfRulesObid.ToByteArray() });
-            var aoAssessment = (EntityList<AoAssessment>)persistence.Search("OBID=:key", string.Empty, typeof(AoAssessment), new[] { "key" }, new object[] { aoAssessmentObid });
+            var aoAssessment = (EntityList<AoAssessment>)persistence.Search("OBID=:key", string.Empty, typeof(AoAssessment), new[] { "key" }, new object[] { aoAssessmentObid.ToByteArray() });
 
             var aoUser = _wfHelper.GetRequestedUser(sessionId);
 
