@@ -333,6 +333,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Calculation
                     finally
                     {
                         persistence.CloseConnection();
+                        UserServices.DeleteActiveSession(_assessmentSessionId);
                     }
 
                 }
