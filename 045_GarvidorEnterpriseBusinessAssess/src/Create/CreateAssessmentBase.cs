@@ -141,9 +141,9 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Create
                 this.BeforeCreateAssessment(inPersistence);
                 result = this.DOCreateAssessment();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                throw new Exception(ex.Message);
+                throw;
             }
 
             return result;
@@ -229,14 +229,21 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Create
                                 }
                             }
 
-                            AfterCreateAssessment(aePersist1);
-                            aePersist1.Commit();
+                            if (result == ReturnCode.OK)
+                            {
+                                AfterCreateAssessment(aePersist1);
+                                aePersist1.Commit();
+                            }
+                            else if (aePersist1.IsInTransaction())
+                            {
+                                aePersist1.Abort();
+                            }
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                             if (aePersist1.IsInTransaction())
                                 aePersist1.Abort();
-                            throw new Exception(ex.Message);
+                            throw;
                         }
                         finally
                         {
