@@ -149,7 +149,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Create
                 if ((Assesment = body.SelectSingleNode("//Assessment")) != null)
                 {
                     XmlNode NetworkOriginNode;
-                    if ((NetworkOriginNode = body.SelectSingleNode("NetworkOrigin")) == null)
+                    if ((NetworkOriginNode = Assesment.SelectSingleNode("NetworkOrigin")) == null)
                     {
                         NetworkOriginNode = xDoc.CreateElement("NetworkOrigin");
                         Assesment.AppendChild(NetworkOriginNode);
@@ -157,7 +157,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Create
 
 
                     XmlNode WorkProviderValue;
-                    if ((WorkProviderValue = body.SelectSingleNode("WorkProvider")) == null)
+                    if ((WorkProviderValue = Assesment.SelectSingleNode("WorkProvider")) == null)
                     {
                         WorkProviderValue = xDoc.CreateElement("WorkProvider");
                         XmlNode code = xDoc.CreateElement("Code");
