@@ -260,8 +260,9 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Save
                     }
                     else
                     {
-                        if (((Assessment)docToSave.Root).Events.EventType.Code == "AUT" ||
-                           ((Assessment)docToSave.Root).Events.EventType.Code == "ATS")
+                        if (((Assessment)docToSave.Root).Events != null &&
+                           (((Assessment)docToSave.Root).Events.EventType.Code == "AUT" ||
+                           ((Assessment)docToSave.Root).Events.EventType.Code == "ATS"))
                         {
 
                             if (((Assessment)docToSave.Root).DamageEstimate.Calculation.Count > 0)
@@ -665,8 +666,9 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Save
                 else
                 {
 
-                    if (((Assessment)docToSave.Root).Events.EventType.Code == "AUT" ||
-                       ((Assessment)docToSave.Root).Events.EventType.Code == "ATS")
+                    if (((Assessment)docToSave.Root).Events != null &&
+                       (((Assessment)docToSave.Root).Events.EventType.Code == "AUT" ||
+                       ((Assessment)docToSave.Root).Events.EventType.Code == "ATS"))
                     {
                         if (((Assessment)docToSave.Root).DamageEstimate.Calculation.Count > 0)
                         {

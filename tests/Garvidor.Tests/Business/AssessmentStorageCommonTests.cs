@@ -112,6 +112,28 @@ namespace Garvidor.Tests.Business
         }
 
         [Fact]
+        public void SaveAssessment_UploadAssessment_OfAnAssessmentWithoutAnEvent_SavesANewVersion()
+        {
+            Guid busRole = Guid.NewGuid(), session = Guid.NewGuid();
+            Sql("INSERT INTO aeebusrole (obid, login_name, description) VALUES (@p0, 'saver', 'Saver')", busRole);
+            Sql("INSERT INTO aeeactivesession (obid, aeebusrole_fk) VALUES (@p0, @p1)", session, busRole);
+            AssessmentDocument document;
+            using (AEPersistence p = new AEPersistence(session))
+            {
+                document = DocumentSaverTests.StoredAssessment(p);
+                Assert.Equal(DocumentLockStatus.LockAcquired, DocumentCommands.AcquireLock(document.Root.OBID, session, false, p));
+            }
+            document.Root.Owner = new AeeBusRole();
+
+            Guid snapshot;
+            string savedXml;
+            LockDetails lockDetails;
+            Assert.Equal(ReturnCode.Success, new SaveAssessment().UploadAssessment(document, AssessmentUploadType.Save, AssessmentUploadOption.CleanData,
+                session, Guid.Empty, out snapshot, out savedXml, out lockDetails));
+            Assert.Equal(1L, Sql("SELECT count(*) FROM assessmentsnapshot WHERE vid = @p0 AND documentid = @p1", snapshot, document.Root.OBID));
+        }
+
+        [Fact]
         public void AoWorkFlow_ListsTheRulesOfTheCasesStatus()
         {
             Guid aoDefinition = new Guid("05A4D50D-5F09-F760-E053-743D420A2BA6"), status = Guid.NewGuid(), next = Guid.NewGuid();
