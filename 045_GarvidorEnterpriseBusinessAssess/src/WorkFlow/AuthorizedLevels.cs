@@ -118,7 +118,8 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.WorkFlow {
 
                 using (AEPersistence persistence = new AEPersistence(sessionId)) {
                     assessmentObid = DocumentCommands.GetCompositeKeyForSnapshotId(completeAssessmentSnapshotIdSaved, persistence);
-                    DocumentCommands.UpdateAssessmentSummaryAssociated(assessmentObid.OBID, "AssignedTo", assignedTo.OBID, persistence);
+                    if (assignedTo != null)
+                        DocumentCommands.UpdateAssessmentSummaryAssociated(assessmentObid.OBID, "AssignedTo", assignedTo.OBID, persistence);
                     DocumentCommands.UpdateSnapshotAssessmentSummaryAttribute(completeAssessmentSnapshotIdSaved, "AuthorisationStatus", authorisationStatusEnum, persistence);
                     DocumentCommands.ReleaseLock(assessmentObid.OBID, sessionId, persistence);
                     DocumentCommands.UpdateParkedAssessment(completeAssessmentSnapshotIdSaved, 0, persistence);
@@ -379,10 +380,12 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.WorkFlow {
                             idAsByte = (byte[])(events.Rows[indexUser]["AEEBUSROLE_FK"]);
                             aeeBusRolId = new Guid(idAsByte);
 
-                            if (aeeBusRolId == userRequested.OBID && events.Rows[indexUser + 1]["CODE"].ToString() == "APV") {
+                            if (aeeBusRolId == userRequested.OBID && indexUser + 1 < events.Rows.Count && events.Rows[indexUser + 1]["CODE"].ToString() == "APV") {
                                 break;
                             }
                         }
+                        if (indexUser + 1 >= events.Rows.Count)
+                            return null;
                         idAsByte = (byte[])(events.Rows[indexUser + 1]["AEEBUSROLE_FK"]);
                         aeeBusRolId = new Guid(idAsByte);
                         
