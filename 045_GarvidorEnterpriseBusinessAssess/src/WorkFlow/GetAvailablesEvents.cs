@@ -121,6 +121,9 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.WorkFlow
             {
                 using (AEPersistence aePersistence = new AEPersistence(sessionId))
                 {
+                    if (sourceStatusId == Guid.Empty)
+                        sourceStatusId = _defaultStatus;
+
                     list =
                         PackageWorkFlowNet.GetAvailablesEventsForCompany(sourceStatusId, companyId,
                                                                          aePersistence);
