@@ -64,7 +64,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.WorkFlow
         public bool ChangeStatus(string dataXml, Guid wfRulesId)
         {
             var assessmentToSave = new AssessmentDocument();
-            var lastUserRequested = GetLastUserRequested(assessmentToSave.Root);
+            string lastUserRequested;
             bool response;
             Guid requestedUserObid;
             AeeBusRole requestedUser;
@@ -75,6 +75,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.WorkFlow
                 EntityDocument reconstructedDocument = assessmentToSave;
                 XmlPersistence.ReconstructDocumentFromString(dataXml, ref reconstructedDocument);
                 assessmentToSave = reconstructedDocument as AssessmentDocument;
+                lastUserRequested = GetLastUserRequested(assessmentToSave.Root);
 
                 using (var aePersistence = new AEPersistence(_mSessionId))
                 {
@@ -115,7 +116,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.WorkFlow
 
                         wfRules = GetWfRule(wfRulesId, persistance);
                         // Se registran los eventos del cambio de estado en el estimate
-                        if (assessmentToSave.Root.DamageEstimate.Calculation.Count > 0)
+                        if (wfRules != null && assessmentToSave.Root.DamageEstimate.Calculation.Count > 0)
                         {
                             RegisterChangeStatusAssessmentEvents(assessmentToSave.Root.OBID,
                                 assessmentToSave.Root.DamageEstimate.Calculation[0].OBID, assessmentToSave.Root.DamageEstimate.OBID,
@@ -250,7 +251,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.WorkFlow
 
                         wfRules = GetWfRule(wfRulesId, persistance);
                         // Se registran los eventos del cambio de estado en el estimate
-                        if (docToSave.Root.DamageEstimate.Calculation.Count > 0)
+                        if (wfRules != null && docToSave.Root.DamageEstimate.Calculation.Count > 0)
                         {
                             RegisterChangeStatusAssessmentEvents(
                                 docToSave.Root.OBID,
