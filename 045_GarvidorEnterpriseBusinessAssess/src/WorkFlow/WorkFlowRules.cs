@@ -72,7 +72,9 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.WorkFlow
 				imagesCount = localImagesCount + garvidorImagesCount;
 			}
 			catch
-			{ }
+			{
+				throw;
+			}
 			return imagesCount;
 		}
 
