@@ -695,18 +695,19 @@ namespace Garvidor.Enterprise.Business.SyreLia
                 newConection = true;
             }
             DataTable dt = _aePersistence.ExecuteQuery(query, new string[] { "obid" }, new object[] { assemmentObid.ToByteArray() }, 0);
-            if (newConection)
-            {
-                _aePersistence.CloseConnection();
-                _aePersistence.Dispose();
-            }
+            company = null;
             if (dt.Rows.Count > 0)
             {
                 Byte[] byteObid = (Byte[])dt.Rows[0]["CURRENTWORKER_FK"];
                 System.Guid currentWorkerObid = new System.Guid(byteObid);
                 company = GetCompanyModelFromSessionUser(currentWorkerObid);
             }
-            else return null;
+            if (newConection)
+            {
+                _aePersistence.CloseConnection();
+                _aePersistence.Dispose();
+                _aePersistence = null;
+            }
             return company;
         }
 
