@@ -130,7 +130,7 @@ namespace Garvidor.Enterprise.BackOffice
 				    result.ErrorCode = 4099;
 				    result.MessageTypeIdentifier = "ERROR";
 				    result.ErrorMessage = ERRORCODE.BOI_NOT_CONFIGURED.ToString();
-				    result.AdditionalInfo = String.Format("Exception getting export details for session id " + SessionID + " , Exception details: " + e.Message);
+				    result.AdditionalInfo = "Exception getting export details for session id " + SessionID + " , Exception details: " + e.Message;
 
                     EventLogWriter.WriteToApplicationLog(SessionID, APPLICATION_NAME, e, EventLogEntryType.Error, 3);
                 }
@@ -168,6 +168,7 @@ namespace Garvidor.Enterprise.BackOffice
                                 case Garvidor.Enterprise.BackOffice.MessageEnvelope.MSGTYPE_IDENTIFIER.MSGTYPE_IMAGE:
                                 case Garvidor.Enterprise.BackOffice.MessageEnvelope.MSGTYPE_IDENTIFIER.MSGTYPE_INVOICE_RESPONSE:
                                 case Garvidor.Enterprise.BackOffice.MessageEnvelope.MSGTYPE_IDENTIFIER.MSGTYPE_INVOICE_CONF:
+                                case Garvidor.Enterprise.BackOffice.MessageEnvelope.MSGTYPE_IDENTIFIER.MSGTYPE_BILLABLE_TICKETS:
                                     result = this.GetAssessmentData(
                                         msgType,
                                         MessageAckId,
@@ -468,6 +469,7 @@ namespace Garvidor.Enterprise.BackOffice
 						case Garvidor.Enterprise.BackOffice.MessageEnvelope.MSGTYPE_IDENTIFIER.MSGTYPE_IND_INSTRMAIL_CB:
 						case Garvidor.Enterprise.BackOffice.MessageEnvelope.MSGTYPE_IDENTIFIER.MSGTYPE_MAIL_SAXIF:
                         case Garvidor.Enterprise.BackOffice.MessageEnvelope.MSGTYPE_IDENTIFIER.MSGTYPE_MAIL_SUPPLEMENTARY_APPROVAL:
+                        case Garvidor.Enterprise.BackOffice.MessageEnvelope.MSGTYPE_IDENTIFIER.MSGTYPE_BILLABLE_TICKETS:
 
                             validity = true;
                             try
