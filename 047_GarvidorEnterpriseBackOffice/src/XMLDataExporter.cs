@@ -600,7 +600,7 @@ namespace Garvidor.Enterprise.BackOffice
 
 			MessageEnvelope msg = new MessageEnvelope();
 			msg.HeaderAttributes.Add(new HeaderAttribute("MsgSequence", string.Format("{0}", sequenceNo)));
-			msg.HeaderAttributes.Add(new HeaderAttribute("MsgCreatedTime", ps.DatabaseDateTime.ToShortDateString() + " " + ps.DatabaseDateTime.ToShortTimeString()));
+			msg.HeaderAttributes.Add(new HeaderAttribute("MsgCreatedTime", ps.DatabaseDateTime.ToString("s")));
 			msg.MsgTypeIdString = messageTypeIdentifier;
 			msg.MessageBody = messageBody;
 
@@ -610,7 +610,7 @@ namespace Garvidor.Enterprise.BackOffice
 				try
 				{
 					conn.Open(MQConnection.BuildConnectionStringFromParts(serverName, connectionString, hostPipe));
-					MQQueue queue = conn.OpenQueue(queueName, MQQueueAccess.MQQA_READ);
+					MQQueue queue = conn.OpenQueue(queueName, MQQueueAccess.MQQA_WRITE);
 					MQItem msgItem = queue.NewMQItem();
 					msgItem.Message = msg.ToString();
 					msgItem.Put();
