@@ -226,7 +226,7 @@ namespace Garvidor.Enterprise.BackOffice
 			MessageImp.HeaderAttributes[MessageImplInstrConf.ATTRIBUTES.InstrResultCode.ToString()].Value = 
 				InstrResultCode.ToString();
 			MessageImp.HeaderAttributes[MessageImplInstrConf.ATTRIBUTES.InstrResultMessage.ToString()].Value = 
-				System.Security.SecurityElement.Escape(InstrResultMessage);
+				InstrResultMessage;
 			MessageImp.MessageBody  = ""; // empty
 
 			//Construct MQ Message here

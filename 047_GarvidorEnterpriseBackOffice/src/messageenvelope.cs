@@ -51,7 +51,7 @@ namespace Garvidor.Enterprise.BackOffice
         public override string ToString( )
         {
             return	
-            string.Format("<{0}>{1}</{2}>", Name, Value, Name);
+            string.Format("<{0}>{1}</{2}>", Name, System.Security.SecurityElement.Escape(Value), Name);
         }
 
     }
@@ -113,7 +113,7 @@ namespace Garvidor.Enterprise.BackOffice
             set
             { 
                 m_msgTypeId = value; 
-                m_lstHeaderAttributes.Add( new HeaderAttribute("MsgTypeIdentifier", m_msgTypeId.ToString() ) ); 
+                MsgTypeIdString = m_msgTypeId.ToString(); 
             }
         }
 
@@ -206,7 +206,7 @@ namespace Garvidor.Enterprise.BackOffice
                 m_lstHeaderAttributes.Add( new HeaderAttribute( name ) );
             }
             HeaderAttributes[ATTRIBUTES.MsgSequence.ToString()].Value = "";
-            HeaderAttributes[ATTRIBUTES.MsgCreatedTime.ToString()].Value = DateTime.Now.ToShortDateString() + "T" + DateTime.Now.ToShortTimeString();
+            HeaderAttributes[ATTRIBUTES.MsgCreatedTime.ToString()].Value = DateTime.Now.ToString("s");
             HeaderAttributes[ATTRIBUTES.InstrResultCode.ToString()].Value = "0";
             HeaderAttributes[ATTRIBUTES.InstrResultMessage.ToString()].Value = "";
         }
@@ -360,7 +360,20 @@ namespace Garvidor.Enterprise.BackOffice
 
             System.Xml.XmlTextReader reader = new XmlTextReader(sMessage, XmlNodeType.Document, null);	
             reader.XmlResolver = null;
-            System.Xml.XPath.XPathDocument doc = new System.Xml.XPath.XPathDocument(reader);	
+            System.Xml.XPath.XPathDocument doc;
+            try
+            {
+                doc = new System.Xml.XPath.XPathDocument(reader);
+            }
+            catch( XmlException e )
+            {
+                reader.Close();
+                ret = Garvidor.Enterprise.BackOffice.ERRORCODE.BOI_IM_INVALID_DATA;
+                ErrorMessage = ret.ToString();
+                AdditionalData = e.Message;
+                AxTrace.TraceExit();
+                return ret;
+            }
             System.Xml.XPath.XPathNavigator nav = doc.CreateNavigator();	
 
             System.Xml.XPath.XPathNodeIterator it;

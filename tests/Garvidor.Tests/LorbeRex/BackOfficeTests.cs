@@ -86,6 +86,17 @@ namespace Garvidor.Tests.LorbeRex
         }
 
         [Fact]
+        public void MessageEnvelope_AHeaderValueWithMarkupCharacters_StaysWellFormed()
+        {
+            MessageImplInstrConf conf = new MessageImplInstrConf();
+            conf.HeaderAttributes[MessageImplInstrConf.ATTRIBUTES.Reference.ToString()].Value = "R&D <1>";
+
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.LoadXml(conf.ToString());
+            Assert.Equal("R&D <1>", doc.SelectSingleNode("MsgData/Header/Reference").InnerText);
+        }
+
+        [Fact]
         public void XMLDataExporter_PutsTheEnvelopedBodyOnTheQueueOfItsType()
         {
             string name = "BOINV" + Unique();
