@@ -122,7 +122,8 @@ namespace Garvidor.Enterprise.Business
                                     kRecord.r420Indicator = (activeSupplier.IsNull.Indicator) ? string.Empty : activeSupplier.Indicator;
                                     kRecord.r420AlreadyUpdated = true;
                                 }
-                                finalK420RecordsList.Add(kRecord);
+                                if (kRecord.r420AlreadyUpdated)
+                                    finalK420RecordsList.Add(kRecord);
                             }
 
                         }
@@ -200,7 +201,7 @@ namespace Garvidor.Enterprise.Business
                 }
 
             }
-            return assessment.DamageEstimate.Repair;           
+            return assessment != null ? assessment.DamageEstimate.Repair : null;           
         }
 
         /// <summary>
@@ -297,7 +298,7 @@ namespace Garvidor.Enterprise.Business
                     }
                 }
             }            
-            return assessment.DamageEstimate.Repair;
+            return assessment != null ? assessment.DamageEstimate.Repair : null;
         }
 
         #endregion
@@ -307,10 +308,10 @@ namespace Garvidor.Enterprise.Business
         /// <summary>
         /// Applies the passed suppliers "Discount" to the passed PriceAmount
         /// </summary>
-        /// <returns>The new price or 0 if no discount is applied</returns>
+        /// <returns>The new price or the original price if no discount is applied</returns>
         public double ApplySupplierDiscount(string dscPercentage, string dscAmount, Currency originalPartPrice)
         {
-            double newPartPrice = 0;
+            double newPartPrice = (double)originalPartPrice;
 
             if (!string.IsNullOrEmpty(dscPercentage) && dscPercentage != "0" && !string.IsNullOrEmpty(dscAmount) && dscAmount == "0")
             {
@@ -357,11 +358,11 @@ namespace Garvidor.Enterprise.Business
         {
             double newPartPrice = 0;
 
-            double factorA = 0;
-            double factorB = 0;
-            double factorC = 0;
-            double factorD = 0;
-            double factorE = 0;
+            double factorA = 1;
+            double factorB = 1;
+            double factorC = 1;
+            double factorD = 1;
+            double factorE = 1;
 
             newPartPrice = (double)originalPartPrice;//this is added for extreme case when the supplier selected is 'Not Selected DBD' when in a different currency than USD.
 
