@@ -683,7 +683,7 @@ namespace Garvidor.Enterprise.Business
 
         public double ApplySupplierDiscount( string dscPercentage, string dscAmount, Currency originalPartPrice)
         {
-            double newPartPrice = 0;
+            double newPartPrice = (double)originalPartPrice;
             if (!string.IsNullOrEmpty(dscPercentage) && !dscPercentage.Equals("0") && (!string.IsNullOrEmpty(dscAmount) && dscAmount.Equals("0")))
             {
                 double dscP = 0;
@@ -714,11 +714,11 @@ namespace Garvidor.Enterprise.Business
         public double ApplySupplierConversion(string partOrigin, Currency originalPartPrice, PartSupplier supplier)
         {
             double newPartPrice = 0;
-            double conFacA = 0;
-            double conFacB = 0;
-            double conFacC = 0;
-            double conFacD = 0;
-            double conFacE = 0;
+            double conFacA = 1;
+            double conFacB = 1;
+            double conFacC = 1;
+            double conFacD = 1;
+            double conFacE = 1;
 
             newPartPrice = (double)originalPartPrice;
             if (supplier != null)

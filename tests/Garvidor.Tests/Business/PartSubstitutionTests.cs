@@ -117,6 +117,37 @@ namespace Garvidor.Tests.Business
         }
 
         [Fact]
+        public void AlternativePricePartList_ASupplierDiscountWithAPercentageButNoAmount_KeepsThePartsPrice()
+        {
+            Guid supplier = Guid.NewGuid();
+            Sql("INSERT INTO partsupplier (obid, code, applydiscount, applyconversion, useoemprices, discountpcntg) VALUES (@p0, '17', 1, 0, 0, '10')", supplier.ToByteArray());
+            try
+            {
+                AssessmentDocument doc = EngineCalculationTests.NewMaceAssessment();
+                PartSupplier priceList = new PartSupplier();
+                priceList.OID = new OID(supplier);
+                priceList.Code = "17";
+                priceList.ApplyDiscount = true;
+                priceList.UseOEMPrices = false;
+                ((Assessment)doc.Root).PriceList = priceList;
+                using (OraclePersistence persistence = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
+                {
+                    AlternativePricePartList parts = new AlternativePricePartList(persistence);
+                    parts.OriginalPartList = new List<ValidPart>();
+                    parts.Load(doc, Output90(Part70("0120", "DOOR", "DR100", 25000)));
+
+                    P8003Collection records = parts.GetParts();
+                    Assert.Equal(1, records.Count);
+                    Assert.Equal(250, records[0].PartPrice, 2);
+                }
+            }
+            finally
+            {
+                Sql("DELETE FROM partsupplier WHERE obid = @p0", supplier.ToByteArray());
+            }
+        }
+
+        [Fact]
         public void InpartPricePartList_TakesTheInpartPriceOfTheSamePartAndGuideUnderTheInpartSupplier()
         {
             Guid supplier = Guid.NewGuid();
