@@ -20,7 +20,20 @@ namespace Garvidor.Architectural.LorbeRex.Legacy
 
             XmlTextReader reader = new XmlTextReader(message, XmlNodeType.Document, null);
             reader.XmlResolver = null;
-            XPathDocument xpDoc = new XPathDocument(reader);
+            XPathDocument xpDoc;
+            try
+            {
+                xpDoc = new XPathDocument(reader);
+            }
+            catch (XmlException ex)
+            {
+                reader.Close();
+                errCode = ERRORCODE.BOI_IM_INVALID_DATA;
+                errorMessage = errCode.ToString();
+                additionalData = ex.Message;
+                AxTrace.TraceExit();
+                return errCode;
+            }
             XPathNavigator docNavigator = xpDoc.CreateNavigator();
 
             XPathNodeIterator iterator = docNavigator.Select(@"MsgData/Header");
