@@ -60,7 +60,7 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
                   param.Value = terminalId.ToUpper();
                   object retval = cmd.ExecuteScalar();
                   
-                  if (retval != null && ((INullable)retval).IsNull == false)
+                  if (retval != null && !Convert.IsDBNull(retval))
                   {
                      assignTo = Garvidor.Common.DataConversions.ConvertOracleRawToGuid(retval.ToString());
                   }
