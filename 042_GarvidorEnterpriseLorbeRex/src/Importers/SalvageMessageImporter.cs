@@ -35,7 +35,7 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
                 errors = "The terminalId argument is null or an empty string.";
                 return ImportResultEnum.Error;
             }
-            if( dataToImport == null || dataToImport.Length == 0 )
+            if( dataToImport == null || ( dataToImport.CanSeek && dataToImport.Length == 0 ) )
             {
                 AxTrace.Trace( "The dataToImport argument is null or has a length of 0." );
                 errors = "The dataToImport argument is null or has a length of 0.";
