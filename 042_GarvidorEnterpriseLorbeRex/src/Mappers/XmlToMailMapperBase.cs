@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Garvidor.Enterprise.Entities;
 using System.Xml;
+using System.Globalization;
 using Garvidor.Common;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.Persistence;
@@ -387,13 +388,13 @@ namespace Garvidor.Enterprise.LorbeRex.Mappers
 									entity.Attributes[i].Value = (textValue.ToUpper().CompareTo("TRUE") == 0) ? true : false;
 									break;
 								case "DateTime":
-									entity.Attributes[i].Value = DateTime.Parse(textValue);
+									entity.Attributes[i].Value = DateTime.Parse(textValue, CultureInfo.InvariantCulture);
 									break;
 								case "Double":
-									entity.Attributes[i].Value = Convert.ToDouble(textValue);
+									entity.Attributes[i].Value = Convert.ToDouble(textValue, CultureInfo.InvariantCulture);
 									break;
 								case "Currency":
-									entity.Attributes[i].Value = new Currency(Convert.ToDouble(textValue));
+									entity.Attributes[i].Value = new Currency(Convert.ToDouble(textValue, CultureInfo.InvariantCulture));
 									break;
 								case "Int32":
 									entity.Attributes[i].Value = Convert.ToInt32(textValue);
