@@ -412,6 +412,7 @@ namespace Garvidor.Enterprise.LorbeRex.Mappers
 							{
 								AxTrace.TraceException("Invalid enum value " + nodeValue + " for " + entity.Attributes[i].Name);
 								AxTrace.TraceException(e);
+								throw new XmlMapperException("Invalid enum value " + nodeValue + " for " + entity.Attributes[i].Name, e);
 							}
 
 						}
