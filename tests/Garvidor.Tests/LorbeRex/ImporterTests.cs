@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -100,6 +101,28 @@ namespace Garvidor.Tests.LorbeRex
             string confirmation = Confirmation().Message;
             Assert.Contains("<AssessmentNumber>00000001</AssessmentNumber><Originator>" + m_terminal + "</Originator>", confirmation);
             Assert.Contains("<Reference>IM1</Reference><InstrResultCode>0</InstrResultCode><InstrResultMessage>OK</InstrResultMessage>", confirmation);
+        }
+
+        [Fact]
+        public void InstructionMail_OnAServerWithACommaDecimalCulture_KeepsTheMessagesNumbers()
+        {
+            string claim = "CL" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            Tuple<int, string, object> result;
+            try
+            {
+                result = Import(Message("MSGTYPE_MAIL", "IM3", "<Assessment><WorkProvider><Code>" + m_workProviderCode + "</Code></WorkProvider>" +
+                    "<Claim><ClaimReferenceNumber>" + claim + "</ClaimReferenceNumber><DeducInPcnt>12.5</DeducInPcnt></Claim>" +
+                    "<MailHeader><MessageType>requestForAssignment</MessageType></MailHeader></Assessment>"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            Assert.True(result.Item1 == 2, result.Item2);
+            Assert.Equal(12.5, LorbeRexServiceTests.Sql("SELECT deducinpcnt FROM h_claim WHERE claimreferencenumber = @p0 AND dvs = 'infinity'", claim));
         }
 
         [Fact]
