@@ -9,6 +9,7 @@
 using System;
 using System.Diagnostics;
 using System.Text;
+using System.Security;
 
 namespace Garvidor.Common
 {
@@ -47,16 +48,16 @@ namespace Garvidor.Common
                     ErrorBuffer.Append(String.Format("<correlationid>{0}</correlationid>",correlationId));
                 }
                 ErrorBuffer.Append(String.Format("<sessionid>{0}</sessionid>", SessionId.ToString()));
-                ErrorBuffer.Append(String.Format("<message>{0}</message>", LoggedException.Message));
-                ErrorBuffer.Append(String.Format("<stackTrace>{0}</stackTrace>", LoggedException.StackTrace));
+                ErrorBuffer.Append(String.Format("<message>{0}</message>", SecurityElement.Escape(LoggedException.Message)));
+                ErrorBuffer.Append(String.Format("<stackTrace>{0}</stackTrace>", SecurityElement.Escape(LoggedException.StackTrace)));
                 // machinetime is local time in the current culture's default format, unlike the
                 // UTC stamps of DateTimeStreamWriter.
                 ErrorBuffer.Append(String.Format("<machinetime>{0}</machinetime>", DateTime.Now.ToString()));
-                ErrorBuffer.Append(String.Format("<source>{0}</source>", LoggedException.Source));
+                ErrorBuffer.Append(String.Format("<source>{0}</source>", SecurityElement.Escape(LoggedException.Source)));
                 // The inner exception is written with its full ToString, which includes its type,
                 // message, stack trace and any deeper inner exceptions.
                 if (LoggedException.InnerException != null)
-                    ErrorBuffer.Append(String.Format("<innerexception>{0}</innerexception>", LoggedException.InnerException.ToString()));
+                    ErrorBuffer.Append(String.Format("<innerexception>{0}</innerexception>", SecurityElement.Escape(LoggedException.InnerException.ToString())));
                 // Module and Function are added only for BaseException and its subclasses.
                 if (LoggedException is Garvidor.Common.BaseException)
                 {
