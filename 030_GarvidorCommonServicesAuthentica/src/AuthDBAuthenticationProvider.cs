@@ -1199,7 +1199,7 @@ namespace Garvidor.Common.Services.Authentication
             using (AuthServicePersistence ps = new AuthServicePersistence())
             {
                 TimeSpan timeSpan = new TimeSpan(0, minutes, 0);
-                DateTime compareTime = DateTime.Now.Subtract(timeSpan);
+                DateTime compareTime = ps.DatabaseDateTime.Subtract(timeSpan);
 
                 EntityList<UserDefinition> users = (EntityList<UserDefinition>)ps.Search(
                     "LastActivityDate > :compareTime"
