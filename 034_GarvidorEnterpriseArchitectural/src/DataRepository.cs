@@ -734,6 +734,10 @@ namespace Garvidor.Enterprise.Architectural
 				{
 					throw new DataRepositoryException(err);
 				}
+				finally
+				{
+					cmd.Dispose();
+				}
 			}
 		}
 
@@ -762,6 +766,10 @@ namespace Garvidor.Enterprise.Architectural
 				catch (Exception err)
 				{
 					throw new DataRepositoryException(err);
+				}
+				finally
+				{
+					cmd.Dispose();
 				}
 			}
 		}
@@ -803,6 +811,10 @@ namespace Garvidor.Enterprise.Architectural
 				{
 					throw new DataRepositoryException(err);
 				}
+				finally
+				{
+					cmd.Dispose();
+				}
 			}
 		}
 
@@ -836,6 +848,10 @@ namespace Garvidor.Enterprise.Architectural
 				catch (Exception err)
 				{
 					throw new DataRepositoryException(err);
+				}
+				finally
+				{
+					cmd.Dispose();
 				}
 			}
 		}
@@ -877,6 +893,10 @@ namespace Garvidor.Enterprise.Architectural
 				{
 					throw new DataRepositoryException(err);
 				}
+				finally
+				{
+					cmd.Dispose();
+				}
 			}
 		}
 
@@ -914,6 +934,10 @@ namespace Garvidor.Enterprise.Architectural
 				catch (Exception err)
 				{
 					throw new DataRepositoryException(err);
+				}
+				finally
+				{
+					cmd.Dispose();
 				}
 			}
 		}
