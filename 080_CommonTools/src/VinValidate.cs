@@ -49,6 +49,7 @@ namespace CommonTools
                         {
                             result = false;
                             aux1 = -1;
+                            return result;
                         }
                         switch (i + 1)
                         {
@@ -120,6 +121,7 @@ namespace CommonTools
                         {
                             result = false;
                             aux1 = -1;
+                            return result;
                         }
                         switch (i + 1)
                         {

@@ -52,6 +52,13 @@ namespace Garvidor.Tests.CommonTools
         }
 
         [Fact]
+        public void Vin_ACharacterNotAllowedInAVinFails_ThoughItsCheckDigitWouldMatch()
+        {
+            // 'I' is no VIN character; taken as -1 in the sum, the check digit would be 1
+            Assert.False(new VinValidate().IsValidVin("1M8GDM9A1KI042788", 17));
+        }
+
+        [Fact]
         public void CalculationConfigurationResolver_ReadsTheSettingsAndTheCompanyFeaturesOverTheirDefaults()
         {
             Dictionary<string, object> config = Utils.CalculationConfigurationResolver.GetCalculationConfig();
