@@ -103,7 +103,11 @@ namespace Garvidor.Common.MessageQueue {
             this.Queue.NativeQueue.Get(msg, options);
 
             if (msg.MessageLength > 0) {
-                this.m_message = msg.ReadString(msg.MessageLength);
+                System.Text.StringBuilder sb = new System.Text.StringBuilder();
+                while (msg.DataLength > 0) {
+                    sb.Append(msg.ReadString(1));
+                }
+                this.m_message = sb.ToString();
             }
 
             this.m_id = msg.MessageId;
