@@ -256,6 +256,7 @@ namespace Garvidor.Common.EnumFiltering
                         if ((filterAttribute.IncludeFilterCodeEnum != CountryCodeEnum.None) && ((filterAttribute.IncludeFilterCodeEnum & filterFor) == filterFor))
                         {
                             result.Add(originalEnumeration);
+                            bExcludeFilterFound = false;
                             break;
                         }
 
