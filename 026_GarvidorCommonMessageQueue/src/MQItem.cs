@@ -103,14 +103,21 @@ namespace Garvidor.Common.MessageQueue {
             this.Queue.NativeQueue.Get(msg, options);
 
             if (msg.MessageLength > 0) {
-                System.Text.StringBuilder sb = new System.Text.StringBuilder();
-                while (msg.DataLength > 0) {
-                    sb.Append(msg.ReadString(1));
-                }
-                this.m_message = sb.ToString();
+                this.m_message = ReadText(msg);
             }
 
             this.m_id = msg.MessageId;
+        }
+
+        /// <summary>
+        /// Reads the rest of a message's text one character at a time: MessageLength counts bytes, not characters.
+        /// </summary>
+        internal static string ReadText(MQMessage msg) {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            while (msg.DataLength > 0) {
+                sb.Append(msg.ReadString(1));
+            }
+            return sb.ToString();
         }
 
         internal protected MQQueue Queue {

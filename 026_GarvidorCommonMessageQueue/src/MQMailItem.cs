@@ -134,11 +134,7 @@ namespace Garvidor.Common.MessageQueue {
 
 				if (msg.MessageLength > 0) {
 
-					System.Text.StringBuilder sb = new System.Text.StringBuilder();
-					while (msg.DataLength > 0) {
-						sb.Append(msg.ReadString(1));
-					}
-					string tempMessage = sb.ToString();
+					string tempMessage = ReadText(msg);
 
 					if (tempMessage.StartsWith("<MsgData>")) {
 						if (tempMessage.IndexOf("</Header>") < 0) {

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using System.Text;
 using Garvidor.Common;
 using IBM.WMQ;
 
@@ -310,11 +309,7 @@ namespace Garvidor.Common.MessageQueue {
                 m_Queue.Get(msg, queueGetMessageOptions);
 
                 if (msg.MessageLength > 0) {
-                    StringBuilder sb = new StringBuilder();
-                    while (msg.DataLength > 0) {
-                        sb.Append(msg.ReadString(1));
-                    }
-                    MsgData = sb.ToString();
+                    MsgData = MQItem.ReadText(msg);
                 }
 
                 MessageID = msg.MessageId;
