@@ -103,22 +103,22 @@ namespace Garvidor.AuditEntities
 				if((RepNotificationMask & 1) == 1)
 				{strBuilder.Append("Authorised");}
 				if((RepNotificationMask & 4) == 4)
-				{strBuilder.Append(strBuilder[strBuilder.Length - 1] == ' ' ? "Pass" : ", Pass");}
+				{strBuilder.Append(", Pass");}
 				if((RepNotificationMask & 16) == 16)
-				{strBuilder.Append(strBuilder[strBuilder.Length - 1] == ' ' ? "Warnings" : ", Warnings");}
+				{strBuilder.Append(", Warnings");}
 				if((RepNotificationMask & 64) == 64)
-				{strBuilder.Append(strBuilder[strBuilder.Length - 1] == ' ' ? "Failed" : ", Failed"); }
-				buffer.Append(strBuilder);
+				{strBuilder.Append(", Failed"); }
+				buffer.Append(strBuilder.Replace(": , ", ": "));
 				
 				if((RepNotificationMask & 2) == 2)
 				{strBuilder1.Append("Authorised");}
 				if((RepNotificationMask & 8) == 8)
-				{strBuilder1.Append(strBuilder1[strBuilder1.Length - 1] == ' ' ? "Pass" : ", Pass");}
+				{strBuilder1.Append(", Pass");}
 				if((RepNotificationMask & 32) == 32)
-				{strBuilder1.Append(strBuilder1[strBuilder1.Length - 1] == ' ' ? "Warnings" : ", Warnings");}
+				{strBuilder1.Append(", Warnings");}
 				if((RepNotificationMask & 128) == 128)
-				{strBuilder1.Append(strBuilder1[strBuilder1.Length - 1] == ' ' ? "Failed" : ", Failed");}
-				buffer.Append(strBuilder1);
+				{strBuilder1.Append(", Failed");}
+				buffer.Append(strBuilder1.Replace(": , ", ": "));
 			}
 			// The work-provider headings begin with a period and space so they follow on from the
 			// repairer text in the same buffer.
@@ -129,22 +129,22 @@ namespace Garvidor.AuditEntities
 				if((WpNotificationMask & 1) == 1)
 				{strBuilder2.Append("Authorised");}
 				if((WpNotificationMask & 4) == 4)
-				{strBuilder2.Append(strBuilder2[strBuilder2.Length - 1] == ' ' ? "Pass" : ", Pass");}
+				{strBuilder2.Append(", Pass");}
 				if((WpNotificationMask & 16) == 16)
-				{strBuilder2.Append(strBuilder2[strBuilder2.Length - 1] == ' ' ? "Warnings" : ", Warnings");}
+				{strBuilder2.Append(", Warnings");}
 				if((WpNotificationMask & 64) == 64)
-				{strBuilder2.Append(strBuilder2[strBuilder2.Length - 1] == ' ' ? "Failed" : ", Failed");}
-				buffer.Append(strBuilder2);
+				{strBuilder2.Append(", Failed");}
+				buffer.Append(strBuilder2.Replace(": , ", ": "));
 				
 				if((WpNotificationMask & 2) == 2)
 				{strBuilder3.Append("Authorised");}
 				if((WpNotificationMask & 8) == 8)
-				{strBuilder3.Append(strBuilder3[strBuilder3.Length - 1] == ' ' ? "Pass" : ", Pass");}
+				{strBuilder3.Append(", Pass");}
 				if((WpNotificationMask & 32) == 32)
-				{strBuilder3.Append(strBuilder3[strBuilder3.Length - 1] == ' ' ? "Warnings" : ", Warnings");}
+				{strBuilder3.Append(", Warnings");}
 				if((WpNotificationMask & 128) == 128)
-				{strBuilder3.Append(strBuilder3[strBuilder3.Length - 1] == ' ' ? "Failed" : ", Failed");}
-				buffer.Append(strBuilder3);
+				{strBuilder3.Append(", Failed");}
+				buffer.Append(strBuilder3.Replace(": , ", ": "));
 			}
 			return buffer.ToString() as string;
 		}
