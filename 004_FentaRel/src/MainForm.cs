@@ -348,14 +348,11 @@ namespace FentaRel
                     // waiting.
                     while (backgroundWorker1.IsBusy)
                         {
-                            using (var waitCancellation = new AutoResetEvent(false))
+                            DateTime waitEnd = DateTime.Now.AddSeconds(2);
+                            while (backgroundWorker1.IsBusy && DateTime.Now < waitEnd)
                                 {
-                                    DateTime waitEnd = DateTime.Now.AddSeconds(2);
-                                    while (backgroundWorker1.IsBusy && DateTime.Now < waitEnd)
-                                        {
-                                            Application.DoEvents();
-                                            waitCancellation.WaitOne(TimeSpan.FromMilliseconds(50));
-                                        }
+                                    Application.DoEvents();
+                                    Thread.Sleep(50);
                                 }
                             msecondsToCancel += 2;
                             lblGlobalStateDetails.Text += ".";
