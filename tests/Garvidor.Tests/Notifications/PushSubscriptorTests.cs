@@ -83,20 +83,30 @@ namespace Garvidor.Tests.Notifications
             return listener;
         }
 
-        [Fact]
-        public void GetWebServiceInvokerByCompanyId_CallsTheInsurersConfiguredServiceOnly()
+        /// <summary>An insurer's custom web service for a rule group's SendWebServices action, with its push header (binding and
+        /// client credentials); returns the service's address, on a free loopback port.</summary>
+        private static Uri ConfiguredInsurer(string wsBinding, string clientCredentials, out Guid insurer, out Guid ruleGroup)
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             Uri address = new Uri("http://localhost:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/insurer");
             probe.Stop();
-            Guid insurer = Guid.NewGuid(), ruleGroup = Guid.NewGuid(), action = Guid.NewGuid(), header = Guid.NewGuid();
+            insurer = Guid.NewGuid();
+            ruleGroup = Guid.NewGuid();
+            Guid action = Guid.NewGuid(), header = Guid.NewGuid();
             Sql("INSERT INTO rulegroupaction VALUES (@p0, @p1, -1, @p2, @p3)", action, (int)AGTActionEnum.SendWebServices, (int)SystemEnum.ZendarexPad, ruleGroup);
-            Guid configuration = Guid.NewGuid();
-            Sql("INSERT INTO agtpushconfighdr (obid, wsbinding) VALUES (@p0, @p1)", header,
-                "<GalvoVanBasicHttpBinding><binding sendTimeout=\"00:00:30\"><security mode=\"None\" /></binding></GalvoVanBasicHttpBinding>");
+            Sql("INSERT INTO agtpushconfighdr (obid, wsbinding, clientcredentials) VALUES (@p0, @p1, @p2)", header, wsBinding, (object)clientCredentials ?? DBNull.Value);
             Sql("INSERT INTO agtpushconfigins (obid, typewebservices_fk, urlcompany, rulegroupaction_fk, aeebusrole_fk, agtpushconfighdr_fk) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
-                configuration, (int)AGTTypeWebServicesEnum.CustomWebServices, address.ToString(), action, insurer, header);
+                Guid.NewGuid(), (int)AGTTypeWebServicesEnum.CustomWebServices, address.ToString(), action, insurer, header);
+            return address;
+        }
+
+        [Fact]
+        public void GetWebServiceInvokerByCompanyId_CallsTheInsurersConfiguredServiceOnly()
+        {
+            Guid insurer, ruleGroup;
+            Uri address = ConfiguredInsurer("<GalvoVanBasicHttpBinding><binding sendTimeout=\"00:00:30\"><security mode=\"None\" /></binding></GalvoVanBasicHttpBinding>",
+                null, out insurer, out ruleGroup);
 
             HttpListener service = InsurerService(address);
             using (AEPersistence persistence = new AEPersistence())
@@ -115,17 +125,9 @@ namespace Garvidor.Tests.Notifications
         [Fact]
         public void GetWebServiceInvokerByCompanyId_SendsTheConfiguredClientCredentials()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            Uri address = new Uri("http://localhost:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/insurer");
-            probe.Stop();
-            Guid insurer = Guid.NewGuid(), ruleGroup = Guid.NewGuid(), action = Guid.NewGuid(), header = Guid.NewGuid();
-            Sql("INSERT INTO rulegroupaction VALUES (@p0, @p1, -1, @p2, @p3)", action, (int)AGTActionEnum.SendWebServices, (int)SystemEnum.ZendarexPad, ruleGroup);
-            Sql("INSERT INTO agtpushconfighdr (obid, wsbinding, clientcredentials) VALUES (@p0, @p1, @p2)", header,
-                "<GalvoVanBasicHttpBinding><binding><security mode=\"TransportCredentialOnly\"><transport clientCredentialType=\"Basic\" /></security></binding></GalvoVanBasicHttpBinding>",
-                "<ZendarexClientCredentials><userName>insurer-user</userName><password>secret</password></ZendarexClientCredentials>");
-            Sql("INSERT INTO agtpushconfigins (obid, typewebservices_fk, urlcompany, rulegroupaction_fk, aeebusrole_fk, agtpushconfighdr_fk) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
-                Guid.NewGuid(), (int)AGTTypeWebServicesEnum.CustomWebServices, address.ToString(), action, insurer, header);
+            Guid insurer, ruleGroup;
+            Uri address = ConfiguredInsurer("<GalvoVanBasicHttpBinding><binding><security mode=\"TransportCredentialOnly\"><transport clientCredentialType=\"Basic\" /></security></binding></GalvoVanBasicHttpBinding>",
+                "<ZendarexClientCredentials><userName>insurer-user</userName><password>secret</password></ZendarexClientCredentials>", out insurer, out ruleGroup);
 
             HttpListener service = InsurerService(address, true);
             using (AEPersistence persistence = new AEPersistence())
