@@ -240,7 +240,7 @@ namespace Garvidor.Enterprise.Business
                     //the source system sometimes sends us multiple salvage repairs for a single repair operation
 
                     //Add to salvage part reference dictionary, we'll use it later to add valid parts
-                    this.SalvagePartRelations.Add(salvagePart.GuideNumber, repair.GuideNumber);
+                    this.SalvagePartRelations[salvagePart.GuideNumber] = repair.GuideNumber;
 
                     Repair repairOp = new Repair();
                     repairOp.GuideNumber = salvagePart.GuideNumber;
@@ -342,7 +342,7 @@ namespace Garvidor.Enterprise.Business
                                             ValidPart p = part as ValidPart;
                                             if (p != null)
                                             {
-                                                if (p.GuideNumber == salvagePart.GuideNumber)
+                                                if (parent != null && p.GuideNumber == salvagePart.GuideNumber)
                                                 {
                                                     //Found the valid part to which salvage part should relate, now it's onto associations
                                                     p.Associated["Parent"].AssociationKey = new Garvidor.Common.BaseEntities.OID(parent.OBID);
@@ -577,7 +577,7 @@ namespace Garvidor.Enterprise.Business
 			// build the new calculation record
 			Calculation calc =
 					((Assessment)document.Root).DamageEstimate.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Normal);
-				Calculation newCalc = (Calculation)calc.CreateDeepCopy(BaseEntities.DeepCopyFlags.WithOBIDs); 
+				Calculation newCalc = calc == null ? null : (Calculation)calc.CreateDeepCopy(BaseEntities.DeepCopyFlags.WithOBIDs); 
 				if (newCalc != null)
 				{
 					double vatRate = newCalc.VATPcnt / 100.0;
@@ -613,10 +613,10 @@ namespace Garvidor.Enterprise.Business
 					if (aggregateBlock != null)
 					{
 						double aggAmt = (aggregateBlock.Value / 100.0) * newCalc.GrandTotalIncludingVAT;
-						if (aggAmt > newCalc.ExcessAmt)
+						if (0 - aggAmt < newCalc.ExcessAmt)
 							newCalc.ExcessAmt = 0 - aggAmt;
 					}
-					newCalc.GrandTotalAfterExcessAmt = newCalc.GrandTotalIncludingVAT - newCalc.ExcessAmt;
+					newCalc.GrandTotalAfterExcessAmt = newCalc.GrandTotalIncludingVAT + newCalc.ExcessAmt;
 
 					newCalc.CalculationDate = System.DateTime.Now;
 					// remove the current calculation
@@ -749,6 +749,7 @@ namespace Garvidor.Enterprise.Business
 					catch (Exception e)
 					{
 						AxLog.TraceException("Error performing Oem parts price calculation" + e.Message);
+						throw new CalculationException("Error performing Oem parts price calculation", e);
 					}
 				}
 			}
@@ -863,6 +864,7 @@ namespace Garvidor.Enterprise.Business
 					catch (Exception e)
 					{
 						AxLog.TraceException("Error executing calculation " + e.Message);
+						throw new CalculationException("Error executing calculation", e);
 					}
 				}
 			}
@@ -1401,6 +1403,7 @@ namespace Garvidor.Enterprise.Business
 						tmpRepair.RepairMethod = rep.IsNull.RepairMethod == true ? RepairMethodEnum.Uninitialised : rep.RepairMethod;	
 						tmpRepair.OperationType = rep.IsNull.OperationType == true ? 0 : rep.OperationType;
 						tmpRepair.Zone = rep.IsNull.Zone == true ? 0 : rep.Zone;
+						tmpRepair.Description = rep.Description;
 						repairOpList.Add(tmpRepair);
 					}
 				}
@@ -1433,6 +1436,7 @@ namespace Garvidor.Enterprise.Business
 						tmpRepair.MutationCode2 = null;
 						tmpRepair.MutationCode3 = null;
 						tmpRepair.MutationPcnt = 0.0;
+						assessment.DamageEstimate.Repair.Clear();
 						assessment.DamageEstimate.Repair.Add(tmpRepair);
 
 						StreamWriter w = new StreamWriter(s, System.Text.Encoding.GetEncoding("windows-1252"));

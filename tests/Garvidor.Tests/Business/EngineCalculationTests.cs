@@ -1,6 +1,8 @@
 using System;
+using System.Linq;
 using System.Text;
 using Garvidor.Common.BaseEntities;
+using Garvidor.Common.Configuration;
 using Garvidor.Enterprise.Business;
 using Garvidor.Enterprise.Entities;
 using Xunit;
@@ -67,6 +69,46 @@ namespace Garvidor.Tests.Business
             Assert.Contains("X4    2E  0120", input);
             // the engine's answer comes back closed by 048's end record
             Assert.StartsWith("99", Encoding.ASCII.GetString(result.CalculationHistory.Output90Data));
+        }
+
+        [Fact]
+        public void CalculateAssessment_AManualVehicleTakesTheLargerExcessOffTheGrandTotal()
+        {
+            AssessmentDocument doc = NewMaceAssessment();
+            DamageEstimate estimate = ((Assessment)doc.Root).DamageEstimate;
+            ((MACEModel)estimate.Model).ManualVehicleType = "PC";
+            Calculation calc = (Calculation)estimate.AddAssociated("Calculation");
+            calc.CalculationType = CalculationTypeEnum.Normal;
+            calc.VATPcnt = 20;
+            calc.SubTotalLabourAmt = (Currency)0.0;
+            GeneralCosts general = (GeneralCosts)calc.AddAssociated("GeneralCosts");
+            general.TotalPartsAmt = general.BettermentDedPartsAmt = (Currency)0.0;
+            PaintCosts paint = (PaintCosts)calc.AddAssociated("PaintCosts");
+            paint.TotalPaintAmt = paint.BettermentDedPaintAmt = (Currency)0.0;
+            // a voluntary excess (block 08) of 100 and an aggregate limit (block 07) of 10 % of the total
+            IDBlockCode voluntary = (IDBlockCode)estimate.Rate.AddAssociated("IDBlockCode");
+            voluntary.BlockCode = 8;
+            voluntary.Value = 100;
+            IDBlockCode aggregate = (IDBlockCode)estimate.Rate.AddAssociated("IDBlockCode");
+            aggregate.BlockCode = 7;
+            aggregate.Value = 10;
+            MemorySettingsProvider settings = new MemorySettingsProvider();
+            settings["ManualCalculationType"] = "Simple";
+            ConfigManager.Reset(new ISettingsProvider[] { settings }.Concat(ConfigRegistry.GetRootFactory().GetProviders("file:Garvidor.Tests.Settings.xml")).ToArray());
+            try
+            {
+                Assert.Equal(CalculationReturn.OK, new ServerCalculationService().CalculateAssessment(Guid.NewGuid(), Guid.NewGuid(), doc, null).CalculationReturn);
+            }
+            finally
+            {
+                ConfigManager.Reset(null);
+            }
+
+            // the door's 250 and 20 % VAT make 300; the voluntary 100 is larger than the aggregate 30 and comes off it
+            Calculation result = estimate.Calculation[0];
+            Assert.Equal(300, (double)result.GrandTotalIncludingVAT, 2);
+            Assert.Equal(-100, (double)result.ExcessAmt, 2);
+            Assert.Equal(200, (double)result.GrandTotalAfterExcessAmt, 2);
         }
     }
 }
