@@ -107,7 +107,7 @@ namespace Garvidor.Enterprise.Business
             try
             {
                 // Rewrite result to outputData stream
-                StreamWriter so_writer = new StreamWriter(outputData, System.Text.Encoding.ASCII);
+                StreamWriter so_writer = new StreamWriter(outputData, System.Text.Encoding.GetEncoding("windows-1252"));
                 so_writer.Write(estimate.ToXml());
                 so_writer.Flush();
 
