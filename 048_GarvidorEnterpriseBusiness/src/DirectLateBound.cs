@@ -110,6 +110,7 @@ namespace Garvidor.Enterprise.Business
 						parameterModifiers, null, null);
 
 					directLateBoundResult = (DirectLateBoundError)result;
+					ex = null;
 					callWorked = directLateBoundResult == DirectLateBoundError.DirectSuccess;
 				}
 					//Catch the server busy exceptions and retry
