@@ -135,6 +135,7 @@ namespace Garvidor.Enterprise.Business
             catch (Exception e)
             {
                 AxTrace.TraceException("Performing IRE constant calculation: " + e.ToString());
+                throw;
             }
 
         }
