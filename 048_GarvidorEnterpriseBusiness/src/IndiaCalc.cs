@@ -110,6 +110,7 @@ namespace Garvidor.Enterprise.Business
                 if (!itemDep.IsNull.IsGenerated)
                 {
                     partValue = GetPartValue(calc, itemDep.GuideNumber, itemDep.Description);
+                    betterment = 0.0d;
                     if (!itemDep.IsNull.BettermentPcnt) betterment = itemDep.BettermentPcnt / 100;
 
                     amount = Math.Round((double)(partValue * betterment), 2, MidpointRounding.AwayFromZero);
