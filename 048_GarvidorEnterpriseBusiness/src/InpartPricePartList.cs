@@ -336,8 +336,7 @@ namespace Garvidor.Enterprise.Business
             decimal convertUnitsActiveToPrice = (decimal)Math.Pow(10,2-numOfdecimalPlaces);
 
             //for NOL the number of decimal places is always 2
-            int numOfDecPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlacesNOL", out numOfDecPlaces);
+            int numOfDecPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlacesNOL", 2);
             double factorForPrice = Math.Pow(10, numOfDecPlaces);
 
             if (eListA != null && eListA.Count > 0 && eListB != null && eListB.Count > 0)
@@ -366,7 +365,7 @@ namespace Garvidor.Enterprise.Business
 
                     if (this.r420List != null && this.r420List.Count > 0)
                     {
-                        foreach (AlternativePriceList priceListB in eListA)
+                        foreach (AlternativePriceList priceListB in new[] { item })
                         {
                             K420Record r420item = this.r420List.Find(record => record.r420PartNumber == priceListB.PartNumber.Trim());
                             if (r420item != null)

@@ -182,5 +182,36 @@ namespace Garvidor.Tests.Business
                 Sql("DELETE FROM partsupplier WHERE obid = @p0", supplier.ToByteArray());
             }
         }
+
+        [Fact]
+        public void InpartPricePartList_DividesEachPartsPriceByItsNeededQuantityOnce()
+        {
+            EntityList<AlternativePriceList> prices = new EntityList<AlternativePriceList>(0);
+            foreach (string[] part in new[] { new[] { "DR100", "120", "25000" }, new[] { "WG300", "130", "9000" } })
+            {
+                AlternativePriceList price = new AlternativePriceList();
+                price.PartNumber = part[0];
+                price.Reference = part[1];
+                price.PartPrice = (Currency)double.Parse(part[2]);
+                prices.Add(price);
+            }
+            ValidPart inpart = new ValidPart();
+            inpart.PartNumber = "DR100";
+            inpart.GuideNumber = 120;
+            inpart.DescriptionText = "DOOR";
+            inpart.Amount = (Currency)210.0;
+            InpartPricePartList parts = new InpartPricePartList(null);
+            parts.r420List = new List<K420Record>
+            {
+                new K420Record { r420PartNumber = "DR100", r420NeededQuantity = (Currency)2.0 },
+                new K420Record { r420PartNumber = "WG300", r420NeededQuantity = (Currency)3.0 }
+            };
+
+            parts.CompareCurrentVsSubstPrices(ref prices, new List<ValidPart> { inpart });
+
+            // the door takes the Inpart price, the wing its own in cents, each per one of its needed quantity
+            Assert.Equal(105, (double)prices[0].PartPrice, 2);
+            Assert.Equal(30, (double)prices[1].PartPrice, 2);
+        }
     }
 }
