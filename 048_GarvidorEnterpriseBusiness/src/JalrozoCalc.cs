@@ -153,7 +153,7 @@ namespace Garvidor.Enterprise.Business
             }
 
 
-            if (plist.Count == 0)
+            if (plist == null || plist.Count == 0)
             {
                 messageOutParams = "NODATA";
                 return messageOutParams;
