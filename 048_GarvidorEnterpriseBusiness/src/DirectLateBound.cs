@@ -339,7 +339,7 @@ namespace Garvidor.Enterprise.Business
 		//The Garbage Controller has dumb ideas of the when, in this situation, this object should be cleaned up.
 		public void Dispose()
 		{
-			if(lanteTroInstance != null)
+			if(lanteTroInstance != null && System.Runtime.InteropServices.Marshal.IsComObject(lanteTroInstance))
 			{
 				System.Runtime.InteropServices.Marshal.ReleaseComObject(lanteTroInstance);
 			}

@@ -149,6 +149,7 @@ namespace Garvidor.Enterprise.Business
                 catch (Exception Alpha2Exc3)
                 {
                     AxTrace.TraceException(Alpha2Exc3.Message);
+                    throw new CalculationException("Executing LanteTro", Alpha2Exc3);
                 }
 
             }
@@ -346,6 +347,7 @@ namespace Garvidor.Enterprise.Business
                     File.WriteAllText(@"D:\CalcResult.txt", DateTime.Now.ToLongDateString() + "|" + ret.ToString() + "|" + outputXRecords + "Exception: " + Alpha2Exc3.ToString());
                 }
                 AxTrace.TraceException(Alpha2Exc3.Message);
+                throw new CalculationException("Executing LanteTro", Alpha2Exc3);
             }
             finally
             {
@@ -403,6 +405,8 @@ namespace Garvidor.Enterprise.Business
                     lock (typeof(LanteTroEngine))
                     {
                         tempDir = CreateTemporaryDirectory();
+                        try
+                        {
                         ConfigureP8000FileForPaintLevels(selectedPaintLevel, tempDir);
 
                         if (p8003Records != null && p8003Records.Count > 0)
@@ -425,6 +429,11 @@ namespace Garvidor.Enterprise.Business
 
                         if (ConfigManager.GetBoolean("CalcDiagnostics", false))
                             File.WriteAllText(@"D:\CalcResult.txt", DateTime.Now.ToLongDateString() + "|" + ret.ToString() + "|" + outputXRecords);
+                        }
+                        finally
+                        {
+                            tempDirStatus = DeleteTemporaryDirectory(tempDir);
+                        }
                     }
 
                     outputXRecords += "99";
@@ -440,11 +449,8 @@ namespace Garvidor.Enterprise.Business
                             break;
 
                         default:
-                            tempDirStatus = DeleteTemporaryDirectory(tempDir);
                             throw new CalculationException("LanteTro Returned " + ret.ToString());
                     }
-
-                    tempDirStatus = DeleteTemporaryDirectory(tempDir);
                 }
             }
             catch (LateBoundException le)
@@ -458,6 +464,7 @@ namespace Garvidor.Enterprise.Business
             catch (Exception Alpha2Exc3)
             {
                 AxTrace.TraceException(Alpha2Exc3.Message);
+                throw new CalculationException("Executing LanteTro", Alpha2Exc3);
             }
             finally
             {
