@@ -104,6 +104,8 @@ namespace Garvidor.Enterprise.Business
                             }
                             catch (Exception e)
                             {
+                                ((IDisposable)m_mutex).Dispose();
+                                m_mutex = null;
                                 throw new CalculationException(String.Format("Failure when waiting for mutex:{0}",e.Message));
                             }
                         }
