@@ -23,10 +23,12 @@ namespace Garvidor.Enterprise.Business
             bool useMultipleVATRates=ConfigManager.GetBoolean("UseMultipleVATRates", false);
             bool useAfterMarketVATRates = ConfigManager.GetBoolean("UseAfterMarketVATRates", false);
             Rate rate = ((Assessment)document.Root).DamageEstimate.Rate;
+            m_VATRatesCaptured = false;
             if ((useMultipleVATRates || useAfterMarketVATRates) && rate != null)
             {
                 if ((!rate.IsNull.LabourVATRate) && (!rate.IsNull.MaterialVATRate))
                 {
+                    m_VATRatesCaptured = true;
                     m_LabourVATRate = rate.LabourVATRate;
                     m_MaterialVATRate = rate.MaterialVATRate;
                     if (!rate.IsNull.PaintMatVATRate)
@@ -78,9 +80,12 @@ namespace Garvidor.Enterprise.Business
             Rate rate = (document.Root as Assessment).DamageEstimate.Rate;
             if ((useMultipleVATRates || useAftermarketParts) && rate != null)
             {
-                rate.LabourVATRate = m_LabourVATRate;
-                rate.MaterialVATRate = m_MaterialVATRate;
-                rate.PaintMatVATRate = m_PaintMatVATRate;
+                if (m_VATRatesCaptured)
+                {
+                    rate.LabourVATRate = m_LabourVATRate;
+                    rate.MaterialVATRate = m_MaterialVATRate;
+                    rate.PaintMatVATRate = m_PaintMatVATRate;
+                }
 
                 if (ConfigManager.Get<string>("CountryCode", "G").ToString().ToUpper() == "V")
                 {
@@ -100,7 +105,7 @@ namespace Garvidor.Enterprise.Business
                             calc.MaterialVATPcnt = rate.MaterialVATRate;
                             calc.MaterialVATAmount = (Currency)Math.Round((double)(calc.GeneralCosts.TotalPartsAmt * (Currency)(calc.MaterialVATPcnt / 100)), 2, MidpointRounding.AwayFromZero);
                             // paint vat calcs 
-                            calc.PaintMatVATPcnt = rate.MaterialVATRate;
+                            calc.PaintMatVATPcnt = rate.PaintMatVATRate;
                             calc.PaintMatVATAmount = (Currency)Math.Round((double)(calc.GeneralCosts.TotalPaintMaterialAmt * (Currency)(calc.PaintMatVATPcnt / 100)), 2, MidpointRounding.AwayFromZero);
 
                             calc.VATAmt = calc.LabourVATAmount + calc.MaterialVATAmount + calc.PaintMatVATAmount;
@@ -132,11 +137,11 @@ namespace Garvidor.Enterprise.Business
                         }
                         foreach (Calculation calc in (document.Root as Assessment).DamageEstimate.Calculation)
                         {
-                            double dStandardParts = GetPartsAmount(calc, false, true);
+                            double dStandardParts = GetPartsAmount(calc, true, true);
                             dStandardParts = dStandardParts - (dStandardParts * (partsDiscountPcnt / 100));
                             double dVATOnStandardParts = Math.Round((dStandardParts * (rate.MaterialVATRate / 100)), 2, MidpointRounding.AwayFromZero);
 
-                            double dAFTMktParts = GetPartsAmount(calc, true, true);
+                            double dAFTMktParts = GetPartsAmount(calc, false, true);
                             dAFTMktParts = dAFTMktParts - (dAFTMktParts * (partsDiscountPcnt / 100));
                             dAFTMktParts = (double)((Currency)dAFTMktParts + calc.GeneralCosts.SundryPartsAmt);
                             double dVATOnAFTMKTParts = dAFTMktParts * (rate.LabourVATRate / 100);
@@ -215,6 +220,7 @@ namespace Garvidor.Enterprise.Business
         double m_LabourVATRate;
         double m_MaterialVATRate;
         double m_PaintMatVATRate;
+        bool m_VATRatesCaptured;
         string m_customerNumber;
         
 
