@@ -4,6 +4,7 @@ using Garvidor.Common.Configuration;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Mappers;
 using System;
+using System.Collections.Generic;
 using System.IO;
 
 namespace Garvidor.Enterprise.Business
@@ -41,6 +42,7 @@ namespace Garvidor.Enterprise.Business
 
                     // find repairs (panel or replace) which don't have a substitution code
                     // if there are salvage plugin parts for the repair, then add the SM mutation code
+                    List<Repair> substitutedRepairs = new List<Repair>();
                     foreach (Repair repair in repairs)
                     {
                         if ((repair.IsNull.MutationPcnt || repair.MutationPcnt == 0) &&
@@ -57,6 +59,7 @@ namespace Garvidor.Enterprise.Business
                                 {
                                     repair.MutationCode = "SM";
                                     repair.MutationPcnt = m_charMapper.GetSupplierCodeForRepair(repair);
+                                    substitutedRepairs.Add(repair);
                                 }
                                 else
                                 {
@@ -65,6 +68,7 @@ namespace Garvidor.Enterprise.Business
                                     {
                                         repair.MutationCode = "SM";
                                         repair.MutationPcnt = m_charMapper.GetSupplierCodeForRepair(test2);
+                                        substitutedRepairs.Add(repair);
                                     }                                
                                 }
 
@@ -110,7 +114,7 @@ namespace Garvidor.Enterprise.Business
 
                     foreach (Repair r in repairs)
                     {
-                        if (r.Attributes["MutationCode"].Value != null && r.MutationCode == "SM")
+                        if (substitutedRepairs.Contains(r) && r.Attributes["MutationCode"].Value != null && r.MutationCode == "SM")
                         {
                             //Re-instate blank mutation code           
                             r.Attributes["MutationCode"].Value = null;
@@ -121,6 +125,14 @@ namespace Garvidor.Enterprise.Business
 
 
                 }
+            }
+            catch (LateBoundException)
+            {
+                throw;
+            }
+            catch (CalculationException)
+            {
+                throw;
             }
             catch (Exception e)
             {
