@@ -41,6 +41,7 @@ namespace Garvidor.Enterprise.Business
 						LanteTroEngine adEngine,
                         IPersistence persistence)
         {
+            bool outputCleared = false;
             try
             {
                 DamageEstimate estimate = (document.Root as Assessment).DamageEstimate;
@@ -135,6 +136,7 @@ namespace Garvidor.Enterprise.Business
                 // CLEAR THE out PUT !!!!
                 outputStream.Seek(0, SeekOrigin.Begin);
                 outputStream.SetLength(0);
+                outputCleared = true;
 
                 try
                 {
@@ -152,17 +154,23 @@ namespace Garvidor.Enterprise.Business
                 catch (Exception z)
                 {
                     AxTrace.TraceException("Performing Alternative Price List substitution: " + z.ToString());
+                    throw new CalculationException("Performing Alternative Price List calculation", z);
                 }
 
             }
             catch (Exception ex)
             {
                 AxTrace.TraceException("Performing Alternative Price List substitution: " + ex.ToString());
+                if (outputCleared)
+                {
+                    throw;
+                }
             }
         }
 
         public void PerformSubstitutionInpart(Guid sessionID, AssessmentDocument document, MemoryStream outputStream, LanteTroEngine adEngine, IPersistence persistence, List<ValidPart> inpartParts)
         {
+            bool outputCleared = false;
             try
             {
                 DamageEstimate estimate = (document.Root as Assessment).DamageEstimate;
@@ -260,6 +268,7 @@ namespace Garvidor.Enterprise.Business
                 // CLEAR THE out PUT !!!!
                 outputStream.Seek(0, SeekOrigin.Begin);
                 outputStream.SetLength(0);
+                outputCleared = true;
 
                 try
                 {
@@ -277,12 +286,17 @@ namespace Garvidor.Enterprise.Business
                 catch (Exception z)
                 {
                     AxTrace.TraceException("Performing Alternative Price List substitution: " + z.ToString());
+                    throw new CalculationException("Performing Alternative Price List calculation", z);
                 }
 
             }
             catch (Exception ex)
             {
                 AxTrace.TraceException("Performing Alternative Price List substitution: " + ex.ToString());
+                if (outputCleared)
+                {
+                    throw;
+                }
             }
         }
         #endregion
