@@ -62,6 +62,7 @@ namespace Garvidor.Enterprise.Business
 			catch (Exception ex)
 			{
 				AxTrace.TraceException("Loading SalvagePartList: " + ex.ToString());
+				throw;
 			}
 			
 
