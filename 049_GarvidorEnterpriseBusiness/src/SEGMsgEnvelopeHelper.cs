@@ -245,7 +245,8 @@ namespace Garvidor.Enterprise.Business
                         if ((sp.ReplacementType == PartTypeEnum.ZendarexSalvage)
                             && (sp.SalvPartProcStatusEnum == SalvagePartProcessStatusEnum.Reserved))
                         {
-                            orderedParts.Add(sp.PartNumber, sp);
+                            if (sp.PartNumber != null && !orderedParts.ContainsKey(sp.PartNumber))
+                                orderedParts.Add(sp.PartNumber, sp);
                         }
                     }
                 }

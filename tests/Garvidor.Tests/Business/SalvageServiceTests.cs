@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Xml;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.Persistence;
 using Garvidor.Enterprise.Business;
@@ -78,6 +79,38 @@ namespace Garvidor.Tests.Business
             finally
             {
                 File.Delete(stockFile);
+            }
+        }
+
+        [Fact]
+        public void CreateReservationMsgEnvelope_APartReservedOnTwoRepairsIsOrderedOnce()
+        {
+            AssessmentDocument document = new AssessmentDocument();
+            document.Root.AssessmentNumber = "S1";
+            DamageEstimate estimate = (DamageEstimate)document.Root.AddAssociated("DamageEstimate");
+            Calculation calculation = (Calculation)estimate.AddAssociated("Calculation");
+            ValidPart wing = new ValidPart();
+            wing.PartNumber = "P-100";
+            wing.GuideNumber = 10;
+            calculation.Part.Add(wing);
+            // the source system sends the same reserved salvage part on two repairs
+            Guid partId = Guid.NewGuid();
+            for (int i = 0; i < 2; i++)
+            {
+                SalvagePart ordered = new SalvagePart();
+                ordered.PartNumber = "P-100";
+                ordered.PartId = partId;
+                ordered.Amount = (Currency)80.5;
+                ordered.ReplacementType = PartTypeEnum.ZendarexSalvage;
+                ordered.SalvPartProcStatusEnum = SalvagePartProcessStatusEnum.Reserved;
+                ((Repair)estimate.AddAssociated("Repair")).SalvagePart.Add(ordered);
+            }
+
+            using (OraclePersistence persistence = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
+            {
+                XmlDocument envelope = new XmlDocument();
+                envelope.LoadXml(SEGMsgEnvelopeHelper.CreateReservationMsgEnvelope(persistence, document));
+                Assert.Equal(partId.ToString(), envelope.SelectSingleNode("Assessment/DamageEstimate/CalculationList/Calculation/PartList/Part/PartId").InnerText);
             }
         }
     }
