@@ -64,10 +64,12 @@ namespace Garvidor.Enterprise.Business
                             }
                             else
                             {
+                                time = 0;
                                 if (item.Amount != null && item.Amount >= 0 && item.AmountIndicator.Equals("*"))
                                 {
                                     time = item.Amount;
-                                    item.WUCount = (double)(time / labourRateL6 * assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis);
+                                    if (labourRateL6 > 0)
+                                        item.WUCount = (double)(time / labourRateL6 * assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis);
                                 }
 
                             }
