@@ -87,7 +87,7 @@ namespace Garvidor.Enterprise.Business
 										// update the part number in the part, with value from the input 90
 										for (int i = 0; i < manufPartNumbers.Length; i++)
 										{
-											if (manufPartNumbers[i].Trim() == part.PartNumber.Trim())
+											if (manufPartNumbers[i].Trim().TrimStart('0') == part.PartNumber.Trim().TrimStart('0'))
 											{
 												AxTrace.Trace("Replacing part number [" + part.PartNumber + "] with [" + manufPartNumbers[i] + "]");
 												part.PartNumber = manufPartNumbers[i];
@@ -129,7 +129,7 @@ namespace Garvidor.Enterprise.Business
 				{
 					foreach (EstimorphPart ep2 in m_Parts)
 					{
-						if (! ep2.IsManufPart && ep2.SelectionIndicator != "" && ep2.GuideNumber == ep.GuideNumber)
+						if (! ep2.IsManufPart && ep2.SelectionIndicator != "" && ep2.SelectionIndicator != null && ep2.GuideNumber == ep.GuideNumber)
 						{
 							ep2.P8003Record.OEMPartNumber = ep.PartNumber;
 							ep2.P8003Record.OEMPartPrice = ep.Price;

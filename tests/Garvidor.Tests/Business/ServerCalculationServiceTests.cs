@@ -130,5 +130,20 @@ namespace Garvidor.Tests.Business
                 }
             }
         }
+
+        [Fact]
+        public void EstimorphPartsList_RestoresTheLeadingZerosThatEstimorphStripsFromTheOEMPartNumber()
+        {
+            string output = "<AssessmentInfo><PartList>" +
+                "<Part><GuideNb>120</GuideNb><Description>Door</Description><PartNb>12345</PartNb><SelectionIndicator>X</SelectionIndicator><Price>250</Price></Part>" +
+                "<Part><GuideNb>120</GuideNb><Description>Door</Description><PartNb>AL200</PartNb><SupplierCode>NOSUCH</SupplierCode><SelectionIndicator>S</SelectionIndicator><Price>180</Price></Part>" +
+                "</PartList></AssessmentInfo>";
+            string output90 = ("70    " + "DOOR".PadRight(20) + "0012345".PadRight(18)).PadRight(128);
+            EstimorphPartsList parts = new EstimorphPartsList();
+            parts.ManufDatCode = "AB12";
+            parts.LoadFromXML(output, output90);
+
+            Assert.Equal("0012345".PadRight(18), parts.GetAsP8003Collection()[0].OEMPartNumber);
+        }
     }
 }
