@@ -122,7 +122,7 @@ namespace Garvidor.Enterprise.Business
                         using (AEPersistence persistence = new AEPersistence())
                             plAlterantiveList = (EntityList<AlternativePriceList>)persistence.LoadEntity(conditions.ToString(), "EFFECTIVEDATE DESC", typeof(AlternativePriceList), new List<string>(parameters.Keys).ToArray(), new List<object>(parameters.Values).ToArray());
 
-                        if (assmnt.DamageEstimate.Calculation[0].Part != null)
+                        if (assmnt.DamageEstimate.Calculation != null && assmnt.DamageEstimate.Calculation.Count > 0 && assmnt.DamageEstimate.Calculation[0].Part != null)
                         {
                             foreach (Part p in assmnt.DamageEstimate.Calculation[0].Part)
                             {
