@@ -108,7 +108,7 @@ namespace Garvidor.Enterprise.Business
                         }
                     }
 
-                    if (!hasOEMRepair)
+                    if (!hasOEMRepair && !validParts.Contains(part))
                     {
                         validParts.Add(part);
                     }
@@ -717,6 +717,7 @@ namespace Garvidor.Enterprise.Business
                 catch (Exception ex)
                 {
                     Garvidor.Common.AxTrace.TraceException("Error executing calculation " + ex.ToString());
+                    throw new CalculationException("Could not calculate assessment", ex);
                 }
             }
 

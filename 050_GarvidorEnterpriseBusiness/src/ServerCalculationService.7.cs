@@ -49,7 +49,7 @@ namespace Garvidor.Enterprise.Business
 
         private void EvaluateDamageType(Assessment asmt, Garvidor.Enterprise.Database.AEPersistence persist)
         {
-            if (asmt.DamageEstimate != null && asmt.DamageEstimate.Calculation != null && asmt.DamageEstimate.Calculation.Count > 0)
+            if (asmt.Owner != null && asmt.DamageEstimate != null && asmt.DamageEstimate.Calculation != null && asmt.DamageEstimate.Calculation.Count > 0)
             {
                 int replacedParts = 0;
                 double workHours = 0;
