@@ -131,6 +131,10 @@ namespace Garvidor.Enterprise.Business
                                     }
 
                                     //populating the values from the K files to objects to objects                                   
+                                    if (splitCalculationResultItem != null && splitCalculationResultItem.SplitCalculationResult != null && splitCalculationResultItem.SplitCalculationResult.CalculationReturn != CalculationReturn.OK)
+                                    {
+                                        return splitCalculationResultItem.SplitCalculationResult;
+                                    }
                                     if (splitCalculationResultItem != null && splitCalculationResultItem.SplitCalculationResult != null && splitCalculationResultItem.SplitCalculationResult.CalculationReturn == CalculationReturn.OK && splitCalculationResultItem.splitCalcExecuted)
                                     {
                                         outputString = splitCalculationResultItem.SplitCalcOutputStringData;
@@ -524,6 +528,7 @@ namespace Garvidor.Enterprise.Business
                                                                         Paint paintItem = item as Paint;
                                                                         if (paintItem.DescriptionText.Trim().Equals(k62201record.descriptionText.Trim()))
                                                                         {
+                                                                            complexSGN = paintItem.IsNull.ReferenceSequence ? 0 : paintItem.ReferenceSequence;
                                                                             if (splitSGN == MIN_CMPLX_MUT_VAL || complexSGN == MIN_CMPLX_MUT_VAL)
                                                                             {
                                                                                 combinedSGN = MIN_CMPLX_MUT_VAL;
