@@ -129,10 +129,10 @@ namespace Garvidor.Enterprise.Business
                     assessment.DamageEstimate.Calculation[0].LabourClass4WH = Math.Round(basisHr > 0 ? assessment.DamageEstimate.Calculation[0].LabourClass4WU / basisHr : 0, 2, MidpointRounding.AwayFromZero);
                     assessment.DamageEstimate.Calculation[0].LabourClass5WH = Math.Round(basisHr > 0 ? assessment.DamageEstimate.Calculation[0].LabourClass5WU / basisHr : 0, 2, MidpointRounding.AwayFromZero);
 
-                    mutationLabourOtrAmtR1Total = mutationLabourWU / assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis;
-                    mutationLabourOtrAmtR2Total = mutationLabourWUClass3 / assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis;
-                    mutationLabourOtrAmtR3Total = mutationLabourWUClass4 / assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis; ;
-                    mutationLabourOtrAmtR4Total = mutationLabourWUClass5 / assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis; ;
+                    mutationLabourOtrAmtR1Total = basisHr > 0 ? mutationLabourWU / basisHr : 0;
+                    mutationLabourOtrAmtR2Total = basisHr > 0 ? mutationLabourWUClass3 / basisHr : 0;
+                    mutationLabourOtrAmtR3Total = basisHr > 0 ? mutationLabourWUClass4 / basisHr : 0;
+                    mutationLabourOtrAmtR4Total = basisHr > 0 ? mutationLabourWUClass5 / basisHr : 0;
                     mutationPaintLabourTotalAmt = mutationPaintLabourWU / 10;
 
                     mutationLabourOtrAmt = (Currency)mutationLabourOtrAmtR1Total * assessment.DamageEstimate.Rate.LabourRate;
@@ -162,7 +162,7 @@ namespace Garvidor.Enterprise.Business
                     double nspNmb = 0;
                     double numWhC6 = 0;
 
-                    var groupR6Items = from x in assessment.DamageEstimate.Calculation[0].CalculationItem where x.DescriptionText.IndexOf("RECUPERAR") != -1 select x;
+                    var groupR6Items = from x in assessment.DamageEstimate.Calculation[0].CalculationItem where x is Enterprise.Entities.Labour && x.DescriptionText != null && x.DescriptionText.IndexOf("RECUPERAR") != -1 select x;
                     if (groupR6Items != null)
                     {
                         foreach (var item in groupR6Items)
@@ -177,11 +177,11 @@ namespace Garvidor.Enterprise.Business
                     }
                     
                     nmb = SummarizeIRERepairUts(assessment.DamageEstimate.Calculation[0].CalculationItem);
-                    mutationLabourOtrAmtR2Total = nmb / assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis;
+                    mutationLabourOtrAmtR2Total = basisHr > 0 ? nmb / basisHr : 0;
                     mutationLabourOtrAmtR2Total = Math.Round(mutationLabourOtrAmtR2Total, 1);
 
                     nspNmb = SummarizeNSPRepairUts(assessment.DamageEstimate.Calculation[0].CalculationItem);
-                    mutationLabourOtrAmtR3Total = nspNmb / assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis;
+                    mutationLabourOtrAmtR3Total = basisHr > 0 ? nspNmb / basisHr : 0;
                     mutationLabourOtrAmtR3Total = Math.Round(mutationLabourOtrAmtR3Total, 1);
 
                     Currency rateR6 = assessment.DamageEstimate.Rate.IsNull.LabourRate6 == false ? assessment.DamageEstimate.Rate.LabourRate6 : (Currency)0;
@@ -199,11 +199,11 @@ namespace Garvidor.Enterprise.Business
                     double numWhC1 = 0.0, numWhC2 = 0.0, numWhC3 = 0.0, numWhC4 = 0.0, numWhC5 = 0.0, paintHrs = 0.0;
                     Currency amtC1 = (Currency)0, amtC2 = (Currency)0, amtC3 = (Currency)0, amtC4 = (Currency)0, amtC5 = (Currency)0, amtPaint = (Currency)0;
 
-                    numWhC1 = numWuC1Temp / assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis;
-                    numWhC2 = assessment.DamageEstimate.Calculation[0].LabourClass2WU / assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis;
-                    numWhC3 = assessment.DamageEstimate.Calculation[0].LabourClass3WU / assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis;
-                    numWhC4 = assessment.DamageEstimate.Calculation[0].LabourClass4WU / assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis;
-                    numWhC5 = assessment.DamageEstimate.Calculation[0].LabourClass5WU / assessment.DamageEstimate.Calculation[0].NonPaintTimeBasis;
+                    numWhC1 = basisHr > 0 ? numWuC1Temp / basisHr : 0;
+                    numWhC2 = basisHr > 0 ? assessment.DamageEstimate.Calculation[0].LabourClass2WU / basisHr : 0;
+                    numWhC3 = basisHr > 0 ? assessment.DamageEstimate.Calculation[0].LabourClass3WU / basisHr : 0;
+                    numWhC4 = basisHr > 0 ? assessment.DamageEstimate.Calculation[0].LabourClass4WU / basisHr : 0;
+                    numWhC5 = basisHr > 0 ? assessment.DamageEstimate.Calculation[0].LabourClass5WU / basisHr : 0;
                     paintHrs = assessment.DamageEstimate.Calculation[0].PaintCosts.PaintWU / 10;
                     assessment.DamageEstimate.Calculation[0].LabourClass1WU = numWuC1Temp;
                     double totalHrs = numWhC1 + numWhC2 + numWhC3 + numWhC4 + numWhC5 + totalHrsR6 + paintHrs;
