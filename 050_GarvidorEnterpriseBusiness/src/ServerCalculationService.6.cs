@@ -84,7 +84,7 @@ namespace Garvidor.Enterprise.Business
                     paint2Rate = rate.IsNull.PaintRate2 ? Currency.Zero : rate.PaintRate2;
                 }
                     
-                if (thisAssessment.DamageEstimate.Calculation != null && thisAssessment.DamageEstimate.Calculation.Count > 0)
+                if (thisAssessment.DamageEstimate != null && thisAssessment.DamageEstimate.Calculation != null && thisAssessment.DamageEstimate.Calculation.Count > 0)
                 {
                     if (thisAssessment.DamageEstimate.Calculation[0].CalculationItem != null && thisAssessment.DamageEstimate.Calculation[0].CalculationItem.Count > 0)
                     {
@@ -176,7 +176,7 @@ namespace Garvidor.Enterprise.Business
                     paint2Rate = rate.IsNull.PaintRate2 ? Currency.Zero : rate.PaintRate2;
                 }
 
-                if (thisAssessment.DamageEstimate.Calculation != null && thisAssessment.DamageEstimate.Calculation.Count > 0)
+                if (thisAssessment.DamageEstimate != null && thisAssessment.DamageEstimate.Calculation != null && thisAssessment.DamageEstimate.Calculation.Count > 0)
                 {
                     if (thisAssessment.DamageEstimate.Calculation[0].CalculationItem != null && thisAssessment.DamageEstimate.Calculation[0].CalculationItem.Count > 0)
                     {
@@ -246,7 +246,7 @@ namespace Garvidor.Enterprise.Business
                     paint2Rate = rate.IsNull.PaintRate2 ? Currency.Zero : rate.PaintRate2;
                 }
 
-                if (thisAssessment.DamageEstimate.Calculation != null && thisAssessment.DamageEstimate.Calculation.Count > 0)
+                if (thisAssessment.DamageEstimate != null && thisAssessment.DamageEstimate.Calculation != null && thisAssessment.DamageEstimate.Calculation.Count > 0)
                 {
                     if (thisAssessment.DamageEstimate.Calculation[0].CalculationItem != null && thisAssessment.DamageEstimate.Calculation[0].CalculationItem.Count > 0)
                     {
