@@ -163,11 +163,11 @@ namespace Garvidor.Enterprise.Business
                     {
                         if (originalParts.Exists(x => x.PartNumber.Trim() == vPart.PartNumber.Trim() && x.GuideNumber == vPart.GuideNumber))
                         {
-                            if (originalParts.Find(x => x.PartNumber.Trim() == vPart.PartNumber.Trim()).IsNull.Reference)
+                            if (originalParts.Find(x => x.PartNumber.Trim() == vPart.PartNumber.Trim() && x.GuideNumber == vPart.GuideNumber).IsNull.Reference)
                                 vPart.Reference = "";
                             else
                             {
-                                ValidPart originalpart = originalParts.Find(x => x.PartNumber.Trim() == vPart.PartNumber.Trim());
+                                ValidPart originalpart = originalParts.Find(x => x.PartNumber.Trim() == vPart.PartNumber.Trim() && x.GuideNumber == vPart.GuideNumber);
                                 string originalampintic = originalpart.IsNull.AmountIndicator ? string.Empty : originalpart.AmountIndicator.Trim();
                                 string vpartampintic = vPart.IsNull.AmountIndicator ? string.Empty : vPart.AmountIndicator.Trim();
                                 if (originalampintic == vpartampintic)
@@ -243,7 +243,7 @@ namespace Garvidor.Enterprise.Business
                 if (x is ValidPart)
                 {
                     ValidPart vPart = x as ValidPart;
-                    if (originalParts.Exists(p => p.PartNumber.Trim() == vPart.PartNumber.Trim()) && vPart.AmountIndicator.Trim() != "*")
+                    if (originalParts.Exists(p => p.PartNumber.Trim() == vPart.PartNumber.Trim()) && (vPart.AmountIndicator ?? string.Empty).Trim() != "*")
                     {
                         if (originalParts.Find(p => p.PartNumber.Trim() == vPart.PartNumber.Trim()).IsNull.AmountIndicator)
                             vPart.AmountIndicator = null;
