@@ -112,7 +112,8 @@ namespace Garvidor.Enterprise.Business
                                 updatedPart.Amount = Convert.ToDouble(row["REPLACEPRICE"]);
                                 ApplyDepreciation(assesment, updatedPart, inpItemCode);
                             }
-                            updatedPart.InpartStatus = Convert.ToInt32(row["IDSTATUS"]);
+                            if (!string.IsNullOrEmpty(row["IDSTATUS"].ToString()))
+                                updatedPart.InpartStatus = Convert.ToInt32(row["IDSTATUS"]);
                             break;
                     }
                 }
@@ -160,7 +161,7 @@ namespace Garvidor.Enterprise.Business
             }
             var deleteOnInpartFeature = InpValidationDeletePartsEnable(document);
             var returnAmountBINP = this._calculationSettings.ContainsKey("ReturnAmountBINP") ? (bool)this._calculationSettings["ReturnAmountBINP"] : false;
-            var returnAmtIndicatorBINP = this._calculationSettings.ContainsKey("returnAmtIndicatorBINP") ? (bool)this._calculationSettings["returnAmtIndicatorBINP"] : false;
+            var returnAmtIndicatorBINP = this._calculationSettings.ContainsKey("ReturnAmtIndicatorBINP") ? (bool)this._calculationSettings["ReturnAmtIndicatorBINP"] : false;
             if (PartsOnInpart(document, authorisationStatus, wan, originalParts, persist) || !deleteOnInpartFeature)
             {
                 DataTable dt = null;
@@ -515,11 +516,11 @@ namespace Garvidor.Enterprise.Business
                         {
                             if (mulitpK420Records.Exists(p => p.r420PartNumber.Trim() == (assessmentPart as ValidPart).PartNumber.Trim()))
                             {
-                                if (mulitpK420Records.Exists(p => p.r420GuideNumber.Trim() == (assessmentPart as ValidPart).GuideNumber.ToString().PadLeft(4, '0')))//Se agrego la condicion para revisar esta PFDC 5.16.49
+                                if (mulitpK420Records.Exists(p => p.r420PartNumber.Trim() == (assessmentPart as ValidPart).PartNumber.Trim() && p.r420GuideNumber.Trim() == (assessmentPart as ValidPart).GuideNumber.ToString().PadLeft(4, '0')))//Se agrego la condicion para revisar esta PFDC 5.16.49
                                 {
-                                    if (mulitpK420Records.Find(p => p.r420PartNumber.Trim() == (assessmentPart as ValidPart).PartNumber.Trim()).r420RepMatch)
+                                    if (mulitpK420Records.Find(p => p.r420PartNumber.Trim() == (assessmentPart as ValidPart).PartNumber.Trim() && p.r420GuideNumber.Trim() == (assessmentPart as ValidPart).GuideNumber.ToString().PadLeft(4, '0')).r420RepMatch)
                                     {
-                                        (assessmentPart as ValidPart).AmountIndicator = mulitpK420Records.Find(p => p.r420PartNumber.Trim() == (assessmentPart as ValidPart).PartNumber.Trim()).r420Indicator;
+                                        (assessmentPart as ValidPart).AmountIndicator = mulitpK420Records.Find(p => p.r420PartNumber.Trim() == (assessmentPart as ValidPart).PartNumber.Trim() && p.r420GuideNumber.Trim() == (assessmentPart as ValidPart).GuideNumber.ToString().PadLeft(4, '0')).r420Indicator;
                                     }
                                 }
 
