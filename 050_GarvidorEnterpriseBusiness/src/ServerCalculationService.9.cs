@@ -454,6 +454,10 @@ namespace Garvidor.Enterprise.Business
                             {
                                 localSplitRepair.MutationCode = splitRepair.MutationCode;
                             }
+                            else
+                            {
+                                localSplitRepair.MutationCode3 = "S1";
+                            }
 
                             if (!splitRepair.IsNull.MutationCode1)
                             {
