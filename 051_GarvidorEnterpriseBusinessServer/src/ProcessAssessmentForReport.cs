@@ -85,7 +85,7 @@ namespace Garvidor.Enterprise.Business.ServerReports
             int paintTimeBasis;
 
 
-            if (ConfigManager.GetBoolean("Reports.ReCalcFinalTotalsForCR", false))
+            if (conter >= 0 && ConfigManager.GetBoolean("Reports.ReCalcFinalTotalsForCR", false))
             {
                 //if it is paint only and no labour amount fill in alternative with paint labour amount
                 if (DocumentForReport.Root.DamageEstimate.Calculation[conter].PaintCosts.Attributes["LabourPaintAmt"].Value == null)
@@ -180,13 +180,16 @@ namespace Garvidor.Enterprise.Business.ServerReports
             }
             DocumentForReport.Root.Attributes["DocumentType"].Value = document;
 
+            if (conter < 0)
+                return;
+
             paintTimeBasis = ConfigManager.GetInt32("PaintTimeBasis");
             if (paintTimeBasis > 0)
                 DocumentForReport.Root.DamageEstimate.Calculation[conter].PaintTimeBasis = paintTimeBasis;
             else
                 DocumentForReport.Root.DamageEstimate.Calculation[conter].PaintTimeBasis = DocumentForReport.Root.DamageEstimate.Calculation[conter].NonPaintTimeBasis;
 
-            if (DocumentForReport.Root.DamageEstimate.Calculation[conter].GeneralCosts.Attributes["SundryPartsPcnt"].Value != null)
+            if (DocumentForReport.Root.DamageEstimate.Calculation[conter].GeneralCosts != null && DocumentForReport.Root.DamageEstimate.Calculation[conter].GeneralCosts.Attributes["SundryPartsPcnt"].Value != null)
             {
                 if ((double)DocumentForReport.Root.DamageEstimate.Calculation[conter].GeneralCosts.Attributes["SundryPartsPcnt"].Value > 0.0)
                 {
@@ -218,7 +221,7 @@ namespace Garvidor.Enterprise.Business.ServerReports
             {
                 ValidBlockCode searchedBlockCode;
 
-                Calculation calc = DocumentForReport.Root.DamageEstimate.Calculation[0];
+                Calculation calc = DocumentForReport.Root.DamageEstimate.Calculation[DocumentForReport.Root.DamageEstimate.Calculation.Count - 1];
                 if (calc != null)
                 {
                     EntityList<IDBlockCode> idBlockCodeEntities = calc.IDBlockCode;

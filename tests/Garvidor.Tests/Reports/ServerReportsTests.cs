@@ -76,5 +76,17 @@ namespace Garvidor.Tests.Reports
             Assert.Equal("TRUE", document.Root.Attributes["ShowSundryParts"].Value);
             Assert.Equal(10, document.Root.DamageEstimate.Calculation[0].PaintTimeBasis);
         }
+
+        [Fact]
+        public void GetAssessmentForReport_AnAssessmentNotYetCalculatedIsMadeReady()
+        {
+            AssessmentDocument document = new AssessmentDocument();
+            document.Root.AddAssociated("DamageEstimate");
+
+            using (AEPersistence p = new AEPersistence())
+                new ProcessAssessmentForReport().GetAssessmentForReport(document, p);
+
+            Assert.Equal("FALSE", document.Root.Attributes["ShowSundryParts"].Value);
+        }
     }
 }
