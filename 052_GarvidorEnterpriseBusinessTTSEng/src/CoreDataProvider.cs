@@ -14,6 +14,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
         static EntityList genericPanelList = null;
         static EntityList paintRepairList = null;
         static EntityList genericPartList = null;
+        static EntityList genericPartListWithoutObs = null;
         static EntityList genericBlendList = null;
         static EntityList categoryList = null;
         static EntityList paintMaterialCostList = null;
@@ -27,7 +28,26 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 
         public CoreDataProvider(string dataDirectory)
         {
-            CoreDataProvider.dataDirectory = dataDirectory;
+            SetDataDirectory(dataDirectory);
+        }
+
+        private static void SetDataDirectory(string value)
+        {
+            if (dataDirectory == value)
+                return;
+            dataDirectory = value;
+            genericPanelList = null;
+            paintRepairList = null;
+            genericPartList = null;
+            genericPartListWithoutObs = null;
+            genericBlendList = null;
+            categoryList = null;
+            paintMaterialCostList = null;
+            cafSizeList = null;
+            genericVariableList = null;
+            manufacturerList = null;
+            nonOEPartManufacturerList = null;
+            genericPartsByCategory = null;
         }
         
         #region ICoreDataProvider Members
@@ -40,7 +60,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
             }
             set
             {
-                dataDirectory = value;
+                SetDataDirectory(value);
             }
         }
 
@@ -123,20 +143,20 @@ namespace Garvidor.Enterprise.Business.TTSEngine
                 // gets list of generic parts (superparts) not to be included
                 // in part matching. Either repairable 'NOPATCODE' panels or parts
                 // valued at only time e.g. masking tape.
-                if (genericPartList == null)
+                if (genericPartListWithoutObs == null)
                 {
                     if (dataDirectory != null)
                     {
                         TTSCorePersistence tts = new TTSCorePersistence(dataDirectory);
-                        genericPartList = tts.Search(
+                        genericPartListWithoutObs = tts.Search(
                             "TPSCAT <> @cat",
                             null, typeof(GenericPart), new string[] { "@cat" }, new object[] { "OBS" }, 0);
-		                genericPartList.CreateNewHash("PartRef");
+		                genericPartListWithoutObs.CreateNewHash("PartRef");
                     }
                     else
-                        genericPartList = new EntityList(0, typeof(GenericPart), null);
+                        genericPartListWithoutObs = new EntityList(0, typeof(GenericPart), null);
                 }
-                return genericPartList;
+                return genericPartListWithoutObs;
             }
         }
 
@@ -176,11 +196,11 @@ namespace Garvidor.Enterprise.Business.TTSEngine
                         }
                         catch
                         {
-                            genericBlendList = new EntityList(0, typeof(GenericPart), null);
+                            genericBlendList = new EntityList(0, typeof(GenericBlend), null);
                         }
                     }
                     else
-                        genericBlendList = new EntityList(0, typeof(GenericPart), null);
+                        genericBlendList = new EntityList(0, typeof(GenericBlend), null);
                 }
                 return genericBlendList;
             }
