@@ -197,7 +197,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
                 if (csvData[4].Trim() != "")
     				panelWork.TotalPaintTime = Convert.ToDouble(csvData[4]);
 			}
-			catch (Exception)
+			catch (IndexOutOfRangeException)
 			{
 				Console.WriteLine(panelWork.ToXml());
 			}
