@@ -37,19 +37,25 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 				throw new TTSEngineException("Could not find package file " + packageFilename);
 
 			ZipFile packageFile = new ZipFile(packageFilename);
-			ZipEntry entry = packageFile.GetEntry(ProjectReference);
-			if (entry == null)
-				throw new TTSEngineException("Could not find project file " + ProjectReference + " in package " + packageFilename);
+			try
+			{
+				ZipEntry entry = packageFile.GetEntry(ProjectReference);
+				if (entry == null)
+					throw new TTSEngineException("Could not find project file " + ProjectReference + " in package " + packageFilename);
 
-			Stream projFileStream = packageFile.GetInputStream(entry);
+				ProjectFile projectFile = new ProjectFile();
 
-			ProjectFile projectFile = new ProjectFile();
-			
-			projectFile.Deserialize(projFileStream);
+				using (Stream projFileStream = packageFile.GetInputStream(entry))
+				{
+					projectFile.Deserialize(projFileStream);
+				}
 
-			packageFile.Close();
-
-			return projectFile;
+				return projectFile;
+			}
+			finally
+			{
+				packageFile.Close();
+			}
 		}
 	}
 }
