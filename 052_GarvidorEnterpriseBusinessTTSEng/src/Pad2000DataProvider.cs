@@ -70,11 +70,14 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 			if (standardOperations != null)
 				return;
 
-			standardOperations = new Hashtable();
 			ArrayList records = new ArrayList();
 
 			lock (this) 
 			{
+				if (standardOperations != null)
+					return;
+
+				Hashtable operations = new Hashtable();
 				using (StreamReader reader = new StreamReader(StandardFilename))
 				{
 					string lastDes = null;
@@ -87,7 +90,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 						{
 							if (lastDes != null && section != null )
 							{
-								standardOperations.Add(lastDes, section);
+								operations.Add(lastDes, section);
 								lastDes = line;
 								section = null;
 							}
@@ -105,10 +108,12 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 					}
 
 					if (lastDes != null && section != null )
-						standardOperations.Add(lastDes, section);
+						operations.Add(lastDes, section);
 
 					reader.Close();
 				}
+
+				standardOperations = operations;
 			}
 		}
 		
