@@ -326,7 +326,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 					part.Description = rl.Description;
 					part.PartNumber = rl.PartNumber;
 					part.TotalAmount = part.Amount * part.Quantity;
-					totalParts += part.Amount;
+					totalParts += part.TotalAmount;
 				}
 			}
             
@@ -454,8 +454,8 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 			totalTotalTime.TotalType = LabourTotalTypeEnum.Total;
 			
 			// Calculate % Statistics
-			totals.PercentTTS     = Math.Round((totalTotalTime.RepairTime * 100.0) / totalTotalTime.TotalTime, 2);
-			totals.PercentOpinion = Math.Round((totalTotalTime.Opinion    * 100.0) / totalTotalTime.TotalTime, 2);
+			totals.PercentTTS     = totalTotalTime.TotalTime != 0 ? Math.Round((totalTotalTime.RepairTime * 100.0) / totalTotalTime.TotalTime, 2) : 0;
+			totals.PercentOpinion = totalTotalTime.TotalTime != 0 ? Math.Round((totalTotalTime.Opinion    * 100.0) / totalTotalTime.TotalTime, 2) : 0;
 		}
 
 		/// <summary>
@@ -1565,9 +1565,9 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 				}
 			}
 
-			repairLine.OpinionMET = 0;
-			repairLine.OpinionPanel = 0;
-			repairLine.OpinionAmount = 0;
+			repairLine.OpinionMET = metTime;
+			repairLine.OpinionPanel = panelTime;
+			repairLine.OpinionAmount = partCost;
 			repairLine.OpinionFlags = OpinionFlagsEnum.MET | OpinionFlagsEnum.Price | OpinionFlagsEnum.Panel;
 		}
 

@@ -59,6 +59,21 @@ namespace Garvidor.Tests.Business.TTSEngine
         }
 
         [Fact]
+        public void Calculate_CostsThePartsAtPriceTimesQuantity()
+        {
+            RepairLine door = TTSData.Line("DOOR01", RepairActionEnum.Renew);
+            door.PartManufacturer = 7;
+            door.PartNumber = "DR-100";
+            door.Quantity = 2;
+            TTSEstimate estimate = TTSData.NewEstimate(door);
+
+            new TTSCalculator(TTSData.Directory).Calculate(estimate);
+
+            Assert.Equal(500, ((ATPart)estimate.ATCalculation.ATPart[0]).TotalAmount, 2);
+            Assert.Equal(500, estimate.ATCalculation.TotalCosts.Parts, 2);
+        }
+
+        [Fact]
         public void Calculate_TakesTheOpinionPriceAndAddsTheOpinionTime()
         {
             RepairLine door = TTSData.Line("DOOR01", RepairActionEnum.Renew);
