@@ -63,6 +63,8 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 				szDefault      =  Encoding.ASCII.GetString(br.ReadBytes(2));
 				szEuroPrice    =  Encoding.ASCII.GetString(br.ReadBytes(9));
 				szReserved     =  Encoding.ASCII.GetString(br.ReadBytes(9));
+				if (szReserved.Length < 9)
+					ok = false;
 			}
 			catch(Exception) 
 			{
