@@ -272,7 +272,9 @@ namespace Garvidor.Enterprise.Business
 
                         try
                         {
-                            logonResult.ControlSets.AddEntities(GetControlSetByRole(userBusRole.OBID, persistence));
+                            EntityList<AExpressRole> roles = GetUserRoles(userBusRole.OBID, wp.OBID, persistence);
+                            if (roles.Count != 0)
+                                logonResult.ControlSets.AddEntities(GetControlSetByRole(roles[0].OBID, persistence));
                         }
                         catch (Exception ex)
                         {
@@ -345,8 +347,10 @@ namespace Garvidor.Enterprise.Business
         /// </summary>
         public static void GetUserEntities(Guid sessionId, string userName, AeeBusRoleTypeEnum busroleType, out AeeBusRole userBusRole, out AeeCompanyOptions companyOptions, out WorkProvider userWorkProvider)
         {
-            AEPersistence persistence = new AEPersistence(sessionId);
-            GetUserEntities(persistence, userName, busroleType, out userBusRole, out companyOptions, out userWorkProvider);    
+            using (AEPersistence persistence = new AEPersistence(sessionId))
+            {
+                GetUserEntities(persistence, userName, busroleType, out userBusRole, out companyOptions, out userWorkProvider);
+            }
         }
 
         public static void GetUserEntities(OraclePersistence persistence, string userName, AeeBusRoleTypeEnum busroleType, out AeeBusRole userBusRole, out AeeCompanyOptions companyOptions, out WorkProvider userWorkProvider)
@@ -922,7 +926,7 @@ namespace Garvidor.Enterprise.Business
 
                 logonData.AlmostExpired = timeSinceExpiryChange <= new TimeSpan(aeecomanyopt.PasswordExpiryNotification);
             logonData.DaysUntilExpiry = timeSinceExpiryChange.Days;
-            logonData.UserHasEmail = aeebusrole.Email != "";
+            logonData.UserHasEmail = !string.IsNullOrEmpty(aeebusrole.Email);
 
 
             logonData.AeeCompanyOptions = aeecomanyopt;

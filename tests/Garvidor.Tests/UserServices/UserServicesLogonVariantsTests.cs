@@ -75,6 +75,35 @@ namespace Garvidor.Tests.UserServicesJobs
         }
 
         [Fact]
+        public void LogonSSO_GivesTheControlSetsOfTheUsersRoleForTheCompanysWorkProvider()
+        {
+            Guid userId, company;
+            string code;
+            string login = NewUser(AeeBusRoleTypeEnum.User, out userId, out company, out code);
+            Assert.Equal(AuthResult.Success, AXAuthServices.SetCompanyLicenceCount(Admin, code, "Ace", 2));
+            Assert.Equal(AuthResult.Success, AXAuthServices.GrantUserAccessToApplication(Admin, code, login, "Ace"));
+            Guid terminal = Guid.NewGuid(), master = Guid.NewGuid(), customer = Guid.NewGuid();
+            Sql("INSERT INTO terminalid (obid, isactive, aeebusrole_fk, masterterminalid_fk) VALUES (@p0, 1, @p1, @p2)", terminal.ToByteArray(), userId.ToByteArray(), master.ToByteArray());
+            Sql("INSERT INTO masterlist_customernumber (obid, customernumber) VALUES (@p0, 'C0078')", customer.ToByteArray());
+            Sql("INSERT INTO masterlist_terminalid (obid, terminalid, customernumber_fk) VALUES (@p0, 'T0078', @p1)", master.ToByteArray(), customer.ToByteArray());
+            Guid workProvider = Guid.NewGuid(), role = Guid.NewGuid(), grant = Guid.NewGuid(), element = Guid.NewGuid();
+            Sql("INSERT INTO workprovider (obid, code) VALUES (@p0, 12)", workProvider.ToByteArray());
+            Sql("INSERT INTO aeebusrole_workprovider (aeebusrole_fk, workprovider_fk) VALUES (@p0, @p1)", company.ToByteArray(), workProvider.ToByteArray());
+            Sql("INSERT INTO aexpressrole (obid, name, isactive, workprovider_fk) VALUES (@p0, 'Assessor', -1, @p1)", role.ToByteArray(), workProvider.ToByteArray());
+            Sql("INSERT INTO user_role (aeebusrole_fk, aexpressrole_fk) VALUES (@p0, @p1)", userId.ToByteArray(), role.ToByteArray());
+            Sql("INSERT INTO entities_permission (obid, allow, aexpressrole_fk) VALUES (@p0, -1, @p1)", grant.ToByteArray(), role.ToByteArray());
+            Sql("INSERT INTO cselement (obid, elementtype_fk, label, selector) VALUES (@p0, @p1, 'Save', '#save')", element.ToByteArray(), (int)CsElementTypeEnum.Button);
+            Sql("INSERT INTO csattributes (obid, attributename, attributevalue, cselement_fk, entities_permission_fk) VALUES (@p0, 'disabled', 'true', @p1, @p2)", Guid.NewGuid().ToByteArray(), element.ToByteArray(), grant.ToByteArray());
+            Guid sessionId = Guid.Empty;
+            LogonData logon;
+            string message;
+
+            Assert.Equal(ReturnCode.Success, UserServicesSSO.LogonSSO(login, AXAuthServicesTests.GoodPassword, "127.0.0.1", "client", false, SystemEnum.Ace, ref sessionId, out logon, out message));
+            Assert.Equal(12, logon.UserCode);
+            Assert.Equal("#save", Assert.Single(logon.ControlSets).Selector);
+        }
+
+        [Fact]
         public void LoginSSO_Systems_JoinsAnotherSystemToTheSignOnSession()
         {
             Guid userId, company;
