@@ -117,7 +117,7 @@ namespace Garvidor.Enterprise.Business
 
                 var passwordExpirationDate = user.PasswordExpiry;
                 var timeUntilExpiration = passwordExpirationDate - System.DateTime.Now;
-                logonResult.AlmostExpired = timeUntilExpiration <= new TimeSpan(companyOptions.PasswordExpiryNotification);
+                logonResult.AlmostExpired = timeUntilExpiration <= TimeSpan.FromDays(companyOptions.PasswordExpiryNotification);
                 logonResult.DaysUntilExpiry = timeUntilExpiration.Days;
                 logonResult.UserHasEmail = user.Email != "";
 
@@ -520,7 +520,7 @@ namespace Garvidor.Enterprise.Business
         {
             GetUserEntities(persistence, userName, busroleType, out userBusRole, out companyOptions, out userWorkProvider);
 
-            if (!checkPermissions) return;
+            if (!checkPermissions || userBusRole == null) return;
 
             // Comprobamos los permisos si es necesario.
             var busRoleCopy = (AeeBusRole)userBusRole.CreateCopy();
