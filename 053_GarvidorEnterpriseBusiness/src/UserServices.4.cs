@@ -168,6 +168,7 @@ namespace Garvidor.Enterprise.Business
             catch
             {
                 persistence.Abort();
+                throw;
             }
             finally
             {
