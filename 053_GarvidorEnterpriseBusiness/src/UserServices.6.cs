@@ -204,13 +204,23 @@ namespace Garvidor.Enterprise.Business
             {
                 try
                 {
-                    OracleCommand cmd = new OracleCommand("AMC_SERVICES.DeleteActiveSessions", persistence.OpenConnection().OracleConnection);
-                    cmd.CommandType = System.Data.CommandType.StoredProcedure;
-                    OracleParameter param = cmd.Parameters.Add(new OracleParameter("inUserId", OracleDbType.Raw));
-                    param.Value = aeebusRole.OBID.ToByteArray();
-                    param = cmd.Parameters.Add(new OracleParameter("inSystem", OracleDbType.Int32));
-                    param.Value = (int)system;
-                    cmd.ExecuteNonQuery();
+                    using (OracleCommand cmd = new OracleCommand("AMC_SERVICES.DeleteActiveSessions", persistence.OpenConnection().OracleConnection))
+                    {
+                        try
+                        {
+                            cmd.CommandType = System.Data.CommandType.StoredProcedure;
+                            OracleParameter param = cmd.Parameters.Add(new OracleParameter("inUserId", OracleDbType.Raw));
+                            param.Value = aeebusRole.OBID.ToByteArray();
+                            param = cmd.Parameters.Add(new OracleParameter("inSystem", OracleDbType.Int32));
+                            param.Value = (int)system;
+                            cmd.ExecuteNonQuery();
+                        }
+                        finally
+                        {
+                            foreach (OracleParameter p in cmd.Parameters)
+                                p.Dispose();
+                        }
+                    }
                 }
                 catch (Exception)
                 {
@@ -348,6 +358,7 @@ namespace Garvidor.Enterprise.Business
                         {
                             assmntDamageEval.UserSignature = signature;
                             poPersistence.SaveEntity(assmntDamageEval);
+                            returnCode = ReturnCode.Ok;
                         }
                         else
                         {
