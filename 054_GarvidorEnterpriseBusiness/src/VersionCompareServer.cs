@@ -233,6 +233,8 @@ namespace Garvidor.Enterprise.Business
             Persistence.OpenConnection();
             try
             {
+                if (!UserServices.IsSessionIdValid(Persistence.SessionID, Persistence))
+                    return Result;
 
                 DataTable dtVersions = Persistence.ExecuteQuery(
                             sLAST_VER_SQL,
@@ -317,6 +319,8 @@ namespace Garvidor.Enterprise.Business
 
             try
             {
+                if (!UserServices.IsSessionIdValid(SessionId, Persistence))
+                    return Result;
                 EntityDocument VersionToCompare = null;
                 EntityDocument VersionAfterClosingtheRepair = null;
                 if (!string.IsNullOrEmpty(vsSectionToLoad))

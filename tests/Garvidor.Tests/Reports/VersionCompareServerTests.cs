@@ -83,6 +83,8 @@ namespace Garvidor.Tests.Reports
             Assert.Contains("<LabourRate diff='y'>30.00,GBP</LabourRate>", xml);
             Assert.Contains("<LabourRate diff='y'>35.00,GBP</LabourRate>", xml);
             Assert.Contains("<AssessmentNumber diff='n'>" + number, xml);
+            Assert.Equal(ServerCompareResult.InvalidSessionId, server.GetComparison_XmlReport(first, second, Guid.NewGuid(), out xml));
+            Assert.Empty(xml);
 
             // the Full, Summary and Additional reports fill the template of their report definition with the two versions
             byte[] report;
