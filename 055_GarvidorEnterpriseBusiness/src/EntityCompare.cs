@@ -141,7 +141,10 @@ namespace Garvidor.Enterprise.Business
         {
             StringBuilder sb = new StringBuilder();
             foreach(string KeyField in m_KeyFields)
-                sb.Append(Entity.Attributes[KeyField].Value);
+            {
+                string Value = Convert.ToString(Entity.Attributes[KeyField].Value);
+                sb.Append(Value.Length).Append(':').Append(Value);
+            }
 
             return sb.ToString();
         }

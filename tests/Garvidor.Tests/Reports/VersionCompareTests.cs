@@ -43,6 +43,24 @@ namespace Garvidor.Tests.Reports
         }
 
         [Fact]
+        public void TwoPartsWhoseKeysRunTogetherAreEachComparedWithTheirOwnVersion()
+        {
+            // guide number 7 with "2X" and guide number 72 with "X": the same parts in both versions
+            AssessmentDocument a = Version("A1", 100, "2X"), b = Version("A1", 100, "2X");
+            foreach (AssessmentDocument version in new[] { a, b })
+            {
+                ValidPart part = (ValidPart)((Assessment)version.Root).DamageEstimate.Calculation[0].AddAssociated("Part", typeof(ValidPart));
+                part.GuideNumber = 72;
+                part.DescriptionText = "X";
+                part.Amount = new Currency(100);
+            }
+
+            string xml = new VersionCompareCommon().BuildVersionCompareXmlReport(a, b, 0, new EntityList<ValidBlockCode>(0));
+            Assert.Contains("<DescriptionText diff='n'>X</DescriptionText>", xml);
+            Assert.DoesNotContain("<DescriptionText diff='y'>", xml);
+        }
+
+        [Fact]
         public void APartDescribedWithAnEmojiKeepsItInTheXmlReport()
         {
             string xml = new VersionCompareCommon().BuildVersionCompareXmlReport(Version("A1", 100, "BUMPER \U0001F697"),
