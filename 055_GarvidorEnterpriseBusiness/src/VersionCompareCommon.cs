@@ -525,8 +525,10 @@ namespace Garvidor.Enterprise.Business.VersionCompareCommon
 
             try
             {
-                EntityList<IDBlockCodeTemp> oBlockCodeIDRates1 = TransformIdBlockCodeToIdBlockCodeTemp((Snapshot1.Root as Assessment).DamageEstimate.Rate.IDBlockCode, validBlockCodes);
-                EntityList<IDBlockCodeTemp> oBlockCodeIDRates2 = TransformIdBlockCodeToIdBlockCodeTemp((Snapshot2.Root as Assessment).DamageEstimate.Rate.IDBlockCode, validBlockCodes);
+                DamageEstimate oDamageEstimate1 = (Snapshot1.Root as Assessment).DamageEstimate;
+                DamageEstimate oDamageEstimate2 = (Snapshot2.Root as Assessment).DamageEstimate;
+                EntityList<IDBlockCodeTemp> oBlockCodeIDRates1 = (oDamageEstimate1 == null || oDamageEstimate1.Rate == null) ? new EntityList<IDBlockCodeTemp>(0) : TransformIdBlockCodeToIdBlockCodeTemp(oDamageEstimate1.Rate.IDBlockCode, validBlockCodes);
+                EntityList<IDBlockCodeTemp> oBlockCodeIDRates2 = (oDamageEstimate2 == null || oDamageEstimate2.Rate == null) ? new EntityList<IDBlockCodeTemp>(0) : TransformIdBlockCodeToIdBlockCodeTemp(oDamageEstimate2.Rate.IDBlockCode, validBlockCodes);
 
                 oBlockCodeXml.Append("<idBlockCode>");
                 oBlockCodeXml.Append(CompareList((EntityList)oBlockCodeIDRates1, (EntityList)oBlockCodeIDRates2, "BlockCode", "Value"));
@@ -753,8 +755,10 @@ namespace Garvidor.Enterprise.Business.VersionCompareCommon
                     oReport.Append("</style>");
                     oReport.Append(sReport);
 
-                    sReport = ReplaceCurrencySymbols(Snapshot1, oReport.ToString());
+                    sReport = oReport.ToString();
                 }
+
+                sReport = ReplaceCurrencySymbols(Snapshot1, sReport);
 
             }
             catch (Exception ex)
@@ -795,8 +799,10 @@ namespace Garvidor.Enterprise.Business.VersionCompareCommon
                     oReport.Append("</style>");
                     oReport.Append(sReport);
 
-                    sReport = ReplaceCurrencySymbols(Snapshot1, oReport.ToString());
+                    sReport = oReport.ToString();
                 }
+
+                sReport = ReplaceCurrencySymbols(Snapshot1, sReport);
             }
             catch (Exception ex)
             {

@@ -61,6 +61,22 @@ namespace Garvidor.Tests.Reports
         }
 
         [Fact]
+        public void VersionsWithoutADamageEstimateAreCompared_AReportWithoutStyleSheetShowsTheAssessmentsCurrency()
+        {
+            AssessmentDocument a = new AssessmentDocument(), b = new AssessmentDocument();
+            ((Assessment)a.Root).AssessmentNumber = "A1";
+            ((Assessment)b.Root).AssessmentNumber = "A1";
+            Assert.Contains("<AssessmentNumber diff='n'>A1", new VersionCompareCommon().BuildVersionCompareXmlReport(a, b, 0, new EntityList<ValidBlockCode>(0)));
+
+            AssessmentDocument euro = Version("A1", 100);
+            ((CurrencyDefinition)((Assessment)euro.Root).AddAssociated("CurrencyDefinition")).Symbol = "\u20AC";
+            string xsl = "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\"><xsl:output method=\"html\"/>"
+                + "<xsl:template match=\"/\"><p>Total \u00A3</p></xsl:template></xsl:stylesheet>";
+            string html = new VersionCompareCommon().BuildVersionCompareFullReport(euro, Version("A1", 150), 0, xsl, null, new EntityList<ValidBlockCode>(0));
+            Assert.Contains("Total \u20AC", html);
+        }
+
+        [Fact]
         public void APartDescribedWithAnEmojiKeepsItInTheXmlReport()
         {
             string xml = new VersionCompareCommon().BuildVersionCompareXmlReport(Version("A1", 100, "BUMPER \U0001F697"),
