@@ -221,6 +221,24 @@ namespace Garvidor.Enterprise.Common
                     case "%":
                         isoLenguageCode = "ES";
                         break;
+                    case "G":
+                    case "GB":
+                    case "UK":
+                    case "K":
+                    case "ZA":
+                    case "V":
+                    case "IN":
+                    case "$":
+                    case "6":
+                    case "AU":
+                    case "L":
+                    case "PT":
+                    case "U":
+                    case "BR":
+                    case "5":
+                    case "!":
+                    case "IE":
+                        break;
                     default:
                         throw new ConfigException(string.Format("Unknown {0} value of {1} defined in the config file.", m_configName, m_configCountryCode));
                 }
