@@ -85,7 +85,7 @@ namespace Garvidor.Enterprise.Common
                 byte[] tmp = new byte[stream.Length];
                 stream.Read(tmp, 0, (int)stream.Length);
                 string text = Garvidor.Common.Encryption.DecryptString(UTF8Encoding.UTF8.GetString(tmp), this.m_encryptionKey);
-                using(MemoryStream mem = new MemoryStream(UTF8Encoding.UTF8.GetBytes(text), 0, text.Length))
+                using(MemoryStream mem = new MemoryStream(UTF8Encoding.UTF8.GetBytes(text)))
                 {
                     obj = base.Deserialize(mem);
                     mem.Close();
@@ -116,7 +116,7 @@ namespace Garvidor.Enterprise.Common
             try
             {
                 string decryptedText = Garvidor.Common.Encryption.DecryptString(text, this.m_encryptionKey);
-                using(MemoryStream mem = new MemoryStream(UTF8Encoding.UTF8.GetBytes(decryptedText), 0, decryptedText.Length))
+                using(MemoryStream mem = new MemoryStream(UTF8Encoding.UTF8.GetBytes(decryptedText)))
                 {
                     obj = base.Deserialize(mem);
                     mem.Close();
@@ -125,7 +125,7 @@ namespace Garvidor.Enterprise.Common
             catch(Exception)
             {
                 //Retrieve non decrypted
-                using(MemoryStream mem = new MemoryStream(UTF8Encoding.UTF8.GetBytes(text), 0, text.Length))
+                using(MemoryStream mem = new MemoryStream(UTF8Encoding.UTF8.GetBytes(text)))
                 {
                     XmlSerializer xml = new XmlSerializer(m_type);
                     obj = xml.Deserialize(mem);
