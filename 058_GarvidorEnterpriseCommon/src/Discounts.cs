@@ -32,7 +32,7 @@ namespace Garvidor.Enterprise.Common
 
                 calculationParameter.Replace(calculationParameterTmp, amountToApply, 9, 7);
 
-                calculationParameterInputString = calculationParameter.ToString();
+                return calculationParameter.ToString();
             }
             return calculationParameterInputString;
         }
