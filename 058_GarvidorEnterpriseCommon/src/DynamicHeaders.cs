@@ -480,7 +480,7 @@ namespace Garvidor.Enterprise.Common
             switch (viTextStyle)
             {
                 case (RowTextStyleEnum.Italic):
-                    bStyle += " font-weight:normal;";
+                    bStyle += " font-weight:normal; font-style:italic;";
                     break;
                 case RowTextStyleEnum.Bold:
                     bStyle += " font-weight:bold;";
@@ -489,7 +489,7 @@ namespace Garvidor.Enterprise.Common
                     bStyle += " font-weight:normal;";
                     break;
                 case (RowTextStyleEnum.ItalicBold):
-                    bStyle += " font-weight:bold;";
+                    bStyle += " font-weight:bold; font-style:italic;";
                     break;
             }
 
