@@ -270,6 +270,12 @@ namespace Garvidor.Enterprise.Common
 
             if (String.IsNullOrEmpty(stringValue))
             {
+                // string is empty - get the value from the registry
+                if (Enum.IsDefined(typeof(ConfigurationValue), valueToRetrieve))
+                {
+                    stringValue = GetStringValueSub((ConfigurationValue)Enum.Parse(typeof(ConfigurationValue), valueToRetrieve), false);
+                }
+
                 AxTrace.TraceVerbose(String.Format("Returned {0} for {1} from the Registry", GetLoggableValue(valueToRetrieve, stringValue), valueToRetrieve.ToString()));
             }
             else
