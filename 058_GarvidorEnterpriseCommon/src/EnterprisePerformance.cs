@@ -143,9 +143,11 @@ namespace Garvidor.Enterprise.Common
             try
             {
                 // create a new performance counter based on this 
-                PerformanceCounter PC = new PerformanceCounter(STATISTICS_CATEGORY_NAME, Statistic.ToString(), false);
-                // get the current count
-                currentCount = PC.IncrementBy(IncrementBy);
+                using (PerformanceCounter PC = new PerformanceCounter(STATISTICS_CATEGORY_NAME, Statistic.ToString(), false))
+                {
+                    // get the current count
+                    currentCount = PC.IncrementBy(IncrementBy);
+                }
             }
             catch (Exception ex)
             {
@@ -200,9 +202,11 @@ namespace Garvidor.Enterprise.Common
             try
             {
                 // create a new performance counter based on this 
-                PerformanceCounter PC = new PerformanceCounter(STATISTICS_CATEGORY_NAME, Statistic.ToString(), false);
-                // get the current count
-                currentCount = PC.Decrement();
+                using (PerformanceCounter PC = new PerformanceCounter(STATISTICS_CATEGORY_NAME, Statistic.ToString(), false))
+                {
+                    // get the current count
+                    currentCount = PC.Decrement();
+                }
             }
             catch (Exception ex)
             {
@@ -227,12 +231,13 @@ namespace Garvidor.Enterprise.Common
             try
             {
                 // create a new performance counter based on this 
-                PerformanceCounter Count = new PerformanceCounter(STATISTICS_CATEGORY_NAME, Statistic.ToString(), false);
+                using (PerformanceCounter Count = new PerformanceCounter(STATISTICS_CATEGORY_NAME, Statistic.ToString(), false))
                 // get the base values
-                PerformanceCounter BCount = new PerformanceCounter(STATISTICS_CATEGORY_NAME, Statistic.ToString() + "_Base", false);
-
-                Count.IncrementBy(TimeDifference.Ticks);
-                BCount.Increment();
+                using (PerformanceCounter BCount = new PerformanceCounter(STATISTICS_CATEGORY_NAME, Statistic.ToString() + "_Base", false))
+                {
+                    Count.IncrementBy((long)(TimeDifference.TotalSeconds * Stopwatch.Frequency));
+                    BCount.Increment();
+                }
             }
             catch (Exception ex)
             {
