@@ -255,6 +255,11 @@ namespace Garvidor.Enterprise.Common
                 {
                     returnValue = "BadString";
                 }
+
+                if (useExtraErrorInfo && !String.IsNullOrEmpty(extraErrorInfo))
+                {
+                    returnValue = returnValue + Environment.NewLine + extraErrorInfo;
+                }
             }
             catch (System.Exception ex)
             {
