@@ -246,7 +246,7 @@ namespace Garvidor.Enterprise.Common
             }
             if (i % 2 != 0)
             {
-                for (int j = 1; j < i % 2; j++)
+                for (int j = 1; j <= i % 2; j++)
                     adresses.Append("<td width='50%'>&nbsp;</td>");
                 adresses.Append("</tr>");
             }
