@@ -24,7 +24,7 @@ namespace Garvidor.Enterprise.Common
 
 			adjust = System.Math.Round(roundme,2);
 			
-			if ((roundme - adjust) > 0)
+			if (((decimal)roundme - (decimal)adjust) > 0)
 					adjust = adjust + 0.01d;
 
 				return adjust;

@@ -104,6 +104,41 @@ namespace Garvidor.Tests.Reports
             }
         }
 
+        private static string Report(Func<AEPersistence, MemoryStream> generate)
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture, uiCulture = Thread.CurrentThread.CurrentUICulture;
+            try
+            {
+                using (AEPersistence p = new AEPersistence())
+                    return Text(generate(p));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                Thread.CurrentThread.CurrentUICulture = uiCulture;
+            }
+        }
+
+        [Fact]
+        public void GeneratePDFReport_PrintsTheBettermentTotalWithoutAnExtraCent()
+        {
+            AssessmentDocument document = NewAssessment("CR" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Calculation calculation = ((Assessment)document.Root).DamageEstimate.Calculation[0];
+            calculation.AddAssociated("Part", typeof(ValidPart));
+            // 1% of 10 and of 20: the sum in doubles is 0.30000000000000004
+            for (int i = 0; i < 2; i++)
+            {
+                ((ValidPart)calculation.Part[i]).Amount = 10 * (i + 1);
+                ((ValidPart)calculation.Part[i]).BettermentDeductionPcnt = 1;
+            }
+            ClientReportsData data = new ClientReportsData(null, document);
+            data.Definition = NewDefinition("<p>Betterment $BettermentTotal</p>");
+            ClientReports reports = new ClientReports();
+            reports.ReportDataDocuments.Add(data);
+
+            Assert.Contains("Betterment EUR0.30", Report(p => reports.GeneratePDFReport(data, false, p)));
+        }
+
         [Fact]
         public void GenerateFullReport_PrintsTheAssessmentThroughTheMobileFullDefinition()
         {
