@@ -132,6 +132,7 @@ namespace Garvidor.Enterprise.Common
                     {
                         _bodyStyle = "Unknown";
                     }
+                    _bodyStyle = sParameter.Replace(FBodyStyle, _bodyStyle);
                 }
                 else if (_model is FullModel)
                 {
@@ -154,7 +155,7 @@ namespace Garvidor.Enterprise.Common
                                 _bodyStyle = sParameter.Replace(FBodyStyle, ((ModelOption)_modeloptions["Code", _doorsCode]).Text);
                             else
                             {
-                                _bodyStyle = "";
+                                _bodyStyle = sParameter.Replace(FBodyStyle, "");
                             }
                         }
 
