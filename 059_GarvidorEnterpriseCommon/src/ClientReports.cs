@@ -222,7 +222,7 @@ namespace Garvidor.Enterprise.Common
                 if (reportData.Job == null)
                     throw new ClientReportsException("Job is null");
                 reportData.FirstAuthAssessment = AssessmentManager.Remote.GetFirstAuthorisedAssessment(reportData.Job.OriginalSessionId, reportData.Job);
-                m_checkedForLastAuthAssessment = true;
+                m_checkedForFirstAuthAssessment = true;
             }
             return reportData.FirstAuthAssessment;
         }
@@ -445,7 +445,7 @@ namespace Garvidor.Enterprise.Common
                     if (_return.Result == ReturnCode.Ok)
                     {
                         // para poder dibujar imagenes adelante.
-                        if (currentAssessment == null)
+                        if (currentAssessment != (reportData.Assessment.Root as Assessment))
                         {
                             this.currentAssessment = (reportData.Assessment.Root as Assessment);
                         }
@@ -1393,7 +1393,7 @@ namespace Garvidor.Enterprise.Common
 
             vt = (vchars.Length > 2 ? vchars[2].ToString().Trim() : string.Empty);
 
-            if (vchars[1] != 'L') //if ISO Code
+            if (vchars.Length > 1 && vchars[1] != 'L') //if ISO Code
             {
                 //The 3rd character set as field ValuationType
                 switch (vt)
@@ -1642,7 +1642,7 @@ namespace Garvidor.Enterprise.Common
                         {
                             case "DA":
                                 _deductValue = _repairCost * (_deductPerc / 100);
-                                _deductible = _deductValue.ToString("0,000.00", System.Globalization.CultureInfo.InvariantCulture);
+                                _deductible = _deductValue.ToString("#,##0.00", System.Globalization.CultureInfo.InvariantCulture);
                                 _returnValue = _returnValue + "<tr><td width=\"25%\" class=\"FieldText\">" + Properties.Resources.Deductible + "</td><td width=\"35%\" class=\"FieldText\" align =\"Left\">" + String.Format(Properties.Resources.DeductibleBeforeVATPerc, _deductPerc, _repairCost) + "</td><td width=\"15%\" ></td><td width=\"25%\" align=\"right\" class=\"FieldText\">" + _currency + _deductible + "</td></tr>";
                                 _returnValue = _returnValue + "<tr><td width=\"25%\" class=\"FieldText\">" + Properties.Resources.GrandTotalExclVAT + "</td><td width=\"35%\" class=\"FieldText\" align =\"Left\"></td><td width=\"15%\" ></td><td width=\"25%\" align=\"right\" class=\"FieldText\">" + _currency + _totalExlVAT + "</td></tr>";
                                 _returnValue = _returnValue + "<tr><td width=\"25%\" class=\"FieldText\">" + Properties.Resources.VAT + _vatPcnt + "%</td><td width=\"35%\" class=\"FieldText\" align =\"Left\"></td><td width=\"15%\" ></td><td width=\"25%\" align=\"right\" class=\"FieldText\">" + _currency + _vatAmt + "</td></tr>";
@@ -1651,16 +1651,16 @@ namespace Garvidor.Enterprise.Common
                                 break;
                             case "DE":
                                 _deductValue = _repairCost * (_deductPerc / 100);
-                                _deductible = _deductValue.ToString("0,000.00", System.Globalization.CultureInfo.InvariantCulture);
+                                _deductible = _deductValue.ToString("#,##0.00", System.Globalization.CultureInfo.InvariantCulture);
                                 _returnValue = _returnValue + "<tr><td width=\"25%\" class=\"FieldText\">" + Properties.Resources.GrandTotalExclVAT + "</td><td width=\"35%\" class=\"FieldText\" align =\"Left\"></td><td width=\"15%\" ></td><td width=\"25%\" align=\"right\" class=\"FieldText\">" + _currency + _totalExlVAT + "</td></tr>";
                                 _returnValue = _returnValue + "<tr><td width=\"25%\" class=\"FieldText\">" + Properties.Resources.VAT + _vatPcnt + "%</td><td width=\"35%\" class=\"FieldText\" align =\"Left\"></td><td width=\"15%\" ></td><td width=\"25%\" align=\"right\" class=\"FieldText\">" + _currency + _vatAmt + "</td></tr>";
                                 _returnValue = _returnValue + "<tr><td width=\"25%\"  class=\"FieldText\">" + Properties.Resources.GrandTotalIncVAT + "</td><td width=\"35%\"  align =\"Left\"></td><td width=\"15%\"></td><td width=\"25%\" align=\"right\" class=\"FieldText\">" + _currency + _amtIncVatBef + "</td></tr>";
-                                _returnValue = _returnValue + "<tr><td width=\"25%\" class=\"FieldText\">" + Properties.Resources.Deductible + "</td><td width=\"50%\" class=\"FieldText\" align =\"Left\">" + String.Format(Properties.Resources.DeductibleAfterVATPerc, _deductPerc.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), _repairCost.ToString("0,000.00", System.Globalization.CultureInfo.InvariantCulture)) + "</td><td width=\"25%\" align=\"right\" class=\"FieldText\">" + _currency + _deductible + "</td></tr><tr><td>&nbsp;</td></tr><tr><td>&nbsp;</td></tr>";
+                                _returnValue = _returnValue + "<tr><td width=\"25%\" class=\"FieldText\">" + Properties.Resources.Deductible + "</td><td width=\"50%\" class=\"FieldText\" align =\"Left\">" + String.Format(Properties.Resources.DeductibleAfterVATPerc, _deductPerc.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), _repairCost.ToString("#,##0.00", System.Globalization.CultureInfo.InvariantCulture)) + "</td><td width=\"25%\" align=\"right\" class=\"FieldText\">" + _currency + _deductible + "</td></tr><tr><td>&nbsp;</td></tr><tr><td>&nbsp;</td></tr>";
                                 _returnValue = _returnValue + "<tr><td width=\"25%\" bgcolor=\"Gainsboro\" class=\"PromptSubtitle\">" + Properties.Resources.GrandFinalTotal + "</td><td width=\"35%\" bgcolor=\"Gainsboro\" align =\"Left\"></td><td width=\"15%\" bgcolor=\"Gainsboro\"></td><td width=\"25%\" bgcolor=\"Gainsboro\" align=\"right\" class=\"PromptSubtitle\">" + _currency + _totalIncVAT + "</td></tr>";                                
                                 break;
                             case "FA":
                                 _deductValue = _deductPerc;
-                                _deductible = _deductValue.ToString("0,000.00", System.Globalization.CultureInfo.InvariantCulture);
+                                _deductible = _deductValue.ToString("#,##0.00", System.Globalization.CultureInfo.InvariantCulture);
                                 _returnValue = _returnValue + "<tr><td width=\"25%\" class=\"FieldText\">" + Properties.Resources.Deductible + "</td><td width=\"35%\" class=\"FieldText\" align =\"Left\">" + Properties.Resources.DeductibleBeforeVATFixed + "</td><td width=\"15%\" ></td><td width=\"25%\" align=\"right\" class=\"FieldText\">" + _currency + _deductible + "</td></tr>";
                                 _returnValue = _returnValue + "<tr><td width=\"25%\" class=\"FieldText\">" + Properties.Resources.GrandTotalExclVAT + "</td><td width=\"35%\" class=\"FieldText\" align =\"Left\"></td><td width=\"15%\" ></td><td width=\"25%\" align=\"right\" class=\"FieldText\">" + _currency + _totalExlVAT + "</td></tr>";
                                 _returnValue = _returnValue + "<tr><td width=\"25%\" class=\"FieldText\">" + Properties.Resources.VAT + _vatPcnt + "%</td><td width=\"35%\" class=\"FieldText\" align =\"Left\"></td><td width=\"15%\" ></td><td width=\"25%\" align=\"right\" class=\"FieldText\">" + _currency + _vatAmt + "</td></tr>";
@@ -1669,7 +1669,7 @@ namespace Garvidor.Enterprise.Common
                                 break;
                             case "FF":
                                 _deductValue = _deductPerc;
-                                _deductible = _deductValue.ToString("0,000.00", System.Globalization.CultureInfo.InvariantCulture);
+                                _deductible = _deductValue.ToString("#,##0.00", System.Globalization.CultureInfo.InvariantCulture);
                                 _returnValue = _returnValue + "<tr><td width=\"25%\" class=\"FieldText\">" + Properties.Resources.GrandTotalExclVAT + "</td><td width=\"35%\" class=\"FieldText\" align =\"Left\"></td><td width=\"15%\" ></td><td width=\"25%\" align=\"right\" class=\"FieldText\">" + _currency + _totalExlVAT + "</td></tr>";
                                 _returnValue = _returnValue + "<tr><td width=\"25%\" class=\"FieldText\">" + Properties.Resources.VAT + _vatPcnt + "%</td><td width=\"35%\" class=\"FieldText\" align =\"Left\"></td><td width=\"15%\" ></td><td width=\"25%\" align=\"right\" class=\"FieldText\">" + _currency + _vatAmt + "</td></tr>";
                                 _returnValue = _returnValue + "<tr><td width=\"25%\"  class=\"FieldText\">" + Properties.Resources.GrandTotalIncVAT + "</td><td width=\"35%\"  align =\"Left\"></td><td width=\"15%\"></td><td width=\"25%\" align=\"right\" class=\"FieldText\">" + _currency + _amtIncVatBef + "</td></tr>";
@@ -1716,6 +1716,7 @@ namespace Garvidor.Enterprise.Common
         public MemoryStream GenerateFullReport(AssessmentDocument assessmentDocument, OraclePersistence inPersistence) 
         {
             System.Globalization.CultureInfo prevCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Globalization.CultureInfo prevUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
 
             try
             {
@@ -1748,7 +1749,7 @@ namespace Garvidor.Enterprise.Common
             finally
             {
                 System.Threading.Thread.CurrentThread.CurrentCulture = prevCulture;
-                System.Threading.Thread.CurrentThread.CurrentUICulture = prevCulture;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = prevUICulture;
             }
 
             return null;

@@ -140,6 +140,20 @@ namespace Garvidor.Tests.Reports
         }
 
         [Fact]
+        public void GeneratePDFReport_PrintsAFixedDeductibleWithoutLeadingZeros()
+        {
+            AssessmentDocument document = NewAssessment("CR" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            // the FIR number carries the deductible: type FF (fixed, after VAT) at 3, the amount 50 at 9
+            ((Assessment)document.Root).Claim.FIRNumber = "ABCFF0000" + "0000050" + "00000000000000";
+            ClientReportsData data = new ClientReportsData(null, document);
+            data.Definition = NewDefinition("#!FINAL_TOTALS!#");
+            ClientReports reports = new ClientReports();
+            reports.ReportDataDocuments.Add(data);
+
+            Assert.Contains("EUR50.00", Report(p => reports.GeneratePDFReport(data, false, p)));
+        }
+
+        [Fact]
         public void GenerateFullReport_PrintsTheAssessmentThroughTheMobileFullDefinition()
         {
             Guid definition = Guid.NewGuid(), element = Guid.NewGuid(), body = Guid.NewGuid(), sheet = Guid.NewGuid();
