@@ -177,6 +177,15 @@ namespace SelectPdf
 
         public void Append(PdfDocument document) { appended.Add(document); }
 
+        /// <summary>Releases the pages, templates and appended documents; the document is empty afterwards.</summary>
+        public void Close()
+        {
+            Pages.Clear();
+            templates.Clear();
+            appended.Clear();
+            Header = Footer = null;
+        }
+
         public byte[] Save()
         {
             Text.InstallFonts();
@@ -280,6 +289,9 @@ namespace SelectPdf
         {
             pageCount = PdfReader.Open(new MemoryStream(pdf), PdfDocumentOpenMode.Import).PageCount;
         }
+
+        /// <summary>Releases the loaded document.</summary>
+        public void Close() { pageCount = 0; }
 
         public Image[] ConvertToImages()
         {

@@ -89,7 +89,9 @@ namespace Garvidor.Enterprise.Common.ExportHtml5ToPdf
             {
                 resultDoc.Append(cdoc);
             }
-            return resultDoc.Save();
+            byte[] resultBytes = resultDoc.Save();
+            resultDoc.Close();
+            return resultBytes;
 
         }
         public PdfDocument convertHtmlToPdf(string styleSheet,string header,string footer,string body,string waterMarkText="",string qrString="")
@@ -180,9 +182,13 @@ namespace Garvidor.Enterprise.Common.ExportHtml5ToPdf
                     DrawText(waterMarkText, waterFont, Color.Black, Color.White, 0, -1);
 
                 // create an image with the text rotated
+                var rotatedWaterImage = ImageTools.RotateImage(waterImage, -45, waterImage.Width, waterImage.Width, 20, 150);
                 PdfImageElement watermarkimage = new PdfImageElement(pdfFile.Pages[0].ClientRectangle.Width / 5,
                         0,
-                        ImageTools.RotateImage(waterImage, -45, waterImage.Width, waterImage.Width, 20, 150));
+                        rotatedWaterImage);
+                waterImage.Dispose();
+                waterFont.Dispose();
+                waterFontFamily.Dispose();
 
                 watermarkimage.Transparency = 15;
 
@@ -236,6 +242,7 @@ namespace Garvidor.Enterprise.Common.ExportHtml5ToPdf
             // convert the pages in images - return an array with the images in each
             // original pdf page
             Image[] pageImages = pdfRasterizer.ConvertToImages();
+            pdfRasterizer.Close();
 
             foreach (Image image in pageImages)
             {
