@@ -66,7 +66,7 @@ namespace Garvidor.Enterprise.Common
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
                 ((Currency)currentTodaysCalculation.SubTotalLabourAmt).ToString(), currencySymbol);
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
-                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.SubTotalLabourAmt).ToString() : "&nbsp;", currencySymbol);
+                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.SubTotalLabourAmt).ToString() : "&nbsp;", FirstAuthTodaysCalculation != null ? currencySymbol : string.Empty);
 
             costHtml.Append("</tr>");
             costHtml.Append(" <tr>");
@@ -74,7 +74,7 @@ namespace Garvidor.Enterprise.Common
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
                 ((Currency)AssessmentHelperCommon.GetTotalPaint(currentTodaysCalculation)).ToString(), currencySymbol);
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
-                FirstAuthTodaysCalculation != null ? ((Currency)AssessmentHelperCommon.GetTotalPaint(FirstAuthTodaysCalculation)).ToString() : "&nbsp;", currencySymbol);
+                FirstAuthTodaysCalculation != null ? ((Currency)AssessmentHelperCommon.GetTotalPaint(FirstAuthTodaysCalculation)).ToString() : "&nbsp;", FirstAuthTodaysCalculation != null ? currencySymbol : string.Empty);
 
             costHtml.Append("</tr>");
             costHtml.Append(" <tr>");
@@ -82,7 +82,7 @@ namespace Garvidor.Enterprise.Common
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
                 ((Currency)currentTodaysCalculation.GeneralCosts.TotalPartsAmt).ToString(), currencySymbol);
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
-                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.GeneralCosts.TotalPartsAmt).ToString() : "&nbsp;", currencySymbol);
+                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.GeneralCosts.TotalPartsAmt).ToString() : "&nbsp;", FirstAuthTodaysCalculation != null ? currencySymbol : string.Empty);
 
             costHtml.Append("</tr>");
             costHtml.Append(" <tr>");
@@ -90,7 +90,7 @@ namespace Garvidor.Enterprise.Common
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
                 ((Currency)currentTodaysCalculation.GrandTotalExcludingVAT).ToString(), currencySymbol);
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
-                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.GrandTotalExcludingVAT).ToString() : "&nbsp;", currencySymbol);
+                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.GrandTotalExcludingVAT).ToString() : "&nbsp;", FirstAuthTodaysCalculation != null ? currencySymbol : string.Empty);
             
             costHtml.Append("</tr>");
             costHtml.Append(" <tr>");
@@ -99,7 +99,7 @@ namespace Garvidor.Enterprise.Common
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
                 ((Currency)currentTodaysCalculation.VATAmt).ToString(), currencySymbol);
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
-                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.VATAmt).ToString() : "&nbsp;", currencySymbol);
+                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.VATAmt).ToString() : "&nbsp;", FirstAuthTodaysCalculation != null ? currencySymbol : string.Empty);
 
             costHtml.Append("</tr>");
             costHtml.Append(" <tr>");
@@ -107,7 +107,7 @@ namespace Garvidor.Enterprise.Common
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
                 ((Currency)currentTodaysCalculation.GrandTotalIncludingVAT).ToString(), currencySymbol);
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
-                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.GrandTotalIncludingVAT).ToString() : "&nbsp;", currencySymbol);
+                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.GrandTotalIncludingVAT).ToString() : "&nbsp;", FirstAuthTodaysCalculation != null ? currencySymbol : string.Empty);
 
             costHtml.Append("</tr>");
             costHtml.Append(" <tr>");
@@ -115,7 +115,7 @@ namespace Garvidor.Enterprise.Common
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
                 ((Currency)GetExcess(currentTodaysCalculation)).ToString(), currencySymbol);
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
-                FirstAuthTodaysCalculation != null ? ((Currency)GetExcess(FirstAuthTodaysCalculation)).ToString() : "&nbsp;", currencySymbol);
+                FirstAuthTodaysCalculation != null ? ((Currency)GetExcess(FirstAuthTodaysCalculation)).ToString() : "&nbsp;", FirstAuthTodaysCalculation != null ? currencySymbol : string.Empty);
 
             costHtml.Append("</tr>");
             costHtml.Append(" <tr>");
@@ -123,7 +123,7 @@ namespace Garvidor.Enterprise.Common
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
                 ((Currency)(currentTodaysCalculation.GrandTotalIncludingVAT - GetExcess(currentTodaysCalculation))).ToString(), currencySymbol);
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
-                FirstAuthTodaysCalculation != null ? ((Currency)(FirstAuthTodaysCalculation.GrandTotalIncludingVAT - GetExcess(FirstAuthTodaysCalculation))).ToString() : "&nbsp;", currencySymbol);
+                FirstAuthTodaysCalculation != null ? ((Currency)(FirstAuthTodaysCalculation.GrandTotalIncludingVAT - GetExcess(FirstAuthTodaysCalculation))).ToString() : "&nbsp;", FirstAuthTodaysCalculation != null ? currencySymbol : string.Empty);
             costHtml.Append("</tr>");
             costHtml.Append(" </table>");
 
