@@ -46,7 +46,7 @@ namespace Garvidor.Enterprise.Common
                     if (calc.CalculationType == CalculationTypeEnum.Normal)
                     {
                         EntityList partList = calc.Associated["Part"].AsList;
-                        for (int i = 0; i < partList.Count-1; i++)
+                        for (int i = 0; i < partList.Count; i++)
                         {
                             
 

@@ -154,6 +154,23 @@ namespace Garvidor.Tests.Reports
         }
 
         [Fact]
+        public void GeneratePDFReport_ListsTheLastInvalidPartInTheGuideNumbersTable()
+        {
+            AssessmentDocument document = NewAssessment("CR" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Calculation calculation = ((Assessment)document.Root).DamageEstimate.Calculation[0];
+            InvalidPart part = (InvalidPart)calculation.AddAssociated("Part", typeof(InvalidPart));
+            part.GuideNumber = 340;
+            part.ErrorCode = "LA";
+            part.RepairMethod = RepairMethodEnum.Renew_E;
+            ClientReportsData data = new ClientReportsData(null, document);
+            data.Definition = NewDefinition("<table><tr><td>Guide numbers</td></tr>$GuideNumbers</table>");
+            ClientReports reports = new ClientReports();
+            reports.ReportDataDocuments.Add(data);
+
+            Assert.Contains("E 340 Renew", Report(p => reports.GeneratePDFReport(data, false, p)));
+        }
+
+        [Fact]
         public void GenerateFullReport_PrintsTheAssessmentThroughTheMobileFullDefinition()
         {
             Guid definition = Guid.NewGuid(), element = Guid.NewGuid(), body = Guid.NewGuid(), sheet = Guid.NewGuid();
