@@ -97,12 +97,16 @@ namespace Garvidor.Enterprise.Common
 							}
 						}
 					}
+					border.Dispose();
+					green.Dispose();
 				}
 			}
 
 			g.DrawImage((Image)genImage, 0, 0);
 
 			genImage.Save(memStream, System.Drawing.Imaging.ImageFormat.Bmp);
+			g.Dispose();
+			genImage.Dispose();
 
 			return sParameter.Replace(FImpactLocation, Convert.ToBase64String(memStream.ToArray()));				
 		}
@@ -153,6 +157,8 @@ namespace Garvidor.Enterprise.Common
 			{
 				foreach (ImpactDirection direction in dirVehicle.ImpactDirection)
 				{
+					arrowStart = Point.Empty;
+					arrowEnd = Point.Empty;
 					try 
 					{
 						if ((direction.Source != ImpactAreaEnum.Uninitialised))
@@ -234,10 +240,15 @@ namespace Garvidor.Enterprise.Common
 						}
 					}
 					catch {}
-					g.DrawLine(border, arrowStart, arrowEnd);
+					if (!arrowStart.IsEmpty && !arrowEnd.IsEmpty)
+						g.DrawLine(border, arrowStart, arrowEnd);
 				}
 			}
 			genImage.Save(memStream, System.Drawing.Imaging.ImageFormat.Bmp);
+			g.Dispose();
+			genImage.Dispose();
+			border.Dispose();
+			arrowCap.Dispose();
 			return sParameter.Replace(FDirectionalImpactLocation, Convert.ToBase64String(memStream.ToArray()));				
 		}
 
