@@ -27,9 +27,8 @@ namespace Garvidor.Enterprise.Common
                 Vehicle vehicle = assessment.Vehicle;
                 if (vehicle != null)
                 {
-                    if (!vehicle.IsNull.OdometerTBA)
                     {
-                        if (vehicle.OdometerTBA) return "TBA";
+                        if (!vehicle.IsNull.OdometerTBA && vehicle.OdometerTBA) return "TBA";
 
                         string mileageType = "mls";
                         if (vehicle.IsNull.isMiles || vehicle.isMiles) mileageType = "mls";

@@ -171,6 +171,19 @@ namespace Garvidor.Tests.Reports
         }
 
         [Fact]
+        public void GeneratePDFReport_PrintsTheMileageOfAVehicleWithNoTBAFlag()
+        {
+            AssessmentDocument document = NewAssessment("CR" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            ((Vehicle)((Assessment)document.Root).AddAssociated("Vehicle")).Odometer = 48250;
+            ClientReportsData data = new ClientReportsData(null, document);
+            data.Definition = NewDefinition("<p>Mileage $MileageText</p>");
+            ClientReports reports = new ClientReports();
+            reports.ReportDataDocuments.Add(data);
+
+            Assert.Contains("Mileage 48250 mls", Report(p => reports.GeneratePDFReport(data, false, p)));
+        }
+
+        [Fact]
         public void GenerateFullReport_PrintsTheAssessmentThroughTheMobileFullDefinition()
         {
             Guid definition = Guid.NewGuid(), element = Guid.NewGuid(), body = Guid.NewGuid(), sheet = Guid.NewGuid();
