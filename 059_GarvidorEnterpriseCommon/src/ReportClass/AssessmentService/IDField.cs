@@ -16,13 +16,13 @@ namespace Garvidor.Enterprise.Common.ReportClass.AssessmentService
             if (isMicrosoftGuid)
             {
                 Value = new Guid(gByte);
-                SwapArrayElements(gByte);
+                SwapArrayElements(gByte = (byte[])gByte.Clone());
                 OracleGUID = new Guid(gByte);
             }
             else
             {
                 OracleGUID = new Guid(gByte);
-                SwapArrayElements(gByte);
+                SwapArrayElements(gByte = (byte[])gByte.Clone());
                 Value = new Guid(gByte);
             }
         }
