@@ -265,7 +265,7 @@ namespace Garvidor.Enterprise.Common.ReportClass
                 }
                 else if (commentGuideNumber != item.commentGuideNumber)
                 {
-                    return -1;
+                    return string.Compare(commentGuideNumber, item.commentGuideNumber, StringComparison.Ordinal);
                 }
                 else if (commentGuideNumber == item.commentGuideNumber)
                 {
@@ -334,7 +334,7 @@ namespace Garvidor.Enterprise.Common.ReportClass
                         }					
                     }						
                 }	
-                if(!(repairCalcItems.Count != 1 && newGnWithWorkText != false) || descriptionLine != string.Empty) 
+                if(repairCalcItems.Count > 0 && (!(repairCalcItems.Count != 1 && newGnWithWorkText != false) || descriptionLine != string.Empty)) 
                 {
                     uComments.Add(new UserComment(previousGN, descriptionLine));	
                     descriptionLine = string.Empty;
