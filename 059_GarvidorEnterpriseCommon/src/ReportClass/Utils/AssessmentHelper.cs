@@ -200,9 +200,15 @@ namespace Garvidor.Enterprise.Common.ReportClass.Utils
                     XmlPersistence persistence = new XmlPersistence(s);
                     EntityDocument loaded = (EntityDocument)Activator.CreateInstance(docType);
                     Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
-                    loaded.Load(persistence, s);
-                    Thread.CurrentThread.CurrentCulture = new CultureInfo(ConfigurationSettings.AppSettings["CultureToUse"]);
-                    Thread.CurrentThread.CurrentUICulture = new CultureInfo(ConfigurationSettings.AppSettings["CultureToUse"]);
+                    try
+                    {
+                        loaded.Load(persistence, s);
+                    }
+                    finally
+                    {
+                        Thread.CurrentThread.CurrentCulture = new CultureInfo(ConfigurationSettings.AppSettings["CultureToUse"]);
+                        Thread.CurrentThread.CurrentUICulture = new CultureInfo(ConfigurationSettings.AppSettings["CultureToUse"]);
+                    }
                     s.Close();
 
                     return loaded;
