@@ -122,6 +122,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.Utils
 		{
 			get
 			{
+				if(Details == null) return LoginName;
 				return String.Format("{0} {1}", Details.Firstname, Details.Lastname);
 			}
 		}
@@ -170,6 +171,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.Utils
 					if(m_assessmentNumberUsed)
 					{
 						AssessmentNumber++;
+						m_assessmentNumberUsed = false;
 					}
 
 					if(m_assessmentNumberMask != string.Empty)
