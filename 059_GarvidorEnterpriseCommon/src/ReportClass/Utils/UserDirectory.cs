@@ -160,7 +160,8 @@ namespace Garvidor.Enterprise.Common.ReportClass.Utils
 		
 		internal static string GetMailsDirectory(JobItem job, bool createDirectory)
 		{
-			return GetAndVerifyDirectory(string.Format(@"{0}\Jobs\{1}\Mails", GetUserDataDirectory(), job.Filename));
+			string dir = string.Format(@"{0}\Jobs\{1}\Mails", GetUserDataDirectory(), job.Filename);
+			return createDirectory ? GetAndVerifyDirectory(dir) : dir;
 		}
 
 		#endregion
@@ -190,7 +191,8 @@ namespace Garvidor.Enterprise.Common.ReportClass.Utils
 
 		internal static string GetOutput90Directory(JobItem job, bool createDirectory)
 		{
-			return GetAndVerifyDirectory(string.Format(@"{0}\Jobs\{1}\90", GetUserDataDirectory(), job.Filename));    
+			string dir = string.Format(@"{0}\Jobs\{1}\90", GetUserDataDirectory(), job.Filename);
+			return createDirectory ? GetAndVerifyDirectory(dir) : dir;
 		}
 
 		#endregion
