@@ -122,7 +122,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.Utils
 
 		public void AddUserFilter(UserFilter userFilter)
 		{
-			if(!m_filterLookup.Contains(userFilter.FilterId))
+			if(!FilterLookup.Contains(userFilter.FilterId))
 			{
 				m_filterList.Add(userFilter);
 				m_filterLookup.Add(userFilter.FilterId, userFilter);
