@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -14,6 +15,30 @@ namespace Garvidor.Enterprise.Common.ReportClass.Utils
         /// </summary>
         private XmlSerialisationHelper()
         {
+        }
+
+        private static readonly Dictionary<Type, Dictionary<string, XmlSerializer>> serializerCache = new Dictionary<Type, Dictionary<string, XmlSerializer>>();
+        private static readonly object serializerCacheLock = new object();
+
+        private static XmlSerializer GetSerializer(Type type, string xmlElementName, XmlAttributeOverrides overrides)
+        {
+            lock (serializerCacheLock)
+            {
+                Dictionary<string, XmlSerializer> byName;
+                if (!serializerCache.TryGetValue(type, out byName))
+                {
+                    byName = new Dictionary<string, XmlSerializer>();
+                    serializerCache.Add(type, byName);
+                }
+                string key = xmlElementName ?? string.Empty;
+                XmlSerializer serializer;
+                if (!byName.TryGetValue(key, out serializer))
+                {
+                    serializer = new XmlSerializer(type, overrides);
+                    byName.Add(key, serializer);
+                }
+                return serializer;
+            }
         }
 
         // <summary>
@@ -38,7 +63,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.Utils
         {
             XmlAttributeOverrides overrides = CreateXmlRootOverride(obj.GetType(), xmlElementName);
 
-            XmlSerializer serializer = new XmlSerializer(obj.GetType(), overrides);
+            XmlSerializer serializer = GetSerializer(obj.GetType(), xmlElementName, overrides);
             serializer.Serialize(writer, obj);
         }
 
@@ -51,7 +76,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.Utils
             #region Attempt to Deserialise the stream as a {obj} class
             XmlAttributeOverrides overrides = CreateXmlRootOverride(type, xmlElementName);
 
-            XmlSerializer serializer = new XmlSerializer(type, overrides);
+            XmlSerializer serializer = GetSerializer(type, xmlElementName, overrides);
             object result = serializer.Deserialize(reader);
             #endregion
 
