@@ -145,7 +145,7 @@ namespace Garvidor.Enterprise.Common
                 {
                     w.WriteAttributeString("width", "50%");
                     w.WriteAttributeString("class", "BigHeader");
-                    w.WriteString(HttpUtility.HtmlEncode(m_companyName));
+                    w.WriteString(m_companyName);
                 }
 
                 using (new TagManager(w, "td"))
@@ -154,7 +154,7 @@ namespace Garvidor.Enterprise.Common
                     w.WriteAttributeString("align", "right");
                     w.WriteAttributeString("class", "BigHeader");
                     if (m_telephoneNumber != string.Empty)
-                        w.WriteString(HttpUtility.HtmlEncode(string.Format("Tel: {0}", m_telephoneNumber)));
+                        w.WriteString(string.Format("Tel: {0}", m_telephoneNumber));
                     else
                         w.WriteWhitespace(" ");
                 }
@@ -168,7 +168,7 @@ namespace Garvidor.Enterprise.Common
                     {
                         w.WriteAttributeString("width", "50%");
                         w.WriteAttributeString("class", "BigHeader");
-                        w.WriteString(HttpUtility.HtmlEncode(m_lines[i]));
+                        w.WriteString(m_lines[i]);
                     }
 
                     using (new TagManager(w, "td"))
@@ -177,7 +177,7 @@ namespace Garvidor.Enterprise.Common
                         w.WriteAttributeString("align", "right");
                         w.WriteAttributeString("class", "BigHeader");
                         if ((i == 0) && (m_faxNumber != string.Empty))
-                            w.WriteString(HttpUtility.HtmlEncode(string.Format("Fax: {0}", m_faxNumber)));
+                            w.WriteString(string.Format("Fax: {0}", m_faxNumber));
                         else
                             w.WriteWhitespace(" ");
                     }
