@@ -104,7 +104,7 @@ namespace Garvidor.Enterprise.Common
 				int frontAxle = 0;
 				while ((((SortedList)tyreList.GetByIndex(frontAxle)).ContainsKey("SP1") || ((SortedList)tyreList.GetByIndex(frontAxle)).ContainsKey("SP2")) && !sparesOnly)
 				{
-					if (tyreList.Count > 1)
+					if (frontAxle < tyreList.Count - 1)
 						frontAxle++;
 					else
 						sparesOnly = true;

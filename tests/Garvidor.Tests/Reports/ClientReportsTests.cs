@@ -184,6 +184,27 @@ namespace Garvidor.Tests.Reports
         }
 
         [Fact]
+        public void GeneratePDFReport_PrintsTheTyreTableOfAVehicleWithOnlySpareTyresRecorded()
+        {
+            AssessmentDocument document = NewAssessment("CR" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Vehicle vehicle = (Vehicle)((Assessment)document.Root).AddAssociated("Vehicle");
+            // the two spares stand on axles of their own
+            for (int axle = 1; axle <= 2; axle++)
+            {
+                VC_Tyre tyre = (VC_Tyre)vehicle.AddAssociated("VehicleCheck", typeof(VC_Tyre));
+                tyre.Axle = axle;
+                tyre.Position = "SP" + axle;
+                tyre.TreadDepth = 4.5;
+            }
+            ClientReportsData data = new ClientReportsData(null, document);
+            data.Definition = NewDefinition("<p>Tyres</p>$TyreTable");
+            ClientReports reports = new ClientReports();
+            reports.ReportDataDocuments.Add(data);
+
+            Assert.Contains("Spares", Report(p => reports.GeneratePDFReport(data, false, p)));
+        }
+
+        [Fact]
         public void GenerateFullReport_PrintsTheAssessmentThroughTheMobileFullDefinition()
         {
             Guid definition = Guid.NewGuid(), element = Guid.NewGuid(), body = Guid.NewGuid(), sheet = Guid.NewGuid();
