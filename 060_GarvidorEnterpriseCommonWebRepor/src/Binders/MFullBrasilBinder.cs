@@ -31,7 +31,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 
         public IModelBinder Create()
         {
-            return new MobileFullBinder();
+            return new MFullBrasilBinder();
         }
 
         public void Bind(ReportsBuilder builder, LocalReport localReport)
@@ -494,15 +494,23 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                 foreach (Calculation calculation in calcs)
                 {
                     item.TotalValue = (double)calculation.GrandTotalIncludingVAT;
+                    if (calculation.GeneralCosts == null)
+                    {
+                        continue;
+                    }
+
                     item.TotalLabourAmt = (double)calculation.GeneralCosts.TotalLabourAmt;
                     item.PartsAmt = (double)calculation.GeneralCosts.PartsAmt;
                     item.TotalPartsAmt = (double)calculation.GeneralCosts.TotalPartsAmt;
 
-                    item.HoursCount1 = (decimal)calculation.LabourClass1WU / calculation.NonPaintTimeBasis;
-                    item.HoursCount2 = (decimal)calculation.PaintCosts.PaintWU / calculation.NonPaintTimeBasis;
-                    item.HoursCount3 = (decimal)calculation.LabourClass3WU / calculation.NonPaintTimeBasis;
-                    item.HoursCount4 = (decimal)calculation.LabourClass4WU / calculation.NonPaintTimeBasis;
-                    item.HoursCount5 = (decimal)calculation.LabourClass5WU / calculation.NonPaintTimeBasis;
+                    if (!calculation.IsNull.NonPaintTimeBasis && calculation.NonPaintTimeBasis != 0)
+                    {
+                        item.HoursCount1 = (decimal)calculation.LabourClass1WU / calculation.NonPaintTimeBasis;
+                        item.HoursCount2 = calculation.PaintCosts == null ? 0 : (decimal)calculation.PaintCosts.PaintWU / calculation.NonPaintTimeBasis;
+                        item.HoursCount3 = (decimal)calculation.LabourClass3WU / calculation.NonPaintTimeBasis;
+                        item.HoursCount4 = (decimal)calculation.LabourClass4WU / calculation.NonPaintTimeBasis;
+                        item.HoursCount5 = (decimal)calculation.LabourClass5WU / calculation.NonPaintTimeBasis;
+                    }
 
                     if (calculation.GCSplitCalc == null)
                     {
@@ -1155,7 +1163,8 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                 string odometerStatus = vehicle.IsNull.OdometerStatus ? string.Empty : ResourceHelperCommon.GetEnumText(vehicle.OdometerStatus);
 
                 string markedOptionCodes = (builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null
-                    && builder.CurrentAssessment.DamageEstimate.Calculation.Count > 0)
+                    && builder.CurrentAssessment.DamageEstimate.Calculation.Count > 0
+                    && builder.CurrentAssessment.DamageEstimate.Calculation[0].ModelOption != null)
                     ? string.Join(" ",
                         builder.CurrentAssessment.DamageEstimate.Calculation[0].ModelOption.Select(x => x.Code).ToList())
                     : null;
@@ -1473,7 +1482,9 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
         {
             AdminDataModel item = new AdminDataModel();
             CommonTools.AssessmentUtilities assessmentUtilities = new CommonTools.AssessmentUtilities();
-            WorkProviderOptions wpo = assessmentUtilities.GetWorkProviderOptions(builder.CurrentAssessment.WorkProvider.Code);
+            WorkProviderOptions wpo = builder.CurrentAssessment.WorkProvider == null
+                ? null
+                : assessmentUtilities.GetWorkProviderOptions(builder.CurrentAssessment.WorkProvider.Code);
 
             if (wpo != null)
             {
