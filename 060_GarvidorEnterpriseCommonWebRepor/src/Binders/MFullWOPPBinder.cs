@@ -48,7 +48,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 
 		public IModelBinder Create()
 		{
-			return new MobileFullBinder();
+			return new MFullWOPPBinder();
 		}
 
 		public void Bind(ReportsBuilder builder, LocalReport localReport)
@@ -940,7 +940,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 				}
 
 				string odometerStatusName = vehicle.IsNull.OdometerStatus ? string.Empty : ResourceHelperCommon.GetEnumText(vehicle.OdometerStatus);
-				string markedOptionCodes = builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null && builder.CurrentAssessment.DamageEstimate.Calculation.Count > 0 ? string.Join(" ", builder.CurrentAssessment.DamageEstimate.Calculation[0].ModelOption.Select(x => x.Code).ToList()) : null;
+				string markedOptionCodes = builder.CurrentAssessment.DamageEstimate != null && builder.CurrentAssessment.DamageEstimate.Calculation != null && builder.CurrentAssessment.DamageEstimate.Calculation.Count > 0 && builder.CurrentAssessment.DamageEstimate.Calculation[0].ModelOption != null ? string.Join(" ", builder.CurrentAssessment.DamageEstimate.Calculation[0].ModelOption.Select(x => x.Code).ToList()) : null;
 				var assesssment = builder.CurrentAssessment == null ? null : Garvidor.Enterprise.Common.WebReports.Utils.AssessmentHelper.AddNonMarkedOptionCodesInReportText(SessionId, builder.CurrentAssessment);
 				string vinSearchTypeName = builder.CurrentAssessment.IsNull.VinSearchType ? null : builder.CurrentAssessment.VinSearchType.ToString();
 
@@ -1182,7 +1182,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 			var adminDataModel = new AdminDataModel();
 
 			var uti = new AssessmentUtilities();
-			WorkProviderOptions workOptions = uti.GetWorkProviderOptions(builder.CurrentAssessment.WorkProvider.Code);
+			WorkProviderOptions workOptions = builder.CurrentAssessment.WorkProvider == null ? null : uti.GetWorkProviderOptions(builder.CurrentAssessment.WorkProvider.Code);
 
 			if (workOptions != null)
 			{
