@@ -202,7 +202,7 @@ localReport.DataSources.Clear();
                     }
                 }
             }
-            if (!(manualRepairs.Count != 1 && duplicatedAdded) || commentText != string.Empty)
+            if (manualRepairs.Count > 0 && (!(manualRepairs.Count != 1 && duplicatedAdded) || commentText != string.Empty))
                 comments.Add(new ClientReportsHelper.UserComment(comparisonNum, commentText));
             ClientReportsHelper.RemoveDuplicatedComments(ref comments);
         }
@@ -914,6 +914,7 @@ localReport.DataSources.Clear();
             string markedOptionCodes = builder.CurrentAssessment.DamageEstimate != null
                            && builder.CurrentAssessment.DamageEstimate.Calculation != null 
                            && builder.CurrentAssessment.DamageEstimate.Calculation.Count > 0
+                           && builder.CurrentAssessment.DamageEstimate.Calculation[0].ModelOption != null
                            ? string.Join(" ",builder.CurrentAssessment.DamageEstimate.Calculation[0].ModelOption.Select(x => x.Code).ToList()) : null;
             var nonMarkedOptionCodes = builder.CurrentAssessment == null ? null : AssessmentHelper.AddNonMarkedOptionCodesInReportText(SessionId, builder.CurrentAssessment);
             string vinSearchType = builder.CurrentAssessment.IsNull.VinSearchType ? (string)null: builder.CurrentAssessment.VinSearchType.ToString();
@@ -955,7 +956,7 @@ localReport.DataSources.Clear();
                 Odometer = v.IsNull.OdometerTBA || !v.OdometerTBA ?
                     (v.IsNull.Odometer ? "Desconocido" :
                         (v.IsNull.isMiles ? "Desconocido" :
-                        (v.isMiles ? "Millas" : "Km")))
+                        string.Format("{0} {1}", v.Odometer, v.isMiles ? "Millas" : "Km")))
                     : "Desconocido",
                 OdometerStatus = odometerStatus,
                 PaintNumber = v.IsNull.PaintNumber ? string.Empty : v.PaintNumber,
@@ -1136,7 +1137,7 @@ localReport.DataSources.Clear();
         AdminDataModel model = new AdminDataModel();
         
         CommonTools.AssessmentUtilities assessmentUtilities = new CommonTools.AssessmentUtilities();
-        WorkProviderOptions options = assessmentUtilities.GetWorkProviderOptions(builder.CurrentAssessment.WorkProvider.Code);
+        WorkProviderOptions options = builder.CurrentAssessment.WorkProvider == null ? null : assessmentUtilities.GetWorkProviderOptions(builder.CurrentAssessment.WorkProvider.Code);
         if (options != null)
         {
             model = new AdminDataModel
