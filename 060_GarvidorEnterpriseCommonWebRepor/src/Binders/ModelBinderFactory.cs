@@ -21,7 +21,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
             BindersCollection.Add(reportCode, f =>
             {
                 IModelBinder binder = new T();
-                binder.Initialize(reportCode, reportDescription, sessionId);
+                binder.Initialize(reportCode, f ?? reportDescription, sessionId);
 
                 return binder;
             });
