@@ -418,7 +418,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                     }
                 }
 
-                if (!((aosDescList.Count != 1) && (skippedALine != false)) || commentLine != string.Empty)
+                if (aosDescList.Count > 0)
                 {
                     uComments.Add(new UserComment(lastGuideNumber, commentLine));
                     commentLine = string.Empty;
