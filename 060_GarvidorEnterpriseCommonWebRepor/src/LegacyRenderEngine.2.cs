@@ -79,28 +79,34 @@ namespace Garvidor.Enterprise.Common.WebReports
                         };
 
                         CultureInfo originalCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                        CultureInfo originalUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
                         System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
                         System.Threading.Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
 
-                        byte[] assBytes = commonUtils.SerialiseAndCompressDocument(assessmentDoc);
-
-                        model.AssessmentBytes = Newtonsoft.Json.JsonConvert.SerializeObject(assBytes);
-
-                        model = commonUtils.CalculateAssessmentWithOutSave(model);
-
-                        if (model.Success)
+                        try
                         {
-                            assBytes = Newtonsoft.Json.JsonConvert.DeserializeObject<byte[]>(string.Format("{0}",model.AssessmentBytes));
-                            assessmentDoc = (AssessmentDocument) commonUtils.UncompressAndDeserialiseDocument(typeof(AssessmentDocument), assBytes);
-                            assessment = (assessmentDoc.Root as Assessment);                                
-                        }
-                        else
-                        {
-                            return null;
-                        }
+                            byte[] assBytes = commonUtils.SerialiseAndCompressDocument(assessmentDoc);
 
-                        System.Threading.Thread.CurrentThread.CurrentCulture = originalCulture;
-                        System.Threading.Thread.CurrentThread.CurrentUICulture = originalCulture;
+                            model.AssessmentBytes = Newtonsoft.Json.JsonConvert.SerializeObject(assBytes);
+
+                            model = commonUtils.CalculateAssessmentWithOutSave(model);
+
+                            if (model.Success)
+                            {
+                                assBytes = Newtonsoft.Json.JsonConvert.DeserializeObject<byte[]>(string.Format("{0}",model.AssessmentBytes));
+                                assessmentDoc = (AssessmentDocument) commonUtils.UncompressAndDeserialiseDocument(typeof(AssessmentDocument), assBytes);
+                                assessment = (assessmentDoc.Root as Assessment);
+                            }
+                            else
+                            {
+                                return null;
+                            }
+                        }
+                        finally
+                        {
+                            System.Threading.Thread.CurrentThread.CurrentCulture = originalCulture;
+                            System.Threading.Thread.CurrentThread.CurrentUICulture = originalUICulture;
+                        }
 
                         if (model.Success && assessment.DamageEstimate.Calculation.Count > 0)
                         {
