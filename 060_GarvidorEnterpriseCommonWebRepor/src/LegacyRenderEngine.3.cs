@@ -175,7 +175,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                 #region Valor de Recuperação
                 var objCalcItems = from x in assessment.DamageEstimate.Calculation[0].CalculationItem
                                    let item = x as CalculationItem
-                                   where !(item.DescriptionText.IndexOf("RECUPERAR").Equals(-1))
+                                   where item.DescriptionText != null && !(item.DescriptionText.IndexOf("RECUPERAR").Equals(-1))
                                    select item;
                 try
                 {
@@ -346,7 +346,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                                                                (double)assessment.DamageEstimate.Calculation[0].GeneralCosts.PartsSupplied -
                                                                (double)assessment.DamageEstimate.Calculation[0].GeneralCosts.DeductionAmt -
                                                                (double)assessment.DamageEstimate.Calculation[0].GeneralCosts.DamageNotCovered -
-                                                               (double)assessment.Claim.Malfunctions +
+                                                               (assessment.Claim == null ? (double)0 : (double)assessment.Claim.Malfunctions) +
                                                                (double)assessment.Attributes["RecuperationBR"].Value;
                 #endregion
 
@@ -597,7 +597,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                                     else if (arrPhones[0].Length == 11)
                                         assessment.Attributes["PhoneBusiness"].Value = Convert.ToUInt64(arrPhones[0]).ToString(@"\(00\) 00000\-0000");
                                     else
-                                        assessment.Attributes["PhoneBusiness"].Value = Convert.ToUInt64(arrPhones[0]).ToString(@"\(00\) 00000\-0000");
+                                        assessment.Attributes["PhoneBusiness"].Value = arrPhones[0];
                                 }
                                 catch (Exception)
                                 {
@@ -617,7 +617,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                                     else if (arrPhones[0].Length == 11)
                                         assessment.Attributes["PhoneFax"].Value = Convert.ToUInt64(arrPhones[0]).ToString(@"\(00\) 00000\-0000");
                                     else
-                                        assessment.Attributes["PhoneFax"].Value = Convert.ToUInt64(arrPhones[0]).ToString(@"\(00\) 00000\-0000");
+                                        assessment.Attributes["PhoneFax"].Value = arrPhones[0];
                                 }
                                 catch (Exception)
                                 {
