@@ -54,7 +54,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                                 else
                                 {
                                     // eliminar el prefijo si existe y actualizar la referencia con el numero
-                                    posIdOperadorSeq = String.IsNullOrEmpty(vp.PosIdSGN) ? 0 : int.Parse(Regex.Match(vp.PosIdSGN, @"\d+").Value);
+                                    posIdOperadorSeq = String.IsNullOrEmpty(vp.PosIdSGN) || !Regex.IsMatch(vp.PosIdSGN, @"\d+") ? 0 : int.Parse(Regex.Match(vp.PosIdSGN, @"\d+").Value);
                                     vp.ReferenceSequence = posIdOperadorSeq;
                                     switch (vp.PosIdSGN.Substring(1, 1).Trim())
                                     {
@@ -105,6 +105,8 @@ namespace Garvidor.Enterprise.Common.WebReports
             {
                 foreach (Calculation calculation in assessment.DamageEstimate.Calculation)
                 {
+                    if (calculation.Part == null)
+                        continue;
                     foreach (Part part in calculation.Part)
                     {
                         if (part is InvalidPart && ((part as InvalidPart).ErrorCode == "F"))
@@ -233,16 +235,16 @@ namespace Garvidor.Enterprise.Common.WebReports
 
                 if (wkpoptions != null)
                 {
-                    labelAdminA = wkpoptions.IsNull.LabelAdminA ? "Admin 1" : HttpUtility.HtmlEncode(wkpoptions.LabelAdminA);
-                    labelAdminB = wkpoptions.IsNull.LabelAdminB ? "Admin 2" : HttpUtility.HtmlEncode(wkpoptions.LabelAdminB);
-                    labelAdminC = wkpoptions.IsNull.LabelAdminC ? "Admin 3" : HttpUtility.HtmlEncode(wkpoptions.LabelAdminC);
-                    labelAdminD = wkpoptions.IsNull.LabelAdminD ? "Admin 4" : HttpUtility.HtmlEncode(wkpoptions.LabelAdminD);
+                    labelAdminA = wkpoptions.IsNull.LabelAdminA ? "Admin 1" : HttpUtility.HtmlEncode(wkpoptions.LabelAdminA).Replace("*", "&#42;");
+                    labelAdminB = wkpoptions.IsNull.LabelAdminB ? "Admin 2" : HttpUtility.HtmlEncode(wkpoptions.LabelAdminB).Replace("*", "&#42;");
+                    labelAdminC = wkpoptions.IsNull.LabelAdminC ? "Admin 3" : HttpUtility.HtmlEncode(wkpoptions.LabelAdminC).Replace("*", "&#42;");
+                    labelAdminD = wkpoptions.IsNull.LabelAdminD ? "Admin 4" : HttpUtility.HtmlEncode(wkpoptions.LabelAdminD).Replace("*", "&#42;");
                 }
 
-                admDataA = (assessment.Claim.IsNull.AdminDataA == true ? string.Empty : HttpUtility.HtmlEncode(assessment.Claim.AdminDataA)) ;
-                admDataB = (assessment.Claim.IsNull.AdminDataB == true ? string.Empty : HttpUtility.HtmlEncode(assessment.Claim.AdminDataB));
-                admDataC = (assessment.Claim.IsNull.AdminDataC == true ? string.Empty : HttpUtility.HtmlEncode(assessment.Claim.AdminDataC));
-                admDataD = (assessment.Claim.IsNull.AdminDataD == true ? string.Empty : HttpUtility.HtmlEncode(assessment.Claim.AdminDataD));
+                admDataA = (assessment.Claim.IsNull.AdminDataA == true ? string.Empty : HttpUtility.HtmlEncode(assessment.Claim.AdminDataA).Replace("*", "&#42;")) ;
+                admDataB = (assessment.Claim.IsNull.AdminDataB == true ? string.Empty : HttpUtility.HtmlEncode(assessment.Claim.AdminDataB).Replace("*", "&#42;"));
+                admDataC = (assessment.Claim.IsNull.AdminDataC == true ? string.Empty : HttpUtility.HtmlEncode(assessment.Claim.AdminDataC).Replace("*", "&#42;"));
+                admDataD = (assessment.Claim.IsNull.AdminDataD == true ? string.Empty : HttpUtility.HtmlEncode(assessment.Claim.AdminDataD).Replace("*", "&#42;"));
 
                 resultData += "<tr><td>&nbsp;</td></tr>";
 
@@ -319,23 +321,22 @@ namespace Garvidor.Enterprise.Common.WebReports
                         "<tr><td>&nbsp;</td></tr>";
                 }
 
-                if (!assessment.Claim.IsNull.FIRNumber)
                 {
-                    claimFIRNumber = assessment.Claim.FIRNumber;
+                    claimFIRNumber = assessment.Claim.IsNull.FIRNumber ? string.Empty : assessment.Claim.FIRNumber;
                     if (!string.IsNullOrEmpty(claimFIRNumber)
                         && claimFIRNumber.Length == 30)
                     {
 
                         FIRPrefix = claimFIRNumber.Substring(3, 2);
 
-                        deductiblePerc = Convert.ToDouble(claimFIRNumber.Substring(9, 7));
+                        deductiblePerc = Convert.ToDouble(claimFIRNumber.Substring(9, 7), CultureInfo.InvariantCulture);
                         repairCost = assessment.Claim.RepairEstCost;
 
                         switch (FIRPrefix)
                         {
                             case "DA":
                                 deductible = repairCost * (deductiblePerc / 100); ;
-                                costDeductible = deductible.ToString("0,000.00", CultureInfo.InvariantCulture);
+                                costDeductible = deductible.ToString("#,##0.00", CultureInfo.InvariantCulture);
                                 resultData += "<tr><td width=\"25%\" class=\""
                                     + "FieldText"
                                     + "\">"
@@ -377,7 +378,7 @@ namespace Garvidor.Enterprise.Common.WebReports
 
                             case "DE":
                                 deductible = repairCost * (deductiblePerc / 100); ;
-                                costDeductible = deductible.ToString("0,000.00", CultureInfo.InvariantCulture);
+                                costDeductible = deductible.ToString("#,##0.00", CultureInfo.InvariantCulture);
                                 resultData += "<tr><td width=\"25%\" class=\""
                                     + "FieldText"
                                     + "\">"
@@ -416,7 +417,7 @@ namespace Garvidor.Enterprise.Common.WebReports
 
                             case "FA":
                                 deductible = deductiblePerc;
-                                costDeductible = deductible.ToString("0,000.00", CultureInfo.InvariantCulture);
+                                costDeductible = deductible.ToString("#,##0.00", CultureInfo.InvariantCulture);
                                 resultData += "<tr><td width=\"25%\" class=\""
                                     + "FieldText"
                                     + "\">"
@@ -461,7 +462,7 @@ namespace Garvidor.Enterprise.Common.WebReports
 
                             case "FF":
                                 deductible = deductiblePerc;
-                                costDeductible = deductible.ToString("0,000.00", CultureInfo.InvariantCulture);
+                                costDeductible = deductible.ToString("#,##0.00", CultureInfo.InvariantCulture);
                                 resultData += "<tr><td width=\"25%\" class=\""
                                     + "FieldText"
                                     + "\">"
@@ -580,6 +581,10 @@ namespace Garvidor.Enterprise.Common.WebReports
 
                     }
                 }
+                if (!string.IsNullOrEmpty(repairCostTotal))
+                {
+                    resultData += "</table>";
+                }
             }
             resultData += "</table>";
 
@@ -594,7 +599,7 @@ namespace Garvidor.Enterprise.Common.WebReports
 
             string strPaintLevel = (claimFIRNumberChar.Length > 2) ? claimFIRNumberChar[2].ToString().Trim() : string.Empty;
 
-            if (claimFIRNumberChar[1] != 'L')
+            if (claimFIRNumberChar.Length < 2 || claimFIRNumberChar[1] != 'L')
             {
                 switch (strPaintLevel)
                 {

@@ -115,6 +115,41 @@ namespace Garvidor.Tests.Reports
         }
 
         [Fact]
+        public void GeneratePdfReport_PrintsTheClaimsFixedDeductibleWithoutLeadingZeros()
+        {
+            AssessmentDocument document = new AssessmentDocument();
+            Assessment assessment = (Assessment)document.Root;
+            assessment.AssessmentNumber = "WR" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            // FIRNumber from position 3: the deductible code (FA, a fixed amount) and its amount, 50
+            ((Claim)assessment.AddAssociated("Claim")).FIRNumber = "000FA    000005000000000000000";
+            ((WorkProvider)assessment.AddAssociated("WorkProvider")).Code = 1;
+            assessment.AddAssociated("Vehicle");
+            DamageEstimate estimate = (DamageEstimate)assessment.AddAssociated("DamageEstimate");
+            estimate.AddAssociated("Model", typeof(FullModel));
+            Calculation calculation = (Calculation)estimate.AddAssociated("Calculation");
+            calculation.CalculationType = CalculationTypeEnum.Normal;
+            ((GeneralCosts)calculation.AddAssociated("GeneralCosts")).RepairCostAmt = 850.5;
+            ((CurrencyDefinition)assessment.AddAssociated("CurrencyDefinition")).Symbol = "EUR";
+
+            ReportDefinition definition = new ReportDefinition();
+            definition.ReportCode = "MOBILEFULL";
+            ((ReportStyleSheet)definition.AddAssociated("ReportStyleSheet")).StyleSheet = "td { color: black; }";
+            ReportElement element = (ReportElement)definition.AddAssociated("ReportElement");
+            element.SequenceNumber = 1;
+            SystemReport report = (SystemReport)element.AddAssociated("SystemReport");
+            report.ReportCode = "M_BODY";
+            report.BodyTemplate = "#!FINAL_TOTALS!#";
+            ReportsBuilder builder = new ReportsBuilder(Guid.Empty);
+            builder.DataDocuments.Add(new Garvidor.Enterprise.Common.WebReports.ClientReportsData(null, document) { Definition = definition });
+            builder.ReportCode = definition.ReportCode;
+
+            string text;
+            using (PdfDocument pdf = PdfDocument.Open(builder.GeneratePdfReport(true).ToArray()))
+                text = string.Join(" ", pdf.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text));
+            Assert.Contains("EUR50.00", text);
+        }
+
+        [Fact]
         public void UploadAssessment_OnAuthorisation_AttachesTheMobileFullReportToTheSavedCalculation()
         {
             Guid definition = Guid.NewGuid(), element = Guid.NewGuid(), body = Guid.NewGuid(), sheet = Guid.NewGuid();
