@@ -62,7 +62,7 @@ namespace Garvidor.Enterprise.Common.WebReports
         {
             try
             {
-                System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex("!#!+.+!#!");
+                System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex("!#!+.+?!#!");
                 return reg.Replace(HTML, new System.Text.RegularExpressions.MatchEvaluator(this.GetState));
             }
             catch
@@ -201,7 +201,7 @@ namespace Garvidor.Enterprise.Common.WebReports
 
             if (m_reportType == ReportTypeEnum.Mail)
             {
-                Assessment mailedAssessment = (Assessment)reportData.Mail.MailDoc.Root;
+                Assessment mailedAssessment = reportData.Mail.MailDoc != null ? (Assessment)reportData.Mail.MailDoc.Root : null;
                 Company companyForCode = null;
                 if ((mailedAssessment != null) &&
                     (mailedAssessment.NetworkOrigin != null) &&
