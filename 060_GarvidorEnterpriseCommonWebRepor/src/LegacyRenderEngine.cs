@@ -333,6 +333,8 @@ namespace Garvidor.Enterprise.Common.WebReports
 
                 foreach (ClientReportsData clientReportsData in m_dataDocuments)
                 {
+                    currentAssessment = null;
+
                     if (clientReportsData.Job != null)
                     {
                         localTimeDifferenceToUTCForBR = RenderEngineCommon.GetDateTimeOffset(this.SessionId);
@@ -368,7 +370,8 @@ namespace Garvidor.Enterprise.Common.WebReports
                         CultureInfo currentCulture = Thread.CurrentThread.CurrentCulture;
                         Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
                         Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
-
+                        try
+                        {
                         byte[] bytes = renderEngineCommon.SerialiseAndCompressDocument(assessment);
                         zendarexGraphicsModel.AssessmentBytes = Newtonsoft.Json.JsonConvert.SerializeObject(bytes);
                         zendarexGraphicsModel = renderEngineCommon.CalculateAssessmentWithOutSave(zendarexGraphicsModel);
@@ -386,9 +389,12 @@ namespace Garvidor.Enterprise.Common.WebReports
                             Thread.CurrentThread.CurrentUICulture = currentCulture;
                             return null;
                         }
-
-                        Thread.CurrentThread.CurrentCulture = currentCulture;
-                        Thread.CurrentThread.CurrentUICulture = currentCulture;
+                        }
+                        finally
+                        {
+                            Thread.CurrentThread.CurrentCulture = currentCulture;
+                            Thread.CurrentThread.CurrentUICulture = currentCulture;
+                        }
 
                         if (zendarexGraphicsModel.Success && currentAssessment.DamageEstimate.Calculation.Count > 0)
                         {
@@ -634,15 +640,6 @@ namespace Garvidor.Enterprise.Common.WebReports
                 {
                     MemoryStream resultMemoryStream = GeneratePDFReportFromHTML(htmlReports, useMarginSettings);
 
-                    if (IncludeImages)
-                    {
-                        foreach (ClientReportsData clientReportsData in m_dataDocuments)
-                        {
-                            if (clientReportsData.CreatedTempImages)
-                                RemoveTempImages(clientReportsData);
-                        }
-                    }
-
                     return resultMemoryStream;
                 }
 
@@ -655,6 +652,15 @@ namespace Garvidor.Enterprise.Common.WebReports
             }
             finally
             {
+                if (IncludeImages)
+                {
+                    foreach (ClientReportsData clientReportsData in m_dataDocuments)
+                    {
+                        if (clientReportsData.CreatedTempImages)
+                            RemoveTempImages(clientReportsData);
+                    }
+                }
+
                 AxTrace.TraceExit();
             }
         }

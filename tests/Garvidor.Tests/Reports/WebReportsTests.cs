@@ -150,6 +150,41 @@ namespace Garvidor.Tests.Reports
         }
 
         [Fact]
+        public void GeneratePdfReport_PrintsEachDocumentWithItsOwnPriceList()
+        {
+            ReportDefinition definition = new ReportDefinition();
+            definition.ReportCode = "MOBILEFULL";
+            ((ReportStyleSheet)definition.AddAssociated("ReportStyleSheet")).StyleSheet = "td { color: black; }";
+            ReportElement element = (ReportElement)definition.AddAssociated("ReportElement");
+            element.SequenceNumber = 1;
+            SystemReport report = (SystemReport)element.AddAssociated("SystemReport");
+            report.ReportCode = "M_BODY";
+            report.BodyTemplate = "<p>Prices !#PSUPPLIER#!</p>";
+            ReportsBuilder builder = new ReportsBuilder(Guid.Empty);
+            builder.ReportCode = definition.ReportCode;
+            foreach (string indicator in new[] { "PL1", "PL2" })
+            {
+                AssessmentDocument document = new AssessmentDocument();
+                Assessment assessment = (Assessment)document.Root;
+                assessment.AssessmentNumber = "WR" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                assessment.AddAssociated("Claim");
+                ((WorkProvider)assessment.AddAssociated("WorkProvider")).Code = 1;
+                assessment.AddAssociated("Vehicle");
+                ((DamageEstimate)assessment.AddAssociated("DamageEstimate")).AddAssociated("Model", typeof(FullModel));
+                PartSupplier priceList = (PartSupplier)assessment.AddAssociated("PriceList");
+                priceList.Indicator = indicator;
+                priceList.Description = "Catalogue" + indicator;
+                builder.DataDocuments.Add(new Garvidor.Enterprise.Common.WebReports.ClientReportsData(null, document) { Definition = definition });
+            }
+
+            string text;
+            using (PdfDocument pdf = PdfDocument.Open(builder.GeneratePdfReport(true).ToArray()))
+                text = string.Join(" ", pdf.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text));
+            Assert.Contains("Prices PL1 = CataloguePL1", text);
+            Assert.Contains("Prices PL2 = CataloguePL2", text);
+        }
+
+        [Fact]
         public void UploadAssessment_OnAuthorisation_AttachesTheMobileFullReportToTheSavedCalculation()
         {
             Guid definition = Guid.NewGuid(), element = Guid.NewGuid(), body = Guid.NewGuid(), sheet = Guid.NewGuid();
