@@ -19,7 +19,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Models
         {
             get
             {
-                return ObtainArrayImageOptimized(imageContent);
+                return imageContent == null ? null : ObtainArrayImageOptimized(imageContent);
             }           
             set
             {
@@ -33,8 +33,10 @@ namespace Garvidor.Enterprise.Common.WebReports.Models
             Image returnImage;
             using (var ms = new MemoryStream(image))
             {
-                var newImage = Image.FromStream(ms);
-                returnImage = PerformImage(newImage, 300, 300);
+                using (var newImage = Image.FromStream(ms))
+                {
+                    returnImage = PerformImage(newImage, 300, 300);
+                }
             }
 
             return returnImage;
@@ -60,8 +62,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Models
 
         public byte[] ObtainArrayImageOptimized(byte[] inputImage)
         {
-            var image = ObtainImage(inputImage);
-
+            using (var image = ObtainImage(inputImage))
             using (var ms = new MemoryStream())
             {
                 image.Save(ms, ImageFormat.Png);
