@@ -31,6 +31,10 @@ namespace Garvidor.Enterprise.Common.WebReports.ModelsEx
          {
             modelState.Errors.Add(e);
          }
+         catch (OverflowException e)
+         {
+            modelState.Errors.Add(e);
+         }
 
          bindingContext.ModelState.Add(bindingContext.ModelName, modelState);
 
