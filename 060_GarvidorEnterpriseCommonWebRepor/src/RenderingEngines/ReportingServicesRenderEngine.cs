@@ -70,6 +70,7 @@ namespace Garvidor.Enterprise.Common.WebReports.RenderingEngines
 					}
 				}
 
+				bool imageDatesAdjusted = false;
 				foreach (ClientReportsData dataDocument in Builder.DataDocuments)
 				{
 					double currentTimeZone = 0;
@@ -110,13 +111,15 @@ namespace Garvidor.Enterprise.Common.WebReports.RenderingEngines
 						var zendarexGraphicsModel = new ZendarexGraphicsModel();
 
                         //Se incorpora el ultimo downloadsnapshot
-                        zendarexGraphicsModel.SnapshotId = dataDocument.Job.SnapshotId.ToString();
-                        zendarexGraphicsModel.DownloadSnapshotId = dataDocument.Job.DownloadedSnapshotId.ToString();
+                        zendarexGraphicsModel.SnapshotId = dataDocument.Job?.SnapshotId.ToString();
+                        zendarexGraphicsModel.DownloadSnapshotId = dataDocument.Job?.DownloadedSnapshotId.ToString();
 
 						//Se Calcula CurrentCulture el cual es agregado para obligar a que siempre se use cultura invariante
 						// esto para no causar ningun eror con la conversion a double de los parometros.
 
 						var currentCulture = Thread.CurrentThread.CurrentCulture;
+						try
+						{
 						Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
 						Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
 						var commonManager = new RenderEngineCommon(SessionId);
@@ -141,8 +144,12 @@ namespace Garvidor.Enterprise.Common.WebReports.RenderingEngines
 							return null;
 						}
 
+						}
+						finally
+						{
 						Thread.CurrentThread.CurrentCulture = currentCulture;
 						Thread.CurrentThread.CurrentUICulture = currentCulture;
+						}
 
 						//Despues de que el assessment fue recalculado
 						//Se elimina el blockcode 20 para que no se pueda mostrar en el reporte
@@ -188,8 +195,9 @@ namespace Garvidor.Enterprise.Common.WebReports.RenderingEngines
 						}
 					}
 
-					if (Builder.IncludeImages && Builder.CurrentAssessment.ZendarexImageHeader.Count > 0)
+					if (Builder.IncludeImages && !imageDatesAdjusted && Builder.CurrentAssessment.ZendarexImageHeader.Count > 0)
 					{
+						imageDatesAdjusted = true;
 						foreach (var image in Builder.CurrentAssessment.ZendarexImageHeader)
 						{
 							var dtValue = image.CreatedDate;
