@@ -70,7 +70,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Utils
             try
             {
                 //first we get all the option codes
-                if (assessment != null && assessment.DamageEstimate != null && assessment.DamageEstimate.Model != null && assessment.DamageEstimate.Calculation.Count > 0)
+                if (assessment != null && assessment.DamageEstimate != null && assessment.DamageEstimate.Model != null && assessment.DamageEstimate.Model.ManufDatCode != null && assessment.DamageEstimate.Calculation != null && assessment.DamageEstimate.Calculation.Count > 0)
                 {
 
                     string countryCode = ConfigManager.Get<String>("FentaRel.CountryCode", String.Empty);
