@@ -60,7 +60,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Utils
             {
                 string eventType = string.Empty;
                 Currency totalLabourAmt = new Currency(0);
-                if(calculation.PaintCosts.Attributes["LabourPaintAmt"].Value == null)
+                if(calculation.PaintCosts != null && calculation.PaintCosts.Attributes["LabourPaintAmt"].Value == null)
                 {
                     calculation.PaintCosts.LabourPaintAmt = calculation.PaintCosts.TotalLabourPaintAmt;
                 }    
@@ -133,7 +133,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Utils
             else
                 calculation.PaintTimeBasis = calculation.NonPaintTimeBasis;
 
-            if (calculation.GeneralCosts.Attributes["SundryPartsPcnt"].Value != null)
+            if (calculation.GeneralCosts != null && calculation.GeneralCosts.Attributes["SundryPartsPcnt"].Value != null)
             {
                 if ((double)calculation.GeneralCosts.Attributes["SundryPartsPcnt"].Value > 0)
                 {
@@ -164,7 +164,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Utils
 
             if (((Assessment)DocumentForReport.Root).DamageEstimate.Calculation.Count > 0)
             {
-                Calculation calculation = ((Assessment)DocumentForReport.Root).DamageEstimate.Calculation[0];
+                Calculation calculation = ((Assessment)DocumentForReport.Root).DamageEstimate.Calculation[((Assessment)DocumentForReport.Root).DamageEstimate.Calculation.Count - 1];
 
                 if (calculation != null)
                 {
