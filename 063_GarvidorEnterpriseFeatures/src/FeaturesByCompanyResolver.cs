@@ -239,6 +239,8 @@ namespace Garvidor.Enterprise.Features
         public List<CustomFeatureByCompay> GetFeaturesByCompany(Guid companyId, List<string> codes, bool onlyActive)
         {
             List<CustomFeatureByCompay> featuresByCompany = new List<CustomFeatureByCompay>();
+            if (codes.Count == 0)
+                return featuresByCompany;
 
             string aux = string.Empty;
             List<string> codeParameterNames = new List<string>();
