@@ -26,9 +26,13 @@ namespace Garvidor.Enterprise.Mappers.K
         public void Read(string data)
         {
             int moneyDp = 2;
+            int configuredDp;
 
-            Garvidor.Common.Configuration.ConfigManager.TryGet<int>
-                ("NumberOfPriceDecimalPlaces", out moneyDp);
+            if (Garvidor.Common.Configuration.ConfigManager.TryGet<int>
+                ("NumberOfPriceDecimalPlaces", out configuredDp))
+            {
+                moneyDp = configuredDp;
+            }
 
             this.sundryPartsPercentage = ParseUnsignedNumber(data.Substring(18, 4), 1);
             this.sundryPartsAmount = (Currency)ParseSignedNumber(data.Substring(22, 10), moneyDp);
