@@ -23,8 +23,10 @@ namespace Garvidor.Enterprise.Mappers.K
         {
             int moneyDp = 2;
 
-            Garvidor.Common.Configuration.ConfigManager.TryGet<int>
-                ("NumberOfPriceDecimalPlaces", out moneyDp);
+            int configuredDp;
+            if (Garvidor.Common.Configuration.ConfigManager.TryGet<int>
+                ("NumberOfPriceDecimalPlaces", out configuredDp))
+                moneyDp = configuredDp;
 
             this.amount = (Currency)ParseSignedNumber(data.Substring(45, 10), moneyDp);
         }
