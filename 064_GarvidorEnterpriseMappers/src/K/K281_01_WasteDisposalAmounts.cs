@@ -26,8 +26,9 @@ namespace Garvidor.Enterprise.Mappers.K
         {
             int moneyDp = 2;
 
-            Garvidor.Common.Configuration.ConfigManager.TryGet<int>
-                ("NumberOfPriceDecimalPlaces", out moneyDp);
+            if (!Garvidor.Common.Configuration.ConfigManager.TryGet<int>
+                ("NumberOfPriceDecimalPlaces", out moneyDp))
+                moneyDp = 2;
 
             wasteDisposalPctOfPaintMaterial = ParseUnsignedNumber(data.Substring(43, 5), 2);
             wasteDisposalCostAsPctOfPaintMaterial = (Currency)ParseSignedNumber(data.Substring(48, 10), moneyDp);
