@@ -48,8 +48,9 @@ namespace Garvidor.Enterprise.Mappers.K
         {
             int moneyDp = 2;
 
-            Garvidor.Common.Configuration.ConfigManager.TryGet<int>
-                ("NumberOfPriceDecimalPlaces", out moneyDp);
+            if (!Garvidor.Common.Configuration.ConfigManager.TryGet<int>
+                ("NumberOfPriceDecimalPlaces", out moneyDp))
+                moneyDp = 2;
 
             this.code = data.Substring(0, 18);
             this.repairMethod = data.Substring(18, 3);
