@@ -7,7 +7,7 @@ namespace Garvidor.Enterprise.Mappers.K
     /// <remarks>
     /// Labour code etc. 
     /// </remarks>
-    internal class K540_03_I_Postion : K5n1_03_Position
+    internal class K540_03_I_Postion : K5n1_03_Position, IOutput90Handler
     {
         internal string repairMethod;
         internal string guideNumber;
@@ -35,8 +35,9 @@ namespace Garvidor.Enterprise.Mappers.K
         {
             int moneyDp = 2;
 
-            Garvidor.Common.Configuration.ConfigManager.TryGet<int>
-                ("NumberOfPriceDecimalPlaces", out moneyDp);
+            if (!Garvidor.Common.Configuration.ConfigManager.TryGet<int>
+                ("NumberOfPriceDecimalPlaces", out moneyDp))
+                moneyDp = 2;
 
             repairText = data.Substring(25, 20);
             partsDescription = FormatHelper.FixEncoding(data.Substring(45, 18));
