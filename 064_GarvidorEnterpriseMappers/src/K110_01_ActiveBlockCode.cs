@@ -232,7 +232,7 @@ namespace Garvidor.Enterprise.Mappers
             }
             else
             {
-                if (validBoxCodes[validBoxeIndex].BoxCodeType == BoxCodeTypeEnum.FixedAmount)
+                if (validBoxeIndex >= 0 && validBoxCodes[validBoxeIndex].BoxCodeType == BoxCodeTypeEnum.FixedAmount)
                 {
                     retr.Value = (double)ParseUnsignedNumber(subData.Substring(2, 9), sparePartDigitsDecimalPlaces);
                 }

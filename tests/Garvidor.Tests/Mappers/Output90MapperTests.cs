@@ -67,6 +67,27 @@ namespace Garvidor.Tests.Mappers
             Assert.Equal(180m, (decimal)calculation.GrandTotalIncludingVAT);
         }
 
+        // The records, then the totals record (290) that ends each Output-90 result, read with MapFlags.Full into a claim's assessment.
+        private static Calculation ReadFull(AssessmentDocument document, params string[] records)
+        {
+            if (document.Root.Claim == null)
+                document.Root.AddAssociated("Claim");
+            string output90 = string.Join("\r\n", records) + "\r\n" + Record("29000101", 18, "000015000 ", 28, "0200", 32, "000000000 ", 42, "000000000 ");
+            new Output90Mapper().Read(document, new MemoryStream(Encoding.UTF8.GetBytes(output90)),
+                Output90Mapper.MapFlags.Full, Output90Mapper.ValueToUseForDeductibles.ComercialValue);
+            return document.Root.DamageEstimate.Calculation[0];
+        }
+
+        [Fact]
+        public void Read_KeepsAnActiveBlockCodeThatIsNotInTheBoxCodeList()
+        {
+            // line 01: code 05 (no box code) and code 20, each a 2-digit code, 9 digits and the sign
+            Calculation calculation = ReadFull(new AssessmentDocument(), Record("11000101", 18, "05000001250 ", 30, "20000000500 "));
+
+            Assert.Equal(12.5, calculation.IDBlockCode.FindEntity("BlockCode", 5).Value);
+            Assert.Equal(5.0, calculation.IDBlockCode.FindEntity("BlockCode", 20).Value);
+        }
+
         [Fact]
         public void GenerateVehicleIdentificationOutput_WritesTheVehiclesK135Line()
         {
