@@ -151,17 +151,17 @@ namespace Garvidor.Enterprise.Mappers
             int boxcodeIndex = GetValidBoxCodeIndex(BlockCode);
             if (decimalPlaces == 0)
             {
-                handledBlockCode.Value = double.Parse(subData.Substring(3, 9));
+                handledBlockCode.Value = double.Parse(subData.Substring(3, 8));
             }
             else
             {
                 if (boxcodeIndex > -1 && validBoxCodes[boxcodeIndex].BoxCodeType == BoxCodeTypeEnum.FixedAmount)
                 {
-                    handledBlockCode.Value = (double)ParseUnsignedNumber(subData.Substring(3, 9), idbcAdjustmentDecimals);
+                    handledBlockCode.Value = (double)ParseUnsignedNumber(subData.Substring(3, 8), idbcAdjustmentDecimals);
                 }
                 else
                 {
-                    handledBlockCode.Value = (double)ParseUnsignedNumber(subData.Substring(3, 9), 2);
+                    handledBlockCode.Value = (double)ParseUnsignedNumber(subData.Substring(3, 8), 2);
 
                 }
             }
@@ -170,7 +170,7 @@ namespace Garvidor.Enterprise.Mappers
                 handledBlockCode.Value = 0 - handledBlockCode.Value;
 
             // IDBC 70 and 71 are dropped, as are IDBC 27 and 42 unless their value is positive.
-            if ((BlockCode == "71") || (BlockCode == "70") || ((BlockCode == "42" || BlockCode == "27") && Convert.ToDouble(handledBlockCode.Value) <= 0.0))
+            if ((BlockCode == "071") || (BlockCode == "070") || ((BlockCode == "042" || BlockCode == "027") && Convert.ToDouble(handledBlockCode.Value) <= 0.0))
             {
                 applicableBlockCode = null;
             }

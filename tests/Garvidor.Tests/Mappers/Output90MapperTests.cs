@@ -89,6 +89,16 @@ namespace Garvidor.Tests.Mappers
         }
 
         [Fact]
+        public void Read_DropsTheActiveBlockCodes70And71AndSignsTheOthersOfLineThree()
+        {
+            // line 03: a 3-digit code, 8 digits and the sign
+            Calculation calculation = ReadFull(new AssessmentDocument(), Record("11000103", 18, "07100001250 ", 31, "11000001250-"));
+
+            Assert.False(calculation.IDBlockCode.Exists(p => p.BlockCode == 71));
+            Assert.Equal(-12.5, calculation.IDBlockCode.FindEntity("BlockCode", 110).Value);
+        }
+
+        [Fact]
         public void GenerateVehicleIdentificationOutput_WritesTheVehiclesK135Line()
         {
             AssessmentDocument document = new AssessmentDocument();
