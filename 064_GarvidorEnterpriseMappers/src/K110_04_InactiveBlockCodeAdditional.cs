@@ -88,7 +88,7 @@ namespace Garvidor.Enterprise.Mappers
             if (handledBlockCode.ID == 0)
                 return null;
 
-            handledBlockCode.Value = double.Parse(subData.Substring(2, 9)) / 100;
+            handledBlockCode.Value = double.Parse(subData.Substring(3, 8)) / 100;
 
             if (subData.Substring(11, 1) == "-")
                 handledBlockCode.Value = 0 - handledBlockCode.Value;

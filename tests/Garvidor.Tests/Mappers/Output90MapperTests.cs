@@ -99,6 +99,14 @@ namespace Garvidor.Tests.Mappers
         }
 
         [Fact]
+        public void Read_ReadsTheValueOfAnInactiveBlockCodeAfterItsThreeDigitCode()
+        {
+            Calculation calculation = ReadFull(new AssessmentDocument(), Record("11000104", 18, "11100000500 "));
+
+            Assert.Equal(5.0, calculation.IDBlockCode.FindEntity("BlockCode", 111).Value);
+        }
+
+        [Fact]
         public void GenerateVehicleIdentificationOutput_WritesTheVehiclesK135Line()
         {
             AssessmentDocument document = new AssessmentDocument();
