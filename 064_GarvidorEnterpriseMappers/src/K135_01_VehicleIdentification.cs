@@ -88,7 +88,7 @@ namespace Garvidor.Enterprise.Mappers
 					mileageCode = distanceUnit[1]; 
 					if (!string.IsNullOrEmpty(mileageCode) && mileageCode.Length > 1)
                          mileageCode = mileageCode.Trim().Substring(0, 1); 
-                    mileageDescription = distanceUnit[1];
+                    mileageDescription = distanceUnit[0];
 					if (!string.IsNullOrEmpty(mileageDescription) && mileageDescription.Length > 3)
                         mileageDescription = mileageDescription.Trim().Substring(0, 3);
                     audaclickIdentification = " ";
