@@ -67,8 +67,8 @@ namespace Garvidor.Enterprise.Mappers
 
                 if (assessmentEnt.Claim != null)
                 {
-                    DateTime.TryParseExact(inspectionDate, strDateFormat, null,DateTimeStyles.None, out tmpDate);
-                    assessmentEnt.Claim.DateOfInspection = tmpDate;
+                    if (DateTime.TryParseExact(inspectionDate, strDateFormat, null,DateTimeStyles.None, out tmpDate))
+                        assessmentEnt.Claim.DateOfInspection = tmpDate;
                 }
             }
         }

@@ -107,6 +107,18 @@ namespace Garvidor.Tests.Mappers
         }
 
         [Fact]
+        public void Read_KeepsTheClaimsInspectionDateWhenTheRecordHasNone()
+        {
+            AssessmentDocument document = new AssessmentDocument();
+            Claim claim = (Claim)document.Root.AddAssociated("Claim");
+            claim.DateOfInspection = new System.DateTime(2024, 3, 12);
+
+            ReadFull(document, Record("17000101", 59, "GARAGE"));
+
+            Assert.Equal(new System.DateTime(2024, 3, 12), claim.DateOfInspection);
+        }
+
+        [Fact]
         public void GenerateVehicleIdentificationOutput_WritesTheVehiclesK135Line()
         {
             AssessmentDocument document = new AssessmentDocument();
