@@ -34,7 +34,9 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimals = 2;
-            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimals);
+            int configuredDecimals;
+            if (ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out configuredDecimals))
+                numberOfDecimals = configuredDecimals;
 
             spareParts = (Currency)ParseSignedNumber(data.Substring(18, 10), numberOfDecimals);
             totalAmountSpareParts = (Currency)ParseSignedNumber(data.Substring(28, 10), numberOfDecimals);
