@@ -33,7 +33,8 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimals = 2;
-            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimals);
+            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimals))
+                numberOfDecimals = 2;
 
             sparePartsFlatRate = (Currency)ParseSignedNumber(data.Substring(18, 10), numberOfDecimals);
             totalAmountSpareParts = (Currency)ParseSignedNumber(data.Substring(28, 10), numberOfDecimals);
