@@ -36,8 +36,9 @@ namespace Garvidor.Enterprise.Mappers
 
         public void Read(string data)
         {
-            int numberOfDecimals = 2;
-            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimals);
+            int numberOfDecimals;
+            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimals))
+                numberOfDecimals = 2;
 
             increaseFlatRatePercentage = ParseSignedNumber(data.Substring(18, 4), 1);
             increaseFlateRateAmount = (Currency)ParseSignedNumber(data.Substring(22, 10), numberOfDecimals);
