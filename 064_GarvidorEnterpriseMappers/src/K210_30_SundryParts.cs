@@ -30,7 +30,9 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int currenyDecimalPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out currenyDecimalPlaces);
+            int configuredDecimalPlaces;
+            if (ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out configuredDecimalPlaces))
+                currenyDecimalPlaces = configuredDecimalPlaces;
 
             sundryParts[0] = ReadSundryParts(data.Substring(18, 14), currenyDecimalPlaces);
             sundryParts[1] = ReadSundryParts(data.Substring(32, 14), currenyDecimalPlaces);
