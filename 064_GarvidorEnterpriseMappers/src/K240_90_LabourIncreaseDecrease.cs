@@ -29,14 +29,15 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int currenyDecimalPlaces = 2;
-			ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out currenyDecimalPlaces);
+			if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out currenyDecimalPlaces))
+                currenyDecimalPlaces = 2;
 
             totalAmountBeforeIncreaseDeduction = (Currency)BaseOutput90Record.ParseSignedNumber(data.Substring(18, 10), currenyDecimalPlaces);
             amountDeduction = (Currency)BaseOutput90Record.ParseSignedNumber(data.Substring(28, 10), currenyDecimalPlaces);
             percentageDeduction = BaseOutput90Record.ParseUnsignedNumber(data.Substring(38, 4), 1);
             numberWuAmount = (Currency)BaseOutput90Record.ParseSignedNumber(data.Substring(42, 10), currenyDecimalPlaces);
             amountIncrease = (Currency)BaseOutput90Record.ParseSignedNumber(data.Substring(52, 10), currenyDecimalPlaces);
-            percentageIncrease = BaseOutput90Record.ParseUnsignedNumber(data.Substring(62, 10), 2);
+            percentageIncrease = BaseOutput90Record.ParseUnsignedNumber(data.Substring(62, 5), 2);
             wuDeduction = ParseInteger(data.Substring(67, 4));
         }
 
