@@ -33,8 +33,11 @@ namespace Garvidor.Enterprise.Mappers
 
     public void Read(string data)
     {
-      int currencyDecimalPalces = 2;
-      ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out currencyDecimalPalces);
+      int currencyDecimalPalces;
+      if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out currencyDecimalPalces))
+      {
+        currencyDecimalPalces = 2;
+      }
 
       vehicleTransportation = (Currency)ParseSignedNumber(data.Substring(18, 10), currencyDecimalPalces);
       emergencyRepair = (Currency)ParseSignedNumber(data.Substring(28, 10), currencyDecimalPalces);
