@@ -40,7 +40,9 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimals = 2;
-            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimals);
+            int configuredDecimals;
+            if (ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out configuredDecimals))
+                numberOfDecimals = configuredDecimals;
 
             timeBasis = BaseOutput90Record.ParseInteger(data.Substring(18, 4));
             paintLabourRate1 = ParseSignedNumber(data.Substring(22, 10), numberOfDecimals);
@@ -70,9 +72,9 @@ namespace Garvidor.Enterprise.Mappers
                 Calculation calculation = GetOrCreateCalculation(assessment);
                 PaintCosts paintCosts = calculation.PaintCosts;
 
-                paintCosts.LabourPaintAmt = this.paintAmount1;
+                paintCosts.LabourPaintAmt = this.paintAmount1 + this.paintAmount2;
                 paintCosts.FixedLabourPaintAmt = this.fixedLabourTotal;
-                paintCosts.TotalLabourPaintAmt = this.paintAmount1 + this.fixedLabourTotal;
+                paintCosts.TotalLabourPaintAmt = this.paintAmount1 + this.paintAmount2 + this.fixedLabourTotal;
                 paintCosts.PaintWU = (double)(this.paintWU1 + this.paintWU2);
             }
         }

@@ -136,5 +136,21 @@ namespace Garvidor.Tests.Mappers
             Assert.Equal("AB12CDE", line.Substring(48, 12).Trim());
             Assert.Equal("45210", line.Substring(97, 6).Trim());
         }
+
+        [Fact]
+        public void Read_CountsBothManufacturerPaintAmountsInThePaintLabour()
+        {
+            // K260/01: paint amount 1 of 100.00 and paint amount 2 of 50.00
+            string output90 = Record("26000101", 44, "000010000 ", 76, "000005000 ") + "\r\n" + Record("29000101");
+            AssessmentDocument document = new AssessmentDocument();
+            document.Root.AddAssociated("Claim");
+
+            new Output90Mapper().Read(document, new MemoryStream(Encoding.UTF8.GetBytes(output90)), Output90Mapper.MapFlags.Full,
+                Output90Mapper.ValueToUseForDeductibles.ComercialValue);
+
+            Calculation calculation = document.Root.DamageEstimate.Calculation[0];
+            Assert.Equal(150m, (decimal)calculation.PaintCosts.LabourPaintAmt);
+        }
+
     }
 }
