@@ -56,7 +56,7 @@ namespace Garvidor.Enterprise.Mappers
       repairCostsDeduction = (Currency)ParseSignedNumber(data.Substring(91, 10), currencyDecimalPalces);
       excessIdentification = data.Substring(101, 1);
       excessPercentage = ParseUnsignedNumber(data.Substring(102, 5), 2);
-      totalAmountNewForOldDeduction = (Currency)ParseSignedNumber(data.Substring(118, 10), currencyDecimalPalces);
+      totalAmountDeductions = (Currency)ParseSignedNumber(data.Substring(118, 10), currencyDecimalPalces);
     }
 
     public string[] Write()
