@@ -59,7 +59,7 @@ namespace Garvidor.Enterprise.Mappers
             neededQuantity = ParseSignedNumber(data.Substring(115, 6), p);
             if (!neededQuantity.Equals(decimal.Zero))
             {
-                sparePartsPrice = (Currency) Math.Round(ParseSignedNumber(data.Substring(63, 10), p));
+                sparePartsPrice = (Currency) Math.Round(ParseSignedNumber(data.Substring(63, 10), p), p);
             }
             else
             {
@@ -91,7 +91,9 @@ namespace Garvidor.Enterprise.Mappers
             {
                 Calculation calc = GetOrCreateCalculation(assessment);
                 var part = new ValidPart();
-                part.GuideNumber = int.Parse(guideNumber);
+                int parsedGuideNumber;
+                int.TryParse(guideNumber, out parsedGuideNumber);
+                part.GuideNumber = parsedGuideNumber;
                 part.DescriptionText = partsDescription;
                 part.PartNumber = sparePartsNumber;
                 part.Amount = sparePartsPrice;

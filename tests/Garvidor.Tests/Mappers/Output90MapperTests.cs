@@ -67,6 +67,22 @@ namespace Garvidor.Tests.Mappers
             Assert.Equal(180m, (decimal)calculation.GrandTotalIncludingVAT);
         }
 
+        [Fact]
+        public void Read_KeepsTheCentsOfAPartWithoutGuideNumber()
+        {
+            string output90 = Record("42000101", 18, "E  ", 25, "CLIP                ", 45, "N0123456          ", 63, "000001250 ", 115, "00100 ")
+                + "\r\n" + Record("29000101");
+            AssessmentDocument document = new AssessmentDocument();
+            document.Root.AddAssociated("Claim");
+
+            new Output90Mapper().Read(document, new MemoryStream(Encoding.UTF8.GetBytes(output90)), Output90Mapper.MapFlags.Full,
+                Output90Mapper.ValueToUseForDeductibles.ComercialValue);
+
+            ValidPart part = Assert.IsType<ValidPart>(Assert.Single(document.Root.DamageEstimate.Calculation[0].Part));
+            Assert.Equal(0, part.GuideNumber);
+            Assert.Equal(12.5m, (decimal)part.Amount);
+        }
+
         // The records, then the totals record (290) that ends each Output-90 result, read with MapFlags.Full into a claim's assessment.
         private static Calculation ReadFull(AssessmentDocument document, params string[] records)
         {
