@@ -33,7 +33,9 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int p = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out p);
+            int configuredDecimals;
+            if (ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out configuredDecimals))
+                p = configuredDecimals;
 
             repairMethod = data.Substring(18, 3);
             guideNumber = data.Substring(21, 4);
