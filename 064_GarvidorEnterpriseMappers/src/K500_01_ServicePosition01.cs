@@ -39,7 +39,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int decimals = 2;
-            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out decimals);
+            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out decimals)) decimals = 2;
             this.repairMethod = data.Substring(18, 3);
             this.guideNumber = data.Substring(21, 4);
             this.serviceDescription = FormatHelper.FixEncoding(data.Substring(25, 20));
@@ -50,8 +50,8 @@ namespace Garvidor.Enterprise.Mappers
             this.wuFlag = data.Substring(83, 1);
             this.partsPrice = ParseSignedNumber(data.Substring(84, 10), decimals);
             this.repairMethodInternal = string.Empty;
-            this.IdentificationNSP = data.Substring(86, 1);
-            this.labourClassificationFlag = data.Substring(87, 1);
+            this.IdentificationNSP = data.Substring(94, 1);
+            this.labourClassificationFlag = data.Substring(95, 1);
         }
 
         public string[] Write()
