@@ -40,7 +40,9 @@ namespace Garvidor.Enterprise.Mappers
         public virtual void Read(string data)
         {
             int numOfPriceDecimalPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numOfPriceDecimalPlaces);
+            int configuredDecimalPlaces;
+            if (ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out configuredDecimalPlaces))
+                numOfPriceDecimalPlaces = configuredDecimalPlaces;
 
             repairMethod = data.Substring(18, 3);
             guideNumber = data.Substring(21, 4);
@@ -178,9 +180,11 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numOfPriceDecimalPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numOfPriceDecimalPlaces);
+            int configuredDecimalPlaces;
+            if (ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out configuredDecimalPlaces))
+                numOfPriceDecimalPlaces = configuredDecimalPlaces;
                        
-            repairText = data.Substring(25, 20);
+            repairText = FormatHelper.FixEncoding(data.Substring(25, 20));
             partsDescription = FormatHelper.FixEncoding(data.Substring(45, 18));
             wuMutationLabourPrice = (Currency)ParseSignedNumber(data.Substring(63, 10), numOfPriceDecimalPlaces);
             labourClassification = ParseInteger(data.Substring(74, 1));
