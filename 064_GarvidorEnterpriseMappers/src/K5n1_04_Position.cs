@@ -44,7 +44,10 @@ namespace Garvidor.Enterprise.Mappers
         {
             //here parse all needed data.
             int numberOfPriceDecimalPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numberOfPriceDecimalPlaces);
+            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numberOfPriceDecimalPlaces))
+            {
+                numberOfPriceDecimalPlaces = 2;
+            }
             //A repair method
             repairMethod = data.Substring(18, 3);
             //A guide number
