@@ -54,7 +54,9 @@ namespace Garvidor.Enterprise.Mappers
         {
             //here parse all needed data.
             int numberOfPriceDecimalPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numberOfPriceDecimalPlaces);
+            int configuredPriceDecimalPlaces;
+            if (ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out configuredPriceDecimalPlaces))
+                numberOfPriceDecimalPlaces = configuredPriceDecimalPlaces;
             //A repair method
             repairMethod = data.Substring(18, 3);
             //A guide number
