@@ -102,7 +102,7 @@ namespace Garvidor.Enterprise.Mappers
                 material.CodeText = guideNumber;
                 material.DescriptionText = (paintrepairText.Trim() + " " + paintDescription.Trim()).TrimStart();
                 material.GuideNumber = 1000;// even if there's no guide number, always use the M1000
-                switch (paintRepairMethod)
+                switch (paintRepairMethod.Trim())
                 { 
                     case "LE":
                         material.RepairMethod = RepairMethodEnum.NewPartPaint_LE;
