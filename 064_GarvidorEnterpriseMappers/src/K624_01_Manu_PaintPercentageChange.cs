@@ -46,7 +46,8 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfPriceDecimalPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numberOfPriceDecimalPlaces);
+            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numberOfPriceDecimalPlaces))
+                numberOfPriceDecimalPlaces = 2;
             //A paintDescription1
             paintDescription1 = FormatHelper.FixEncoding(data.Substring(25, 20));
             //A paintDescription2              
