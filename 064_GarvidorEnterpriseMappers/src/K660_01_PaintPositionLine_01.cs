@@ -122,7 +122,7 @@ namespace Garvidor.Enterprise.Mappers
                 string description = (string.IsNullOrEmpty(paintDescription01) ? "" : paintDescription01) + " " + (string.IsNullOrEmpty(paintDescription02) ? "" : paintDescription02);
                 Paint material = new Paint();
                 material.RepairMethod = GetRepairMethod(repairMethod);
-                material.GuideNumber = Convert.ToInt32(guideNumber);
+                material.GuideNumber = (guideNumber == null || guideNumber.Trim().Length == 0) ? 0 : Convert.ToInt32(guideNumber);
                 material.CodeText = " ";
                 material.DescriptionText = description.Trim();
                 material.WUCount = (double)fixedWuNumber;
