@@ -57,7 +57,9 @@ namespace Garvidor.Enterprise.Mappers
                 extra.DescriptionText = this.textDescription;
                 extra.LabourText = this.textLabourText;
                 extra.Amount = this.amount;
-                extra.GuideNumber = Int32.Parse(this.guideNumber);
+                int guideNumberValue;
+                if (Int32.TryParse(this.guideNumber, out guideNumberValue))
+                    extra.GuideNumber = guideNumberValue;
 
                 panelCalculation.CalculationItem.Add(extra);
 
