@@ -987,6 +987,7 @@ namespace Garvidor.Enterprise.Mappers
             double vatPor = 0.0;
             double percent = 0.0;
             double DiscountAmount = 0.0;
+            double totalDiscountAmount = 0.0;
             Boolean sentGroupDiscount = false;
             Boolean sentVATDiscount = false;
 
@@ -1001,6 +1002,7 @@ namespace Garvidor.Enterprise.Mappers
                     calc.GeneralCosts.DiscountSoonPaidPcnt = percent;
                     DiscountAmount = (double)(grandTotalExcludingVAT * (Currency)(percent / 100));
                     calc.GeneralCosts.DiscountSoonPaidAmt = (Currency)(-DiscountAmount);
+                    totalDiscountAmount += DiscountAmount;
                     grandTotalExcludingVAT -= (Currency)DiscountAmount;
                     vatAmt = grandTotalExcludingVAT * (Currency)(vatPor / 100);
                     grandTotalIncludingVAT = grandTotalExcludingVAT + vatAmt;
@@ -1013,6 +1015,7 @@ namespace Garvidor.Enterprise.Mappers
                     calc.GeneralCosts.DiscountPrePaidPcnt = percent;
                     DiscountAmount = (double)(grandTotalExcludingVAT * (Currency)(percent / 100));
                     calc.GeneralCosts.DiscountPrePaidAmt = (Currency)(-DiscountAmount);
+                    totalDiscountAmount += DiscountAmount;
                     grandTotalExcludingVAT -= (Currency)DiscountAmount;
                     vatAmt = grandTotalExcludingVAT * (Currency)(vatPor / 100);
                     grandTotalIncludingVAT = grandTotalExcludingVAT + vatAmt;
@@ -1033,7 +1036,7 @@ namespace Garvidor.Enterprise.Mappers
                 {
                     calc.GeneralCosts.RepairCostIncVatBefDed = grandTotalIncludingVAT;
                 }
-                calc.GeneralCosts.DiscountAmt = (Currency)DiscountAmount;
+                calc.GeneralCosts.DiscountAmt = (Currency)totalDiscountAmount;
 
             }
             return sentGroupDiscount & sentVATDiscount;

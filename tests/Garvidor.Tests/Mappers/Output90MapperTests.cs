@@ -68,6 +68,24 @@ namespace Garvidor.Tests.Mappers
         }
 
         [Fact]
+        public void Read_StoresTheSumOfBothClaimDiscounts()
+        {
+            string output90 = Record("29000101", 18, "000015000 ", 28, "0200", 32, "000000000 ", 42, "000000000 ");
+            AssessmentDocument document = new AssessmentDocument();
+            Claim claim = (Claim)document.Root.AddAssociated("Claim");
+            claim.DiscountPPInPcnt = 10;
+            claim.DiscountPAInPcnt = 10;
+
+            new Output90Mapper().Read(document, new MemoryStream(Encoding.UTF8.GetBytes(output90)), Output90Mapper.MapFlags.Full,
+                Output90Mapper.ValueToUseForDeductibles.ComercialValue);
+
+            // 10 % of 150.00, then 10 % of the 135.00 left
+            Calculation calculation = document.Root.DamageEstimate.Calculation[0];
+            Assert.Equal(-15m, (decimal)calculation.GeneralCosts.DiscountSoonPaidAmt);
+            Assert.Equal(28.5m, (decimal)calculation.GeneralCosts.DiscountAmt);
+        }
+
+        [Fact]
         public void Read_KeepsTheCentsOfAPartWithoutGuideNumber()
         {
             string output90 = Record("42000101", 18, "E  ", 25, "CLIP                ", 45, "N0123456          ", 63, "000001250 ", 115, "00100 ")
