@@ -324,7 +324,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             repairMethod = data.Substring(18, 3);
-            guideNumber = data.Substring(22, 4);
+            guideNumber = data.Substring(21, 4);
             partsDescription = FormatHelper.FixEncoding(data.Substring(25, 20));
         }
 
@@ -353,6 +353,8 @@ namespace Garvidor.Enterprise.Mappers
                 item.BettermentDeductionPcnt = 0;
                 item.FixedRateAmt = 0;
                 item.WHCount = Math.Round(item.WUCount / 10, 2, MidpointRounding.AwayFromZero);
+
+                calculation.CalculationItem.Add(item);
             }
         }
 
@@ -398,13 +400,13 @@ namespace Garvidor.Enterprise.Mappers
         {
             int numberOfDecimalPlaces = 2;
             ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimalPlaces);
-            paintTimeTotalWu = ParseSignedNumber(data.Substring(18, 6), 1);
+            paintTimeWu = ParseSignedNumber(data.Substring(18, 6), 1);
             preparationForPaint = ParseSignedNumber(data.Substring(24, 6), 1);
             preparationInCaseofPrepainted = ParseSignedNumber(data.Substring(30, 6), 1);
             preparationDismantledParts = ParseSignedNumber(data.Substring(36, 6), 1);
             paintTimeTotalWu = ParseSignedNumber(data.Substring(42, 6), 1);
             totalPaintTimeHours = ParseSignedNumber(data.Substring(48, 6), 1);
-            timeBaseManufacturer = ParseInteger(data.Substring(55, 4));
+            timeBaseManufacturer = ParseInteger(data.Substring(54, 4));
             totalPaintTimeTimeBaseManufacturer = ParseSignedNumber(data.Substring(58, 6), 1);
             paintLaborRate = ParseSignedNumber(data.Substring(64, 10), numberOfDecimalPlaces);
             intermediatePaintTimeCosts = ParseSignedNumber(data.Substring(74, 10), numberOfDecimalPlaces);

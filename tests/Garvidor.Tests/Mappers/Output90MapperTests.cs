@@ -67,40 +67,6 @@ namespace Garvidor.Tests.Mappers
             Assert.Equal(180m, (decimal)calculation.GrandTotalIncludingVAT);
         }
 
-        [Fact]
-        public void Read_StoresTheSumOfBothClaimDiscounts()
-        {
-            string output90 = Record("29000101", 18, "000015000 ", 28, "0200", 32, "000000000 ", 42, "000000000 ");
-            AssessmentDocument document = new AssessmentDocument();
-            Claim claim = (Claim)document.Root.AddAssociated("Claim");
-            claim.DiscountPPInPcnt = 10;
-            claim.DiscountPAInPcnt = 10;
-
-            new Output90Mapper().Read(document, new MemoryStream(Encoding.UTF8.GetBytes(output90)), Output90Mapper.MapFlags.Full,
-                Output90Mapper.ValueToUseForDeductibles.ComercialValue);
-
-            // 10 % of 150.00, then 10 % of the 135.00 left
-            Calculation calculation = document.Root.DamageEstimate.Calculation[0];
-            Assert.Equal(-15m, (decimal)calculation.GeneralCosts.DiscountSoonPaidAmt);
-            Assert.Equal(28.5m, (decimal)calculation.GeneralCosts.DiscountAmt);
-        }
-
-        [Fact]
-        public void Read_KeepsTheCentsOfAPartWithoutGuideNumber()
-        {
-            string output90 = Record("42000101", 18, "E  ", 25, "CLIP                ", 45, "N0123456          ", 63, "000001250 ", 115, "00100 ")
-                + "\r\n" + Record("29000101");
-            AssessmentDocument document = new AssessmentDocument();
-            document.Root.AddAssociated("Claim");
-
-            new Output90Mapper().Read(document, new MemoryStream(Encoding.UTF8.GetBytes(output90)), Output90Mapper.MapFlags.Full,
-                Output90Mapper.ValueToUseForDeductibles.ComercialValue);
-
-            ValidPart part = Assert.IsType<ValidPart>(Assert.Single(document.Root.DamageEstimate.Calculation[0].Part));
-            Assert.Equal(0, part.GuideNumber);
-            Assert.Equal(12.5m, (decimal)part.Amount);
-        }
-
         // The records, then the totals record (290) that ends each Output-90 result, read with MapFlags.Full into a claim's assessment.
         private static Calculation ReadFull(AssessmentDocument document, params string[] records)
         {
@@ -153,22 +119,19 @@ namespace Garvidor.Tests.Mappers
         }
 
         [Fact]
-        public void GenerateVehicleIdentificationOutput_WritesTheVehiclesK135Line()
+        public void Read_KeepsTheCentsOfAPartWithoutGuideNumber()
         {
+            string output90 = Record("42000101", 18, "E  ", 25, "CLIP                ", 45, "N0123456          ", 63, "000001250 ", 115, "00100 ")
+                + "\r\n" + Record("29000101");
             AssessmentDocument document = new AssessmentDocument();
-            Vehicle vehicle = (Vehicle)document.Root.AddAssociated("Vehicle");
-            vehicle.VIN = "WVWZZZ1JZXW000001";
-            vehicle.Registration = "AB12CDE";
-            vehicle.Odometer = 45210;
-            vehicle.OdometerTBA = false;
+            document.Root.AddAssociated("Claim");
 
-            string line = Output90Mapper.GenerateVehicleIdentificationOutput(document);
+            new Output90Mapper().Read(document, new MemoryStream(Encoding.UTF8.GetBytes(output90)), Output90Mapper.MapFlags.Full,
+                Output90Mapper.ValueToUseForDeductibles.ComercialValue);
 
-            Assert.Equal(128, line.Length);
-            Assert.StartsWith("K    20113599901  ", line);
-            Assert.Equal("WVWZZZ1JZXW000001", line.Substring(18, 21).Trim());
-            Assert.Equal("AB12CDE", line.Substring(48, 12).Trim());
-            Assert.Equal("45210", line.Substring(97, 6).Trim());
+            ValidPart part = Assert.IsType<ValidPart>(Assert.Single(document.Root.DamageEstimate.Calculation[0].Part));
+            Assert.Equal(0, part.GuideNumber);
+            Assert.Equal(12.5m, (decimal)part.Amount);
         }
 
         [Fact]
@@ -186,5 +149,56 @@ namespace Garvidor.Tests.Mappers
             Assert.Equal(150m, (decimal)calculation.PaintCosts.LabourPaintAmt);
         }
 
+        [Fact]
+        public void Read_AddsTheReusablePaintPosition()
+        {
+            string output90 = Record("66800101", 18, "L  ", 21, "0123", 25, "BUMPER REAR         ") + "\r\n" + Record("29000101");
+            AssessmentDocument document = new AssessmentDocument();
+            document.Root.AddAssociated("Claim");
+
+            new Output90Mapper().Read(document, new MemoryStream(Encoding.UTF8.GetBytes(output90)), Output90Mapper.MapFlags.Full,
+                Output90Mapper.ValueToUseForDeductibles.ComercialValue);
+
+            Paint paint = Assert.Single(document.Root.DamageEstimate.Calculation[0].CalculationItem.OfType<Paint>());
+            Assert.Equal(123, paint.GuideNumber);
+            Assert.Equal("BUMPER REAR", paint.DescriptionText.Trim());
+        }
+
+        [Fact]
+        public void Read_StoresTheSumOfBothClaimDiscounts()
+        {
+            string output90 = Record("29000101", 18, "000015000 ", 28, "0200", 32, "000000000 ", 42, "000000000 ");
+            AssessmentDocument document = new AssessmentDocument();
+            Claim claim = (Claim)document.Root.AddAssociated("Claim");
+            claim.DiscountPPInPcnt = 10;
+            claim.DiscountPAInPcnt = 10;
+
+            new Output90Mapper().Read(document, new MemoryStream(Encoding.UTF8.GetBytes(output90)), Output90Mapper.MapFlags.Full,
+                Output90Mapper.ValueToUseForDeductibles.ComercialValue);
+
+            // 10 % of 150.00, then 10 % of the 135.00 left
+            Calculation calculation = document.Root.DamageEstimate.Calculation[0];
+            Assert.Equal(-15m, (decimal)calculation.GeneralCosts.DiscountSoonPaidAmt);
+            Assert.Equal(28.5m, (decimal)calculation.GeneralCosts.DiscountAmt);
+        }
+
+        [Fact]
+        public void GenerateVehicleIdentificationOutput_WritesTheVehiclesK135Line()
+        {
+            AssessmentDocument document = new AssessmentDocument();
+            Vehicle vehicle = (Vehicle)document.Root.AddAssociated("Vehicle");
+            vehicle.VIN = "WVWZZZ1JZXW000001";
+            vehicle.Registration = "AB12CDE";
+            vehicle.Odometer = 45210;
+            vehicle.OdometerTBA = false;
+
+            string line = Output90Mapper.GenerateVehicleIdentificationOutput(document);
+
+            Assert.Equal(128, line.Length);
+            Assert.StartsWith("K    20113599901  ", line);
+            Assert.Equal("WVWZZZ1JZXW000001", line.Substring(18, 21).Trim());
+            Assert.Equal("AB12CDE", line.Substring(48, 12).Trim());
+            Assert.Equal("45210", line.Substring(97, 6).Trim());
+        }
     }
 }
