@@ -85,13 +85,14 @@ namespace Garvidor.Enterprise.Mappers
                     if (kBlockType.Equals("240") && recordTypeVersion.Equals("0"))
                     {
                         //first block of labor output
-                        LabourOutputBlock[0] = ReadLabourCalculation(s240_00LineJustKeywordFound.Substring(22, 32), decimalPlacesInOutput);
+                        k240LabourRecordObj.LabourOutputBlock[0] = ReadLabourCalculation(s240_00LineJustKeywordFound.Substring(22, 32), decimalPlacesInOutput);
                         //second block of labor output
-                        LabourOutputBlock[1] = ReadLabourCalculation(s240_00LineJustKeywordFound.Substring(54, 32), decimalPlacesInOutput);
+                        k240LabourRecordObj.LabourOutputBlock[1] = ReadLabourCalculation(s240_00LineJustKeywordFound.Substring(54, 32), decimalPlacesInOutput);
                         //third block of labor output
-                        LabourOutputBlock[2] = ReadLabourCalculation(s240_00LineJustKeywordFound.Substring(86, 32), decimalPlacesInOutput);
+                        k240LabourRecordObj.LabourOutputBlock[2] = ReadLabourCalculation(s240_00LineJustKeywordFound.Substring(86, 32), decimalPlacesInOutput);
 
-                        TotalLabourAmount = (Currency)ParseSignedNumber(s240_00LineJustKeywordFound.Substring(118, 10), decimalPlacesInOutput);
+                        k240LabourRecordObj.TotalLabourAmount = (Currency)ParseSignedNumber(s240_00LineJustKeywordFound.Substring(118, 10), decimalPlacesInOutput);
+                        recordList.Add(k240LabourRecordObj);
                         
                     }//end of if
 
