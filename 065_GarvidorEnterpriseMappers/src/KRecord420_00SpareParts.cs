@@ -58,7 +58,8 @@ namespace Garvidor.Enterprise.Mappers
             String dataString = output90String;
 
             // to get the number of decimal places that calculation results should return
-            ConfigManager.TryGet<Int32>("NumberOfPriceDecimalPlaces", out decimalPlacesInOutput);
+            if (!ConfigManager.TryGet<Int32>("NumberOfPriceDecimalPlaces", out decimalPlacesInOutput))
+                decimalPlacesInOutput = 2;
 
             foreach (Match match in Regex.Matches(dataString, keyWord))
             {
@@ -77,8 +78,8 @@ namespace Garvidor.Enterprise.Mappers
                         k420SpareParstObj.r420GuideNumber = s420_00LineJustKeywordFound.Substring(21, 4).Trim();
                         k420SpareParstObj.r420PartNumber = s420_00LineJustKeywordFound.Substring(45, 18).Trim();
                         k420SpareParstObj.r420Description = FormatHelper.FixEncoding(s420_00LineJustKeywordFound.Substring(25, 20).Trim());
-                        k420SpareParstObj.r420PartPrice = (Currency)ParseSignedNumber(s420_00LineJustKeywordFound.Substring(63, 10).Trim(), decimalPlacesInOutput);
-                        k420SpareParstObj.r420NeededQuantity = (Currency)ParseSignedNumber(s420_00LineJustKeywordFound.Substring(115, 6).Trim(), decimalPlacesInOutput);
+                        k420SpareParstObj.r420PartPrice = (Currency)ParseSignedNumber(s420_00LineJustKeywordFound.Substring(63, 10).TrimStart(), decimalPlacesInOutput);
+                        k420SpareParstObj.r420NeededQuantity = (Currency)ParseSignedNumber(s420_00LineJustKeywordFound.Substring(115, 6).TrimStart(), decimalPlacesInOutput);
 
                         recordList.Add(k420SpareParstObj);
 

@@ -27,5 +27,17 @@ namespace Garvidor.Tests.Mappers
             Assert.Equal(-5m, (decimal)totals.totalAmountNewForOldDeduction);
             Assert.Equal(418.74m, (decimal)totals.totalAmountIncludingVAT);
         }
+
+        [Fact]
+        public void GetK420_00Records_ReadsAPositivePriceAndQuantityWithTheirBlankSign()
+        {
+            // a K420 part line: guide 0120, DR100 at 250.00 (blank sign last), quantity 1.00
+            string line = ("K    201420    1     0120" + "DOOR".PadRight(20) + "DR100".PadRight(18) + "000025000 ").PadRight(115) + "00100 ";
+
+            var part = Assert.Single(new KRecord420_00SpareParts().getK420_00Records(line.PadRight(128)));
+            Assert.Equal("DR100", part.r420PartNumber);
+            Assert.Equal(250m, (decimal)part.r420PartPrice);
+            Assert.Equal(1m, (decimal)part.r420NeededQuantity);
+        }
     }
 }
