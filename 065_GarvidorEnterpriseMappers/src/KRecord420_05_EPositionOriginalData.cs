@@ -43,7 +43,9 @@ namespace Garvidor.Enterprise.Mappers
             String dataString = output90String;
 
             // to get the number of decimal places that calculation results should return
-            ConfigManager.TryGet<Int32>("NumberOfPriceDecimalPlaces", out decimalPlacesInOutput);
+            Int32 configuredDecimalPlaces;
+            if (ConfigManager.TryGet<Int32>("NumberOfPriceDecimalPlaces", out configuredDecimalPlaces))
+                decimalPlacesInOutput = configuredDecimalPlaces;
 
             foreach (Match match in Regex.Matches(dataString, keyWord))
             {
@@ -61,7 +63,7 @@ namespace Garvidor.Enterprise.Mappers
                     {
                         k420EPositionOriginalDataObj.r420GuideNumber = s420_00LineJustKeywordFound.Substring(21, 4).Trim();
                         k420EPositionOriginalDataObj.r420PartNumberOriginal = s420_00LineJustKeywordFound.Substring(25, 18);
-                        k420EPositionOriginalDataObj.r420PartPriceOriginal = (Currency)ParseSignedNumber(s420_00LineJustKeywordFound.Substring(43, 10).Trim(), decimalPlacesInOutput);
+                        k420EPositionOriginalDataObj.r420PartPriceOriginal = (Currency)ParseSignedNumber(s420_00LineJustKeywordFound.Substring(43, 10), decimalPlacesInOutput);
 
                         recordList.Add(k420EPositionOriginalDataObj);
 
