@@ -73,7 +73,9 @@ namespace Garvidor.Enterprise.Mappers
             String dataString = output90String;
 
             // to get the number of decimal places that calculation results should return
-            ConfigManager.TryGet<Int32>("NumberOfPriceDecimalPlaces", out decimalPlacesInOutput);
+            Int32 configuredDecimalPlaces;
+            if (ConfigManager.TryGet<Int32>("NumberOfPriceDecimalPlaces", out configuredDecimalPlaces))
+                decimalPlacesInOutput = configuredDecimalPlaces;
 
             foreach (Match match in Regex.Matches(dataString, keyWord))
             {
