@@ -29,7 +29,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 if (!string.IsNullOrEmpty(output90String))
                 {
-                    String textLine = output90String.Substring(match.Index, 128);
+                    String textLine = output90String.Substring(match.Index, Math.Min(128, output90String.Length - match.Index)).PadRight(128);
                     KRecord622_02PaintPreparationAdditionalTexts kRecord622_02Obj = new KRecord622_02PaintPreparationAdditionalTexts();
 
                     recordNo = textLine.Substring(8, 3).Trim();
