@@ -35,7 +35,7 @@ namespace Garvidor.Enterprise.Mappers.TTSMappers
 				if (mappingDirection == MappingDirectionEnum.ToCyriTor)
 				{
 					if (docAttribute.Value != null)
-						ttsAttribute.Value = (double)docAttribute.Value;
+						ttsAttribute.Value = (double)(Currency)docAttribute.Value;
 					else
 						ttsAttribute.Value = null;
 				}
