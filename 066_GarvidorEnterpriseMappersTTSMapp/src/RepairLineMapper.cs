@@ -184,7 +184,7 @@ namespace Garvidor.Enterprise.Mappers.TTSMappers
 
             double opinion = (double)m_currentRepairLine.Attributes[opinionField].Value;
 
-            return (int)(opinion * WorkUnitsMultiplier);
+            return (int)Math.Round(opinion * WorkUnitsMultiplier);
         }
 
         private Repair MapRepairLineToRepair()
@@ -250,7 +250,8 @@ namespace Garvidor.Enterprise.Mappers.TTSMappers
                 if (RepairNeedsParent(repair))
                 {
                     Repair parentRepair = FindParentRepair(repair, repairs);
-                    MakeRepairPointToParent(repair, parentRepair);
+                    if (parentRepair != null)
+                        MakeRepairPointToParent(repair, parentRepair);
                 }
             }
         }
