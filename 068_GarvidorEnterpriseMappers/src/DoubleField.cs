@@ -85,11 +85,10 @@ namespace Garvidor.Enterprise.Mappers
             if (obj != null)
             {
                 DoubleField d = obj as DoubleField;
-                // A non-null argument of another type throws ArgumentException rather than
-                // comparing unequal.
+                // A non-null argument of another type compares unequal.
                 if (d == null)
                 {
-                    throw new ArgumentException("obj should be of type DoubleField", "obj");
+                    return false;
                 }
                 else
                 {
