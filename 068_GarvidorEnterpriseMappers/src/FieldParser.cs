@@ -125,7 +125,7 @@ namespace Garvidor.Enterprise.Mappers
                 // Honor decimal places if specified.
                 if (decimalCount > 0)
                 {
-                    int val = Convert.ToInt32(tempstr);
+                    double val = Convert.ToDouble(tempstr);
                     double decPlace = Math.Pow(10, decimalCount);
                     field.Value = val / decPlace;
                 }
@@ -277,7 +277,7 @@ namespace Garvidor.Enterprise.Mappers
             DateTime dateValue;
             try
             {
-                int yy = Convert.ToInt32(year);
+                int yy = CultureInfo.InvariantCulture.Calendar.ToFourDigitYear(Convert.ToInt32(year));
                 int mm = Convert.ToInt32(month);
                 int dd = Convert.ToInt32(day);
 
