@@ -180,6 +180,8 @@ namespace Garvidor.Enterprise.Mappers
                     DamageSeverity(ref pDamageSeverityEnum, ref nVal, mapper.IsReading);
                     if (mapper.IsReading)
                         eeEnum.Value = (Entities.DamageSeverityEnum)pDamageSeverityEnum;
+                    else
+                        wsEnum.Value = nVal;
                     break;
                 case "CalculationTypeEnum":
                     Garvidor.Enterprise.Entities.CalculationTypeEnum pCalculationTypeEnum
@@ -190,6 +192,8 @@ namespace Garvidor.Enterprise.Mappers
                     CalculationType(ref pCalculationTypeEnum, ref nVal, mapper.IsReading);
                     if (mapper.IsReading)
                         eeEnum.Value = (Entities.CalculationTypeEnum)pCalculationTypeEnum;
+                    else
+                        wsEnum.Value = nVal;
                     
                     break;
                 default:
@@ -251,7 +255,7 @@ namespace Garvidor.Enterprise.Mappers
             if (aDirection)
             {
                 // WS to AE
-                switch (Convert.ToInt32(aWSVal.Substring(3, 2)))
+                switch (Convert.ToInt32(aWSVal.Substring(2, 2)))
                 {
                     case 21: eeNum = 1; break;//Insurer
                     case 22: eeNum = 2; break; //Insured
@@ -282,7 +286,7 @@ namespace Garvidor.Enterprise.Mappers
                 switch (eeNum)
                 {
                     case 1: aWSVal = "AD21"; break;   //Insurer
-                    case 2: aWSVal = "AD222"; break;   //Insured
+                    case 2: aWSVal = "AD22"; break;   //Insured
                     case 3: aWSVal = "AD23"; break; // Owner
                     case 4: aWSVal = "AD24"; break; // Repairer
                     case 5: aWSVal = "AD25"; break; // Engineer
@@ -1113,7 +1117,8 @@ namespace Garvidor.Enterprise.Mappers
             object wsVal = aWSVal;
             Object aeVal = aeeNum;
             MapEnumGeneric(LookupMapWS.DamageCauseMap, ref aeVal, ref wsVal, direction);
-            aWSVal = (Char)wsVal;
+            if (wsVal != null)
+                aWSVal = (Char)wsVal;
             aeeNum = (Entities.DamageCauseEnum)aeVal;
         }
 
@@ -1363,7 +1368,8 @@ namespace Garvidor.Enterprise.Mappers
             }
             Object aeVal = aeeNum;
             MapEnumGeneric(LookupMapWS.MailMessageTypeMap, ref aeVal, ref wsVal, direction);
-            aWSVal = wsVal.ToString();
+            if (wsVal != null)
+                aWSVal = wsVal.ToString();
             aeeNum = (Entities.MailMessageTypeEnum)aeVal;
         }
 
