@@ -51,11 +51,11 @@ namespace Garvidor.Enterprise.Mappers
             if (obj != null)
             {
                 StringField s = obj as StringField;
-                // A non-null argument that is not a StringField throws ArgumentException instead
-                // of returning false.
+                // A non-null argument that is not a StringField is not equal, so this returns
+                // false.
                 if (s == null)
                 {
-                    throw new ArgumentException("obj should be of type StringField", "obj");
+                    return false;
                 }
                 else
                 {
@@ -70,7 +70,7 @@ namespace Garvidor.Enterprise.Mappers
 
         public override int GetHashCode()
         {
-            return Value.GetHashCode();
+            return Value == null ? 0 : Value.GetHashCode();
         }
 
         public static implicit operator StringField(String value)
