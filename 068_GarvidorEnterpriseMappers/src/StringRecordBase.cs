@@ -319,12 +319,17 @@ namespace Garvidor.Enterprise.Mappers
 		#region Internal Methods
 		internal void LoadAttributes()
 		{
+			LoadAttributes(false);
+		}
+
+		private void LoadAttributes(bool reloadAll)
+		{
 			FieldAttribute fieldAttr;
 			byte[] rawValue;
 			foreach (KeyValuePair<int, FieldAttribute> attrPair in m_sequencedFieldAttributes)
 			{
 				fieldAttr = attrPair.Value;
-				if (fieldAttr.Value.IsNull)
+				if (reloadAll || fieldAttr.Value.IsNull)
 				{
 					if (fieldAttr.IsFiller)
 					{
@@ -394,9 +399,13 @@ namespace Garvidor.Enterprise.Mappers
 				throw new ArgumentException("inStream must be seekable.", "inStream");
 			}
 
+			bool reload = m_fieldAttributes != null;
 			m_backingStream = inStream;
-			Initialise();
-			LoadAttributes();
+			if (!reload)
+			{
+				Initialise();
+			}
+			LoadAttributes(reload);
 		}
 
 		/// <summary>
