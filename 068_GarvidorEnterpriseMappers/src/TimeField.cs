@@ -58,7 +58,7 @@ namespace Garvidor.Enterprise.Mappers
                 TimeField t = obj as TimeField;
                 if (t == null)
                 {
-                    throw new ArgumentException("obj should be of type TimeField", "obj");
+                    return false;
                 }
                 else
                 {
