@@ -119,9 +119,12 @@ namespace Garvidor.Enterprise.Mappers
 		#region public void LoadFromStream(Stream stream, Encoding encoding)
 		public void LoadFromStream(Stream stream, Encoding encoding)
 		{
-			// Only the record list is cleared here; the memory streams are created once in the
-			// constructor and are not reset.
+			// The record list is cleared and the memory streams, created once in the
+			// constructor, are emptied before each load.
 			m_XRecords.Clear();
+			this.fullStream.SetLength(0);
+			this.inputStream.SetLength(0);
+			this.outputStream.SetLength(0);
 			// This reader covers only the caller's stream; BuildStreamList later replaces it with
 			// a reader over fullStream.
 			this.sr = new StreamReader(stream, encoding);
