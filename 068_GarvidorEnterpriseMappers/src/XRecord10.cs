@@ -126,6 +126,8 @@ namespace Garvidor.Enterprise.Mappers
                 if (controlPaintTimeBasis.Value < 10)
                     controlPaintTimeBasis.Value = 10;
                 DDX(controlPaintTimeBasis, Mapper.Calculation.Attributes["PaintTimeBasis"], Mapper.IsReading);
+                if (!Mapper.IsReading && controlPaintTimeBasis.Value < 10)
+                    controlPaintTimeBasis.Value = 10;
 
                 DDX(controlErrorCode, Mapper.Calculation.Attributes["ErrorCode"], Mapper.IsReading);
                 DDX(controlCalculationDate, Mapper.Calculation.Attributes["CalculationDate"], Mapper.IsReading);
