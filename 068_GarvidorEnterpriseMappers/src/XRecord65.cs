@@ -164,7 +164,7 @@ namespace Garvidor.Enterprise.Mappers
                 DDX(calcLabourPcnt, Mapper.PaintCosts.Attributes["CalcLabourPcnt"], Mapper.IsReading);
                 DDX(paintMaterialAmt, Mapper.PaintCosts.Attributes["PaintMaterialAmt"], Mapper.IsReading);
         
-                if( (newPartUnitCount.Value!=0 || repairUnitCount.Value!=0) || surfaceUnitCount.Value!=0)
+                if( (newPartUnitCount.Value!=0 || repairUnitCount.Value!=0 || repair1UnitCount.Value!=0) || surfaceUnitCount.Value!=0)
                 {
                     newPartUnitCount.Value      += (repairUnitCount.Value + repair1UnitCount.Value + surfaceUnitCount.Value);
                     DDX(newPartUnitCount, Mapper.PaintCosts.Attributes["NewPartUnitCount"], Mapper.IsReading);
