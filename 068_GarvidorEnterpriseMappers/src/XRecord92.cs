@@ -42,7 +42,7 @@ namespace Garvidor.Enterprise.Mappers
 
                 m_recID = XRecordString.ReadString(ref XRecord, LengthLookup[0]);
 
-                XRecord = XRecord.Trim();
+                XRecord = XRecord.TrimEnd();
 
                 m_sections.Clear();
                 for (int i = 0; i < 4; i++)
