@@ -50,7 +50,7 @@ namespace Garvidor.Enterprise.Mappers
 
                 m_sections.Clear();
 
-                XRecord = XRecord.Trim();
+                XRecord = XRecord.TrimEnd();
 
                 for (int i = 0; i < 13; i++)
                 {
