@@ -291,7 +291,8 @@ namespace Garvidor.Enterprise.Business
                     vPart.DescriptionText = row["DESCRIPTIONTEXT"].ToString().Trim();
                     vPart.InpartGuidNumber = row["INPARTGUIDNUMBER"].ToString().Trim();
                     vPart.SendDateToInpart = (DateTime)row["LASTUPDATED"];
-                    vPart.InpartStatus = Convert.ToInt32(row["IDSTATUS"]);
+                    if (!string.IsNullOrEmpty(row["IDSTATUS"].ToString()))
+                        vPart.InpartStatus = Convert.ToInt32(row["IDSTATUS"]);
 
                 }
                 else
