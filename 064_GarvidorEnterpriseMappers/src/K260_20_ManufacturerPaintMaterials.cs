@@ -35,7 +35,8 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimals = 2;
-            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimals);
+            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimals))
+                numberOfDecimals = 2;
 
             paintMaterialFactor = ParseSignedNumber(data.Substring(18, 10), 2);
             numberWU = ParseSignedNumber(data.Substring(28, 6), 1);

@@ -37,7 +37,8 @@ namespace Garvidor.Enterprise.Mappers
     public void Read(string data)
     {
       int currencyDecimalPalces = 2;
-      ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out currencyDecimalPalces);
+      if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out currencyDecimalPalces))
+        currencyDecimalPalces = 2;
 
       polishing = (Currency)ParseSignedNumber(data.Substring(18, 10), currencyDecimalPalces);
       underbodySealant = (Currency)ParseSignedNumber(data.Substring(28, 10), currencyDecimalPalces);

@@ -34,7 +34,8 @@ namespace Garvidor.Enterprise.Mappers
     public void Read(string data)
     {
       int currencyDecimalPalces = 2;
-      ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out currencyDecimalPalces);
+      if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out currencyDecimalPalces))
+        currencyDecimalPalces = 2;
 
       timeBasis = int.Parse(data.Substring(18, 4));
 

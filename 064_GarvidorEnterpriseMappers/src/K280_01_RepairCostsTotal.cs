@@ -35,7 +35,8 @@ namespace Garvidor.Enterprise.Mappers
     public void Read(string data)
     {
       int currencyDecimalPalces = 2;
-      ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out currencyDecimalPalces);
+      if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out currencyDecimalPalces))
+        currencyDecimalPalces = 2;
 
       repairCostsWithoutVAT = (Currency)ParseSignedNumber(data.Substring(18, 10), currencyDecimalPalces);
       vatPercentage = ParseUnsignedNumber(data.Substring(28, 4), 1);

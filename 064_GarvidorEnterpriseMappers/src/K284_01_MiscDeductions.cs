@@ -42,7 +42,8 @@ namespace Garvidor.Enterprise.Mappers
     public void Read(string data)
     {
       int currencyDecimalPalces = 2;
-      ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out currencyDecimalPalces);
+      if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out currencyDecimalPalces))
+        currencyDecimalPalces = 2;
 
       nfoDeductionSparePartsPercentage = ParseUnsignedNumber(data.Substring(18, 4), 1);
       nfoDeductionSparePartsAmount = (Currency)ParseSignedNumber(data.Substring(22, 10), currencyDecimalPalces);

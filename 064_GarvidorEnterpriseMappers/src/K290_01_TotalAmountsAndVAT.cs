@@ -33,7 +33,8 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int p = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out p);
+            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out p))
+                p = 2;
 
             totalAmountWithoutVAT = (Currency) ParseSignedNumber(data.Substring(18, 10), p);
             vatTotalPercentage = ParseUnsignedNumber(data.Substring(28, 4), 1);

@@ -30,7 +30,8 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int p = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out p);
+            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out p))
+                p = 2;
             repairMethod = data.Substring(18, 3);
             guideNumber = data.Substring(21, 4);
             partsDescription = FormatHelper.FixEncoding(data.Substring(25, 20));

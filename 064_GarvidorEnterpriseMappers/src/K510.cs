@@ -34,7 +34,8 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numOfPriceDecimalPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numOfPriceDecimalPlaces);
+            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numOfPriceDecimalPlaces))
+                numOfPriceDecimalPlaces = 2;
 
             compositeCode = data.Substring(18, 2);
             compositeDescription = FormatHelper.FixEncoding(data.Substring(25, 40));

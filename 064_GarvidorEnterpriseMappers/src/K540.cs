@@ -30,7 +30,8 @@ namespace Garvidor.Enterprise.Mappers
         {
             base.Read(data);
             int numOfPriceDecimalPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numOfPriceDecimalPlaces);
+            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numOfPriceDecimalPlaces))
+                numOfPriceDecimalPlaces = 2;
 
             sparePartPrice = (Currency)ParseSignedNumber(data.Substring(82, 10), numOfPriceDecimalPlaces);
             sparePartWuNet = ParseSignedNumber(data.Substring(92, 6), 1);
@@ -139,7 +140,8 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numOfPriceDecimalPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numOfPriceDecimalPlaces);
+            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numOfPriceDecimalPlaces))
+                numOfPriceDecimalPlaces = 2;
 
             this.repairMethod = data.Substring(18, 3);
             this.guideNumber = data.Substring(21, 4);

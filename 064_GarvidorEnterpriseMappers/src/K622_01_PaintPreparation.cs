@@ -45,7 +45,8 @@ namespace Garvidor.Enterprise.Mappers
         {
             //here parse all needed data.
             int numberOfPriceDecimalPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numberOfPriceDecimalPlaces);
+            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numberOfPriceDecimalPlaces))
+                numberOfPriceDecimalPlaces = 2;
             //A compositeDescription
             compositeDescription = FormatHelper.FixEncoding(data.Substring(25, 40));
             //A labourPositionNumber

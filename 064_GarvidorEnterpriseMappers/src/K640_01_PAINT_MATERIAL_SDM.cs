@@ -51,7 +51,8 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {          
             int numberOfPriceDecimalPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numberOfPriceDecimalPlaces);
+            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numberOfPriceDecimalPlaces))
+                numberOfPriceDecimalPlaces = 2;
             //A materialConstantInPercentage
             materialConstantInPercentage = ParseUnsignedNumber(data.Substring(18, 4), 1);
             //A materialConstantsAmount

@@ -59,7 +59,8 @@ namespace Garvidor.Enterprise.Mappers
         {
             //here parse all needed data.
             int numberOfPriceDecimalPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numberOfPriceDecimalPlaces);
+            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numberOfPriceDecimalPlaces))
+                numberOfPriceDecimalPlaces = 2;
             //A repairMethod
             repairMethod = data.Substring(18, 3);
             //A guideNumber                   

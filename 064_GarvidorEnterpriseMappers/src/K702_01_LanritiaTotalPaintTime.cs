@@ -32,7 +32,8 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int decimalPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out decimalPlaces);
+            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out decimalPlaces))
+                decimalPlaces = 2;
 
             paintTimeWUSheetMetal = ParseSignedNumber(data.Substring(18, 6), 1);
             paintTimeWUSheetMetalChanged = ParseSignedNumber(data.Substring(24, 6), 1);

@@ -28,7 +28,8 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int decimalPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out decimalPlaces);
+            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out decimalPlaces))
+                decimalPlaces = 2;
 
             paintMaterialSheetMetalTotal = ParseSignedNumber(data.Substring(28, 10), decimalPlaces);
             paintMaterialPlasticTotal = ParseSignedNumber(data.Substring(48, 10), decimalPlaces);

@@ -32,7 +32,8 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int decimalPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out decimalPlaces);
+            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out decimalPlaces))
+                decimalPlaces = 2;
 
             repairMethod = data.Substring(18, 3);
             guideNumber = data.Substring(21, 4);

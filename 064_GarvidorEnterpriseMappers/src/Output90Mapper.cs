@@ -118,7 +118,8 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimalPlaces = 2;
-            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimalPlaces);
+            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimalPlaces))
+                numberOfDecimalPlaces = 2;
 
             repairMethod = data.Substring(18, 3);
             guideNumber = data.Substring(21, 4);
@@ -202,7 +203,8 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimalPlaces = 2;
-            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimalPlaces);
+            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimalPlaces))
+                numberOfDecimalPlaces = 2;
 
             repairMethod = data.Substring(18, 3);
             guideNumber = data.Substring(21, 4);
@@ -399,7 +401,8 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimalPlaces = 2;
-            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimalPlaces);
+            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimalPlaces))
+                numberOfDecimalPlaces = 2;
             paintTimeWu = ParseSignedNumber(data.Substring(18, 6), 1);
             preparationForPaint = ParseSignedNumber(data.Substring(24, 6), 1);
             preparationInCaseofPrepainted = ParseSignedNumber(data.Substring(30, 6), 1);
@@ -502,7 +505,8 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimalPlaces = 2;
-            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimalPlaces);
+            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimalPlaces))
+                numberOfDecimalPlaces = 2;
 
             newPartPaintArea = ParseSignedNumber(data.Substring(18, 6), 0);
             newPartPaintPrice = ParseSignedNumber(data.Substring(24, 10), numberOfDecimalPlaces);
@@ -562,7 +566,8 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimalPlaces = 2;
-            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimalPlaces);
+            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimalPlaces))
+                numberOfDecimalPlaces = 2;
 
             plasticLE1NewPartPaintPrice = ParseSignedNumber(data.Substring(18, 10), numberOfDecimalPlaces);
             plasticLE2NewPartPaintPrice = ParseSignedNumber(data.Substring(28, 10), numberOfDecimalPlaces);
@@ -630,7 +635,8 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimalPlaces = 2;
-            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimalPlaces);
+            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimalPlaces))
+                numberOfDecimalPlaces = 2;
 
             prepTimeSpotPaintWU = ParseSignedNumber(data.Substring(18, 6), 1);             
             matConstSpotPaintAmt = ParseSignedNumber(data.Substring(24, 10), numberOfDecimalPlaces); 
