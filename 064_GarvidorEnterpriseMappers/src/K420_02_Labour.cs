@@ -77,7 +77,7 @@ namespace Garvidor.Enterprise.Mappers
                 newLabour.Amount = labourPrice;
                 newLabour.AmountIndicator = fixedLabourFlag;
                 newLabour.LabourClass = labourClassification;
-                newLabour.GuideNumber = Convert.ToInt16(guideNumber);
+                newLabour.GuideNumber = ParseInteger(guideNumber);
 
                 double ratio = (assessment.Root.DamageEstimate.Calculation[0].IsNull.NonPaintTimeBasis)
                                    ? 0

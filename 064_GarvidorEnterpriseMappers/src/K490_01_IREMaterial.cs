@@ -58,7 +58,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 Calculation calc = GetOrCreateCalculation(assessment);
                 var part = new ValidPart();
-                part.GuideNumber = int.Parse(guideNumber);
+                part.GuideNumber = ParseInteger(guideNumber);
                 part.DescriptionText = partsDescription;
                 part.PartNumber = String.Empty;
                 part.Amount = sparePartPrice;

@@ -148,7 +148,7 @@ namespace Garvidor.Enterprise.Mappers
                 Paint item = new Paint();
 
                 item.RepairMethod = GetRepairMethod(repairMethod);
-                item.GuideNumber = Convert.ToInt32(guideNumber);
+                item.GuideNumber = ParseInteger(guideNumber);
                 item.CodeText = " ";
                 item.DescriptionText = partsDescription;
                 item.WUCount = (double)wuMutation;
@@ -244,7 +244,7 @@ namespace Garvidor.Enterprise.Mappers
                 Paint item = new Paint();
 
                 item.RepairMethod = GetRepairMethod(repairMethod);
-                item.GuideNumber = Convert.ToInt32(guideNumber);
+                item.GuideNumber = ParseInteger(guideNumber);
                 item.CodeText = " ";
                 item.DescriptionText = descriptionText.Trim();
                 item.WUCount = (double)fixedWuNumber;
@@ -344,7 +344,7 @@ namespace Garvidor.Enterprise.Mappers
                 Paint item = new Paint();
 
                 item.RepairMethod = GetRepairMethod(repairMethod);
-                item.GuideNumber = Convert.ToInt32(guideNumber);
+                item.GuideNumber = ParseInteger(guideNumber);
                 item.CodeText = " ";
                 item.DescriptionText = partsDescription;
                 item.WUCount = 0;
