@@ -43,7 +43,7 @@ namespace Garvidor.Enterprise.Mappers
             repairMethod = data.Substring(18, 3);
             guideNumber = data.Substring(21, 4);
             paintPartDescription = FormatHelper.FixEncoding(data.Substring(25, 20));
-            paintRepairMethodDescription = data.Substring(45, 20);
+            paintRepairMethodDescription = FormatHelper.FixEncoding(data.Substring(45, 20));
             paintMaterialAmount = ParseSignedNumber(data.Substring(65, 10), decimalPlaces);
             paintMaterialFlag = data.Substring(75, 1);
             paintLabourAmount = ParseSignedNumber(data.Substring(77, 10), decimalPlaces);
