@@ -235,7 +235,7 @@ namespace Garvidor.Enterprise.Business
 
                         if (companyOptions != null) // when offline it is null, so make it null safe!
                         {
-                            logonResult.AlmostExpired = timeSinceExpiryChange <= new TimeSpan(companyOptions.PasswordExpiryNotification);
+                            logonResult.AlmostExpired = timeSinceExpiryChange <= TimeSpan.FromDays(companyOptions.PasswordExpiryNotification);
                         }
                         logonResult.DaysUntilExpiry = timeSinceExpiryChange.Days;
                         logonResult.UserHasEmail = !string.IsNullOrEmpty(userBusRole.Email);
@@ -924,7 +924,7 @@ namespace Garvidor.Enterprise.Business
             TimeSpan timeSinceExpiryChange = aeebusrole.PasswordExpiry - DateTime.Now;
 
 
-                logonData.AlmostExpired = timeSinceExpiryChange <= new TimeSpan(aeecomanyopt.PasswordExpiryNotification);
+                logonData.AlmostExpired = timeSinceExpiryChange <= TimeSpan.FromDays(aeecomanyopt.PasswordExpiryNotification);
             logonData.DaysUntilExpiry = timeSinceExpiryChange.Days;
             logonData.UserHasEmail = !string.IsNullOrEmpty(aeebusrole.Email);
 

@@ -519,7 +519,7 @@ namespace Garvidor.Enterprise.Business
 
                 TimeSpan timeToExpiry = busRole.PasswordExpiry - DateTime.Now;
                 logonResult.AlmostExpired = timeToExpiry <=
-                                            new TimeSpan(compOptions.PasswordExpiryNotification);
+                                            TimeSpan.FromDays(compOptions.PasswordExpiryNotification);
 
                 logonResult.DaysUntilExpiry = (int)timeToExpiry.Days;
                 logonResult.UserHasEmail = busRole.Email != "";
@@ -696,7 +696,7 @@ namespace Garvidor.Enterprise.Business
 
                 TimeSpan timeToExpiry = busRole.PasswordExpiry - DateTime.Now;
                 logonResult.AlmostExpired = timeToExpiry <=
-                                            new TimeSpan(compOptions.PasswordExpiryNotification);
+                                            TimeSpan.FromDays(compOptions.PasswordExpiryNotification);
 
                 logonResult.DaysUntilExpiry = (int)timeToExpiry.Days;
                 logonResult.UserHasEmail = busRole.Email != "";

@@ -270,7 +270,7 @@ namespace Garvidor.Enterprise.Business
 
                         if (companyOptions != null)
                         {
-                            logonResult.AlmostExpired = daysUntilExpiry <= new TimeSpan(companyOptions.PasswordExpiryNotification);
+                            logonResult.AlmostExpired = daysUntilExpiry <= TimeSpan.FromDays(companyOptions.PasswordExpiryNotification);
                         }
 
                         logonResult.DaysUntilExpiry = daysUntilExpiry.Days;
@@ -580,7 +580,7 @@ namespace Garvidor.Enterprise.Business
 
                         if (companyOptions != null)
                         {
-                            logonResult.AlmostExpired = daysUntilExpiry <= new TimeSpan(companyOptions.PasswordExpiryNotification);
+                            logonResult.AlmostExpired = daysUntilExpiry <= TimeSpan.FromDays(companyOptions.PasswordExpiryNotification);
                         }
 
                         logonResult.DaysUntilExpiry = daysUntilExpiry.Days;

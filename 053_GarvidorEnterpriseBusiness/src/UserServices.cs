@@ -270,7 +270,7 @@ namespace Garvidor.Enterprise.Business
 
             TimeSpan timeUntilNotification = aeebusrole.PasswordExpiry - DateTime.Now;
 
-            logondata.AlmostExpired = timeUntilNotification <= new TimeSpan(aeecomanyopt.PasswordExpiryNotification);
+            logondata.AlmostExpired = timeUntilNotification <= TimeSpan.FromDays(aeecomanyopt.PasswordExpiryNotification);
             logondata.DaysUntilExpiry = timeUntilNotification.Days;
             logondata.UserHasEmail = aeebusrole.Email != "";
             logondata.AeeBusRole = aeebusrole;
@@ -490,7 +490,7 @@ namespace Garvidor.Enterprise.Business
 
                 TimeSpan timeUntilNotification = userBusRole.PasswordExpiry - DateTime.Now;
 
-                logonResult.AlmostExpired = timeUntilNotification <= new TimeSpan(companyOptions.PasswordExpiryNotification);
+                logonResult.AlmostExpired = timeUntilNotification <= TimeSpan.FromDays(companyOptions.PasswordExpiryNotification);
                 logonResult.DaysUntilExpiry = timeUntilNotification.Days;
                 logonResult.UserHasEmail = userBusRole.Email != "";
                 logonResult.AeeBusRole = userBusRole;
@@ -596,7 +596,7 @@ namespace Garvidor.Enterprise.Business
 
                 TimeSpan timeUntilNotification = aeeBusRole.PasswordExpiry - DateTime.Now;
 
-                logonResult.AlmostExpired = timeUntilNotification <= new TimeSpan(aeeComanyOpt.PasswordExpiryNotification);
+                logonResult.AlmostExpired = timeUntilNotification <= TimeSpan.FromDays(aeeComanyOpt.PasswordExpiryNotification);
                 logonResult.DaysUntilExpiry = timeUntilNotification.Days;
                 logonResult.UserHasEmail = aeeBusRole.Email != "";
                 logonResult.AeeBusRole = aeeBusRole;
