@@ -522,7 +522,7 @@ namespace Garvidor.Enterprise.Business
                                             TimeSpan.FromDays(compOptions.PasswordExpiryNotification);
 
                 logonResult.DaysUntilExpiry = (int)timeToExpiry.Days;
-                logonResult.UserHasEmail = busRole.Email != "";
+                logonResult.UserHasEmail = !string.IsNullOrEmpty(busRole.Email);
 
                 logonResult.AeeBusRole = busRole;
             }
@@ -699,7 +699,7 @@ namespace Garvidor.Enterprise.Business
                                             TimeSpan.FromDays(compOptions.PasswordExpiryNotification);
 
                 logonResult.DaysUntilExpiry = (int)timeToExpiry.Days;
-                logonResult.UserHasEmail = busRole.Email != "";
+                logonResult.UserHasEmail = !string.IsNullOrEmpty(busRole.Email);
 
                 logonResult.AeeBusRole = busRole;
             }

@@ -275,7 +275,7 @@ namespace Garvidor.Enterprise.Business
 
                         logonResult.DaysUntilExpiry = daysUntilExpiry.Days;
 
-                        logonResult.UserHasEmail = (aeeBusRole.Email != "");
+                        logonResult.UserHasEmail = !string.IsNullOrEmpty(aeeBusRole.Email);
                         logonResult.AeeBusRole = aeeBusRole;
                     }
                     if (wp != null)
@@ -585,7 +585,7 @@ namespace Garvidor.Enterprise.Business
 
                         logonResult.DaysUntilExpiry = daysUntilExpiry.Days;
 
-                        logonResult.UserHasEmail = (aeeBusRole.Email != "");
+                        logonResult.UserHasEmail = !string.IsNullOrEmpty(aeeBusRole.Email);
                         logonResult.AeeBusRole = aeeBusRole;
                     }
                     if (wp != null)

@@ -119,7 +119,7 @@ namespace Garvidor.Enterprise.Business
                 var timeUntilExpiration = passwordExpirationDate - System.DateTime.Now;
                 logonResult.AlmostExpired = timeUntilExpiration <= TimeSpan.FromDays(companyOptions.PasswordExpiryNotification);
                 logonResult.DaysUntilExpiry = timeUntilExpiration.Days;
-                logonResult.UserHasEmail = user.Email != "";
+                logonResult.UserHasEmail = !string.IsNullOrEmpty(user.Email);
 
                 logonResult.AeeBusRole = user;
             }

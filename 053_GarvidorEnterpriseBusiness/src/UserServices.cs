@@ -272,7 +272,7 @@ namespace Garvidor.Enterprise.Business
 
             logondata.AlmostExpired = timeUntilNotification <= TimeSpan.FromDays(aeecomanyopt.PasswordExpiryNotification);
             logondata.DaysUntilExpiry = timeUntilNotification.Days;
-            logondata.UserHasEmail = aeebusrole.Email != "";
+            logondata.UserHasEmail = !string.IsNullOrEmpty(aeebusrole.Email);
             logondata.AeeBusRole = aeebusrole;
 
             return logondata;
@@ -492,7 +492,7 @@ namespace Garvidor.Enterprise.Business
 
                 logonResult.AlmostExpired = timeUntilNotification <= TimeSpan.FromDays(companyOptions.PasswordExpiryNotification);
                 logonResult.DaysUntilExpiry = timeUntilNotification.Days;
-                logonResult.UserHasEmail = userBusRole.Email != "";
+                logonResult.UserHasEmail = !string.IsNullOrEmpty(userBusRole.Email);
                 logonResult.AeeBusRole = userBusRole;
             }
 
@@ -598,7 +598,7 @@ namespace Garvidor.Enterprise.Business
 
                 logonResult.AlmostExpired = timeUntilNotification <= TimeSpan.FromDays(aeeComanyOpt.PasswordExpiryNotification);
                 logonResult.DaysUntilExpiry = timeUntilNotification.Days;
-                logonResult.UserHasEmail = aeeBusRole.Email != "";
+                logonResult.UserHasEmail = !string.IsNullOrEmpty(aeeBusRole.Email);
                 logonResult.AeeBusRole = aeeBusRole;
             }
 
