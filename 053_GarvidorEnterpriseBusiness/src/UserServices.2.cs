@@ -309,7 +309,9 @@ namespace Garvidor.Enterprise.Business
 
                         try
                         {
-                            logonResult.ControlSets.AddEntities(GetControlSetByRole(aeeBusRole.OBID, persistence));
+                            EntityList<AExpressRole> roles = GetUserRoles(aeeBusRole.OBID, wp.OBID, persistence);
+                            if (roles.Count != 0)
+                                logonResult.ControlSets.AddEntities(GetControlSetByRole(roles[0].OBID, persistence));
                         }
                         catch (Exception e)
                         {
@@ -619,7 +621,9 @@ namespace Garvidor.Enterprise.Business
 
                         try
                         {
-                            logonResult.ControlSets.AddEntities(GetControlSetByRole(aeeBusRole.OBID, persistence));
+                            EntityList<AExpressRole> roles = GetUserRoles(aeeBusRole.OBID, wp.OBID, persistence);
+                            if (roles.Count != 0)
+                                logonResult.ControlSets.AddEntities(GetControlSetByRole(roles[0].OBID, persistence));
                         }
                         catch (Exception e)
                         {
