@@ -39,7 +39,7 @@ namespace Garvidor.Enterprise.Mappers.K
                 ("NumberOfPriceDecimalPlaces", out moneyDp))
                 moneyDp = 2;
 
-            repairText = data.Substring(25, 20);
+            repairText = FormatHelper.FixEncoding(data.Substring(25, 20));
             partsDescription = FormatHelper.FixEncoding(data.Substring(45, 18));
             wuMutationLabourPrice = (Currency)ParseSignedNumber(data.Substring(63, 10), moneyDp);
             labourClassification = ParseInteger(data.Substring(74, 1));
