@@ -157,7 +157,8 @@ namespace Garvidor.Enterprise.Mappers
         public void DoMapping(Output90Mapper.MapDirection direction, AssessmentDocument assessment)
         {
             int currencyDecimalPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out currencyDecimalPlaces);
+            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out currencyDecimalPlaces))
+                currencyDecimalPlaces = 2;
 
             ValidBlockCode ValidBlockCode;
             Calculation calculation = GetOrCreateCalculation(assessment);
@@ -208,7 +209,8 @@ namespace Garvidor.Enterprise.Mappers
             BlockCode retr = new BlockCode();
             BlockCode retr2 = new BlockCode();
             string checkBlockCode = string.Empty; 
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out decimalPlaces);
+            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out decimalPlaces))
+                decimalPlaces = 2;
             int sparePartDigitsDecimalPlaces = 0;
             ConfigManager.TryGet<int>("NumberOfIDBCAdjustmentDecimalPlaces", out sparePartDigitsDecimalPlaces);
             int validBoxeIndex;

@@ -87,7 +87,8 @@ namespace Garvidor.Enterprise.Mappers
         public void DoMapping(Output90Mapper.MapDirection direction, AssessmentDocument assessment)
         {                       
             int adjustmentDecimals = 2;
-            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out adjustmentDecimals);
+            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out adjustmentDecimals))
+                adjustmentDecimals = 2;
             Calculation calculation = GetOrCreateCalculation(assessment);
             for (int i = 0; i <= 7; i++)
             {
@@ -135,7 +136,8 @@ namespace Garvidor.Enterprise.Mappers
             string BlockCode = string.Empty;
             BlockCode handledBlockCode = new BlockCode();
             BlockCode applicableBlockCode = new BlockCode();
-            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out decimalPlaces);
+            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out decimalPlaces))
+                decimalPlaces = 2;
             ConfigManager.TryGet("NumberOfIDBCAdjustmentDecimalPlaces", out idbcAdjustmentDecimals);
 
             if (subData.Substring(0, 3).Trim() == "")

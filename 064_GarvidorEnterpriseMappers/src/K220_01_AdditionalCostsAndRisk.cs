@@ -24,7 +24,8 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int currenyDecimalPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out currenyDecimalPlaces);
+            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out currenyDecimalPlaces))
+                currenyDecimalPlaces = 2;
 
             totalAmountAdditionalCosts = (Currency)BaseOutput90Record.ParseSignedNumber(data.Substring(18, 10), currenyDecimalPlaces);
             totalAmountRisk = (Currency)BaseOutput90Record.ParseSignedNumber(data.Substring(28, 10), currenyDecimalPlaces);

@@ -25,7 +25,8 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int decimalPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out decimalPlaces);
+            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out decimalPlaces))
+                decimalPlaces = 2;
             
             transportationCosts = ParseSignedNumber(data.Substring(18, 10), decimalPlaces);
 

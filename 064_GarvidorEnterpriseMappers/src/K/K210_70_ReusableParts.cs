@@ -27,8 +27,9 @@ namespace Garvidor.Enterprise.Mappers.K
         {
             int moneyDp = 2;
 
-            Garvidor.Common.Configuration.ConfigManager.TryGet<int>
-                ("NumberOfPriceDecimalPlaces", out moneyDp);
+            if (!Garvidor.Common.Configuration.ConfigManager.TryGet<int>
+                ("NumberOfPriceDecimalPlaces", out moneyDp))
+                moneyDp = 2;
 
             deductionReusableParts = (Currency)ParseSignedNumber(data.Substring(18, 10), moneyDp);
             deductionReusablePartsPartialBodyShell = (Currency)ParseSignedNumber(data.Substring(28, 10), moneyDp);
