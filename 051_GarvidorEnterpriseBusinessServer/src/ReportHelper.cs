@@ -162,7 +162,7 @@ namespace Garvidor.Enterprise.Business.ServerReports
                     }
                 }
 
-                if (!(repairsFilter.Count != 1 && isMultiBlock != false) || descriptionLine != string.Empty)
+                if (repairsFilter.Count > 0 && (!(repairsFilter.Count != 1 && isMultiBlock != false) || descriptionLine != string.Empty))
                 {
                     uComments.Add(new UserComment(firstGuideNum, descriptionLine));
                     descriptionLine = string.Empty;

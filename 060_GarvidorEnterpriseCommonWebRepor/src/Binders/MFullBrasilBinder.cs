@@ -224,7 +224,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                     }
                 }
 
-                if ((repairs.Count == 1 || !isWorkItemFound) || actualComment != string.Empty)
+                if (repairs.Count > 0 && ((repairs.Count == 1 || !isWorkItemFound) || actualComment != string.Empty))
                 {
                     comments.Add(new ClientReportsHelper.UserComment(actualGuideNumber, actualComment));
                 }

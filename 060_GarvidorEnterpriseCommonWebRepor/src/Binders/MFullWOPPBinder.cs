@@ -229,7 +229,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 				}
 
 				//Solo un comentario en la lista o hay que añadir el último
-				if (!(repairSectionRepair.Count != 1 && fin) || (commentDescription != string.Empty))
+				if (repairSectionRepair.Count > 0 && (!(repairSectionRepair.Count != 1 && fin) || (commentDescription != string.Empty)))
 				{
 					listUserComment.Add(new ClientReportsHelper.UserComment(prevGuide, commentDescription));
 				}
