@@ -981,7 +981,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 					MonthReg = vehicle.IsNull.MonthReg ? 0 : vehicle.MonthReg,
 					NumAxles = vehicle.IsNull.NumAxles ? 0 : vehicle.NumAxles,
 					OdometerTBA = !vehicle.IsNull.OdometerTBA && vehicle.OdometerTBA,
-					Odometer = !vehicle.IsNull.OdometerTBA && vehicle.OdometerTBA ? "Desconocido" : vehicle.IsNull.Odometer ? "Desconocido" : vehicle.IsNull.isMiles ? "Desconocido" : vehicle.isMiles ? "Millas" : "Km",
+					Odometer = !vehicle.IsNull.OdometerTBA && vehicle.OdometerTBA ? "Desconocido" : vehicle.IsNull.Odometer ? "Desconocido" : vehicle.IsNull.isMiles ? "Desconocido" : vehicle.isMiles ? vehicle.Odometer + " Millas" : vehicle.Odometer + " Km",
 					PaintNumber = vehicle.IsNull.PaintNumber ? string.Empty : vehicle.PaintNumber,
 					RadioPresent = !vehicle.IsNull.RadioPresent && vehicle.RadioPresent,
 					RegCode = vehicle.IsNull.RegCode ? string.Empty : vehicle.RegCode,
