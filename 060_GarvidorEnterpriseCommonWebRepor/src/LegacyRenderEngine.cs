@@ -368,6 +368,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                         zendarexGraphicsModel.SnapshotId = clientReportsData.Job.SnapshotId.ToString();
                         zendarexGraphicsModel.DownloadSnapshotId = clientReportsData.Job.DownloadedSnapshotId.ToString();
                         CultureInfo currentCulture = Thread.CurrentThread.CurrentCulture;
+                        CultureInfo currentUICulture = Thread.CurrentThread.CurrentUICulture;
                         Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
                         Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
                         try
@@ -386,14 +387,14 @@ namespace Garvidor.Enterprise.Common.WebReports
                         else
                         {
                             Thread.CurrentThread.CurrentCulture = currentCulture;
-                            Thread.CurrentThread.CurrentUICulture = currentCulture;
+                            Thread.CurrentThread.CurrentUICulture = currentUICulture;
                             return null;
                         }
                         }
                         finally
                         {
                             Thread.CurrentThread.CurrentCulture = currentCulture;
-                            Thread.CurrentThread.CurrentUICulture = currentCulture;
+                            Thread.CurrentThread.CurrentUICulture = currentUICulture;
                         }
 
                         if (zendarexGraphicsModel.Success && currentAssessment.DamageEstimate.Calculation.Count > 0)

@@ -118,6 +118,7 @@ namespace Garvidor.Enterprise.Common.WebReports.RenderingEngines
 						// esto para no causar ningun eror con la conversion a double de los parometros.
 
 						var currentCulture = Thread.CurrentThread.CurrentCulture;
+						var currentUICulture = Thread.CurrentThread.CurrentUICulture;
 						try
 						{
 						Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
@@ -140,7 +141,7 @@ namespace Garvidor.Enterprise.Common.WebReports.RenderingEngines
 						else
 						{
 							Thread.CurrentThread.CurrentCulture = currentCulture;
-							Thread.CurrentThread.CurrentUICulture = currentCulture;
+							Thread.CurrentThread.CurrentUICulture = currentUICulture;
 							return null;
 						}
 
@@ -148,7 +149,7 @@ namespace Garvidor.Enterprise.Common.WebReports.RenderingEngines
 						finally
 						{
 						Thread.CurrentThread.CurrentCulture = currentCulture;
-						Thread.CurrentThread.CurrentUICulture = currentCulture;
+						Thread.CurrentThread.CurrentUICulture = currentUICulture;
 						}
 
 						//Despues de que el assessment fue recalculado
