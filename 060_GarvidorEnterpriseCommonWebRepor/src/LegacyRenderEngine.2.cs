@@ -44,7 +44,7 @@ namespace Garvidor.Enterprise.Common.WebReports
 
                 foreach (ClientReportsData ri in m_dataDocuments)
                 {
-                    
+                    currentAssessment = null;
                     if (ri.Job != null)
                     {
                         localDifferenceTime = RenderEngineCommon.GetDateTimeOffset(SessionId);
