@@ -74,8 +74,8 @@ namespace Garvidor.Enterprise.Common.WebReports
 
                         ZendarexGraphicsModel model = new ZendarexGraphicsModel
                         {
-                            SnapshotId = ri.Job.SnapshotId.ToString(),
-                            DownloadSnapshotId = ri.Job.DownloadedSnapshotId.ToString()
+                            SnapshotId = ri.Job?.SnapshotId.ToString(),
+                            DownloadSnapshotId = ri.Job?.DownloadedSnapshotId.ToString()
                         };
 
                         CultureInfo originalCulture = System.Threading.Thread.CurrentThread.CurrentCulture;

@@ -365,8 +365,8 @@ namespace Garvidor.Enterprise.Common.WebReports
                         //creo el assessmentGraphic
                         //se usa el servicio para calcular, generar el addtionalinfo y guardar los blocks
                         ZendarexGraphicsModel zendarexGraphicsModel = new ZendarexGraphicsModel();
-                        zendarexGraphicsModel.SnapshotId = clientReportsData.Job.SnapshotId.ToString();
-                        zendarexGraphicsModel.DownloadSnapshotId = clientReportsData.Job.DownloadedSnapshotId.ToString();
+                        zendarexGraphicsModel.SnapshotId = clientReportsData.Job?.SnapshotId.ToString();
+                        zendarexGraphicsModel.DownloadSnapshotId = clientReportsData.Job?.DownloadedSnapshotId.ToString();
                         CultureInfo currentCulture = Thread.CurrentThread.CurrentCulture;
                         CultureInfo currentUICulture = Thread.CurrentThread.CurrentUICulture;
                         Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
