@@ -242,15 +242,15 @@ namespace Garvidor.Enterprise.Business.ServerReports
 
                 if (assessment.Claim != null)
                 {
-                    AdminDataAValue = WebUtility.HtmlEncode(assessment.Claim.AdminDataA);
-                    AdminDataBValue = WebUtility.HtmlEncode(assessment.Claim.AdminDataB);
-                    AdminDataCValue = WebUtility.HtmlEncode(assessment.Claim.AdminDataC);
-                    AdminDataDValue = WebUtility.HtmlEncode(assessment.Claim.AdminDataD);
+                    AdminDataAValue = WebUtility.HtmlEncode(assessment.Claim.AdminDataA).Replace("*", "&#42;");
+                    AdminDataBValue = WebUtility.HtmlEncode(assessment.Claim.AdminDataB).Replace("*", "&#42;");
+                    AdminDataCValue = WebUtility.HtmlEncode(assessment.Claim.AdminDataC).Replace("*", "&#42;");
+                    AdminDataDValue = WebUtility.HtmlEncode(assessment.Claim.AdminDataD).Replace("*", "&#42;");
 
-                    AdminDataALabel = WebUtility.HtmlEncode(AdminDataALabel);
-                    AdminDataBLabel = WebUtility.HtmlEncode(AdminDataBLabel);
-                    AdminDataCLabel = WebUtility.HtmlEncode(AdminDataCLabel);
-                    AdminDataDLabel = WebUtility.HtmlEncode(AdminDataDLabel);
+                    AdminDataALabel = WebUtility.HtmlEncode(AdminDataALabel).Replace("*", "&#42;");
+                    AdminDataBLabel = WebUtility.HtmlEncode(AdminDataBLabel).Replace("*", "&#42;");
+                    AdminDataCLabel = WebUtility.HtmlEncode(AdminDataCLabel).Replace("*", "&#42;");
+                    AdminDataDLabel = WebUtility.HtmlEncode(AdminDataDLabel).Replace("*", "&#42;");
 
                     htmlContainer = htmlContainer + "<tr><td width=*50%*  class=*PromptText*></td>" +
                                                     "<tr><td width=*10%*  class=*PromptText*></td>" +

@@ -458,10 +458,10 @@ namespace Garvidor.Enterprise.Common.WebReports
             if (assessment.Claim != null)
             {
                 adminInfoLines += "<tr><td width=*50%*  class=*PromptText*></td><tr><td width=*10%*  class=*PromptText*></td>" +
-                                  "<tr><td width=*20%*  class=*FieldText*>" + adminAFieldLbl + ":</td><td width=*80%*  class=*FieldText* align=*left*>" + HttpUtility.HtmlEncode(assessment.Claim.AdminDataA) + "</td></tr>" +
-                                  "<tr><td width=*20%*  class=*FieldText*>" + adminBFieldLbl + ":</td><td width=*80%*  class=*FieldText* align=*left*>" + HttpUtility.HtmlEncode(assessment.Claim.AdminDataB) + "</td></tr>" +
-                                  "<tr><td width=*20%*  class=*FieldText* >" + adminCFieldLbl + ":</td><td width=*80%*  class=*FieldText* align=*left*>" + HttpUtility.HtmlEncode(assessment.Claim.AdminDataC) + "</td></tr>" +
-                                  "<tr><td width=*20%*  class=*FieldText*>" + adminDFieldLbl + ":</td><td width=*80%*  class=*FieldText* align=*left*>" + HttpUtility.HtmlEncode(assessment.Claim.AdminDataD) + "</td></tr>";
+                                  "<tr><td width=*20%*  class=*FieldText*>" + adminAFieldLbl + ":</td><td width=*80%*  class=*FieldText* align=*left*>" + HttpUtility.HtmlEncode(assessment.Claim.AdminDataA).Replace("*", "&#42;") + "</td></tr>" +
+                                  "<tr><td width=*20%*  class=*FieldText*>" + adminBFieldLbl + ":</td><td width=*80%*  class=*FieldText* align=*left*>" + HttpUtility.HtmlEncode(assessment.Claim.AdminDataB).Replace("*", "&#42;") + "</td></tr>" +
+                                  "<tr><td width=*20%*  class=*FieldText* >" + adminCFieldLbl + ":</td><td width=*80%*  class=*FieldText* align=*left*>" + HttpUtility.HtmlEncode(assessment.Claim.AdminDataC).Replace("*", "&#42;") + "</td></tr>" +
+                                  "<tr><td width=*20%*  class=*FieldText*>" + adminDFieldLbl + ":</td><td width=*80%*  class=*FieldText* align=*left*>" + HttpUtility.HtmlEncode(assessment.Claim.AdminDataD).Replace("*", "&#42;") + "</td></tr>";
             }
 
             return (adminInfoLines + "</table>").Replace('*', '"');
