@@ -298,15 +298,6 @@ namespace Garvidor.Enterprise.Common.WebReports.RenderingEngines
 					PdfHelper.CreateWatermark(memoryStream, memoryStreamWatermark, resultCustom.ToUpper());
 					memoryStream.Close();
 
-					if (Builder.IncludeImages)
-					{
-						foreach (ClientReportsData dataDocument in Builder.DataDocuments)
-						{
-							if (dataDocument.CreatedTempImages)
-								Builder.RemoveTempImages(dataDocument);
-						}
-					}
-
 					return memoryStreamWatermark;
 				}
 			}
@@ -316,6 +307,15 @@ namespace Garvidor.Enterprise.Common.WebReports.RenderingEngines
 			}
 			finally
 			{
+				if (Builder.IncludeImages)
+				{
+					foreach (ClientReportsData dataDocument in Builder.DataDocuments)
+					{
+						if (dataDocument.CreatedTempImages)
+							Builder.RemoveTempImages(dataDocument);
+					}
+				}
+
 				AxTrace.TraceExit();
 			}
 		}
