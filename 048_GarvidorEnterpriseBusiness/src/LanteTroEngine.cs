@@ -243,6 +243,7 @@ namespace Garvidor.Enterprise.Business
                 catch (Exception Alpha2Exc3)
                 {
                     AxTrace.TraceException(Alpha2Exc3.Message);
+                    throw new CalculationException("Executing LanteTro", Alpha2Exc3);
                 }
             }
 
