@@ -982,6 +982,7 @@ namespace Garvidor.Enterprise.Business
 					catch (Exception e)
 					{
 						AxLog.TraceException("Error executing calculation " + e.Message);
+						throw new CalculationException("Error executing calculation", e);
 					}
 				}
 			}
