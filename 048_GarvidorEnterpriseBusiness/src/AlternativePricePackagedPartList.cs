@@ -59,9 +59,8 @@ namespace Garvidor.Enterprise.Business
             bool hasConversion = false;
             bool reprice = false;
             int numberofdecimals = 2;
-            int numberofdecimals1 = 2;
             ConfigManager.TryGet<int>("NumberOfAPLPriceDecimalPlacesAux", out numberofdecimals);
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlacesNOL", out numberofdecimals1);
+            int numberofdecimals1 = ConfigManager.Get<int>("NumberOfPriceDecimalPlacesNOL", 2);
             double divisor = Math.Pow(10, numberofdecimals);
             double divisor1 = Math.Pow(10, numberofdecimals1);
             StringBuilder sbq = new StringBuilder();

@@ -371,8 +371,7 @@ namespace Garvidor.Enterprise.Business
             EntityList<AlternativePriceList> sustitutePricestemp = CreateSubstitutePricestempForOriginalParts();
             EntityList<AlternativePriceList> sustitutePricestemp1 = GetNewSutitutePrices(sustitutePricestemp);
 
-            int nbrDP = 2;
-            ConfigManager.TryGet("NumberOfPriceDecimalPlacesNOL", out nbrDP);
+            int nbrDP = ConfigManager.Get("NumberOfPriceDecimalPlacesNOL", 2);
             double factor = Math.Pow(10, nbrDP);
 
             if (sustitutePricestemp1 != null && sustitutePricestemp1.Count > 0)
@@ -608,9 +607,8 @@ namespace Garvidor.Enterprise.Business
             NewPartList = new List<AlternativePriceList>();
 
             int nbrAplDP = 2;
-            int nbrNolDP = 2;
             ConfigManager.TryGet("NumberOfAPLPriceDecimalPlaces", out nbrAplDP);
-            ConfigManager.TryGet("NumberOfPriceDecimalPlacesNOL", out nbrNolDP);
+            int nbrNolDP = ConfigManager.Get("NumberOfPriceDecimalPlacesNOL", 2);
             double aplFactor = Math.Pow(10, nbrAplDP);
             double nolFactor = Math.Pow(10, nbrNolDP);
 

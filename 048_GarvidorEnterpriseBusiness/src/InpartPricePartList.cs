@@ -197,8 +197,7 @@ namespace Garvidor.Enterprise.Business
             EntityList<AlternativePriceList> priceListA = new EntityList<AlternativePriceList>(0);
             priceList = (EntityList<AlternativePriceList>)this.LoadAlternativePriceEntityList(partNumbers, partPrices, partDescriptions, partGuides);
 
-            int numOfDecPlaces = 2;
-            ConfigManager.TryGet<int>("NumberOfPriceDecimalPlacesNOL", out numOfDecPlaces);
+            int numOfDecPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlacesNOL", 2);
             double factorForPrice = Math.Pow(10, numOfDecPlaces);
 
             #region Active  SupplerPrices = Inpart
