@@ -120,7 +120,7 @@ namespace Garvidor.Enterprise.Business
             catch (Exception ex)
             {
                 AxTrace.TraceException("Loading AlternativePricePartList: " + ex.ToString());
-
+                throw;
             }
             AxTrace.TraceExit(ah.Count.ToString());
             return ah.Count;
