@@ -365,7 +365,8 @@ namespace Garvidor.Enterprise.Business
         {
             int numberOfAPLDecimals = 2;
 
-            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfAPLDecimals);
+            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfAPLDecimals))
+                numberOfAPLDecimals = 2;
             string recordCode = "000";
             string recordType = "0";
             string hasMutationFlag = string.Empty;
@@ -394,8 +395,8 @@ namespace Garvidor.Enterprise.Business
                         k420.r420GuideNumber = line.Substring(21, 4).Trim();
                         k420.r420PartNumber = line.Substring(45, 18).Trim();
                         k420.r420Description = line.Substring(25, 20).Trim();
-                        k420.r420PartPrice = (Currency)ParseSignedNumber(line.Substring(63, 10).Trim(), numberOfAPLDecimals);
-                        k420.r420NeededQuantity = (Currency)ParseSignedNumber(line.Substring(115, 6).Trim(), numberOfAPLDecimals);
+                        k420.r420PartPrice = (Currency)ParseSignedNumber(line.Substring(63, 10).TrimStart(), numberOfAPLDecimals);
+                        k420.r420NeededQuantity = (Currency)ParseSignedNumber(line.Substring(115, 6).TrimStart(), numberOfAPLDecimals);
                         if (k420.r420NeededQuantity > (Currency)0)
                         {
                             k420.r420IsPartPackage = true;
@@ -413,7 +414,8 @@ namespace Garvidor.Enterprise.Business
         {
             int numberOfAPLDecimals = 2;
 
-            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfAPLDecimals);
+            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfAPLDecimals))
+                numberOfAPLDecimals = 2;
             string recordCode = "000";
             string recordType = "0";
 
@@ -438,8 +440,8 @@ namespace Garvidor.Enterprise.Business
                         k420.r420GuideNumber = line.Substring(21, 4).Trim();
                         k420.r420PartNumber = line.Substring(45, 18).Trim();
                         k420.r420Description = line.Substring(25, 20).Trim();
-                        k420.r420PartPrice = (Currency)ParseSignedNumber(line.Substring(63, 10).Trim(), numberOfAPLDecimals);
-                        k420.r420NeededQuantity = (Currency)ParseSignedNumber(line.Substring(115, 6).Trim(), numberOfAPLDecimals);
+                        k420.r420PartPrice = (Currency)ParseSignedNumber(line.Substring(63, 10).TrimStart(), numberOfAPLDecimals);
+                        k420.r420NeededQuantity = (Currency)ParseSignedNumber(line.Substring(115, 6).TrimStart(), numberOfAPLDecimals);
                         if (line.Substring(89, 1).Trim().Equals("1"))
                         {
                             k420.r420IsPartPackage = true;
@@ -455,7 +457,8 @@ namespace Garvidor.Enterprise.Business
         public List<K420Record> GetK420SingleRecords4Inpart(string output90String) {
             int numberOfAPLDecimals = 2;
 
-            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfAPLDecimals);
+            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfAPLDecimals))
+                numberOfAPLDecimals = 2;
             string recordCode = "000";
             string recordType = "0";
 
@@ -477,8 +480,8 @@ namespace Garvidor.Enterprise.Business
                         k420.r420GuideNumber = line.Substring(21, 4).Trim();
                         k420.r420PartNumber = line.Substring(45, 18).Trim();
                         k420.r420Description = line.Substring(25, 20).Trim();
-                        k420.r420PartPrice = (Currency)ParseSignedNumber(line.Substring(63, 10).Trim(), numberOfAPLDecimals);
-                        k420.r420NeededQuantity = (Currency)ParseSignedNumber(line.Substring(115, 6).Trim(), numberOfAPLDecimals);
+                        k420.r420PartPrice = (Currency)ParseSignedNumber(line.Substring(63, 10).TrimStart(), numberOfAPLDecimals);
+                        k420.r420NeededQuantity = (Currency)ParseSignedNumber(line.Substring(115, 6).TrimStart(), numberOfAPLDecimals);
                         if (line.Substring(89, 1).Trim().Equals("1") || k420.r420NeededQuantity > (Currency)0){
                             k420.r420IsPartPackage = true;
                             packagedParts.Add(k420);

@@ -552,7 +552,8 @@ namespace Garvidor.Enterprise.Business
         public List<K420Record> GetK420SingleRecords(string output90String)
         {
             int defaultDecimals = 2;
-            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out defaultDecimals);
+            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out defaultDecimals))
+                defaultDecimals = 2;
 
             string rId = "000", rSubId = "0";
             List<K420Record> k420SingleRecords =
@@ -574,9 +575,9 @@ namespace Garvidor.Enterprise.Business
                         r.r420PartNumber = xRecord.Substring(45, 18).Trim();
                         r.r420Description = xRecord.Substring(25, 20).Trim();
                         r.r420PartPrice =
-                        (Currency)ParseSignedNumber(xRecord.Substring(63, 10).Trim(), defaultDecimals);
+                        (Currency)ParseSignedNumber(xRecord.Substring(63, 10).TrimStart(), defaultDecimals);
                         r.r420NeededQuantity =
-                        (Currency)ParseSignedNumber(xRecord.Substring(115, 6).Trim(), defaultDecimals);
+                        (Currency)ParseSignedNumber(xRecord.Substring(115, 6).TrimStart(), defaultDecimals);
                         if ((xRecord.Substring(89, 1).Trim().Equals("1")
                         || xRecord.Substring(89, 1).Trim().Equals(" ")
                         || xRecord.Substring(89, 1).Trim().Equals("")) && xRecord.Substring(89, 1).Trim() != "H")
@@ -594,7 +595,8 @@ namespace Garvidor.Enterprise.Business
         public List<K420Record> GetK420SingleRecordsPackaged(string output90String)
         {
             int defaultDecimals = 2;
-            ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out defaultDecimals);
+            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out defaultDecimals))
+                defaultDecimals = 2;
 
             string rId = "000", rSubId = "0";
             List<K420Record> k420SingleRecords =
@@ -616,9 +618,9 @@ namespace Garvidor.Enterprise.Business
                         r.r420PartNumber = xRecord.Substring(45, 18).Trim();
                         r.r420Description = xRecord.Substring(25, 20).Trim();
                         r.r420PartPrice =
-                        (Currency)ParseSignedNumber(xRecord.Substring(63, 10).Trim(), defaultDecimals);
+                        (Currency)ParseSignedNumber(xRecord.Substring(63, 10).TrimStart(), defaultDecimals);
                         r.r420NeededQuantity =
-                        (Currency)ParseSignedNumber(xRecord.Substring(115, 6).Trim(), defaultDecimals);
+                        (Currency)ParseSignedNumber(xRecord.Substring(115, 6).TrimStart(), defaultDecimals);
                         if ((xRecord.Substring(89, 1).Trim().Equals("1")
                         || xRecord.Substring(89, 1).Trim().Equals(" ")
                         || xRecord.Substring(89, 1).Trim().Equals("")) && xRecord.Substring(89, 1).Trim() != "H")

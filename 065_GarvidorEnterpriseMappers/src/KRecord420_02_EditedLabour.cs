@@ -114,10 +114,10 @@ namespace Garvidor.Enterprise.Mappers
                         k420EditedLabourObj.partsDescription = String.IsNullOrEmpty(k420EditedLabourObj.partsDescription) ? string.Empty : k420EditedLabourObj.partsDescription;
                         k420EditedLabourObj.partsDescription = RemoveInvalidCharacters(k420EditedLabourObj.partsDescription);
                         k420EditedLabourObj.repairText = FormatHelper.FixEncoding(s420_00LineJustKeywordFound.Substring(45, 18).Trim());
-                        k420EditedLabourObj.labourPrice = (Currency)ParseSignedNumber(s420_00LineJustKeywordFound.Substring(63, 10).Trim(), decimalPlacesInOutput);
+                        k420EditedLabourObj.labourPrice = (Currency)ParseSignedNumber(s420_00LineJustKeywordFound.Substring(63, 10).TrimStart(), decimalPlacesInOutput);
                         k420EditedLabourObj.fixedLabourFlag = s420_00LineJustKeywordFound.Substring(73, 1).Trim();
                         k420EditedLabourObj.labourClassification = ParseInteger(s420_00LineJustKeywordFound.Substring(74, 1).Trim());
-                        k420EditedLabourObj.wuNet = ParseSignedNumber(s420_00LineJustKeywordFound.Substring(75, 6).Trim(), decimalPlacesInOutput);
+                        k420EditedLabourObj.wuNet = ParseSignedNumber(s420_00LineJustKeywordFound.Substring(75, 6).TrimStart(), decimalPlacesInOutput);
                         k420EditedLabourObj.wuFlag = s420_00LineJustKeywordFound.Substring(81, 1);
                         k420EditedLabourObj.labourPositionNumber = s420_00LineJustKeywordFound.Substring(82, 12);
                         k420EditedLabourObj.labourClassificationFlag = s420_00LineJustKeywordFound.Substring(126, 1);
