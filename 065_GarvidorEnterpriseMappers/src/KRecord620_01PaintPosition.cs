@@ -103,7 +103,8 @@ namespace Garvidor.Enterprise.Mappers
             String dataString = output90String;
 
             // to get the number of decimal places that calculation results should return
-            ConfigManager.TryGet<Int32>("NumberOfPriceDecimalPlaces", out decimalPlacesInOutput);
+            if (!ConfigManager.TryGet<Int32>("NumberOfPriceDecimalPlaces", out decimalPlacesInOutput))
+                decimalPlacesInOutput = 2;
 
             foreach (Match match in Regex.Matches(dataString, keyWord))
             {
