@@ -852,7 +852,8 @@ namespace Garvidor.Enterprise.Mappers
             Object wsVal = aWSVal;
             Object aeVal = aeeNum;
             MapEnumGeneric(LookupMapWS.RepairsAuthorisedMap, ref aeVal, ref wsVal, direction);
-            aWSVal = (Char)wsVal;
+            if (wsVal != null)
+                aWSVal = (Char)wsVal;
             aeeNum = (Entities.RepairsAuthorisedEnum)aeVal;
         }
 
@@ -1019,7 +1020,8 @@ namespace Garvidor.Enterprise.Mappers
             Object wsVal = aWSVal;
             Object aeVal = aeeNum;
             MapEnumGeneric(LookupMapWS.AuthorisationStatusMap, ref aeVal, ref wsVal, direction);
-            aWSVal = (int)wsVal;
+            if (wsVal != null)
+                aWSVal = (int)wsVal;
             aeeNum = (Entities.AuthorisationStatusEnum)aeVal;
         }
 
@@ -1076,7 +1078,8 @@ namespace Garvidor.Enterprise.Mappers
             object wsVal = aWSVal;
             Object aeVal = aeeNum;
             MapEnumGeneric(LookupMapWS.AirbagsFittedMap, ref aeVal, ref wsVal, direction);
-            aWSVal = (Char)wsVal;
+            if (wsVal != null)
+                aWSVal = (Char)wsVal;
             aeeNum = (Entities.AirbagsFittedEnum)aeVal;
         }
 
