@@ -68,7 +68,6 @@ namespace Garvidor.Enterprise.Mappers
         /// </summary>
         /// <param name="obj">Object to compare</param>
         /// <returns><c>True</c> if "obj" is of type <see cref="Bool10Field"/> and has the same value as the current Bool10Field, <c>False</c> otherwise</returns>
-        /// <exception cref="System.ArgumentException">obj is not a <c>Bool10Field</c></exception>
         public override bool Equals(object obj)
         {
 
@@ -77,7 +76,7 @@ namespace Garvidor.Enterprise.Mappers
                 Bool10Field fieldToCompare = obj as Bool10Field;
                 if (fieldToCompare == (Bool10Field)null)
                 {
-                    throw new ArgumentException("obj should be of type Bool10Field", "obj");
+                    return false;
                 }
 
                 return fieldToCompare.Value == this.Value;
@@ -243,7 +242,6 @@ namespace Garvidor.Enterprise.Mappers
         /// </summary>
         /// <param name="obj">Object to compare</param>
         /// <returns><c>True</c> if "obj" is of type <see cref="BoolYNField"/> and has the same value as the current BoolYNField, <c>False</c> otherwise</returns>
-        /// <exception cref="System.ArgumentException">obj is not a <c>BoolYNField</c></exception>
         public override bool Equals(object obj)
         {
 
@@ -252,7 +250,7 @@ namespace Garvidor.Enterprise.Mappers
                 BoolYNField fieldToCompare = obj as BoolYNField;
                 if (fieldToCompare == (BoolYNField)null)
                 {
-                    throw new ArgumentException("obj should be of type BoolYNField", "obj");
+                    return false;
                 }
 
                 return fieldToCompare.Value == this.Value;
@@ -418,7 +416,6 @@ namespace Garvidor.Enterprise.Mappers
         /// </summary>
         /// <param name="obj">Object to compare</param>
         /// <returns><c>True</c> if "obj" is of type <see cref="BoolTFField"/> and has the same value as the current BoolTFField, <c>False</c> otherwise</returns>
-        /// <exception cref="System.ArgumentException">obj is not a <c>BoolTFField</c></exception>
         public override bool Equals(object obj)
         {
 
@@ -427,7 +424,7 @@ namespace Garvidor.Enterprise.Mappers
                 BoolTFField fieldToCompare = obj as BoolTFField;
                 if (fieldToCompare == (BoolTFField)null)
                 {
-                    throw new ArgumentException("obj should be of type BoolTFField", "obj");
+                    return false;
                 }
 
                 return fieldToCompare.Value == this.Value;

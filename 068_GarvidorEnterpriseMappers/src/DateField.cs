@@ -56,11 +56,10 @@ namespace Garvidor.Enterprise.Mappers
             if (obj != null)
             {
                 DateField d = obj as DateField;
-                // A non-null argument of another type throws ArgumentException rather than
-                // comparing unequal.
+                // A non-null argument of another type compares unequal.
                 if (d == null)
                 {
-                    throw new ArgumentException("obj should be of type DateField", "obj");
+                    return false;
                 }
                 else
                 {

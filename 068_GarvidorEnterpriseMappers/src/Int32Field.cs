@@ -43,11 +43,10 @@ namespace Garvidor.Enterprise.Mappers
             if (obj != null)
             {
                 Int32Field i = obj as Int32Field;
-                // A non-null argument of another type throws ArgumentException rather than
-                // comparing unequal.
+                // A non-null argument of another type compares unequal.
                 if (i == null)
                 {
-                    throw new ArgumentException("obj should be of type Int32Field", "obj");
+                    return false;
                 }
                 else
                 {
