@@ -30,7 +30,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 if (!string.IsNullOrEmpty(output90String))
                 {
-                    String textLine = output90String.Substring(match.Index, 128);
+                    String textLine = output90String.Substring(match.Index, Math.Min(128, output90String.Length - match.Index)).PadRight(128);
                     KRecord622_01PaintPreparation kRecord622_01Obj = new KRecord622_01PaintPreparation();
 
                     recordNo = textLine.Substring(8, 3).Trim();
