@@ -407,7 +407,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                                     + "</td><td width=\"50%\" class=\""
                                     + "FieldText"
                                     + "\" align =\"Left\">"
-                                    + String.Format(Garvidor.Enterprise.Common.WebReports.Properties.Resources.TXT_REPORTS_DeductibleBeforeVATPerc, deductiblePerc.ToString("0.00", CultureInfo.InvariantCulture), repairCost.ToString("0,000.00", CultureInfo.InvariantCulture))
+                                    + String.Format(Garvidor.Enterprise.Common.WebReports.Properties.Resources.TXT_REPORTS_DeductibleBeforeVATPerc, deductiblePerc.ToString("0.00", CultureInfo.InvariantCulture), repairCost.ToString("#,##0.00", CultureInfo.InvariantCulture))
                                     + "</td><td width=\"25%\" align=\"right\" class=\"" + "FieldText" + "\">" + currencySymbol + costDeductible + "</td></tr><tr><td>&nbsp;</td></tr><tr><td>&nbsp;</td></tr>";
                                 resultData += "<tr><td width=\"25%\" bgcolor=\"Gainsboro\" class=\"" + "PromptSubtitle" + "\">"
                                     + Garvidor.Enterprise.Common.WebReports.Properties.Resources.TXT_REPORTS_GrandFinalTotal
