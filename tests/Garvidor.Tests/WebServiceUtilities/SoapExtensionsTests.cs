@@ -102,22 +102,29 @@ public class EchoService : WebService
   </system.diagnostics>
 </configuration>";
 
-        [Fact]
-        public void LoggingExtension_LogsTheRequestAndItsResponse_AndTraceExtension_TimesTheCall()
+        /// <summary>Puts the page and the web.config (its {0} the site's trace.log) in a new site folder with 015's
+        /// and the tests' assemblies, and posts Echo "hi" to it; returns the answer.</summary>
+        private static string PostEcho(string service, string webConfig, out string site)
         {
-            string site = Path.Combine(Path.GetTempPath(), "asmx-" + Guid.NewGuid().ToString("N"));
+            site = Path.Combine(Path.GetTempPath(), "asmx-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(site, "bin"));
             foreach (Assembly assembly in new[] { typeof(LoggingExtension).Assembly, typeof(AsmxHost).Assembly })
                 File.Copy(assembly.Location, Path.Combine(site, "bin", Path.GetFileName(assembly.Location)));
-            File.WriteAllText(Path.Combine(site, "Service.asmx"), Service);
-            string trace = Path.Combine(site, "trace.log");
-            File.WriteAllText(Path.Combine(site, "web.config"), string.Format(WebConfig, trace));
+            File.WriteAllText(Path.Combine(site, "Service.asmx"), service);
+            File.WriteAllText(Path.Combine(site, "web.config"), string.Format(webConfig, Path.Combine(site, "trace.log")));
+            AsmxHost host = (AsmxHost)ApplicationHost.CreateApplicationHost(typeof(AsmxHost), "/", site);
+            return host.Post("Service.asmx", "\"http://tempuri.org/Echo\"",
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\">" +
+                "<soap:Body><Echo xmlns=\"http://tempuri.org/\"><text>hi</text></Echo></soap:Body></soap:Envelope>");
+        }
+
+        [Fact]
+        public void LoggingExtension_LogsTheRequestAndItsResponse_AndTraceExtension_TimesTheCall()
+        {
+            string site;
             try
             {
-                AsmxHost host = (AsmxHost)ApplicationHost.CreateApplicationHost(typeof(AsmxHost), "/", site);
-                string response = host.Post("Service.asmx", "\"http://tempuri.org/Echo\"",
-                    "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\">" +
-                    "<soap:Body><Echo xmlns=\"http://tempuri.org/\"><text>hi</text></Echo></soap:Body></soap:Envelope>");
+                string response = PostEcho(Service, WebConfig, out site);
 
                 Assert.True(response.Contains("<EchoResult>echo hi</EchoResult>"), response);
                 string[] entries = File.ReadAllLines(Path.Combine(site, "soap.log"));
@@ -126,7 +133,7 @@ public class EchoService : WebService
                 Assert.Contains("<text>hi</text>", entries[0]);
                 Assert.StartsWith("Response  <?xml", entries[1]);
                 Assert.Contains("<EchoResult>echo hi</EchoResult>", entries[1]);
-                Assert.Matches(@"Starting Echo[\s\S]*Finished Echo \(\d+ms\)", File.ReadAllText(trace));
+                Assert.Matches(@"Starting Echo[\s\S]*Finished Echo \(\d+ms\)", File.ReadAllText(Path.Combine(site, "trace.log")));
             }
             finally
             {
@@ -137,18 +144,11 @@ public class EchoService : WebService
         [Fact]
         public void LoggingExtension_RegisteredByWebConfig_LogsTheCall()
         {
-            string site = Path.Combine(Path.GetTempPath(), "asmx-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(site, "bin"));
-            foreach (Assembly assembly in new[] { typeof(LoggingExtension).Assembly, typeof(AsmxHost).Assembly })
-                File.Copy(assembly.Location, Path.Combine(site, "bin", Path.GetFileName(assembly.Location)));
-            File.WriteAllText(Path.Combine(site, "Service.asmx"), Service.Replace(", Garvidor.Schedule.Web.LoggingExtension", ""));
-            File.WriteAllText(Path.Combine(site, "web.config"), string.Format(WebConfig.Replace(".TraceExtension,", ".LoggingExtension,"), Path.Combine(site, "trace.log")));
+            string site;
             try
             {
-                AsmxHost host = (AsmxHost)ApplicationHost.CreateApplicationHost(typeof(AsmxHost), "/", site);
-                string response = host.Post("Service.asmx", "\"http://tempuri.org/Echo\"",
-                    "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\">" +
-                    "<soap:Body><Echo xmlns=\"http://tempuri.org/\"><text>hi</text></Echo></soap:Body></soap:Envelope>");
+                string response = PostEcho(Service.Replace(", Garvidor.Schedule.Web.LoggingExtension", ""),
+                    WebConfig.Replace(".TraceExtension,", ".LoggingExtension,"), out site);
 
                 Assert.True(response.Contains("<EchoResult>echo hi</EchoResult>"), response);
                 Assert.Equal(2, File.ReadAllLines(Path.Combine(site, "soap.log")).Length);
