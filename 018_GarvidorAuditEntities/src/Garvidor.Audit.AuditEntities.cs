@@ -108,7 +108,7 @@ namespace Garvidor.AuditEntities
 				{strBuilder.Append(", Warnings");}
 				if((RepNotificationMask & 64) == 64)
 				{strBuilder.Append(", Failed"); }
-				buffer.Append(strBuilder.Replace(": , ", ": "));
+				buffer.Append(strBuilder);
 				
 				if((RepNotificationMask & 2) == 2)
 				{strBuilder1.Append("Authorised");}
@@ -118,7 +118,7 @@ namespace Garvidor.AuditEntities
 				{strBuilder1.Append(", Warnings");}
 				if((RepNotificationMask & 128) == 128)
 				{strBuilder1.Append(", Failed");}
-				buffer.Append(strBuilder1.Replace(": , ", ": "));
+				buffer.Append(strBuilder1);
 			}
 			// The work-provider headings begin with a period and space so they follow on from the
 			// repairer text in the same buffer.
@@ -134,7 +134,7 @@ namespace Garvidor.AuditEntities
 				{strBuilder2.Append(", Warnings");}
 				if((WpNotificationMask & 64) == 64)
 				{strBuilder2.Append(", Failed");}
-				buffer.Append(strBuilder2.Replace(": , ", ": "));
+				buffer.Append(strBuilder2);
 				
 				if((WpNotificationMask & 2) == 2)
 				{strBuilder3.Append("Authorised");}
@@ -144,9 +144,9 @@ namespace Garvidor.AuditEntities
 				{strBuilder3.Append(", Warnings");}
 				if((WpNotificationMask & 128) == 128)
 				{strBuilder3.Append(", Failed");}
-				buffer.Append(strBuilder3.Replace(": , ", ": "));
+				buffer.Append(strBuilder3);
 			}
-			return buffer.ToString() as string;
+			return buffer.Replace(": , ", ": ").ToString() as string;
 		}
 
 	}
