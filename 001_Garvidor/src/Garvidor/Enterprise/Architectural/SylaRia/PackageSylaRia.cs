@@ -363,16 +363,7 @@ namespace Garvidor.Enterprise.Architectural.SylaRia
                 OracleDataAdapter da = new OracleDataAdapter(dbCommand);
                 da.Fill(dt);
 
-                OracleConnection previousConn = orclConn;
-                orclConn = dbCommand.Connection;
-                try
-                {
-                    this.StandarizeDTColumnNames(ref dt);
-                }
-                finally
-                {
-                    orclConn = previousConn;
-                }
+                new PackageSylaRia(dbCommand.Connection).StandarizeDTColumnNames(ref dt);
             }
             catch (Exception ex)
             {
