@@ -365,8 +365,7 @@ namespace Garvidor.Enterprise.Business
         {
             int numberOfAPLDecimals = 2;
 
-            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfAPLDecimals))
-                numberOfAPLDecimals = 2;
+            numberOfAPLDecimals = ConfigManager.Get("NumberOfPriceDecimalPlaces", numberOfAPLDecimals);
             string recordCode = "000";
             string recordType = "0";
             string hasMutationFlag = string.Empty;
@@ -414,8 +413,7 @@ namespace Garvidor.Enterprise.Business
         {
             int numberOfAPLDecimals = 2;
 
-            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfAPLDecimals))
-                numberOfAPLDecimals = 2;
+            numberOfAPLDecimals = ConfigManager.Get("NumberOfPriceDecimalPlaces", numberOfAPLDecimals);
             string recordCode = "000";
             string recordType = "0";
 
@@ -457,8 +455,7 @@ namespace Garvidor.Enterprise.Business
         public List<K420Record> GetK420SingleRecords4Inpart(string output90String) {
             int numberOfAPLDecimals = 2;
 
-            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfAPLDecimals))
-                numberOfAPLDecimals = 2;
+            numberOfAPLDecimals = ConfigManager.Get("NumberOfPriceDecimalPlaces", numberOfAPLDecimals);
             string recordCode = "000";
             string recordType = "0";
 

@@ -552,8 +552,7 @@ namespace Garvidor.Enterprise.Business
         public List<K420Record> GetK420SingleRecords(string output90String)
         {
             int defaultDecimals = 2;
-            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out defaultDecimals))
-                defaultDecimals = 2;
+            defaultDecimals = ConfigManager.Get("NumberOfPriceDecimalPlaces", defaultDecimals);
 
             string rId = "000", rSubId = "0";
             List<K420Record> k420SingleRecords =
@@ -595,8 +594,7 @@ namespace Garvidor.Enterprise.Business
         public List<K420Record> GetK420SingleRecordsPackaged(string output90String)
         {
             int defaultDecimals = 2;
-            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out defaultDecimals))
-                defaultDecimals = 2;
+            defaultDecimals = ConfigManager.Get("NumberOfPriceDecimalPlaces", defaultDecimals);
 
             string rId = "000", rSubId = "0";
             List<K420Record> k420SingleRecords =
