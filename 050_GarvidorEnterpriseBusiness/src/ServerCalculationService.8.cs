@@ -517,11 +517,12 @@ namespace Garvidor.Enterprise.Business
                         {
                             if (mulitpK420Records.Exists(p => p.r420PartNumber.Trim() == (assessmentPart as ValidPart).PartNumber.Trim()))
                             {
-                                if (mulitpK420Records.Exists(p => p.r420PartNumber.Trim() == (assessmentPart as ValidPart).PartNumber.Trim() && p.r420GuideNumber.Trim() == (assessmentPart as ValidPart).GuideNumber.ToString().PadLeft(4, '0')))//Se agrego la condicion para revisar esta PFDC 5.16.49
+                                K420Record guideRecord = mulitpK420Records.Find(p => p.r420PartNumber.Trim() == (assessmentPart as ValidPart).PartNumber.Trim() && p.r420GuideNumber.Trim() == (assessmentPart as ValidPart).GuideNumber.ToString().PadLeft(4, '0'));
+                                if (guideRecord != null)//Se agrego la condicion para revisar esta PFDC 5.16.49
                                 {
-                                    if (mulitpK420Records.Find(p => p.r420PartNumber.Trim() == (assessmentPart as ValidPart).PartNumber.Trim() && p.r420GuideNumber.Trim() == (assessmentPart as ValidPart).GuideNumber.ToString().PadLeft(4, '0')).r420RepMatch)
+                                    if (guideRecord.r420RepMatch)
                                     {
-                                        (assessmentPart as ValidPart).AmountIndicator = mulitpK420Records.Find(p => p.r420PartNumber.Trim() == (assessmentPart as ValidPart).PartNumber.Trim() && p.r420GuideNumber.Trim() == (assessmentPart as ValidPart).GuideNumber.ToString().PadLeft(4, '0')).r420Indicator;
+                                        (assessmentPart as ValidPart).AmountIndicator = guideRecord.r420Indicator;
                                     }
                                 }
 
