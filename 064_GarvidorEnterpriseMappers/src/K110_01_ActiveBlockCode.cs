@@ -157,8 +157,7 @@ namespace Garvidor.Enterprise.Mappers
         public void DoMapping(Output90Mapper.MapDirection direction, AssessmentDocument assessment)
         {
             int currencyDecimalPlaces = 2;
-            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out currencyDecimalPlaces))
-                currencyDecimalPlaces = 2;
+            currencyDecimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
 
             ValidBlockCode ValidBlockCode;
             Calculation calculation = GetOrCreateCalculation(assessment);
@@ -209,8 +208,7 @@ namespace Garvidor.Enterprise.Mappers
             BlockCode retr = new BlockCode();
             BlockCode retr2 = new BlockCode();
             string checkBlockCode = string.Empty; 
-            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out decimalPlaces))
-                decimalPlaces = 2;
+            decimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
             int sparePartDigitsDecimalPlaces = 0;
             ConfigManager.TryGet<int>("NumberOfIDBCAdjustmentDecimalPlaces", out sparePartDigitsDecimalPlaces);
             int validBoxeIndex;

@@ -87,8 +87,7 @@ namespace Garvidor.Enterprise.Mappers
         public void DoMapping(Output90Mapper.MapDirection direction, AssessmentDocument assessment)
         {                       
             int adjustmentDecimals = 2;
-            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out adjustmentDecimals))
-                adjustmentDecimals = 2;
+            adjustmentDecimals = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
             Calculation calculation = GetOrCreateCalculation(assessment);
             for (int i = 0; i <= 7; i++)
             {
@@ -136,8 +135,7 @@ namespace Garvidor.Enterprise.Mappers
             string BlockCode = string.Empty;
             BlockCode handledBlockCode = new BlockCode();
             BlockCode applicableBlockCode = new BlockCode();
-            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out decimalPlaces))
-                decimalPlaces = 2;
+            decimalPlaces = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
             ConfigManager.TryGet("NumberOfIDBCAdjustmentDecimalPlaces", out idbcAdjustmentDecimals);
 
             if (subData.Substring(0, 3).Trim() == "")

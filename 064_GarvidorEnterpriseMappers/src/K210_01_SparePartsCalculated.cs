@@ -34,9 +34,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimals = 2;
-            int configuredDecimals;
-            if (ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out configuredDecimals))
-                numberOfDecimals = configuredDecimals;
+            numberOfDecimals = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
 
             spareParts = (Currency)ParseSignedNumber(data.Substring(18, 10), numberOfDecimals);
             totalAmountSpareParts = (Currency)ParseSignedNumber(data.Substring(28, 10), numberOfDecimals);

@@ -33,8 +33,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimals = 2;
-            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimals))
-                numberOfDecimals = 2;
+            numberOfDecimals = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
 
             sparePartsFlatRate = (Currency)ParseSignedNumber(data.Substring(18, 10), numberOfDecimals);
             totalAmountSpareParts = (Currency)ParseSignedNumber(data.Substring(28, 10), numberOfDecimals);

@@ -36,9 +36,8 @@ namespace Garvidor.Enterprise.Mappers
 
         public void Read(string data)
         {
-            int numberOfDecimals;
-            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimals))
-                numberOfDecimals = 2;
+            int numberOfDecimals = 2;
+            numberOfDecimals = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
 
             increaseFlatRatePercentage = ParseSignedNumber(data.Substring(18, 4), 1);
             increaseFlateRateAmount = (Currency)ParseSignedNumber(data.Substring(22, 10), numberOfDecimals);

@@ -30,9 +30,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int currenyDecimalPlaces = 2;
-            int configuredDecimalPlaces;
-            if (ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out configuredDecimalPlaces))
-                currenyDecimalPlaces = configuredDecimalPlaces;
+            currenyDecimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
 
             sundryParts[0] = ReadSundryParts(data.Substring(18, 14), currenyDecimalPlaces);
             sundryParts[1] = ReadSundryParts(data.Substring(32, 14), currenyDecimalPlaces);

@@ -24,8 +24,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int currenyDecimalPlaces = 2;
-            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out currenyDecimalPlaces))
-                currenyDecimalPlaces = 2;
+            currenyDecimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
 
             sundryPartsMaterial = (Currency)BaseOutput90Record.ParseSignedNumber(data.Substring(18, 10), currenyDecimalPlaces);
             sundryPartsMaterialLabour = BaseOutput90Record.ParseUnsignedNumber(data.Substring(28, 4), 1);

@@ -25,8 +25,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int decimalPlaces = 2;
-            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out decimalPlaces))
-                decimalPlaces = 2;
+            decimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
             
             transportationCosts = ParseSignedNumber(data.Substring(18, 10), decimalPlaces);
 

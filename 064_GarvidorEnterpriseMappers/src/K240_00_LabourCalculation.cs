@@ -24,8 +24,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int currenyDecimalPlaces = 2;
-            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out currenyDecimalPlaces))
-                currenyDecimalPlaces = 2;
+            currenyDecimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
 
             LabourOutputBlock[0] = ReadLabourCalculation(data.Substring(22, 32), currenyDecimalPlaces);
             LabourOutputBlock[1] = ReadLabourCalculation(data.Substring(54, 32), currenyDecimalPlaces);

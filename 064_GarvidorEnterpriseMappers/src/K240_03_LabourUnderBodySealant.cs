@@ -36,8 +36,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int currenyDecimalPlaces = 2;
-            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out currenyDecimalPlaces))
-                currenyDecimalPlaces = 2;
+            currenyDecimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
 
             timeBase = (int)ParseUnsignedNumber(data.Substring(18, 4), 0);
             labourRate1 = (Currency)BaseOutput90Record.ParseSignedNumber(data.Substring(22, 10), currenyDecimalPlaces);

@@ -24,8 +24,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int decimalPlaces = 2;
-            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out decimalPlaces))
-                decimalPlaces = 2;
+            decimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
             
             LabourOutputBlock[0] = ReadLabourCalculation(data.Substring(22, 32), decimalPlaces);
             LabourOutputBlock[1] = ReadLabourCalculation(data.Substring(54, 32), decimalPlaces);

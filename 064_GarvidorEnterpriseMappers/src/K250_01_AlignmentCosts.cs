@@ -34,11 +34,8 @@ namespace Garvidor.Enterprise.Mappers
 
     public void Read(string data)
     {
-      int currencyDecimalPalces;
-      if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out currencyDecimalPalces))
-      {
-        currencyDecimalPalces = 2;
-      }
+      int currencyDecimalPalces = 2;
+      currencyDecimalPalces = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
 
       AlignmentFlatRate = (Currency)ParseSignedNumber(data.Substring(18, 10), currencyDecimalPalces);
       UpholsertyWork = (Currency)ParseSignedNumber(data.Substring(28, 10), currencyDecimalPalces);

@@ -40,9 +40,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimals = 2;
-            int configuredDecimals;
-            if (ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out configuredDecimals))
-                numberOfDecimals = configuredDecimals;
+            numberOfDecimals = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
 
             timeBasis = BaseOutput90Record.ParseInteger(data.Substring(18, 4));
             paintLabourRate1 = ParseSignedNumber(data.Substring(22, 10), numberOfDecimals);

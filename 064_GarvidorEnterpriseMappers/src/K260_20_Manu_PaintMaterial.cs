@@ -37,8 +37,7 @@ namespace Garvidor.Enterprise.Mappers
     public void Read(string data)
     {
       int currencyDecimalPalces = 2;
-      if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out currencyDecimalPalces))
-        currencyDecimalPalces = 2;
+      currencyDecimalPalces = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
 
       paintMaterialFactor = (Currency)ParseSignedNumber(data.Substring(18, 10), currencyDecimalPalces);
       numberWU = ParseSignedNumber(data.Substring(28, 6), 1);

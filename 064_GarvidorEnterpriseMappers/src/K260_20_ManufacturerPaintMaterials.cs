@@ -35,8 +35,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimals = 2;
-            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimals))
-                numberOfDecimals = 2;
+            numberOfDecimals = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
 
             paintMaterialFactor = ParseSignedNumber(data.Substring(18, 10), 2);
             numberWU = ParseSignedNumber(data.Substring(28, 6), 1);

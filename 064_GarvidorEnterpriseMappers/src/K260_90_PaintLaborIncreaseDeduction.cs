@@ -33,8 +33,7 @@ namespace Garvidor.Enterprise.Mappers
     public void Read(string data)
     {
       int currencyDecimalPalces = 2;
-      if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out currencyDecimalPalces))
-        currencyDecimalPalces = 2;
+      currencyDecimalPalces = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
 
       amountPaintMaterialDeduction = (Currency)ParseSignedNumber(data.Substring(67, 10), currencyDecimalPalces);
       amountPaintMaterialIncrease = (Currency)ParseSignedNumber(data.Substring(81, 10), currencyDecimalPalces);

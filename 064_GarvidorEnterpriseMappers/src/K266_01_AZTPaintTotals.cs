@@ -36,8 +36,7 @@ namespace Garvidor.Enterprise.Mappers
     public void Read(string data)
     {
       int currencyDecimalPalces = 2;
-      if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out currencyDecimalPalces))
-        currencyDecimalPalces = 2;
+      currencyDecimalPalces = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
 
       paintTimeCostsTotal = (Currency)ParseSignedNumber(data.Substring(18, 10), currencyDecimalPalces);
       materialCostsTotal = (Currency)ParseSignedNumber(data.Substring(28, 10), currencyDecimalPalces);

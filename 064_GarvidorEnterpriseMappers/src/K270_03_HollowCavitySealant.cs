@@ -34,8 +34,7 @@ namespace Garvidor.Enterprise.Mappers
     public void Read(string data)
     {
       int currencyDecimalPalces = 2;
-      if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out currencyDecimalPalces))
-        currencyDecimalPalces = 2;
+      currencyDecimalPalces = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
       
       timeBasis = int.Parse(data.Substring(18,4));
 

@@ -35,8 +35,7 @@ namespace Garvidor.Enterprise.Mappers
     public void Read(string data)
     {
       int currencyDecimalPalces = 2;
-      if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out currencyDecimalPalces))
-        currencyDecimalPalces = 2;
+      currencyDecimalPalces = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
 
       repairCostsWithoutVAT = (Currency)ParseSignedNumber(data.Substring(18, 10), currencyDecimalPalces);
       vatPercentage = ParseUnsignedNumber(data.Substring(28, 4), 1);

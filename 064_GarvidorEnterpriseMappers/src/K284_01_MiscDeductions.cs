@@ -42,8 +42,7 @@ namespace Garvidor.Enterprise.Mappers
     public void Read(string data)
     {
       int currencyDecimalPalces = 2;
-      if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out currencyDecimalPalces))
-        currencyDecimalPalces = 2;
+      currencyDecimalPalces = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
 
       nfoDeductionSparePartsPercentage = ParseUnsignedNumber(data.Substring(18, 4), 1);
       nfoDeductionSparePartsAmount = (Currency)ParseSignedNumber(data.Substring(22, 10), currencyDecimalPalces);

@@ -35,8 +35,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int p = 2;
-            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out p))
-                p = 2;
+            p = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
 
             idBlockCodePercentage = ParseUnsignedNumber(data.Substring(18, 5), 2);
             idBlockCodeAmount = (Currency) ParseSignedNumber(data.Substring(23, 10), p);

@@ -33,8 +33,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int p = 2;
-            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out p))
-                p = 2;
+            p = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
 
             totalAmountWithoutVAT = (Currency) ParseSignedNumber(data.Substring(18, 10), p);
             vatTotalPercentage = ParseUnsignedNumber(data.Substring(28, 4), 1);

@@ -37,8 +37,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int p = 2;
-            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out p))
-                p = 2;
+            p = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
             repairMethod = data.Substring(18, 3);
             guideNumber = data.Substring(21, 4);
             repairText = FormatHelper.FixEncoding(data.Substring(25, 20));

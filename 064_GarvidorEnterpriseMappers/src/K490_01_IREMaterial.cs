@@ -33,9 +33,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int p = 2;
-            int configuredDecimals;
-            if (ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out configuredDecimals))
-                p = configuredDecimals;
+            p = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
 
             repairMethod = data.Substring(18, 3);
             guideNumber = data.Substring(21, 4);

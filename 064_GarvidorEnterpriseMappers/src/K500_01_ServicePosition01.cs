@@ -39,7 +39,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int decimals = 2;
-            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out decimals)) decimals = 2;
+            decimals = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
             this.repairMethod = data.Substring(18, 3);
             this.guideNumber = data.Substring(21, 4);
             this.serviceDescription = FormatHelper.FixEncoding(data.Substring(25, 20));

@@ -34,8 +34,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numOfPriceDecimalPlaces = 2;
-            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numOfPriceDecimalPlaces))
-                numOfPriceDecimalPlaces = 2;
+            numOfPriceDecimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
 
             compositeCode = data.Substring(18, 2);
             compositeDescription = FormatHelper.FixEncoding(data.Substring(25, 40));

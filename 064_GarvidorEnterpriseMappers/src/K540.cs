@@ -30,8 +30,7 @@ namespace Garvidor.Enterprise.Mappers
         {
             base.Read(data);
             int numOfPriceDecimalPlaces = 2;
-            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numOfPriceDecimalPlaces))
-                numOfPriceDecimalPlaces = 2;
+            numOfPriceDecimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
 
             sparePartPrice = (Currency)ParseSignedNumber(data.Substring(82, 10), numOfPriceDecimalPlaces);
             sparePartWuNet = ParseSignedNumber(data.Substring(92, 6), 1);
@@ -140,8 +139,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numOfPriceDecimalPlaces = 2;
-            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numOfPriceDecimalPlaces))
-                numOfPriceDecimalPlaces = 2;
+            numOfPriceDecimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
 
             this.repairMethod = data.Substring(18, 3);
             this.guideNumber = data.Substring(21, 4);

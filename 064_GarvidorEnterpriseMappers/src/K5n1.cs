@@ -40,9 +40,7 @@ namespace Garvidor.Enterprise.Mappers
         public virtual void Read(string data)
         {
             int numOfPriceDecimalPlaces = 2;
-            int configuredDecimalPlaces;
-            if (ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out configuredDecimalPlaces))
-                numOfPriceDecimalPlaces = configuredDecimalPlaces;
+            numOfPriceDecimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
 
             repairMethod = data.Substring(18, 3);
             guideNumber = data.Substring(21, 4);
@@ -180,9 +178,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numOfPriceDecimalPlaces = 2;
-            int configuredDecimalPlaces;
-            if (ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out configuredDecimalPlaces))
-                numOfPriceDecimalPlaces = configuredDecimalPlaces;
+            numOfPriceDecimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
                        
             repairText = FormatHelper.FixEncoding(data.Substring(25, 20));
             partsDescription = FormatHelper.FixEncoding(data.Substring(45, 18));

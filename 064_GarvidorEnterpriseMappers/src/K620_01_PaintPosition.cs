@@ -54,9 +54,7 @@ namespace Garvidor.Enterprise.Mappers
         {
             //here parse all needed data.
             int numberOfPriceDecimalPlaces = 2;
-            int configuredPriceDecimalPlaces;
-            if (ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out configuredPriceDecimalPlaces))
-                numberOfPriceDecimalPlaces = configuredPriceDecimalPlaces;
+            numberOfPriceDecimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
             //A repair method
             repairMethod = data.Substring(18, 3);
             //A guide number

@@ -52,8 +52,7 @@ namespace Garvidor.Enterprise.Mappers
         {
             //here parse all needed data.
             int numberOfPriceDecimalPlaces = 2;
-            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numberOfPriceDecimalPlaces))
-                numberOfPriceDecimalPlaces = 2;
+            numberOfPriceDecimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
             //A paintRepairMethod
             paintRepairMethod = data.Substring(18, 3);
             //A	guideNumber                   

@@ -45,8 +45,7 @@ namespace Garvidor.Enterprise.Mappers
         {
             //here parse all needed data.
             int numberOfPriceDecimalPlaces = 2;
-            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numberOfPriceDecimalPlaces))
-                numberOfPriceDecimalPlaces = 2;
+            numberOfPriceDecimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
             //A compositeDescription
             compositeDescription = FormatHelper.FixEncoding(data.Substring(25, 40));
             //A labourPositionNumber

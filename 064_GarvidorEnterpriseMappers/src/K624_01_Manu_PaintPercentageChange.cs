@@ -46,8 +46,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfPriceDecimalPlaces = 2;
-            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numberOfPriceDecimalPlaces))
-                numberOfPriceDecimalPlaces = 2;
+            numberOfPriceDecimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
             //A paintDescription1
             paintDescription1 = FormatHelper.FixEncoding(data.Substring(25, 20));
             //A paintDescription2              

@@ -51,8 +51,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {          
             int numberOfPriceDecimalPlaces = 2;
-            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out numberOfPriceDecimalPlaces))
-                numberOfPriceDecimalPlaces = 2;
+            numberOfPriceDecimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
             //A materialConstantInPercentage
             materialConstantInPercentage = ParseUnsignedNumber(data.Substring(18, 4), 1);
             //A materialConstantsAmount

@@ -32,8 +32,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int decimalPlaces = 2;
-            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out decimalPlaces))
-                decimalPlaces = 2;
+            decimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
 
             paintTimeWUSheetMetal = ParseSignedNumber(data.Substring(18, 6), 1);
             paintTimeWUSheetMetalChanged = ParseSignedNumber(data.Substring(24, 6), 1);

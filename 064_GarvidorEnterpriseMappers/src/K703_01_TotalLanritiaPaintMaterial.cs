@@ -28,8 +28,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int decimalPlaces = 2;
-            if (!ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out decimalPlaces))
-                decimalPlaces = 2;
+            decimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", 2);
 
             paintMaterialSheetMetalTotal = ParseSignedNumber(data.Substring(28, 10), decimalPlaces);
             paintMaterialPlasticTotal = ParseSignedNumber(data.Substring(48, 10), decimalPlaces);

@@ -32,8 +32,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int decimals = 2;
-            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out decimals))
-                decimals = 2;
+            decimals = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
             RepairMethod = data.Substring(18, 3);
             GuideNumber = data.Substring(21, 4);
             Description = FormatHelper.FixEncoding(data.Substring(25, 20));

@@ -118,8 +118,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimalPlaces = 2;
-            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimalPlaces))
-                numberOfDecimalPlaces = 2;
+            numberOfDecimalPlaces = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
 
             repairMethod = data.Substring(18, 3);
             guideNumber = data.Substring(21, 4);
@@ -203,8 +202,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimalPlaces = 2;
-            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimalPlaces))
-                numberOfDecimalPlaces = 2;
+            numberOfDecimalPlaces = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
 
             repairMethod = data.Substring(18, 3);
             guideNumber = data.Substring(21, 4);
@@ -401,8 +399,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimalPlaces = 2;
-            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimalPlaces))
-                numberOfDecimalPlaces = 2;
+            numberOfDecimalPlaces = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
             paintTimeWu = ParseSignedNumber(data.Substring(18, 6), 1);
             preparationForPaint = ParseSignedNumber(data.Substring(24, 6), 1);
             preparationInCaseofPrepainted = ParseSignedNumber(data.Substring(30, 6), 1);
@@ -505,8 +502,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimalPlaces = 2;
-            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimalPlaces))
-                numberOfDecimalPlaces = 2;
+            numberOfDecimalPlaces = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
 
             newPartPaintArea = ParseSignedNumber(data.Substring(18, 6), 0);
             newPartPaintPrice = ParseSignedNumber(data.Substring(24, 10), numberOfDecimalPlaces);
@@ -566,8 +562,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimalPlaces = 2;
-            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimalPlaces))
-                numberOfDecimalPlaces = 2;
+            numberOfDecimalPlaces = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
 
             plasticLE1NewPartPaintPrice = ParseSignedNumber(data.Substring(18, 10), numberOfDecimalPlaces);
             plasticLE2NewPartPaintPrice = ParseSignedNumber(data.Substring(28, 10), numberOfDecimalPlaces);
@@ -635,8 +630,7 @@ namespace Garvidor.Enterprise.Mappers
         public void Read(string data)
         {
             int numberOfDecimalPlaces = 2;
-            if (!ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out numberOfDecimalPlaces))
-                numberOfDecimalPlaces = 2;
+            numberOfDecimalPlaces = ConfigManager.Get("NumberOfPriceDecimalPlaces", 2);
 
             prepTimeSpotPaintWU = ParseSignedNumber(data.Substring(18, 6), 1);             
             matConstSpotPaintAmt = ParseSignedNumber(data.Substring(24, 10), numberOfDecimalPlaces); 

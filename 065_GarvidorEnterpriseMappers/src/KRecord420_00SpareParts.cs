@@ -58,8 +58,7 @@ namespace Garvidor.Enterprise.Mappers
             String dataString = output90String;
 
             // to get the number of decimal places that calculation results should return
-            if (!ConfigManager.TryGet<Int32>("NumberOfPriceDecimalPlaces", out decimalPlacesInOutput))
-                decimalPlacesInOutput = 2;
+            decimalPlacesInOutput = ConfigManager.Get<Int32>("NumberOfPriceDecimalPlaces", 2);
 
             foreach (Match match in Regex.Matches(dataString, keyWord))
             {

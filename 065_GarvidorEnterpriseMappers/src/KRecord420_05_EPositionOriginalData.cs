@@ -43,9 +43,7 @@ namespace Garvidor.Enterprise.Mappers
             String dataString = output90String;
 
             // to get the number of decimal places that calculation results should return
-            Int32 configuredDecimalPlaces;
-            if (ConfigManager.TryGet<Int32>("NumberOfPriceDecimalPlaces", out configuredDecimalPlaces))
-                decimalPlacesInOutput = configuredDecimalPlaces;
+            decimalPlacesInOutput = ConfigManager.Get<Int32>("NumberOfPriceDecimalPlaces", 2);
 
             foreach (Match match in Regex.Matches(dataString, keyWord))
             {

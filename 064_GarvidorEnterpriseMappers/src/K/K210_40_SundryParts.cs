@@ -26,13 +26,9 @@ namespace Garvidor.Enterprise.Mappers.K
         public void Read(string data)
         {
             int moneyDp = 2;
-            int configuredDp;
 
-            if (Garvidor.Common.Configuration.ConfigManager.TryGet<int>
-                ("NumberOfPriceDecimalPlaces", out configuredDp))
-            {
-                moneyDp = configuredDp;
-            }
+            moneyDp = Garvidor.Common.Configuration.ConfigManager.Get<int>
+                ("NumberOfPriceDecimalPlaces", 2);
 
             this.sundryPartsPercentage = ParseUnsignedNumber(data.Substring(18, 4), 1);
             this.sundryPartsAmount = (Currency)ParseSignedNumber(data.Substring(22, 10), moneyDp);

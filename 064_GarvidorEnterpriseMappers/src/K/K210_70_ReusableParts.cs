@@ -27,9 +27,8 @@ namespace Garvidor.Enterprise.Mappers.K
         {
             int moneyDp = 2;
 
-            if (!Garvidor.Common.Configuration.ConfigManager.TryGet<int>
-                ("NumberOfPriceDecimalPlaces", out moneyDp))
-                moneyDp = 2;
+            moneyDp = Garvidor.Common.Configuration.ConfigManager.Get<int>
+                ("NumberOfPriceDecimalPlaces", 2);
 
             deductionReusableParts = (Currency)ParseSignedNumber(data.Substring(18, 10), moneyDp);
             deductionReusablePartsPartialBodyShell = (Currency)ParseSignedNumber(data.Substring(28, 10), moneyDp);

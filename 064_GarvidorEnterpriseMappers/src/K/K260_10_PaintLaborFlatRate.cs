@@ -23,10 +23,8 @@ namespace Garvidor.Enterprise.Mappers.K
         {
             int moneyDp = 2;
 
-            int configuredDp;
-            if (Garvidor.Common.Configuration.ConfigManager.TryGet<int>
-                ("NumberOfPriceDecimalPlaces", out configuredDp))
-                moneyDp = configuredDp;
+            moneyDp = Garvidor.Common.Configuration.ConfigManager.Get<int>
+                ("NumberOfPriceDecimalPlaces", 2);
 
             this.amount = (Currency)ParseSignedNumber(data.Substring(45, 10), moneyDp);
         }

@@ -26,9 +26,8 @@ namespace Garvidor.Enterprise.Mappers.K
         {
             int moneyDp = 2;
 
-            if (!Garvidor.Common.Configuration.ConfigManager.TryGet<int>
-                ("NumberOfPriceDecimalPlaces", out moneyDp))
-                moneyDp = 2;
+            moneyDp = Garvidor.Common.Configuration.ConfigManager.Get<int>
+                ("NumberOfPriceDecimalPlaces", 2);
 
             wasteDisposalPctOfPaintMaterial = ParseUnsignedNumber(data.Substring(43, 5), 2);
             wasteDisposalCostAsPctOfPaintMaterial = (Currency)ParseSignedNumber(data.Substring(48, 10), moneyDp);

@@ -48,9 +48,8 @@ namespace Garvidor.Enterprise.Mappers.K
         {
             int moneyDp = 2;
 
-            if (!Garvidor.Common.Configuration.ConfigManager.TryGet<int>
-                ("NumberOfPriceDecimalPlaces", out moneyDp))
-                moneyDp = 2;
+            moneyDp = Garvidor.Common.Configuration.ConfigManager.Get<int>
+                ("NumberOfPriceDecimalPlaces", 2);
 
             this.code = data.Substring(0, 18);
             this.repairMethod = data.Substring(18, 3);

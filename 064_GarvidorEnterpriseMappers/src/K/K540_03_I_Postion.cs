@@ -35,9 +35,8 @@ namespace Garvidor.Enterprise.Mappers.K
         {
             int moneyDp = 2;
 
-            if (!Garvidor.Common.Configuration.ConfigManager.TryGet<int>
-                ("NumberOfPriceDecimalPlaces", out moneyDp))
-                moneyDp = 2;
+            moneyDp = Garvidor.Common.Configuration.ConfigManager.Get<int>
+                ("NumberOfPriceDecimalPlaces", 2);
 
             repairText = FormatHelper.FixEncoding(data.Substring(25, 20));
             partsDescription = FormatHelper.FixEncoding(data.Substring(45, 18));
