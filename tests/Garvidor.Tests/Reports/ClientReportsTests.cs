@@ -104,13 +104,18 @@ namespace Garvidor.Tests.Reports
             }
         }
 
-        private static string Report(Func<AEPersistence, MemoryStream> generate)
+        // The document printed alone through a definition with this body.
+        private static string Print(AssessmentDocument document, string body)
         {
+            ClientReportsData data = new ClientReportsData(null, document);
+            data.Definition = NewDefinition(body);
+            ClientReports reports = new ClientReports();
+            reports.ReportDataDocuments.Add(data);
             CultureInfo culture = Thread.CurrentThread.CurrentCulture, uiCulture = Thread.CurrentThread.CurrentUICulture;
             try
             {
                 using (AEPersistence p = new AEPersistence())
-                    return Text(generate(p));
+                    return Text(reports.GeneratePDFReport(data, false, p));
             }
             finally
             {
@@ -131,12 +136,8 @@ namespace Garvidor.Tests.Reports
                 ((ValidPart)calculation.Part[i]).Amount = 10 * (i + 1);
                 ((ValidPart)calculation.Part[i]).BettermentDeductionPcnt = 1;
             }
-            ClientReportsData data = new ClientReportsData(null, document);
-            data.Definition = NewDefinition("<p>Betterment $BettermentTotal</p>");
-            ClientReports reports = new ClientReports();
-            reports.ReportDataDocuments.Add(data);
 
-            Assert.Contains("Betterment EUR0.30", Report(p => reports.GeneratePDFReport(data, false, p)));
+            Assert.Contains("Betterment EUR0.30", Print(document, "<p>Betterment $BettermentTotal</p>"));
         }
 
         [Fact]
@@ -145,12 +146,8 @@ namespace Garvidor.Tests.Reports
             AssessmentDocument document = NewAssessment("CR" + Guid.NewGuid().ToString("N").Substring(0, 8));
             // the FIR number carries the deductible: type FF (fixed, after VAT) at 3, the amount 50 at 9
             ((Assessment)document.Root).Claim.FIRNumber = "ABCFF0000" + "0000050" + "00000000000000";
-            ClientReportsData data = new ClientReportsData(null, document);
-            data.Definition = NewDefinition("#!FINAL_TOTALS!#");
-            ClientReports reports = new ClientReports();
-            reports.ReportDataDocuments.Add(data);
 
-            Assert.Contains("EUR50.00", Report(p => reports.GeneratePDFReport(data, false, p)));
+            Assert.Contains("EUR50.00", Print(document, "#!FINAL_TOTALS!#"));
         }
 
         [Fact]
@@ -162,12 +159,8 @@ namespace Garvidor.Tests.Reports
             part.GuideNumber = 340;
             part.ErrorCode = "LA";
             part.RepairMethod = RepairMethodEnum.Renew_E;
-            ClientReportsData data = new ClientReportsData(null, document);
-            data.Definition = NewDefinition("<table><tr><td>Guide numbers</td></tr>$GuideNumbers</table>");
-            ClientReports reports = new ClientReports();
-            reports.ReportDataDocuments.Add(data);
 
-            Assert.Contains("E 340 Renew", Report(p => reports.GeneratePDFReport(data, false, p)));
+            Assert.Contains("E 340 Renew", Print(document, "<table><tr><td>Guide numbers</td></tr>$GuideNumbers</table>"));
         }
 
         [Fact]
@@ -175,12 +168,8 @@ namespace Garvidor.Tests.Reports
         {
             AssessmentDocument document = NewAssessment("CR" + Guid.NewGuid().ToString("N").Substring(0, 8));
             ((Vehicle)((Assessment)document.Root).AddAssociated("Vehicle")).Odometer = 48250;
-            ClientReportsData data = new ClientReportsData(null, document);
-            data.Definition = NewDefinition("<p>Mileage $MileageText</p>");
-            ClientReports reports = new ClientReports();
-            reports.ReportDataDocuments.Add(data);
 
-            Assert.Contains("Mileage 48250 mls", Report(p => reports.GeneratePDFReport(data, false, p)));
+            Assert.Contains("Mileage 48250 mls", Print(document, "<p>Mileage $MileageText</p>"));
         }
 
         [Fact]
@@ -196,12 +185,8 @@ namespace Garvidor.Tests.Reports
                 tyre.Position = "SP" + axle;
                 tyre.TreadDepth = 4.5;
             }
-            ClientReportsData data = new ClientReportsData(null, document);
-            data.Definition = NewDefinition("<p>Tyres</p>$TyreTable");
-            ClientReports reports = new ClientReports();
-            reports.ReportDataDocuments.Add(data);
 
-            Assert.Contains("Spares", Report(p => reports.GeneratePDFReport(data, false, p)));
+            Assert.Contains("Spares", Print(document, "<p>Tyres</p>$TyreTable"));
         }
 
         [Fact]
