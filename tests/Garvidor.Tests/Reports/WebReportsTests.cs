@@ -36,6 +36,26 @@ namespace Garvidor.Tests.Reports
             }
         }
 
+        // The documents printed through a MOBILEFULL definition with this body, as the words of the PDF.
+        private static string Render(string body, params AssessmentDocument[] documents)
+        {
+            ReportDefinition definition = new ReportDefinition();
+            definition.ReportCode = "MOBILEFULL";
+            ((ReportStyleSheet)definition.AddAssociated("ReportStyleSheet")).StyleSheet = "td { color: black; }";
+            ReportElement element = (ReportElement)definition.AddAssociated("ReportElement");
+            element.SequenceNumber = 1;
+            SystemReport report = (SystemReport)element.AddAssociated("SystemReport");
+            report.ReportCode = "M_BODY";
+            report.BodyTemplate = body;
+            ReportsBuilder builder = new ReportsBuilder(Guid.Empty);
+            foreach (AssessmentDocument document in documents)
+                builder.DataDocuments.Add(new Garvidor.Enterprise.Common.WebReports.ClientReportsData(null, document) { Definition = definition });
+            builder.ReportCode = definition.ReportCode;
+
+            using (PdfDocument pdf = PdfDocument.Open(builder.GeneratePdfReport(true).ToArray()))
+                return string.Join(" ", pdf.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text));
+        }
+
         [Fact]
         public void ReportServices_Save_StoresTheReportUnderTheNextNumberOfItsAssessment()
         {
@@ -131,39 +151,16 @@ namespace Garvidor.Tests.Reports
             ((GeneralCosts)calculation.AddAssociated("GeneralCosts")).RepairCostAmt = 850.5;
             ((CurrencyDefinition)assessment.AddAssociated("CurrencyDefinition")).Symbol = "EUR";
 
-            ReportDefinition definition = new ReportDefinition();
-            definition.ReportCode = "MOBILEFULL";
-            ((ReportStyleSheet)definition.AddAssociated("ReportStyleSheet")).StyleSheet = "td { color: black; }";
-            ReportElement element = (ReportElement)definition.AddAssociated("ReportElement");
-            element.SequenceNumber = 1;
-            SystemReport report = (SystemReport)element.AddAssociated("SystemReport");
-            report.ReportCode = "M_BODY";
-            report.BodyTemplate = "#!FINAL_TOTALS!#";
-            ReportsBuilder builder = new ReportsBuilder(Guid.Empty);
-            builder.DataDocuments.Add(new Garvidor.Enterprise.Common.WebReports.ClientReportsData(null, document) { Definition = definition });
-            builder.ReportCode = definition.ReportCode;
-
-            string text;
-            using (PdfDocument pdf = PdfDocument.Open(builder.GeneratePdfReport(true).ToArray()))
-                text = string.Join(" ", pdf.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text));
-            Assert.Contains("EUR50.00", text);
+            Assert.Contains("EUR50.00", Render("#!FINAL_TOTALS!#", document));
         }
 
         [Fact]
         public void GeneratePdfReport_PrintsEachDocumentWithItsOwnPriceList()
         {
-            ReportDefinition definition = new ReportDefinition();
-            definition.ReportCode = "MOBILEFULL";
-            ((ReportStyleSheet)definition.AddAssociated("ReportStyleSheet")).StyleSheet = "td { color: black; }";
-            ReportElement element = (ReportElement)definition.AddAssociated("ReportElement");
-            element.SequenceNumber = 1;
-            SystemReport report = (SystemReport)element.AddAssociated("SystemReport");
-            report.ReportCode = "M_BODY";
-            report.BodyTemplate = "<p>Prices !#PSUPPLIER#!</p>";
-            ReportsBuilder builder = new ReportsBuilder(Guid.Empty);
-            builder.ReportCode = definition.ReportCode;
-            foreach (string indicator in new[] { "PL1", "PL2" })
+            AssessmentDocument[] documents = new AssessmentDocument[2];
+            for (int i = 0; i < 2; i++)
             {
+                string indicator = "PL" + (i + 1);
                 AssessmentDocument document = new AssessmentDocument();
                 Assessment assessment = (Assessment)document.Root;
                 assessment.AssessmentNumber = "WR" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -174,12 +171,10 @@ namespace Garvidor.Tests.Reports
                 PartSupplier priceList = (PartSupplier)assessment.AddAssociated("PriceList");
                 priceList.Indicator = indicator;
                 priceList.Description = "Catalogue" + indicator;
-                builder.DataDocuments.Add(new Garvidor.Enterprise.Common.WebReports.ClientReportsData(null, document) { Definition = definition });
+                documents[i] = document;
             }
 
-            string text;
-            using (PdfDocument pdf = PdfDocument.Open(builder.GeneratePdfReport(true).ToArray()))
-                text = string.Join(" ", pdf.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text));
+            string text = Render("<p>Prices !#PSUPPLIER#!</p>", documents);
             Assert.Contains("Prices PL1 = CataloguePL1", text);
             Assert.Contains("Prices PL2 = CataloguePL2", text);
         }
