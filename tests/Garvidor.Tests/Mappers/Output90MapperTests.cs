@@ -121,15 +121,10 @@ namespace Garvidor.Tests.Mappers
         [Fact]
         public void Read_KeepsTheCentsOfAPartWithoutGuideNumber()
         {
-            string output90 = Record("42000101", 18, "E  ", 25, "CLIP                ", 45, "N0123456          ", 63, "000001250 ", 115, "00100 ")
-                + "\r\n" + Record("29000101");
-            AssessmentDocument document = new AssessmentDocument();
-            document.Root.AddAssociated("Claim");
+            Calculation calculation = ReadFull(new AssessmentDocument(),
+                Record("42000101", 18, "E  ", 25, "CLIP                ", 45, "N0123456          ", 63, "000001250 ", 115, "00100 "));
 
-            new Output90Mapper().Read(document, new MemoryStream(Encoding.UTF8.GetBytes(output90)), Output90Mapper.MapFlags.Full,
-                Output90Mapper.ValueToUseForDeductibles.ComercialValue);
-
-            ValidPart part = Assert.IsType<ValidPart>(Assert.Single(document.Root.DamageEstimate.Calculation[0].Part));
+            ValidPart part = Assert.IsType<ValidPart>(Assert.Single(calculation.Part));
             Assert.Equal(0, part.GuideNumber);
             Assert.Equal(12.5m, (decimal)part.Amount);
         }
@@ -138,28 +133,17 @@ namespace Garvidor.Tests.Mappers
         public void Read_CountsBothManufacturerPaintAmountsInThePaintLabour()
         {
             // K260/01: paint amount 1 of 100.00 and paint amount 2 of 50.00
-            string output90 = Record("26000101", 44, "000010000 ", 76, "000005000 ") + "\r\n" + Record("29000101");
-            AssessmentDocument document = new AssessmentDocument();
-            document.Root.AddAssociated("Claim");
+            Calculation calculation = ReadFull(new AssessmentDocument(), Record("26000101", 44, "000010000 ", 76, "000005000 "));
 
-            new Output90Mapper().Read(document, new MemoryStream(Encoding.UTF8.GetBytes(output90)), Output90Mapper.MapFlags.Full,
-                Output90Mapper.ValueToUseForDeductibles.ComercialValue);
-
-            Calculation calculation = document.Root.DamageEstimate.Calculation[0];
             Assert.Equal(150m, (decimal)calculation.PaintCosts.LabourPaintAmt);
         }
 
         [Fact]
         public void Read_AddsTheReusablePaintPosition()
         {
-            string output90 = Record("66800101", 18, "L  ", 21, "0123", 25, "BUMPER REAR         ") + "\r\n" + Record("29000101");
-            AssessmentDocument document = new AssessmentDocument();
-            document.Root.AddAssociated("Claim");
+            Calculation calculation = ReadFull(new AssessmentDocument(), Record("66800101", 18, "L  ", 21, "0123", 25, "BUMPER REAR         "));
 
-            new Output90Mapper().Read(document, new MemoryStream(Encoding.UTF8.GetBytes(output90)), Output90Mapper.MapFlags.Full,
-                Output90Mapper.ValueToUseForDeductibles.ComercialValue);
-
-            Paint paint = Assert.Single(document.Root.DamageEstimate.Calculation[0].CalculationItem.OfType<Paint>());
+            Paint paint = Assert.Single(calculation.CalculationItem.OfType<Paint>());
             Assert.Equal(123, paint.GuideNumber);
             Assert.Equal("BUMPER REAR", paint.DescriptionText.Trim());
         }
