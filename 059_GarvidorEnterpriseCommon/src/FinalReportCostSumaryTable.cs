@@ -51,6 +51,7 @@ namespace Garvidor.Enterprise.Common
                 FirstAuthTodaysCalculation = _FirstAuthAssessment.DamageEstimate.Calculation.FindEntity("CalculationType", CalculationTypeEnum.Normal);
 
             }
+            string firstAuthCurrencySymbol = FirstAuthTodaysCalculation != null ? currencySymbol : string.Empty;
             costHtml.Append("<table class='InfoText' border='0' cellpadding='1' cellspacing='0' style='border-collapse: collapse' bordercolor='#111111' width='100%' >");
             costHtml.Append("<tr>");
             costHtml.Append(" <td>&nbsp;</td>");
@@ -66,7 +67,7 @@ namespace Garvidor.Enterprise.Common
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
                 ((Currency)currentTodaysCalculation.SubTotalLabourAmt).ToString(), currencySymbol);
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
-                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.SubTotalLabourAmt).ToString() : "&nbsp;", FirstAuthTodaysCalculation != null ? currencySymbol : string.Empty);
+                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.SubTotalLabourAmt).ToString() : "&nbsp;", firstAuthCurrencySymbol);
 
             costHtml.Append("</tr>");
             costHtml.Append(" <tr>");
@@ -74,7 +75,7 @@ namespace Garvidor.Enterprise.Common
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
                 ((Currency)AssessmentHelperCommon.GetTotalPaint(currentTodaysCalculation)).ToString(), currencySymbol);
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
-                FirstAuthTodaysCalculation != null ? ((Currency)AssessmentHelperCommon.GetTotalPaint(FirstAuthTodaysCalculation)).ToString() : "&nbsp;", FirstAuthTodaysCalculation != null ? currencySymbol : string.Empty);
+                FirstAuthTodaysCalculation != null ? ((Currency)AssessmentHelperCommon.GetTotalPaint(FirstAuthTodaysCalculation)).ToString() : "&nbsp;", firstAuthCurrencySymbol);
 
             costHtml.Append("</tr>");
             costHtml.Append(" <tr>");
@@ -82,7 +83,7 @@ namespace Garvidor.Enterprise.Common
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
                 ((Currency)currentTodaysCalculation.GeneralCosts.TotalPartsAmt).ToString(), currencySymbol);
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
-                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.GeneralCosts.TotalPartsAmt).ToString() : "&nbsp;", FirstAuthTodaysCalculation != null ? currencySymbol : string.Empty);
+                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.GeneralCosts.TotalPartsAmt).ToString() : "&nbsp;", firstAuthCurrencySymbol);
 
             costHtml.Append("</tr>");
             costHtml.Append(" <tr>");
@@ -90,7 +91,7 @@ namespace Garvidor.Enterprise.Common
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
                 ((Currency)currentTodaysCalculation.GrandTotalExcludingVAT).ToString(), currencySymbol);
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
-                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.GrandTotalExcludingVAT).ToString() : "&nbsp;", FirstAuthTodaysCalculation != null ? currencySymbol : string.Empty);
+                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.GrandTotalExcludingVAT).ToString() : "&nbsp;", firstAuthCurrencySymbol);
             
             costHtml.Append("</tr>");
             costHtml.Append(" <tr>");
@@ -99,7 +100,7 @@ namespace Garvidor.Enterprise.Common
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
                 ((Currency)currentTodaysCalculation.VATAmt).ToString(), currencySymbol);
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
-                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.VATAmt).ToString() : "&nbsp;", FirstAuthTodaysCalculation != null ? currencySymbol : string.Empty);
+                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.VATAmt).ToString() : "&nbsp;", firstAuthCurrencySymbol);
 
             costHtml.Append("</tr>");
             costHtml.Append(" <tr>");
@@ -107,7 +108,7 @@ namespace Garvidor.Enterprise.Common
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
                 ((Currency)currentTodaysCalculation.GrandTotalIncludingVAT).ToString(), currencySymbol);
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
-                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.GrandTotalIncludingVAT).ToString() : "&nbsp;", FirstAuthTodaysCalculation != null ? currencySymbol : string.Empty);
+                FirstAuthTodaysCalculation != null ? ((Currency)FirstAuthTodaysCalculation.GrandTotalIncludingVAT).ToString() : "&nbsp;", firstAuthCurrencySymbol);
 
             costHtml.Append("</tr>");
             costHtml.Append(" <tr>");
@@ -115,7 +116,7 @@ namespace Garvidor.Enterprise.Common
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
                 ((Currency)GetExcess(currentTodaysCalculation)).ToString(), currencySymbol);
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
-                FirstAuthTodaysCalculation != null ? ((Currency)GetExcess(FirstAuthTodaysCalculation)).ToString() : "&nbsp;", FirstAuthTodaysCalculation != null ? currencySymbol : string.Empty);
+                FirstAuthTodaysCalculation != null ? ((Currency)GetExcess(FirstAuthTodaysCalculation)).ToString() : "&nbsp;", firstAuthCurrencySymbol);
 
             costHtml.Append("</tr>");
             costHtml.Append(" <tr>");
@@ -123,7 +124,7 @@ namespace Garvidor.Enterprise.Common
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
                 ((Currency)(currentTodaysCalculation.GrandTotalIncludingVAT - GetExcess(currentTodaysCalculation))).ToString(), currencySymbol);
             costHtml.AppendFormat("<td width='25%' align='right'>{1}{0}</td>",
-                FirstAuthTodaysCalculation != null ? ((Currency)(FirstAuthTodaysCalculation.GrandTotalIncludingVAT - GetExcess(FirstAuthTodaysCalculation))).ToString() : "&nbsp;", FirstAuthTodaysCalculation != null ? currencySymbol : string.Empty);
+                FirstAuthTodaysCalculation != null ? ((Currency)(FirstAuthTodaysCalculation.GrandTotalIncludingVAT - GetExcess(FirstAuthTodaysCalculation))).ToString() : "&nbsp;", firstAuthCurrencySymbol);
             costHtml.Append("</tr>");
             costHtml.Append(" </table>");
 
