@@ -58,7 +58,9 @@ namespace IBM.WMQ
         /// <summary>Reads up to <paramref name="length"/> characters from the read position.</summary>
         public string ReadString(int length)
         {
-            string rest = EncodingOf(CharacterSet).GetString(data, position, data.Length - position);
+            // decode no more than the asked characters can take (at most 4 bytes each in these encodings), not the whole rest
+            int window = (int)Math.Min(data.Length - position, 4L * ((long)length + 1));
+            string rest = EncodingOf(CharacterSet).GetString(data, position, window);
             string result = rest.Length > length ? rest.Substring(0, length) : rest;
             position += EncodingOf(CharacterSet).GetByteCount(result);
             return result;
