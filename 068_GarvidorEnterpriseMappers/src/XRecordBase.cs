@@ -230,8 +230,8 @@ namespace Garvidor.Enterprise.Mappers
             {
                 if (eeEnum.Value != null)
                 {
-                    int tmpValue = 0;
                     LookupMapWS.PerformLookup(mapper, wsEnum, eeEnum, aeEnumType);
+                    int tmpValue = wsEnum.Value;
                     DDX(wsEnum, tmpValue);
                 }
             }
@@ -350,11 +350,11 @@ namespace Garvidor.Enterprise.Mappers
                 {
                     if (conditionRemarks.Description.Length > ((partNumber - 1) * 20))
                     {
-                        int length = conditionRemarks.Description.Length;
-                        if (length > ((partNumber - 1) * 20))
-                            length = (partNumber - 1) * 20;
+                        int length = conditionRemarks.Description.Length - ((partNumber - 1) * 20);
+                        if (length > 20)
+                            length = 20;
 
-                        conditionRemark.Value = conditionRemarks.Description.Substring(0, length);
+                        conditionRemark.Value = conditionRemarks.Description.Substring((partNumber - 1) * 20, length);
 
                         // Remove control characters
                         StringBuilder sb = new StringBuilder();
@@ -495,12 +495,12 @@ namespace Garvidor.Enterprise.Mappers
                 if (inValue.Value < 0)
                 {
                     double tmpDoubleValue = inValue.Value * -1;
-                    string formatString = "N" + aDecimals.ToString();
+                    string formatString = "F" + aDecimals.ToString();
                     TempsString = "-" + PadTrimLeft(tmpDoubleValue.ToString(formatString), aWidth, aFiller);
                 }
                 else
                 {
-                    string formatString = "N" + aDecimals.ToString();
+                    string formatString = "F" + aDecimals.ToString();
                     TempsString = "+" + PadTrimLeft(inValue.Value.ToString(formatString), aWidth, aFiller);
                 }
             }
@@ -510,7 +510,7 @@ namespace Garvidor.Enterprise.Mappers
 
             if (splitPoint > 0)
                 TempsString = TempsString.Remove(splitPoint, 1);
-            else
+            else if (!inValue.IsBlank)
                 TempsString = TempsString.Remove(1, 1);
 
             return TempsString;
@@ -532,10 +532,10 @@ namespace Garvidor.Enterprise.Mappers
             else
             {
                 if (inDouble.Value < 0)
-                    TempdString = TempdString.Remove(TempdString.Length - 1, 1);
+                    TempdString = TempdString.Remove(1, 1);
                 else
                 {
-                    TempdString = TempdString.Remove(TempdString.Length - 1, 1);
+                    TempdString = TempdString.Remove(0, 1);
                 }
             }
             return TempdString;
@@ -572,9 +572,9 @@ namespace Garvidor.Enterprise.Mappers
                 if (inDouble.Value < 0)
                 {
                     if (decimals > 0)
-                        TempdString = "-" + PadTrimLeft(value, aWidth, aFiller);
+                        TempdString = "-" + PadTrimLeft(value.TrimStart('-'), aWidth - 1, aFiller);
                     else
-                        TempdString = "-" + PadTrimLeft(value, aWidth, aFiller);
+                        TempdString = "-" + PadTrimLeft(value.TrimStart('-'), aWidth - 1, aFiller);
                 }
                 else
                 {
@@ -604,8 +604,8 @@ namespace Garvidor.Enterprise.Mappers
                 TempString = new string(aFiller, aWidth); // error exit
             else
             {
-                String tempIntValue = inValue.Value.ToString();
-                TempString = (inValue.Value > 0 ? "+" : "-") + new string(aFiller, aWidth - 1 - tempIntValue.Length) + tempIntValue;
+                String tempIntValue = inValue.Value.ToString().TrimStart('-');
+                TempString = (inValue.Value >= 0 ? "+" : "-") + new string(aFiller, aWidth - 1 - tempIntValue.Length) + tempIntValue;
             }
             return TempString;
         }
@@ -728,7 +728,7 @@ namespace Garvidor.Enterprise.Mappers
         protected double RoundTo(double inDouble, int range)
         {
             double rRange = Math.Pow(10, range);
-            return (Convert.ToInt32(inDouble / rRange + 0.5)) * rRange;
+            return (Convert.ToInt32(Math.Floor(inDouble / rRange + 0.5))) * rRange;
         }
 
         #endregion
@@ -1009,7 +1009,7 @@ namespace Garvidor.Enterprise.Mappers
 
                     iMapOrder = allMutations.Count;
 
-                    if (allMutations.Exists(p => p == currentMutation))
+                    if (allMutations.Exists(p => p.Trim() == currentMutation))
                     {
                         iMapOrder = -1;
                     }
@@ -1102,7 +1102,7 @@ namespace Garvidor.Enterprise.Mappers
                             }
                             if ((EM_MutationCodeForCheck || IM_MutationCodeForCheck || LM_MutationCodeForCheck) && !SM_MutationCodeForCheck)
                             {
-                                double.TryParse(xRecordMapperRepair.Attributes["MutationValue1"].Value.ToString(), out tmpValue1);
+                                double.TryParse(Convert.ToString(xRecordMapperRepair.Attributes["MutationValue1"].Value), out tmpValue1);
 
                                 if (m_NumberOfRateDecimalPlaces == 2)
                                 {
