@@ -75,6 +75,8 @@ namespace Garvidor.Enterprise.Mappers
 
             if (inString.Length > 0) {
 
+                if (Count > inString.Length)
+                    Count = inString.Length;
                 string outData = inString.Substring(0, Count);
                 outValue.Value = outData;
             }
@@ -133,7 +135,9 @@ namespace Garvidor.Enterprise.Mappers
         {
             XRecordInt outValue = new XRecordInt();
 
-            if (inString.Length == 0)
+            if (inString.Length < Count)
+                Count = inString.Length;
+            if (inString.Length == 0 || inString.Substring(0, Count).Trim() == "")
                 outValue.Value = 0;
             else
                 outValue.Value = Convert.ToInt32(inString.Substring(0, Count));
@@ -171,7 +175,7 @@ namespace Garvidor.Enterprise.Mappers
             }
             catch (Exception ex)
             {
-                throw new XRecordMapperException("Reading Double string " + inString.Substring(0, Count), ex);
+                throw new XRecordMapperException("Reading Double string " + inString.Substring(0, Math.Min(Count, inString.Length)), ex);
             }
             return outValue;
         }
@@ -190,9 +194,9 @@ namespace Garvidor.Enterprise.Mappers
                         if (outValue.Value.ToString().Length != inString.Substring(0, Count).Length)
                         {
                             int decp = inString.Substring(0, Count).Trim().LastIndexOf(decimalseparator);
-                            if (decp != 0 && ((inString.Substring(0, Count).Trim().Length - decp) <= 3))
+                            if (decp > 0 && ((inString.Substring(0, Count).Trim().Length - decp) <= 3))
                             {
-                                string decimalvalue = inString.Substring(0, Count).Trim().Substring(0, decp) + System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.CurrencyDecimalSeparator + inString.Substring(0, Count).Trim().Substring(decp + 1);
+                                string decimalvalue = inString.Substring(0, Count).Trim().Substring(0, decp) + System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator + inString.Substring(0, Count).Trim().Substring(decp + 1);
                                 outValue.Value = Convert.ToDouble(decimalvalue);
                             }
                         }
@@ -214,7 +218,7 @@ namespace Garvidor.Enterprise.Mappers
             XRecordDouble outValue = new XRecordDouble();
             if (inString.Length < Count)
                 Count = inString.Length;
-            if (inString.Length >= Count)
+            if (inString.Length >= Count && inString.Substring(0, Count).Trim() != "")
             {
                 int intValue = Convert.ToInt32(inString.Substring(0, Count));
                 double dblDecimals = Math.Pow(10, Decimals);
@@ -303,7 +307,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 Value = EncodeDate(date.Substring(0, 2), 
                                                 date.Substring(2, 2),
-                                                date.Substring(4, 2));
+                                                TwoDigitToFourDigitYear(date.Substring(4, 2)).ToString());
             }
             else
                 throw new XRecordMapperException("Invalid date length in EncodeDate(" + date + ")");
@@ -493,6 +497,7 @@ namespace Garvidor.Enterprise.Mappers
                             outValue.Value = new DateTime(outValue.Value.Year, outValue.Value.Month, outValue.Value.Day, time.Hour, time.Minute, 0, 0);
                         }
                     }
+                    inString = inString.Remove(0, Count);
                 }
                 else
                     throw new XRecordMapperException("Invalid datetime (not enough chars in string)");
