@@ -50,7 +50,9 @@ namespace Garvidor.Enterprise.Mappers
             if (ConfigManager.TryGet<string>("CustomerNumber", out customerNumber) && !string.IsNullOrEmpty(customerNumber))
                 CustomerNumber = customerNumber;
 
-            ConfigManager.TryGet<int>("NumberOfRateDecimalPlaces", out _NumberOfRateDecimalPlaces);
+            int numberOfRateDecimalPlaces;
+            if (ConfigManager.TryGet<int>("NumberOfRateDecimalPlaces", out numberOfRateDecimalPlaces))
+                _NumberOfRateDecimalPlaces = numberOfRateDecimalPlaces;
             UseDefaultSubModelCode = ConfigManager.GetBoolean("UseDefaultSubModelCode", true);
             UseSimplePaintLogic = !ConfigManager.GetBoolean("UseFullPaintLogic", true);
             UseBMSModelOptions = ConfigManager.GetBoolean("UseBMSModelOptions", false);
@@ -1009,6 +1011,7 @@ namespace Garvidor.Enterprise.Mappers
                     CurrentValuation = new Valuation();
                     xr.MapDoc(this);
                     Valuation_List.Add(CurrentValuation);
+                    continue;
                 }
                 else if (xr is XRecordXG_X4)
                 {
@@ -1347,7 +1350,7 @@ namespace Garvidor.Enterprise.Mappers
             ((XRecordX1)XRecords[XRecords.Count - 1]).isSMR = SMR;
             ((XRecordBase)XRecords[XRecords.Count - 1]).MapDoc(this);
 
-            if (mapType != XRecordMapTypeEnum.ModelOptions)
+            if (UseDefaultSubModelCode && mapType != XRecordMapTypeEnum.ModelOptions)
             {
                 if (IsFullVehicle && Model != null)
                     ((FullModel)Model).SModelCode = fullSubModel;
@@ -1441,6 +1444,12 @@ namespace Garvidor.Enterprise.Mappers
             #endregion
 
             Map_X7Records(XRecords);
+
+            if (UseDefaultSubModelCode && mapType == XRecordMapTypeEnum.ModelOptions)
+            {
+                if (IsFullVehicle && Model != null)
+                    ((FullModel)Model).SModelCode = fullSubModel;
+            }
 
             XRecords.Add(new XRecord_XDollar(SMR));
             ((XRecordBase)XRecords[XRecords.Count - 1]).MapDoc(this);
