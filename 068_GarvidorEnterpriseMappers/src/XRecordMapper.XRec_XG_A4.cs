@@ -168,7 +168,7 @@ namespace Garvidor.Enterprise.Mappers
 
 			if (mapper.IsReading)
 			{
-				if(m_UserCode.Value != "00")
+				if(m_UserCode.Value != "00" && !string.IsNullOrEmpty(m_UserCode.Value))
 				{
 					if(m_UserCode.Value[0] >= 'A' && m_UserCode.Value[0] <= 'Z')
 						attTemp = DecodeBase26Alphas(m_UserCode.Value) + 100;
