@@ -425,7 +425,7 @@ namespace Garvidor.Enterprise.Mappers
                     XRecordMapOptionsEnum.PadMigration)
                 {
                     string AssNum = Mapper.Assessment.AssessmentNumber;
-                    if (AssNum.Length > 8)
+                    if (AssNum.Length >= 8)
                     {
                         AssNum = AssNum.Substring(4, (AssNum.Length - 4));
                         AssNum = "AX" + AssNum.PadLeft(6, '0');
