@@ -170,6 +170,7 @@ namespace Garvidor.Enterprise.Mappers
                     foreach (XRecordX2Section section in nLists[j])
                     {
                         X2Record.Append(AsString(section.BoxCode,        SectionLookup[0]));
+                        var originalValue = section.BoxCodeValue.Value;
                         int nIndex = GetValidBoxCodeIndex(section.BoxCode.Value.PadLeft(2, '0'));
                         if (nIndex >= 0)
                         {
@@ -180,6 +181,7 @@ namespace Garvidor.Enterprise.Mappers
                             }
                         }
                         X2Record.Append(AsString(section.BoxCodeValue, SectionLookup[1], 2, ' '));
+                        section.BoxCodeValue.Value = originalValue;
                     }
 
                     FinalX2Record = X2Record.ToString().PadRight(127, ' ') + '1';
@@ -261,7 +263,7 @@ namespace Garvidor.Enterprise.Mappers
                     // Read
                     foreach (XRecordX2Section Sect in sections)
                     {
-                        if (Sect.BoxCode.Value != "00")
+                        if (Sect.BoxCode.Value != "00" && Sect.BoxCode.Value != "000")
                         {
                             int Index = GetBoxCodeIndex(Sect.BoxCode.Value);
                             if (Index >= 0)
@@ -411,7 +413,8 @@ namespace Garvidor.Enterprise.Mappers
                             XRecordX2Section actualXRec = null;
                             foreach (XRecordX2Section ExistingSect in sections)
                             {
-                                if (ExistingSect.BoxCode.Value == blockCode.BlockCode.ToString())
+                                if (ExistingSect.BoxCode.Value == blockCode.BlockCode.ToString() ||
+                                    ExistingSect.BoxCode.Value == blockCode.BlockCode.ToString("000"))
                                    actualXRec = ExistingSect;
                             }
                             if (actualXRec == null)
