@@ -126,7 +126,7 @@ namespace Garvidor.Enterprise.Mappers
             int num = 0;
             int p1 = inValue.IndexOf("DOOR");
 
-            string numD = inValue.Substring(0, (p1 - 1)).Trim();
+            string numD = p1 > 0 ? inValue.Substring(0, (p1 - 1)).Trim() : "";
 
             try
             {
@@ -163,7 +163,7 @@ namespace Garvidor.Enterprise.Mappers
             int axle = 0;
             int p1 = inValue.IndexOf("AX");
             int p2 = inValue.IndexOf("WH");
-            string ax = inValue.Substring(p1 + 1, p2 - (p2 - 1)).Trim();
+            string ax = inValue.Substring(p1 + 2, p2 - (p1 + 2)).Trim();
 
             try
             {
@@ -181,7 +181,7 @@ namespace Garvidor.Enterprise.Mappers
         {
             int wheels = 0;
             int p1 = inValue.IndexOf("WH");
-            string wh = inValue.Substring(p1 + 1, 3);
+            string wh = inValue.Substring(p1 + 2).Trim();
 
             try
             {
@@ -528,13 +528,13 @@ namespace Garvidor.Enterprise.Mappers
                                     break;
                                 case VehicleTypeEnum.CycleType:
                                     StringBuilder bikeEngineDescription = new StringBuilder();
-                                    bikeEngineDescription.Append(Convert.ToString(GetAttributeInteger(Mapper.Model.Attributes["BikeEngine"])));
+                                    bikeEngineDescription.Append(Convert.ToString(GetAttributeInteger(Mapper.Model.Attributes["BikeEngine"])) + " CC ");
                                     bikeEngineDescription.Append(GetInjectionStrPlusSPACE(Mapper));
                                     bikeEngineDescription.Append(GetTurboStrPlusSPACE(Mapper));
                                     bikeEngineDescription.Append(GetCATStrPlusSPACE(Mapper));
                                     bikeEngineDescription.Append(GetCoolingStrPlusSPACE(Mapper));
 
-                                    string bikeEngineText = (bikeEngineDescription.ToString() + " CC").PadRight(20, ' ');
+                                    string bikeEngineText = bikeEngineDescription.ToString().PadRight(20, ' ');
                                     DDX(m_SpecialModelOption3, bikeEngineText);
                                     break;
                             }
