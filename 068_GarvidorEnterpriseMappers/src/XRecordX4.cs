@@ -60,7 +60,9 @@ namespace Garvidor.Enterprise.Mappers
             xRecord = "";
 
             //Retrieve config variable to see if we are using 1 or 2 DP
-            ConfigManager.TryGet("NumberOfRateDecimalPlaces", out m_NumberOfRateDecimalPlaces);
+            int configuredDecimalPlaces;
+            if (ConfigManager.TryGet("NumberOfRateDecimalPlaces", out configuredDecimalPlaces))
+                m_NumberOfRateDecimalPlaces = configuredDecimalPlaces;
             ConfigManager.TryGet("ChangeLC", out ChangeLC);
             ConfigManager.TryGet("ValueChangeForLC", out ValueChangeForLC);
         }
