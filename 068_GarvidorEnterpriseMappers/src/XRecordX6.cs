@@ -51,7 +51,9 @@ namespace Garvidor.Enterprise.Mappers
 			sections		            = new ArrayList() ;
 			xRecord		                = "" ;
 
-			ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out m_NumberOfRateDecimalPlaces);
+			int decimalPlaces;
+			if (ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out decimalPlaces))
+				m_NumberOfRateDecimalPlaces = decimalPlaces;
 			ConfigManager.TryGet<bool>("ResetNSPtoDefaultInX6", out ResetNSPtoDefaultInX6);
 			ConfigManager.TryGet<int>("NSPDefaultNumber", out NSPDefaultNumber);
 		}
