@@ -75,7 +75,9 @@ namespace Garvidor.Enterprise.Mappers
 				m_Filler1					= XRecordString.ReadString(ref tempStr, LengthLookup[3] );
 				sections.Clear();
 
-				string checkString = tempStr.Trim();
+				string checkString = tempStr.Length > LengthLookup[4] ? tempStr.Substring(0, tempStr.Length - LengthLookup[4]) : string.Empty;
+				tempStr = tempStr.Substring(checkString.Length);
+				checkString = checkString.Trim();
 				for(int i=1;i <= MAX_X9_SECTIONS;i++)
 				{
 					if ( checkString.Length > 0 )
