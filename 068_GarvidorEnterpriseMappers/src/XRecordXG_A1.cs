@@ -597,6 +597,7 @@ namespace Garvidor.Enterprise.Mappers
                                     LookupMapWS.DamageArea(ref destination, ref destChar, mapper.IsReading);
 
                         m_DirectionOfImpact.Value = EncodeImpactDirection(sourceChar, destChar).ToString();
+                        break;
                     }
                     else
                     {
