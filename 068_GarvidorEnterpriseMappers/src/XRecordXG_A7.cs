@@ -184,7 +184,7 @@ namespace Garvidor.Enterprise.Mappers
 					}
 					else
 					{
-						if (dblValue < -1)
+						if (dblValue < 0)
 							dblValue = dblValue * -1;
 				
 						this.DDX(adjustmentMinus, dblValue);
