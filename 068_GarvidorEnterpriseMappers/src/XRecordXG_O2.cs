@@ -53,10 +53,10 @@ namespace Garvidor.Enterprise.Mappers
                 m_VersionStandard = XRecordString.ReadString(ref data, LengthLookup[4]);
                 m_WorkstationVersion = XRecordString.ReadString(ref data, LengthLookup[5]);
                 m_VersionModelSheet = XRecordString.ReadString(ref data, LengthLookup[6]);
-                XRecordInt VersionAssessment = XRecordInt.ReadInt(ref data, LengthLookup[7]);
+                m_VersionAssessment = XRecordInt.ReadInt(ref data, LengthLookup[7]);
                 m_SendInputOnly = XRecordString.ReadString(ref data, LengthLookup[8]);
-                XRecordInt NoImagesSent = XRecordInt.ReadInt(ref data, LengthLookup[9]);
-                XRecordInt TotalNoImages = XRecordInt.ReadInt(ref data, LengthLookup[10]);
+                m_NoImagesSent = XRecordInt.ReadInt(ref data, LengthLookup[9]);
+                m_TotalNoImages = XRecordInt.ReadInt(ref data, LengthLookup[10]);
                 m_VersionNumber = XRecordString.ReadString(ref data, LengthLookup[11]);
             }
             catch (Exception ex)
