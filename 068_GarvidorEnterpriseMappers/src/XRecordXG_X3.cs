@@ -227,7 +227,7 @@ namespace Garvidor.Enterprise.Mappers
 				}
 
 
-				temPostcode = String.Format("{0:4G}{1:3G}",strOut, strIn);
+				temPostcode = String.Format("{0,-4}{1,-3}",strOut, strIn);
 		   	   	DDX(m_PostCode, temPostcode);
             }
         }
