@@ -113,7 +113,7 @@ namespace Garvidor.Enterprise.Mappers
                         Char[] buffer = new Char[2];
                         int offset = 0;
 
-                        while (tr.Read(buffer, offset, 2) == 2)
+                        while (tr.Read(buffer, 0, 2) == 2)
                         {
                             if (new String(buffer) == "NL")
                             {
