@@ -212,7 +212,7 @@ namespace Garvidor.Enterprise.Mappers
 							}
 							section.BoxCodeValue = XRecordDouble.ReadDouble(ref xr, SectionLookup[1], ".");
 
-							index = GetValidBoxCodeIndex(section.BoxCode.Value.PadLeft(2, '0'));
+							index = GetValidBoxCodeIndex(section.BoxCode.Value.PadLeft(3, '0'));
 							if (index >= 0)
 							{
 								if (validBoxCodes[index].BoxCodeType == BoxCodeTypeEnum.FixedAmount || validBoxCodes[index].BoxCodeType == BoxCodeTypeEnum.SystemReserved)
@@ -271,7 +271,8 @@ namespace Garvidor.Enterprise.Mappers
                     {
                         sb.Append(AsString(section.BoxCode, SectionLookup[0]));
 
-                        index = GetValidBoxCodeIndex(section.BoxCode.Value.PadLeft(2, '0'));
+                        var originalBoxCodeValue = section.BoxCodeValue.Value;
+                        index = GetValidBoxCodeIndex(section.BoxCode.Value.PadLeft(3, '0'));
                         if (index >= 0)
                         {
                             if (validBoxCodes[index].BoxCodeType == BoxCodeTypeEnum.FixedAmount ||
@@ -284,6 +285,7 @@ namespace Garvidor.Enterprise.Mappers
                             }
                         }
                         sb.Append(AsString(section.BoxCodeValue, SectionLookup[1], 2, ' '));
+                        section.BoxCodeValue.Value = originalBoxCodeValue;
 
                     }
                     xr = sb.ToString().PadRight(127,' ') + "1";
