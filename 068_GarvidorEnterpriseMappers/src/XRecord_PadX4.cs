@@ -38,7 +38,9 @@ namespace Garvidor.Enterprise.Mappers
             sections = new ArrayList();
             xRecord = "";
 
-            ConfigManager.TryGet<Int32>("NumberOfPriceDecimalPlaces", out m_NumberOfRateDecimalPlaces);
+            Int32 xDecimalPlaces;
+            if (ConfigManager.TryGet<Int32>("NumberOfPriceDecimalPlaces", out xDecimalPlaces))
+                m_NumberOfRateDecimalPlaces = xDecimalPlaces;
         }
         #endregion
         #region Class methods
