@@ -17,7 +17,9 @@ namespace Garvidor.Enterprise.Mappers
 			aj = new XRecordString();
 			sections = new System.Collections.ArrayList(MAX_X6_SECTIONS);
 			xRecord = "";
-			ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out m_NumberOfRateDecimalPlaces);
+			int decimalPlaces;
+			if (ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out decimalPlaces))
+				m_NumberOfRateDecimalPlaces = decimalPlaces;
 		}
 		public XRecordString recID;
 		public XRecordString filler;
