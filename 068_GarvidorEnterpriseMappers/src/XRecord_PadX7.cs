@@ -465,6 +465,7 @@ namespace Garvidor.Enterprise.Mappers
                                 case MACECodeRecord.MACECodeTypeEnum.Cat:
                                 case MACECodeRecord.MACECodeTypeEnum.Fairings:
                                 case MACECodeRecord.MACECodeTypeEnum.Trailer:
+                                case MACECodeRecord.MACECodeTypeEnum.Paniers:
                                     if ((bool)Mapper.Model.Attributes[MACECode_LookupArray[i].eeField].Value)
                                         MACECodes += MACECode_LookupArray[i].Code;
                                     break;
