@@ -87,11 +87,11 @@ namespace Garvidor.Enterprise.Mappers
                 strbuf.Append(base.AsString(this.m_SubType, LengthLookup[3]));
                 strbuf.Append(base.AsString(m_Filler1, LengthLookup[4]));
                 strbuf.Append(base.AsString(this.m_TyreDimension, LengthLookup[5]));
-                strbuf.Append(base.DoubleNDAsString(m_TypreTreadDepthLeftFront, LengthLookup[6], 0, ' '));
-                strbuf.Append(base.DoubleNDAsString(m_TyreTreadDepthRightFront, LengthLookup[7], 0, ' '));
-                strbuf.Append(base.DoubleNDAsString(m_TyreTreadDepthLeftRear, LengthLookup[8], 0, ' '));
-                strbuf.Append(base.DoubleNDAsString(m_TyreTreadDepthRightRear, LengthLookup[9], 0, ' '));
-                strbuf.Append(base.DoubleNDAsString(m_TyreTreadDepthSpareTyre, LengthLookup[10], 0, ' '));
+                strbuf.Append(base.DoubleNDAsString(m_TypreTreadDepthLeftFront, LengthLookup[6], 1, ' '));
+                strbuf.Append(base.DoubleNDAsString(m_TyreTreadDepthRightFront, LengthLookup[7], 1, ' '));
+                strbuf.Append(base.DoubleNDAsString(m_TyreTreadDepthLeftRear, LengthLookup[8], 1, ' '));
+                strbuf.Append(base.DoubleNDAsString(m_TyreTreadDepthRightRear, LengthLookup[9], 1, ' '));
+                strbuf.Append(base.DoubleNDAsString(m_TyreTreadDepthSpareTyre, LengthLookup[10], 1, ' '));
                 strbuf.Append(base.AsString(m_Filler2, LengthLookup[11]));
                 strbuf.Append(base.AsString(this.m_TyreCondition, LengthLookup[12]));
                 strbuf.Append(base.AsString(this.m_AverageMilage, LengthLookup[13]));
