@@ -411,6 +411,13 @@ namespace Garvidor.Enterprise.Server.Common
     public class TicketInsert
     {
         private static string TICKET_FORMAT_VERSION = "1.0";
+
+        private static void DisposeCommand(OracleCommand command)
+        {
+            foreach (OracleParameter parameter in command.Parameters)
+                parameter.Dispose();
+            command.Dispose();
+        }
         Guid m_SessionId = Guid.Empty;
 
         public static TicketServiceReturn WriteTicket(Ticket newTicket)
@@ -427,7 +434,7 @@ namespace Garvidor.Enterprise.Server.Common
                 {
                     ticketServiceReturn = InsertTicketData(newTicket, OBIDTICKET);
 
-                    if (ticketServiceReturn.ReturnCode == TicketServiceResult.Success)
+                    if (ticketServiceReturn.ReturnCode == TicketServiceResult.Success && newTicket.TicketDataDetail != null)
                     {
                         ticketServiceReturn = InsertTicketDataDetail(newTicket, OBIDTICKET);
                     }
@@ -470,6 +477,8 @@ namespace Garvidor.Enterprise.Server.Common
                     newTicket.TicketFormatVersion = TICKET_FORMAT_VERSION;
 
                     OracleCommand command = new OracleCommand("DOCUMENTCOMMANDS_NET.InsertTicket", persistence.OpenConnection().OracleConnection);
+                    try
+                    {
                     command.CommandType = CommandType.StoredProcedure;
 
                     OracleParameter pOBID = command.Parameters.Add(new OracleParameter("inOBID", OracleDbType.Raw, ParameterDirection.Input));
@@ -511,6 +520,11 @@ namespace Garvidor.Enterprise.Server.Common
                     pUSERID.Value = newTicket.UserId;
 
                     command.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        DisposeCommand(command);
+                    }
                 }
             }
             catch (Exception e)
@@ -550,6 +564,8 @@ namespace Garvidor.Enterprise.Server.Common
                     newTicket.TicketFormatVersion = TICKET_FORMAT_VERSION;
 
                     OracleCommand command = new OracleCommand("DOCUMENTCOMMANDS_NET.InsertTicketData", persistence.OpenConnection().OracleConnection);
+                    try
+                    {
                     command.CommandType = CommandType.StoredProcedure;
 
                     OracleParameter pOBID = command.Parameters.Add(new OracleParameter("inOBID", OracleDbType.Raw));
@@ -561,10 +577,15 @@ namespace Garvidor.Enterprise.Server.Common
 
                     pOBID.Value = TicketDataOBID.ToByteArray();
                     pTICKET_FK.Value = OBIDTICKET.ToByteArray();
-                    pDATA.Value = newTicket.TicketData.Data;
-                    pTICKETDATE.Value = newTicket.TicketData.TicketDate;
+                    pDATA.Value = newTicket.TicketData != null ? (object)newTicket.TicketData.Data : null;
+                    pTICKETDATE.Value = newTicket.TicketData != null ? (object)newTicket.TicketData.TicketDate : null;
 
                     command.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        DisposeCommand(command);
+                    }
                 }
             }
             catch (Exception e)
@@ -603,6 +624,8 @@ namespace Garvidor.Enterprise.Server.Common
                     newTicket.TicketFormatVersion = TICKET_FORMAT_VERSION;
 
                     OracleCommand command = new OracleCommand("DOCUMENTCOMMANDS_NET.InsertTicketDataDetail", persistence.OpenConnection().OracleConnection);
+                    try
+                    {
                     command.CommandType = CommandType.StoredProcedure;
 
                     OracleParameter pTICKET_FK = command.Parameters.Add(new OracleParameter("inTICKET_FK", OracleDbType.Raw));
@@ -650,6 +673,11 @@ namespace Garvidor.Enterprise.Server.Common
                     pMATCHTYPE.Value = newTicket.TicketDataDetail.MatchType;
 
                     command.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        DisposeCommand(command);
+                    }
                 }
             }
             catch (Exception e)
