@@ -24,10 +24,7 @@ namespace Garvidor.Enterprise.Server.Common
 		{
 			get
 			{
-				if(m_Description == null)
-				{
-					m_Description = new IsNullHelper(m_Attributes["Description"].Value);
-				}
+				m_Description = new IsNullHelper(m_Attributes["Description"].Value);
 				return m_Description;
 			}
 		}
