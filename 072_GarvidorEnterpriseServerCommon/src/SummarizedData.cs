@@ -41,10 +41,7 @@ namespace Garvidor.Enterprise.Server.Common
 		{
 			get
 			{
-				if(m_Counts == null)
-				{
-					m_Counts = new IsNullHelper(m_Attributes["Counts"].Value);
-				}
+				m_Counts = new IsNullHelper(m_Attributes["Counts"].Value);
 				return m_Counts;
 			}
 		}
