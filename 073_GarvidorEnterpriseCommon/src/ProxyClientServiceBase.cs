@@ -97,15 +97,18 @@ namespace Garvidor.Enterprise.Common
                         }
                 }
 
+                private static bool AcceptAllCertificates(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+                {
+                        // ignore certificate error
+                        return true;
+                }
+
                 protected void InitServiceForProxy(SoapHttpClientProtocol svc)
                 {
                         if (EnableAllTrustPolicy)
                         {
-                                System.Net.ServicePointManager.ServerCertificateValidationCallback += delegate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
-                                {
-                                        // ignore certificate error
-                                        return true;
-                                };
+                                System.Net.ServicePointManager.ServerCertificateValidationCallback -= AcceptAllCertificates;
+                                System.Net.ServicePointManager.ServerCertificateValidationCallback += AcceptAllCertificates;
                         }
 
                         if (ProxyEnabled)
