@@ -255,18 +255,18 @@ namespace Garvidor.Common.Persistence
                 {
                     if (!m_Entity.OID.HasDateComponent)
                     {
-                        qry = string.Format ("SELECT {0} FROM {1} WHERE {2} = @{2} AND BranchID = @BranchId AND DVS > CURRENT_TIMESTAMP", DBFieldList, DBTableName, m_PrimaryKey); 
+                        qry = string.Format ("SELECT {0} FROM {1} WHERE {2} = @{3}{2} AND BranchID = @{3}BranchId AND DVS > CURRENT_TIMESTAMP", DBFieldList, DBTableName, m_PrimaryKey, m_StoredProcParameterPrefix); 
                     }
                     else
                     {
-                        qry = string.Format ("SELECT {0} FROM {1} WHERE {2} = @{2} AND BranchID = @BranchId AND DVC <= @inTimestamp AND DVS > @inTimestamp", DBFieldList, DBTableName, m_PrimaryKey);
+                        qry = string.Format ("SELECT {0} FROM {1} WHERE {2} = @{3}{2} AND BranchID = @{3}BranchId AND DVC <= @inTimestamp AND DVS > @inTimestamp", DBFieldList, DBTableName, m_PrimaryKey, m_StoredProcParameterPrefix);
                         timestampRequired = true; 
 
                     }
                 }
                 else
                 {
-                    qry = string.Format ("SELECT {0} FROM {1} WHERE {2} = @{2}", DBFieldList, DBTableName, m_PrimaryKey); 
+                    qry = string.Format ("SELECT {0} FROM {1} WHERE {2} = @{3}{2}", DBFieldList, DBTableName, m_PrimaryKey, m_StoredProcParameterPrefix); 
                 }
                
 
@@ -561,6 +561,7 @@ namespace Garvidor.Common.Persistence
                 sqlStatement = sqlStatement + " ORDER BY " + OrderBy;
 
             string currAttrName = "";
+            IDataReader reader = null;
             try 
             {
 
@@ -578,7 +579,7 @@ namespace Garvidor.Common.Persistence
                     }
                 }
                 
-                IDataReader reader = command.ExecuteReader();
+                reader = command.ExecuteReader();
 
                 DocumentEntity newEntity = null;
                 while (reader.Read() && (MaxResults == 0 || MaxResults > documents.Count))
@@ -629,6 +630,11 @@ namespace Garvidor.Common.Persistence
             catch (Exception ex)
             {
                 throw new BaseDBPersistenceException("Loading entity from db (CUSTOMSEARCH) " + sqlStatement + "\n" + ex.Message, ex); 
+            }
+            finally
+            {
+                if (reader != null)
+                    reader.Close();
             }
 
             foreach (DocumentEntity doc in documents)
@@ -1296,8 +1302,8 @@ namespace Garvidor.Common.Persistence
             if (m_IsVersioned)
             {
                 if (bUpdate) // If doing an update, mark branch.
-                    sb.Append(string.Format ("{0}BRANCHID=", tableDot)); 
-                if (sPrefix == " ")
+                    sb.Append(string.Format ("{0}BRANCHID={1}{2}BRANCHID", tableDot, sPrefix, m_StoredProcParameterPrefix)); 
+                else if (sPrefix == " ")
                     sb.Append(String.Format(", {0}BRANCHID", tableDot));
                 else
                     sb.Append(String.Format(", {0}{1}BRANCHID", sPrefix, m_StoredProcParameterPrefix));
@@ -1353,7 +1359,7 @@ namespace Garvidor.Common.Persistence
 					strAttrName = DBAttrName(attr);
 				else
 					strAttrName = DBParameterName(attr); 
-                string db = strAttrName;
+                string db = DBAttrName(attr);
                 
 				if (bUpdate)
 					expr = String.Format("{2}[{3}]={1}{0}", strAttrName, sPrefix, sTablePrefix, db);
@@ -1421,7 +1427,7 @@ namespace Garvidor.Common.Persistence
                 if (!attr.AttributeType.BaseType.Equals(enumType))
                 {
                     // always write non-enum attributes
-                    string strAttrName = attr.Name; // this used to be the db column name
+                    string strAttrName = DBAttrName(attr); // the db column name
                     if (Alias != null)
                         sb.Append(string.Format(", {0}.[{1}] as {0}_{1}", sNameAlias, strAttrName));
                     else
@@ -1474,7 +1480,7 @@ namespace Garvidor.Common.Persistence
             PersistenceInfo pInfo = GetPersistenceInfo(typ); 
             if (CompositeNumber != 0)
             {
-                if (pInfo != null)
+                if (pInfo != null && pInfo.TableAliasName != null)
                     return string.Format("{0}{1}", pInfo.TableAliasName, CompositeNumber.ToString());
                 else
                     return string.Format("{0}{1}", typ.Name, CompositeNumber.ToString());
@@ -1780,7 +1786,7 @@ namespace Garvidor.Common.Persistence
 			{
 
 				// History Execution - Branch
-				if (IsVersioned)
+				if (IsVersioned && Alias == null)
 				{
 					if (Alias != null)
 						attrOrdinal = reader.GetOrdinal(Alias + "_" + "BranchId");
@@ -1853,8 +1859,10 @@ namespace Garvidor.Common.Persistence
 					attr.Value = (Guid)reader[column];
 					break;
 				case "Int32":
-				case "Int64":
 					attr.Value = Convert.ToInt32(reader[column]);
+					break;
+				case "Int64":
+					attr.Value = Convert.ToInt64(reader[column]);
 					break;
 				default:
 					if (attr.AttributeType.Name.IndexOf ("Enum") > -1)
