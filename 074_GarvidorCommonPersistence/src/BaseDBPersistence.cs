@@ -375,15 +375,18 @@ namespace Garvidor.Common.Persistence
 			AxTrace.TraceEnter();	
 		
 			IPersistenceConnection conn = OpenConnection();
+			bool enlisted = false;
 			try
 			{
 				Enlist(EnlistMethodEnum.SupportsTransaction);
+				enlisted = true;
 				SaveSingleEntity(conn, Entity);
 				Commit();
 			}
 			catch(Exception ex)
 			{
-				Abort();
+				if (enlisted)
+					Abort();
 				throw new BaseDBPersistenceException("Error saving entity " + Entity.ToXml(), ex);
 			}
             finally
