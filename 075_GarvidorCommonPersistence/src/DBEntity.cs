@@ -655,6 +655,7 @@ namespace Garvidor.Common.Persistence
 
 
             m_EntityType = query.RootType;
+            SetPersistenceInfo();
             //Instantiate the inner entity 
             m_Entity = (DocumentEntity)Activator.CreateInstance(query.RootType);
             Hashtable map = new Hashtable();
@@ -799,42 +800,45 @@ namespace Garvidor.Common.Persistence
                     }
                     reader = cmd.ExecuteReader();
                     ExecutionLog.Add(new OracleExecutionLog(cmd.CommandText, cmd.Parameters, DateTime.Now - start));
+
+                    retList = new EntityList(0, m_EntityType, null);
+                    while (reader.Read() && (query.MaxEntities == 0 || query.MaxEntities > retList.Count))
+                    {
+                        bool bIsNew = false;
+                        DocumentEntity child = null;
+                        Guid tmpOBID = ReadCompositeOBID(m_EntityType, reader, null, 0);
+                        child = retList.FindEntity(new OID(tmpOBID.ToString()));
+                        if (child == null)
+                        {
+                            child = CreateTypedEntity();
+                            bIsNew = true;
+
+                        }
+
+                        if (bIsNew)
+                        {
+                            PopulateAttributesFromReader(child, reader);
+                            PopulateKeysFromReader(child, reader);
+                            child.OnAfterLoad(false);
+                            retList.Add(child);
+                        }
+
+                        ReadEntityQueryResults(reader, child, null, query.Associations);
+
+                    }
                 }
             }
             catch (Exception e)
             {
                 throw new DBEntityException("Loading entity from db (EXECUTEQUERY) " + sql + "\n" + e.Message, e);
             }
-
-            retList = new EntityList(0, m_EntityType, null);
-            while (reader.Read() && (query.MaxEntities == 0 || query.MaxEntities > retList.Count))
+            finally
             {
-                bool bIsNew = false;
-                DocumentEntity child = null;
-                Guid tmpOBID = ReadCompositeOBID(m_EntityType, reader, null, 0);
-                child = retList.FindEntity(new OID(tmpOBID.ToString()));
-                if (child == null)
+                if (reader != null)
                 {
-                    child = CreateTypedEntity();
-                    bIsNew = true;
-
+                    reader.Close();
+                    reader.Dispose();
                 }
-
-                if (bIsNew)
-                {
-                    PopulateAttributesFromReader(child, reader);
-                    PopulateKeysFromReader(child, reader);
-                    child.OnAfterLoad(false);
-                    retList.Add(child);
-                }
-
-                ReadEntityQueryResults(reader, child, null, query.Associations);
-
-            }
-            if (reader != null)
-            {
-                reader.Close();
-                reader.Dispose();
             }
             return retList;
         }
@@ -1641,6 +1645,8 @@ namespace Garvidor.Common.Persistence
                     {
                         PopulateOBIDParameter(cmd, IsVersioned, bUseSnapshotDate, false);
                         DateTime ts = m_Entity.OID.DateTime;
+                        if (bUseSnapshotDate)
+                            cmd.Parameters.Add("inTimeStamp2", OracleDbType.TimeStamp).Value = ts;
                         using (OracleDataReader Reader = cmd.ExecuteReader())
                         {
                             try
@@ -2023,6 +2029,9 @@ namespace Garvidor.Common.Persistence
                     else
                         dbType = OracleDbType.NVarchar2;
                     break;
+                case "System.Int64":
+                    dbType = OracleDbType.Int64;
+                    break;
                 case "System.Boolean":
                 case "System.Int32":
                 case "Garvidor.Common.BaseEntities.Currency":
@@ -2241,7 +2250,7 @@ namespace Garvidor.Common.Persistence
                         map[++cnt] = reader.GetOrdinal(DBAttrName(ea));
                     }
                 }
-                catch { }
+                catch { map[cnt] = -1; }
 
             }
             return map;
@@ -2315,7 +2324,11 @@ namespace Garvidor.Common.Persistence
             foreach (EntityAttribute attr in ent.Attributes)
             {
                 if (map != null)
+                {
                     pos = map[++fieldIdx];
+                    if (pos < 0)
+                        continue;
+                }
                 else
                 {
                     if (Alias != null)
@@ -2341,8 +2354,10 @@ namespace Garvidor.Common.Persistence
                             attr.Value = new Guid((byte[])reader[pos]);
                             break;
                         case "Int32":
-                        case "Int64":
                             attr.Value = Convert.ToInt32(reader[pos]);
+                            break;
+                        case "Int64":
+                            attr.Value = Convert.ToInt64(reader[pos]);
                             break;
                         default:
                             if (attr.AttributeType.Name.IndexOf("Enum") > -1)
