@@ -120,9 +120,8 @@ namespace Garvidor.Common.Persistence
 			m_OracleConnection = new OracleConnection(ConnectionString);
 			// Each pass makes one attempt. With the default RetryCount of 3, a persistent failure
 			// costs three attempts and three 100 ms pauses before the last error is thrown. With
-			// RetryCount zero or below the loop never runs, nothing is thrown, and the connection
-			// stays unopened.
-			for (int i= 0; i < RetryCount; i++)
+			// RetryCount zero or below a single attempt is still made.
+			for (int i= 0; i < Math.Max(RetryCount, 1); i++)
 			{
 				except = null;
 				try
