@@ -66,7 +66,7 @@ namespace Garvidor.Common.Persistence
 
             string result = string.Format("SQL: '{0}'", SQL);
             if (ExecutionTime.Ticks != 0)
-                result += string.Format(", Time: {0}m {1}.{2}ms", ExecutionTime.Minutes, ExecutionTime.Seconds, ExecutionTime.Milliseconds);
+                result += string.Format(", Time: {0}m {1}.{2:000}s", ExecutionTime.Minutes, ExecutionTime.Seconds, ExecutionTime.Milliseconds);
             if (!string.IsNullOrEmpty(bindVariablesStr))
                 result += string.Format(", Bind Variables: {0}", bindVariablesStr);
 
