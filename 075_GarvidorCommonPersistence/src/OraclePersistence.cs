@@ -109,7 +109,7 @@ namespace Garvidor.Common.Persistence
                 if (ParseDBConnectionString(value))
                     m_ConnectionString = value;
                 else
-                    throw new OraclePersistenceException("Invalid connection string '" + value + "'");
+                    throw new OraclePersistenceException("Invalid connection string");
             }
         }
 
@@ -497,6 +497,11 @@ namespace Garvidor.Common.Persistence
                     // Any failure while building or opening the connection is wrapped. The count
                     // is not incremented in that case, because the increment comes after the try
                     // block.
+                    if (m_connection != null)
+                    {
+                        m_connection.Dispose();
+                        m_connection = null;
+                    }
                     throw new OraclePersistenceException(ex);
                 }
             }
@@ -1516,8 +1521,8 @@ namespace Garvidor.Common.Persistence
                     dbEntity.DefaultDSLPackageName = m_DSLPackageName;
                     dbEntity.Connection = conn;
                     dbEntity.LockRows = lockRows;
-                    this.ExecutionLog.AddRange(dbEntity.ExecutionLog);
                     entity = (DocumentEntity)dbEntity.Find(key);
+                    this.ExecutionLog.AddRange(dbEntity.ExecutionLog);
 
                     if (entity != null & loadAssociated)
                         LoadAssociated(conn, entity, null, key.DateTime);
@@ -1843,24 +1848,28 @@ namespace Garvidor.Common.Persistence
                 DataTable oReturn = new DataTable();
                 try
                 {
-                    OracleCommand cmd = conn.CreateOracleCommand(Query);
-                    cmd.BindByName = true;
-                    if (ParameterNames != null)
+                    using (OracleCommand cmd = conn.CreateOracleCommand(Query))
                     {
-                        for (int i = 0; i < ParameterNames.Length; i++)
-                            cmd.Parameters.Add(ParameterNames[i], DBEntity.ValidateParameter(ParameterValues[i]));
+                        cmd.BindByName = true;
+                        if (ParameterNames != null)
+                        {
+                            for (int i = 0; i < ParameterNames.Length; i++)
+                                cmd.Parameters.Add(ParameterNames[i], DBEntity.ValidateParameter(ParameterValues[i]));
+                        }
+                        using (OracleDataAdapter adapter = new OracleDataAdapter(cmd))
+                        {
+                            DataSet myDS = new DataSet();
+                            // The table is created inside a DataSet so that the limited Fill overload can
+                            // target it by the source-table name "Result".
+                            oReturn = myDS.Tables.Add("Result");
+                            // With a limit, rows are read from index 0 up to MaxRecords; for example 50
+                            // gives the first 50 rows. Without one, the whole result fills the table.
+                            if (MaxRecords != 0)
+                                adapter.Fill(myDS, 0, MaxRecords, "Result");
+                            else
+                                adapter.Fill(oReturn);
+                        }
                     }
-                    OracleDataAdapter adapter = new OracleDataAdapter(cmd);
-                    DataSet myDS = new DataSet();
-                    // The table is created inside a DataSet so that the limited Fill overload can
-                    // target it by the source-table name "Result".
-                    oReturn = myDS.Tables.Add("Result");
-                    // With a limit, rows are read from index 0 up to MaxRecords; for example 50
-                    // gives the first 50 rows. Without one, the whole result fills the table.
-                    if (MaxRecords != 0)
-                        adapter.Fill(myDS, 0, MaxRecords, "Result");
-                    else
-                        adapter.Fill(oReturn);
 
                 }
                 catch (Exception ex)
@@ -1970,15 +1979,17 @@ namespace Garvidor.Common.Persistence
             OPConnection conn = OpenConnection();
             try
             {
-                OracleCommand cmd = conn.CreateOracleCommand(PackageName + "." + FunctionName);
-                cmd.CommandType = CommandType.StoredProcedure;
-                cmd.BindByName = true;
-                if (ParameterNames != null)
+                using (OracleCommand cmd = conn.CreateOracleCommand(PackageName + "." + FunctionName))
                 {
-                    for (int i = 0; i < ParameterNames.Length; i++)
-                        cmd.Parameters.Add(ParameterNames[i], DBEntity.ValidateParameter(ParameterValues[i]));
+                    cmd.CommandType = CommandType.StoredProcedure;
+                    cmd.BindByName = true;
+                    if (ParameterNames != null)
+                    {
+                        for (int i = 0; i < ParameterNames.Length; i++)
+                            cmd.Parameters.Add(ParameterNames[i], DBEntity.ValidateParameter(ParameterValues[i]));
+                    }
+                    cmd.ExecuteNonQuery();
                 }
-                cmd.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
