@@ -72,6 +72,8 @@ namespace Garvidor.Common.Persistence
                 }
                 catch (Exception e)
                 {
+                    if (m_DBConnection != null)
+                        m_DBConnection.Dispose();
                     if (i >= (retryCount - 1))
                     {
                         // thrown on last iteration only
