@@ -93,7 +93,7 @@ namespace Garvidor.Common.Persistence
                     break;
 
                 default:
-                    if (attribute.AttributeType.Name.IndexOf("Enum") >= 0)
+                    if (attribute.AttributeType.IsEnum || attribute.AttributeType.Name.IndexOf("Enum") >= 0)
                         paramType = VistaDBType.Int;
                     else
                         throw new VistaPersistenceException("Unmapped type " + attribute.AttributeType.FullName);
