@@ -185,7 +185,11 @@ namespace Garvidor.Common.Persistence
                                         vtab.Close();
                                     }
                                 }
+                                else
+                                    throw new VistaPersistenceException("Could not open table " + type1.Name.ToUpper());
                             }
+                            else
+                                throw new VistaPersistenceException("Could not connect to " + DatabaseFilename);
                         }
                         catch (Exception e)
                         {
@@ -229,7 +233,7 @@ namespace Garvidor.Common.Persistence
                     if (keys != null)
                     {
                         for (int i = 0; i < keys.Length; i++)
-                            filterString += keys[i] + ":'" + keyValues[i] + "';";
+                            filterString += keys[i] + ":'" + (keyValues[i] ?? "").Replace("'", "''") + "';";
                     }
                 }
                 else
@@ -238,7 +242,7 @@ namespace Garvidor.Common.Persistence
                     {
                         for (int i = 0; i < keys.Length; i++)
                         {
-                            filterString += keys[i] + "='" + keyValues[i] + "'";
+                            filterString += keys[i] + "='" + (keyValues[i] ?? "").Replace("'", "''") + "'";
 
                             if (i < keys.Length - 1)
                                 filterString += " and ";

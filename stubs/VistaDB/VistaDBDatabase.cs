@@ -1,7 +1,7 @@
 // Stand-in for VistaDB's direct-access VistaDBDatabase and VistaDBTable over SQLite. A table is
 // read row by row in the order of its active index; SetFilter ("A='x' and B='y'") and Find
-// ("A:'x';B:'y';") keep the rows whose columns equal the given values; Insert, PutObject and Post
-// add a row.
+// ("A:'x';B:'y';", '' for a quote) keep the rows whose columns equal the given values; Insert,
+// PutObject and Post add a row.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -104,7 +104,7 @@ namespace VistaDB
         public bool Find(string keys, string indexName)
         {
             ActiveIndex = indexName;
-            Load(Regex.Matches(keys ?? "", @"\s*(\w+)\s*:\s*'([^']*)'\s*;?"));
+            Load(Regex.Matches(keys ?? "", @"\s*(\w+)\s*:\s*'((?:[^']|'')*)'\s*;?"));
             return !EndOfSet();
         }
 
@@ -116,7 +116,7 @@ namespace VistaDB
                 foreach (Match c in conditions)
                 {
                     where.Add(Quoted(c.Groups[1].Value) + " = @v" + where.Count);
-                    cmd.Parameters.AddWithValue("@v" + (where.Count - 1), c.Groups[2].Value);
+                    cmd.Parameters.AddWithValue("@v" + (where.Count - 1), c.Groups[2].Value.Replace("''", "'"));
                 }
                 string order = "rowid";
                 if (!string.IsNullOrEmpty(ActiveIndex))
@@ -142,7 +142,7 @@ namespace VistaDB
         private void EnsureLoaded()
         {
             if (rows == null)
-                Load(Regex.Matches(filter ?? "", @"\s*(\w+)\s*=\s*'([^']*)'\s*(and)?", RegexOptions.IgnoreCase));
+                Load(Regex.Matches(filter ?? "", @"\s*(\w+)\s*=\s*'((?:[^']|'')*)'\s*(and)?", RegexOptions.IgnoreCase));
         }
 
         public bool EndOfSet()
