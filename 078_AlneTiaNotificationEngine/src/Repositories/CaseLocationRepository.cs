@@ -389,6 +389,7 @@ namespace AlneTia.NotificationEngine.Repositories
             catch (Exception ex)
             {
                 AxTrace.TraceException(ex);
+                throw;
             }
             return new List<AoEvents>();
         }
@@ -404,6 +405,7 @@ namespace AlneTia.NotificationEngine.Repositories
             catch (Exception ex)
             {
                 AxTrace.TraceException(ex);
+                throw;
             }
             return null;
         }
