@@ -103,7 +103,14 @@ namespace AlneTia.NotificationEngine
                 var emailBody = strategy.BuildEmailBody(kv.Value);
 
                 //Send out notification
-                PushNotification(strategy, kv.Value, emailBody);
+                try
+                {
+                    PushNotification(strategy, kv.Value, emailBody);
+                }
+                catch (ApplicationException)
+                {
+                    continue;
+                }
 
                 //Register notification
                 RegisterNotification(strategy, kv.Value);
