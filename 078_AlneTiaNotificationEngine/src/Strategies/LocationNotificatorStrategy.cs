@@ -154,8 +154,10 @@ namespace AlneTia.NotificationEngine.Strategies
 	                {
                         shouldBeNotified = percToNotify >= daysPerc.AoLocationPercNotification.Value;
 	                    if (shouldBeNotified)
+	                    {
 	                        appliedDaysPerc = daysPerc.AoLocationPercNotification.Value;
-                        break;
+                            break;
+	                    }
 	                }
 
                     //3. Check if the defined days is reached
