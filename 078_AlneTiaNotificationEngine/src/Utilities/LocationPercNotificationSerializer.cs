@@ -9,6 +9,13 @@ namespace AlneTia.NotificationEngine.Utilities
         static readonly char[] LineSeparators = new[] { '|' };
         static readonly char[] ColumnSeparators = new[] { ':' };
 
+        static string[] SplitColumns(string s)
+        {
+            var first = s.IndexOf(ColumnSeparators[0]);
+            var last = s.LastIndexOf(ColumnSeparators[0]);
+            return new[] { s.Substring(0, first), s.Substring(first + 1, last - first - 1), s.Substring(last + 1) };
+        }
+
         public static string Serialize(List<AoLocationPercNotification> list)
         {
             var sb = new StringBuilder();
@@ -50,7 +57,7 @@ namespace AlneTia.NotificationEngine.Utilities
             var listOfX = values.Split(LineSeparators, System.StringSplitOptions.RemoveEmptyEntries);
             foreach (var s in listOfX)
             {
-                var parts = s.Split(ColumnSeparators, System.StringSplitOptions.RemoveEmptyEntries);
+                var parts = SplitColumns(s);
                 var x = new AoLocationPercNotification()
                             {
                                 AoLocationPercNotificationId = parts[0],
@@ -74,7 +81,7 @@ namespace AlneTia.NotificationEngine.Utilities
             var list = new List<AoLocationPercNotification>();
             foreach (var s in listOfX)
             {
-                var parts = s.Split(ColumnSeparators, System.StringSplitOptions.RemoveEmptyEntries);
+                var parts = SplitColumns(s);
                 var x = new AoLocationPercNotification()
                 {
                     AoLocationPercNotificationId = parts[0],
