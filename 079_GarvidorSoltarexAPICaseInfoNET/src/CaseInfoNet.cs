@@ -107,6 +107,8 @@ namespace Garvidor.SoltarexAPI.CaseInfoNET
                         }
                         finally
                         {
+                            clobObj.Dispose();
+                            command.Dispose();
                             ciPersistence.CloseConnection();
                         }
                     }
@@ -215,6 +217,8 @@ namespace Garvidor.SoltarexAPI.CaseInfoNET
                 }
                 finally
                 {
+                    clobObj.Dispose();
+                    command.Dispose();
                     ciPersistence.CloseConnection();
                 }
             }
@@ -334,7 +338,7 @@ namespace Garvidor.SoltarexAPI.CaseInfoNET
                 sbQuery.Append(" WHERE VT.ASSESSMENT_FK= :assessmentId");
 
                 object objauthorisationId = persistence.ExecuteScalar(sbQuery.ToString(), new string[] { "assessmentId" }, new object[] { assessmentId.ToByteArray() });
-                iTotalTransactions =Convert.ToInt16(objauthorisationId);
+                iTotalTransactions =Convert.ToInt32(objauthorisationId);
             }
             return iTotalTransactions;
         }
