@@ -266,9 +266,9 @@ namespace CommonTools
                 try
                 {
                     aep.OpenConnection();
-                    String strFilter = " ASSESSMENT_FK = :ASSESSMENT_FK  AND CONTACTTYPE_FK = :CONTACT";
-                    string[] parameters = { "ASSESSMENT_FK", "CONTACT" };
-                    object[] paramValues = { ASSESSMENT_FK.ToByteArray(),(int)contact};
+                    String strFilter = " ASSESSMENT_FK = :ASSESSMENT_FK AND BRANCHID = :BRANCHID AND CONTACTTYPE_FK = :CONTACT";
+                    string[] parameters = { "ASSESSMENT_FK", "BRANCHID", "CONTACT" };
+                    object[] paramValues = { ASSESSMENT_FK.ToByteArray(), BRANCHID, (int)contact};
                     EntityList entityList = aep.Search(strFilter, null, typeof(POC), new string[] { "ContactDetail" }, parameters, paramValues);
                     if (entityList.Count > 0)
                     {
@@ -775,7 +775,7 @@ namespace CommonTools
                         bsInfo = dt;
                     }
                 }
-                catch (Exception) { }                
+                catch (Exception) { return rc; }
 
                 rc = ReturnCode.Successful;
             }
