@@ -113,7 +113,8 @@ namespace CommonTools
 
                 }
                 catch (Exception)
-                {                
+                {
+                    throw;
                 }
             }
         }
