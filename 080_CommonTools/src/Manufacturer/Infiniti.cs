@@ -282,7 +282,7 @@ namespace CommonTools.Manufacturer
             if (!String.IsNullOrEmpty(vin.EngineType) && vin.EngineType.Length >= 5)
             {
                 // Displacement
-                string displacement = vin.EngineType.Substring(2,2) + " Liters";
+                string displacement = vin.EngineType.Substring(2,1) + "." + vin.EngineType.Substring(3,1) + " Liters";
                 vin.ManufacturerSpecifics["Displacement"] = displacement;
 
                 // Cam configuration 
