@@ -110,7 +110,7 @@ namespace CommonTools.Manufacturer
         {
             String key = "Market";
             String msg = String.Empty;
-            switch (vin.VIN.Substring(6, 1))
+            switch (vin.VIN.Substring(4, 1))
             {
                 case "C":
                     msg = "Canada";
