@@ -92,7 +92,7 @@ namespace CommonTools.Manufacturer
             string key = "Market";
             string value = string.Empty;
 
-            switch (vin.VIN.Substring(6, 1))
+            switch (vin.VIN.Substring(4, 1))
             {
                 case "C":
                     value = "Canada";
