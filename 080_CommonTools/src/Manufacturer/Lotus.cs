@@ -22,7 +22,7 @@ namespace CommonTools.Manufacturer
             string key = "Body";
             string value = string.Empty;
 
-            switch (vin.VIN.Substring(12,1))
+            switch (vin.VIN.Substring(11,1))
             {
                 
                 case "A":
