@@ -89,7 +89,7 @@ namespace CommonTools.Manufacturer
                         country = "USA Nissan";
                         break;
                     case "JN":
-                        country = "USA Japan";
+                        country = "Japan Nissan";
                         break;
                     case "3N":
                         country = "Mexico (Assembly Point) Nissan";
