@@ -31,6 +31,22 @@ namespace CommonTools
             return count;
         }
 
+        private int GetHighestSequenceNumber(AEPersistence aePersist, Guid assessmentId)
+        {
+            int highest = 0;
+            EntityList repeats = aePersist.Search(string.Format("ASSESSMENT_FK = {0}p_AssessmentId", aePersist.ParameterCharacter),
+                                      null, typeof(ReportHeader), new string[] { "p_AssessmentId" }, new object[] { assessmentId.ToByteArray() }, 0);
+            if (repeats != null)
+            {
+                foreach (ReportHeader repHead in repeats)
+                {
+                    if (repHead.SequenceNumber > highest)
+                        highest = repHead.SequenceNumber;
+                }
+            }
+            return highest;
+        }
+
         public ReturnCode Save(Guid sessionId, Guid snapshotId, ReportHeader reportHeader, out int sequenceNumber)
         {
             ReturnCode rc = ReturnCode.Failed;
@@ -58,7 +74,7 @@ namespace CommonTools
                                 if (!assessmentId.Equals(Guid.Empty))
                                 {
                                     reportHeader.Assessment_FK = assessmentId;
-                                    sequenceNumber = CountNonDeletedReports(aePersist, assessmentId) + 1;
+                                    sequenceNumber = GetHighestSequenceNumber(aePersist, assessmentId) + 1;
                                     reportHeader.SequenceNumber = sequenceNumber;
                                     aePersist.SaveEntityGroup(reportHeader);
                                     aePersist.Commit();
