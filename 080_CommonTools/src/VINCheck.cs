@@ -63,6 +63,11 @@ namespace CommonTools
         /// </summary>
         private static Dictionary<string, string> _manufacturerList;
 
+        /// <summary>
+        /// Guards the one-time build of the manufacturer list
+        /// </summary>
+        private static readonly object _manufacturerListLock = new object();
+
         #endregion
 
 
@@ -298,20 +303,22 @@ namespace CommonTools
 
             // The dictionary is built on the first call and kept in the static field, so every
             // later call reuses the same instance.
-            if (_manufacturerList == null) GenerateManufacturerList();
+            lock (_manufacturerListLock)
+            {
+                if (_manufacturerList == null) GenerateManufacturerList();
+            }
 
             // Starts empty, so a VIN matched by none of the three lookups returns an empty string.
             string result = string.Empty;
 
             //Take the first three digits (the WMI) and compare it to the manufacturer list.
-            string wmi = vin.Substring(0, 2);
+            string wmi = vin.Substring(0, 2).ToUpper();
             // wmi holds the first two characters and wmi2 the first three. The dictionary keys are
-            // uppercase and compared case-sensitively, and this method does not uppercase the VIN,
-            // so only uppercase prefixes can match.
-            string wmi2 = vin.Substring(0, 3);
+            // uppercase and compared case-sensitively, so both prefixes are uppercased first.
+            string wmi2 = vin.Substring(0, 3).ToUpper();
 
             //Check old manufacturer codes/decode method
-            string oldManufacturer = ManufacturerDecode.ManufacturerName(vin);
+            string oldManufacturer = ManufacturerDecode.ManufacturerName(vin.ToUpper());
             
             // ManufacturerDecode's answer wins whenever it is non-null and non-empty; the
             // dictionary is consulted only otherwise.
@@ -704,17 +711,15 @@ namespace CommonTools
             int result = 0;
 
             // The tenth character (index 9) is in range because callers guarantee 17 characters.
-            // It is matched case-sensitively against uppercase cases, so a lowercase letter maps
-            // to nothing and yields 0.
-            string modelYear = vin.Substring(9, 1);
+            // It is uppercased first, so a lowercase letter maps like its uppercase form.
+            string modelYear = vin.Substring(9, 1).ToUpper();
             // currentYear is the latest second year that may be returned: the next calendar year
             // after the clock's.
             int currentYear = DateTime.Today.Year + 1;
             // Floored at 2011, so that if the clock reads 2009 or earlier the codes A (2010) and B
             // (2011) still produce their second year.
             currentYear = (currentYear > 2010) ? currentYear : 2011;
-            // Both stay 0 for any character without a case below, such as I, O, Q, U, Z or a
-            // lowercase letter.
+            // Both stay 0 for any character without a case below, such as I, O, Q, U or Z.
             int yearFirst = 0;
             int yearSecond = 0;
 
