@@ -185,7 +185,7 @@ namespace CommonTools
 
         public override int GetHashCode()
         {
-            return VIN.GetHashCode();
+            return VIN == null ? 0 : VIN.GetHashCode();
         }
 
         public static implicit operator string(VINumber vin)
