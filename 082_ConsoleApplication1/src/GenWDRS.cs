@@ -35,8 +35,10 @@ namespace ConsoleApplication1
                 if (!Directory.Exists(wd4))
                     Directory.CreateDirectory(wd4);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Console.Error.WriteLine("Failed to create working directories: " + ex.Message);
+                Environment.ExitCode = 1;
             }
         }
 
