@@ -90,6 +90,7 @@ namespace ClaimsCentre.AllaTia
 
         private readonly MaintenanceManager m_maintenanceManager;
         private readonly object m_eventLock = new object();
+        private readonly object m_downloadLock = new object();
         /// <summary>
         /// Dispose sets this event to cut the worker's wait short.
         /// </summary>
@@ -155,9 +156,15 @@ var maintItemHistory = new MaintItemHistory(AllaTiaApplicationName, SoftwareComp
                 // replaced on each such cycle.
                 if (updateIds.Length > 0)
                 {
-                    m_downloadManager = m_maintenanceManager.DownloadNewUpdates(SoftwareComponent, UpdateDataLocation);
-                    m_downloadManager.ProgressUpdate += DownloadManagerProgressUpdate;
-                    m_downloadManager.Start();
+                    lock (m_downloadLock)
+                    {
+                        if (!m_disposed)
+                        {
+                            m_downloadManager = m_maintenanceManager.DownloadNewUpdates(SoftwareComponent, UpdateDataLocation);
+                            m_downloadManager.ProgressUpdate += DownloadManagerProgressUpdate;
+                            m_downloadManager.Start();
+                        }
+                    }
                 }
                 else
                 {
@@ -177,6 +184,17 @@ var maintItemHistory = new MaintItemHistory(AllaTiaApplicationName, SoftwareComp
                 // next wait.
                 OnNotification("Error checking for updates.\r\nRetrying later.");
                 m_maintenanceManager.LogException("Error checking or downloading updates", exception);
+                try
+                {
+                    if (m_maintenanceManager.IsSessionOpen)
+                    {
+                        m_maintenanceManager.CloseSession();
+                    }
+                }
+                catch (Exception closeException)
+                {
+                    m_maintenanceManager.LogException("Error closing AllaTia session", closeException);
+                }
             }
         }
 
@@ -248,10 +266,13 @@ var maintItemHistory = new MaintItemHistory(AllaTiaApplicationName, SoftwareComp
                 try
                 {
                     m_waitEvent.Set();
-                    if (m_downloadManager != null)
+                    lock (m_downloadLock)
                     {
-                        m_downloadManager.Abort(true);
-                        m_downloadManager = null;
+                        if (m_downloadManager != null)
+                        {
+                            m_downloadManager.Abort(true);
+                            m_downloadManager = null;
+                        }
                     }
 
                     // close the session if already open
