@@ -82,6 +82,12 @@ namespace AxSHDocVw
         {
         }
 
+        // The stand-in is itself the ActiveX object that a real control wraps.
+        public object GetOcx()
+        {
+            return this;
+        }
+
         private void Loaded()
         {
             Text = LocationURL;

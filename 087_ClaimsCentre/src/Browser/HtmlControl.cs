@@ -178,7 +178,7 @@ namespace ClaimsCentre.Browser
 			{
 				if (!this.IsDisposed)
 				{
-					if (this.IsAccessible)
+					if (this.GetOcx() != null)
 					{
 						if (LocationURL != HtmlControl.BLANK_URL)
 						{
