@@ -53,6 +53,11 @@ namespace ClaimsCentre
 				{
 					components.Dispose();
 				}
+				if(fadeTimer != null)
+				{
+					fadeTimer.Stop();
+					fadeTimer.Dispose();
+				}
 			}
 			
 			base.Dispose(disposing);
