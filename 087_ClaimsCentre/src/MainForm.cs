@@ -1119,6 +1119,7 @@ namespace ClaimsCentre {
 				Rss.RssItemCollection newItems = newFeed.Channels[0].Items;
 
 				// compare the feeds
+				lock(m_rssLocker) {
 				if(rssItems != null && rssItems.Count == newItems.Count) {
 					newItemsAvailable = false;
 
@@ -1131,6 +1132,7 @@ namespace ClaimsCentre {
 							break;
 						}
 					}
+				}
 				}
 
 				// update the feed
@@ -1198,7 +1200,7 @@ namespace ClaimsCentre {
 				tabControl1.TabPages.Remove(tab);
 			}
 
-			if(launchButtons[appName] != null) {
+			if(appName != null && launchButtons[appName] != null) {
 				ApplicationButtonControl bCont = (ApplicationButtonControl)launchButtons[appName];
 				bCont.ApplicationActive = false;
 			}
@@ -1233,7 +1235,7 @@ namespace ClaimsCentre {
 
 		private void InitialiseRssFeedInterval()
 		{
-			Random r = new Random(DateTime.Today.Millisecond);
+			Random r = new Random();
 
 			RssFeedInterval = TimeSpan.FromMinutes(r.Next(90, 180));
 		}
@@ -1241,13 +1243,16 @@ namespace ClaimsCentre {
 
 		private void tsRssFeed_Click(object sender, EventArgs e)
 		{
-			if (rssItemIndex != -1 && rssItemIndex < rssItems.Count)
+			lock (m_rssLocker)
 			{
-				statusStrip.Cursor = Cursors.AppStarting;
-				CreateOrSelectWebTabPage("RSS", rssItems[rssItemIndex].Link.AbsoluteUri, true);
-				statusStrip.Cursor = Cursors.Default;
+				if (rssItems != null && rssItemIndex != -1 && rssItemIndex < rssItems.Count)
+				{
+					statusStrip.Cursor = Cursors.AppStarting;
+					CreateOrSelectWebTabPage("RSS", rssItems[rssItemIndex].Link.AbsoluteUri, true);
+					statusStrip.Cursor = Cursors.Default;
 
-				ApplyUserApplicationPreference();
+					ApplyUserApplicationPreference();
+				}
 			}
 		}
 	}
