@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 namespace ClaimsCentre.SignOn {
     public class LoginScreen : System.Windows.Forms.Form {
         [DllImport("User32.dll")]
-        protected static extern int GetKeyState(long VirtKey);
+        protected static extern int GetKeyState(int VirtKey);
 
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox userName;
@@ -465,6 +465,7 @@ namespace ClaimsCentre.SignOn {
                         e.Retry = true;
                     }
                 }
+                form.Dispose();
             }
             else
             {
