@@ -67,6 +67,7 @@ namespace ClaimsCentre.SignOn
         private void ChangePassword(object sender, EventArgs e)
         {
             SignOnManager signOn = new SignOnManager();
+            m_retryCount = 0;
             ShowWaitCursor();
 
             signOn.OperationCompleted += new EventHandler(ResetCursor);
@@ -128,8 +129,10 @@ namespace ClaimsCentre.SignOn
             if (e.IsProxyAuthenticationRequired)
             {
                 ProxyCredentialsScreen credentialsWindow = new ProxyCredentialsScreen();
+                DialogResult credentialsResult = credentialsWindow.ShowDialog();
+                credentialsWindow.Dispose();
 
-                if (credentialsWindow.ShowDialog() == DialogResult.OK)
+                if (credentialsResult == DialogResult.OK)
                 {
                     m_retryCount++;
                     if (m_retryCount <= e.MaxProxyRetryAttempts)
