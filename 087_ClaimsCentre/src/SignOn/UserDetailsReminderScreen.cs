@@ -48,8 +48,10 @@ namespace ClaimsCentre.SignOn
             if (e.IsProxyAuthenticationRequired) {
                 
                 ProxyCredentialsScreen screen = new ProxyCredentialsScreen();
+                DialogResult result = screen.ShowDialog();
+                screen.Dispose();
                 
-                if (screen.ShowDialog() == DialogResult.OK) {
+                if (result == DialogResult.OK) {
                     m_retryCount++;
                     if (m_retryCount <= e.MaxProxyRetryAttempts) {
                         e.Retry = true;        
@@ -102,6 +104,7 @@ namespace ClaimsCentre.SignOn
             manager.OperationFailure += DisplayOperationFailure;
             manager.ServiceFailure += DisplayServiceFailure;
 
+            m_retryCount = 0;
             manager.SendUserInfoReminder(m_emailAddressInput.Text);
 
         }
