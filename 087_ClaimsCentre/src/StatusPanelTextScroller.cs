@@ -27,6 +27,7 @@ namespace ClaimsCentre
 
         private Int32 m_bufferCount;
         private Int32 m_waitCount;
+        private Int32 m_animating;
 
         /// <summary>
         /// Initializes a new instance of the StatusPanelTextScroller class.
@@ -145,6 +146,13 @@ namespace ClaimsCentre
 
         private void Animate(Object sender, ElapsedEventArgs e)
         {
+            // Skip this tick if the previous one is still running.
+            if (Interlocked.CompareExchange(ref m_animating, 1, 0) != 0)
+            {
+                return;
+            }
+            try
+            {
             if (m_bufferCount > 0)
             {
                 // This if/else is required because it is not ok to manipulate
@@ -191,6 +199,11 @@ namespace ClaimsCentre
             else
             {
                 m_waitCount++;
+            }
+            }
+            finally
+            {
+                Interlocked.Exchange(ref m_animating, 0);
             }
         }
 
