@@ -29,13 +29,13 @@ namespace Garvidor.Enterprise.Entities
 		}
 		public AlternativePriceListDataObject() {}
 		/// <summary>
-		/// Every field is assigned, so a price list entry read with no PartNumber overwrites the
+		/// Every field except an unset EffectiveDate is assigned, so a price list entry read with no PartNumber overwrites the
 		/// target's PartNumber with null.
 		/// </summary>
 		public void CopyBack(AlternativePriceList copyTo)
 		{
 			copyTo.OID.OBID = m_OBID;
-			copyTo.EffectiveDate = m_EffectiveDate;
+			if (m_EffectiveDate != DateTime.MinValue) copyTo.EffectiveDate = m_EffectiveDate;
 			copyTo.Origin = m_Origin;
 			copyTo.PartNumber = m_PartNumber;
 			copyTo.PartPrice = m_PartPrice;
