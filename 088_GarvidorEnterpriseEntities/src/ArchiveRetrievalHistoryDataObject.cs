@@ -1,7 +1,7 @@
 /*
  * Copies one ArchiveRetrievalHistory entry, with its identity, RetrievalDate and RetrievedBy, into
  * a serializable object and back. Fields flagged null on the source keep their defaults, and
- * CopyBack writes them regardless.
+ * CopyBack leaves a RetrievalDate at its default unassigned.
  */
 using System;
 using Garvidor.Enterprise.Entities;
@@ -17,8 +17,8 @@ namespace Garvidor.Enterprise.Entities
 		{
 			m_OBID = copyFrom.OBID;
 
-			// A null RetrievalDate leaves DateTime.MinValue, which CopyBack later assigns to the
-			// target as if it were a real date.
+			// A null RetrievalDate leaves DateTime.MinValue, which CopyBack does not assign to the
+			// target.
 			if (!copyFrom.IsNull.RetrievalDate) m_RetrievalDate = copyFrom.RetrievalDate;
 			if (!copyFrom.IsNull.RetrievedBy) m_RetrievedBy = copyFrom.RetrievedBy;
 		}
@@ -30,7 +30,7 @@ namespace Garvidor.Enterprise.Entities
 		public void CopyBack ( ArchiveRetrievalHistory copyTo )
 		{
 			copyTo.OID.OBID = m_OBID;
-			copyTo.RetrievalDate = m_RetrievalDate;
+			if (m_RetrievalDate != DateTime.MinValue) copyTo.RetrievalDate = m_RetrievalDate;
 			copyTo.RetrievedBy = m_RetrievedBy;
 		}
 
