@@ -68,12 +68,11 @@ namespace Garvidor.Enterprise.Entities
 			Array enumValues = Enum.GetValues(enumType);
 			foreach (Enum enumVal in enumValues)
 			{
-				if (exclusions != null)
+				//If the enumVal is not excluded then add the enum as its text
+				if (exclusions == null || !exclusions.Contains(enumVal))
 				{
-					//If the enumVal is not excluded then add the enum as its text
-					if (!exclusions.Contains(enumVal))
-						//Add the new EnumValueText to the list
-						newList.Add(new EnumValueText(enumVal));
+					//Add the new EnumValueText to the list
+					newList.Add(new EnumValueText(enumVal));
 				}
 			}
 			return newList;
