@@ -27,7 +27,7 @@ namespace Garvidor.Enterprise.Entities
 		public void CopyBack(POC copyTo)
 		{
 		   copyTo.OID.OBID = m_OBID;   
-		   copyTo.ContactType = m_ContactType;                 				
+		   if (m_ContactType != ContactTypeEnum.Uninitialised) copyTo.ContactType = m_ContactType;                 				
 		}
 		#endregion
 		
