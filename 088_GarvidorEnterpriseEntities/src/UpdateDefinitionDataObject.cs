@@ -2,7 +2,7 @@
  * Carries one update package record: descriptive text, a login code, the package bytes with a
  * separate size, the minimum client version, type and system enums, a date and a version number.
  * The constructor takes the id and each non-null value from an UpdateDefinition. CopyBack writes
- * the id into the target's OID and every value back unconditionally.
+ * the id into the target's OID and every value back, skipping an unset date.
  */
 using System;
 using Garvidor.Common.BaseEntities;
@@ -36,8 +36,8 @@ namespace Garvidor.Enterprise.Entities
             // Enum fields default to the enum's zero value when the column is null, whether or not
             // that value is a named member.
             if (!copyFrom.IsNull.UpdateDataType) m_UpdateDataType = copyFrom.UpdateDataType;
-            // A null UpdateDate leaves DateTime.MinValue, which CopyBack then writes back as a
-            // real date.
+            // A null UpdateDate leaves DateTime.MinValue, which CopyBack treats as no date and
+            // does not write back.
             if (!copyFrom.IsNull.UpdateDate) m_UpdateDate = copyFrom.UpdateDate;
             if (!copyFrom.IsNull.UpdateSystem) m_UpdateSystem = copyFrom.UpdateSystem;
             if (!copyFrom.IsNull.VersionNumber) m_VersionNumber = copyFrom.VersionNumber;
@@ -48,8 +48,9 @@ namespace Garvidor.Enterprise.Entities
 
         public void CopyBack(UpdateDefinition copyTo)
         {
-            // All nine values are written without IsNull checks, so copyTo must not be null and
-            // its earlier values are always replaced.
+            // All nine values are written without IsNull checks, except that an UpdateDate of
+            // DateTime.MinValue is skipped, so copyTo must not be null and its other earlier
+            // values are always replaced.
             copyTo.OID.OBID = m_OBID;
             copyTo.Comments = m_Comments;
             copyTo.CompanyLoginCode = m_CompanyLoginCode;
@@ -57,7 +58,7 @@ namespace Garvidor.Enterprise.Entities
             copyTo.DataSize = m_DataSize;
             copyTo.MinClientVersion = m_MinClientVersion;
             copyTo.UpdateDataType = m_UpdateDataType;
-            copyTo.UpdateDate = m_UpdateDate;
+            if (m_UpdateDate != DateTime.MinValue) copyTo.UpdateDate = m_UpdateDate;
             copyTo.UpdateSystem = m_UpdateSystem;
             copyTo.VersionNumber = m_VersionNumber;
         }
