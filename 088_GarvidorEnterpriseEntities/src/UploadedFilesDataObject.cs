@@ -1,7 +1,7 @@
 /*
  * Carries one uploaded file record, made up of its description, name, raw bytes and upload date,
  * plus the record id. The constructor copies the id and each non-null value from an UploadedFiles
- * record. CopyBack writes the id into the target's OID and all four values unconditionally.
+ * record. CopyBack writes the id into the target's OID and all four values, skipping an unset upload date.
  */
 using System;
 using Garvidor.Common.BaseEntities;
@@ -26,8 +26,8 @@ namespace Garvidor.Enterprise.Entities
             // check is made against it.
             if (!copyFrom.IsNull.FileData) m_FileData = copyFrom.FileData;
             if (!copyFrom.IsNull.FileName) m_FileName = copyFrom.FileName;
-            // A null Upload_Date leaves DateTime.MinValue, which a later CopyBack writes to the
-            // target.
+            // A null Upload_Date leaves DateTime.MinValue, which a later CopyBack does not write to
+            // the target.
             if (!copyFrom.IsNull.Upload_Date) m_Upload_Date = copyFrom.Upload_Date;
         }
 
@@ -41,7 +41,7 @@ namespace Garvidor.Enterprise.Entities
             // Every value, including a null FileData or FileName, replaces what copyTo held.
             copyTo.FileData = m_FileData;
             copyTo.FileName = m_FileName;
-            copyTo.Upload_Date = m_Upload_Date;
+            if (m_Upload_Date != DateTime.MinValue) copyTo.Upload_Date = m_Upload_Date;
         }
 
         private string m_Description;
