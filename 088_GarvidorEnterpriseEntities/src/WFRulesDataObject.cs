@@ -2,8 +2,8 @@
  * Copies a WFRules entity into a serializable object. The copy holds the entity's identity,
  * several bool switches, a lock enum and string members such as PoolIdFunction and
  * SourceStatusName. The constructor takes each member only when the entity's IsNull flag for it is
- * clear. CopyBack writes every field back, routing the identity through OID. After a round trip, a
- * bool that was null reads as false and the enum reads as its zero value.
+ * clear. CopyBack writes every field back, routing the identity through OID, except a lock value
+ * that is still the enum's zero value. After a round trip, a bool that was null reads as false.
  */
 using System;
 using Garvidor.Common.BaseEntities;
@@ -85,14 +85,15 @@ public class WFRulesDataObject
 		// The identity is written into copyTo.OID.OBID, not through an OBID property on copyTo.
 		copyTo.OID.OBID  = m_OBID;
 
-		// All ten members are assigned without checks. For example, a source whose NewAssign was
-		// null gets NewAssign false written back, and a null LockedForCompany becomes the enum's
-		// zero member.
+		// All members except LockedForCompany are assigned without checks. LockedForCompany is
+		// written only when it is not the enum's zero value. For example, a source whose NewAssign
+		// was null gets NewAssign false written back.
 		copyTo.DisplayInSelectedList  = @m_DisplayInSelectedList;
 		copyTo.FuntionAfterSend  = @m_FuntionAfterSend;
 		copyTo.FuntionToValB4Send  = @m_FuntionToValB4Send;
 		copyTo.HideIsSameRequest  = @m_HideIsSameRequest;
-		copyTo.LockedForCompany  = @m_LockedForCompany;
+		if (@m_LockedForCompany != default(WFRuleLockByCompanyEnum))
+			copyTo.LockedForCompany  = @m_LockedForCompany;
 		copyTo.NewAssign  = @m_NewAssign;
 		copyTo.PoolIdFunction  = @m_PoolIdFunction;
 		copyTo.SourceStatusName  = @m_SourceStatusName;
