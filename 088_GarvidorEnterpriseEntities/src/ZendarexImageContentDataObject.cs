@@ -1,7 +1,7 @@
 /*
  * Carries an image's bytes and creation date between its entity and a serializable form. The
  * constructor keeps each field only when the entity flags it as set, and CopyBack writes the
- * identity, the date and the bytes back together.
+ * identity, the date when one is held, and the bytes back together.
  */
 using System;
 using System.Xml.Serialization;
@@ -43,7 +43,7 @@ namespace Garvidor.Enterprise.Entities
 		public void CopyBack( ZendarexImageContent copyTo )
 		{
 			copyTo.OID.OBID = m_OBID;
-			copyTo.CreatedDate = m_CreatedDate;
+			if ( m_CreatedDate != DateTime.MinValue ) copyTo.CreatedDate = m_CreatedDate;
 			// Passes on the reference this object holds, not a new array, so the entity and this
 			// object then share one buffer; a null here is assigned as null.
 			copyTo.Image = m_Image;
