@@ -44,8 +44,8 @@ namespace regclass
                         try
                         {
                             ProcessStartInfo psi = new ProcessStartInfo(Path.Combine(lanteTroDir, "lantetro.exe"), "/regserver");
-                            psi.UseShellExecute = false;
-                            psi.RedirectStandardOutput = true;
+                            psi.UseShellExecute = true;
+                            psi.RedirectStandardOutput = false;
                             psi.Verb = "runas";
 
                             Process zendarexRegserver = Process.Start(psi);
@@ -53,15 +53,17 @@ namespace regclass
 
 
                             ProcessStartInfo psi2 = new ProcessStartInfo(Path.Combine(lanteTroDir, "direct.exe"), "/regserver");
-                            psi2.UseShellExecute = false;
-                            psi2.RedirectStandardOutput = true;
+                            psi2.UseShellExecute = true;
+                            psi2.RedirectStandardOutput = false;
                             psi2.Verb = "runas";
 
                             Process directRegserver = Process.Start(psi2);
                             directRegserver.WaitForExit();
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            Console.WriteLine();
+                            Console.WriteLine("Registration failed: " + ex.Message);
                         }
                     }
                 }
