@@ -46,7 +46,7 @@ namespace PrerequisiteValidator
                 {
                     Object value = Registry.GetValue(path, valueName, null);
                     string version = value.ToString();
-                    if (version.Contains("4.5"))
+                    if (new Version(version).CompareTo(new Version(4, 5)) >= 0)
                     {
                         retValue = 0;
                     }
