@@ -60,21 +60,24 @@ namespace com.alvovio.scanengine.api
 					}
 					else
 					{
-						if(spaceInTime.Seconds <= scIPRetryTime)//set by client in Secs just like spaceInTime
+						if(spaceInTime.TotalSeconds <= scIPRetryTime)//set by client in Secs just like spaceInTime
 						{
 							continue;
 						}
 					}
 				}
 
+				TcpClient soc_ = null;
 				try
 				{	
 					scanEngineInfo = scanEngineServers[index];
 					retHost.scanHost = scanEngineInfo.scanEngineIP;
 					retHost.port = scanEngineInfo.scanEnginePort;
-					TcpClient soc_ = new TcpClient();
+					soc_ = new TcpClient();
 					soc_.Connect(scanEngineInfo.scanEngineIP, scanEngineInfo.scanEnginePort);
 					soc = soc_.Client;
+					soc.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.SendTimeout, readWriteTimeout);
+					soc.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, readWriteTimeout);
 					//send options {OPTIONS icap://127.0.0.1:1344/SYMCScanResp-AV ICAP/1.0
 					Write(Encoding.ASCII.GetBytes(ICAPProvider.GetOptionHeader(scanEngineInfo.scanEngineIP, 
 						                                scanEngineInfo.scanEnginePort.ToString(), "OPEN")));
@@ -85,10 +88,15 @@ namespace com.alvovio.scanengine.api
 					Stream stream = new NetworkStream(soc);
 					StreamReader sr = new StreamReader(stream);
 					result = sr.ReadLine();
+					if(result == null)
+					{
+						throw new SocketException((int)SocketError.ConnectionReset);
+					}
 					if(result.StartsWith(ICAPProvider.serverTooBusy))
 					{
+						soc_.Close();
 						//**writing server down state for internal algorithm
-						timeAndFlagRecorder.Add(index.ToString(), DateTime.Now.ToString());
+						timeAndFlagRecorder.Set(index.ToString(), DateTime.Now.ToString());
 						timeAndFlagRecorder.Add(index.ToString(), "true");
 						//**writing server down state for user
 						retHost.problemEncountered = ErrorCode.ERR_SERVER_TOO_BUSY_ERROR;
@@ -106,8 +114,6 @@ namespace com.alvovio.scanengine.api
 					{
 						successScanEngineIP = scanEngineInfo.scanEngineIP;
 						successScanEnginePort = scanEngineInfo.scanEnginePort;
-						soc.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.SendTimeout, readWriteTimeout);
-						soc.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, readWriteTimeout);
 						retHost.problemEncountered = ErrorCode.ERR_SUCCESSFUL_CONN;
 						//**writing retry information to send back to user
 						if(lst.ContainsKey(retHost.scanHost))
@@ -133,8 +139,12 @@ namespace com.alvovio.scanengine.api
 				}
 				catch (FormatException fe)
 				{
+					if(soc_ != null)
+					{
+						soc_.Close();
+					}
 					//writing down state   // host respond to sockets as good but bad in ICAP
-					timeAndFlagRecorder.Add(index.ToString(), DateTime.Now.ToString());
+					timeAndFlagRecorder.Set(index.ToString(), DateTime.Now.ToString());
 					timeAndFlagRecorder.Add(index.ToString(), "false");
 					//writing down state
 					
@@ -150,10 +160,14 @@ namespace com.alvovio.scanengine.api
 						lst.Add(retHost.scanHost, retHost);
 					}
 				}
-				catch (SocketException se)
+				catch (Exception se) when (se is SocketException || se is IOException)
 				{
+					if(soc_ != null)
+					{
+						soc_.Close();
+					}
 					//writing down state
-					timeAndFlagRecorder.Add(index.ToString(),DateTime.Now.ToString());
+					timeAndFlagRecorder.Set(index.ToString(),DateTime.Now.ToString());
 					timeAndFlagRecorder.Add(index.ToString(), "true");
 					//writing down state
 					
@@ -229,7 +243,7 @@ namespace com.alvovio.scanengine.api
 			Write(Encoding.ASCII.GetBytes(ICAPProvider.GetOptionHeader(fromClient[0],fromClient[1], "CLOSE")));
 
 			//-Parsing signature n date
-			while((result = sr.ReadLine()).Length != 0)
+			while((result = sr.ReadLine()) != null && result.Length != 0)
 			{
 				if(result.StartsWith(ICAPProvider.xDefinition))
 				{
@@ -294,6 +308,8 @@ namespace com.alvovio.scanengine.api
 							size = Convert.ToInt32(toRead);
 
 						len=stream.Read(bytes, 0, size);
+						if (len <= 0)
+							break;
 						resultStream.Write(bytes, 0, len);
 						resultStream.Flush();
 						toRead -= len;
@@ -307,11 +323,15 @@ namespace com.alvovio.scanengine.api
 					
 					if(readByte != '0')
 					{
-						while(readByte != '\n')
+						while(readByte != '\n' && readByte != -1)
 						{
 							char h = Convert.ToChar(readByte);
 							sb = sb.Append(h);
 							readByte = stream.ReadByte();
+						}
+						if(readByte == -1)
+						{
+							break;
 						}
 					}
 					else
@@ -407,7 +427,7 @@ namespace com.alvovio.scanengine.api
 
 			StreamReader sr = new StreamReader(stream);
 
-			while((result = sr.ReadLine()).Length != 0)
+			while((result = sr.ReadLine()) != null && result.Length != 0)
 			{
 				//Sample output 
 				//X-Definition-Info: 2505800101252004.000.002\r\n
