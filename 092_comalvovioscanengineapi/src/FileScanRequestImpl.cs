@@ -56,6 +56,7 @@ namespace com.alvovio.scanengine.api
 			}
 			catch(Exception e)
 			{	
+				try { conn.Close(); } catch(Exception) {}
 				throw new ScanException("An exception occurred while scanning the file.",e);
 			}
 		}
