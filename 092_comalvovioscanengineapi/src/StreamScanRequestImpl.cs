@@ -148,6 +148,7 @@ namespace com.alvovio.scanengine.api
 				return sRes;
 			}
 			catch(System.Exception e){
+				try { conn.Close(); } catch(System.Exception) {}
 				throw new ScanException(ErrorCode.ERR_RECIEVEING_RESPONSE.ToString(),e);
 			}//--end of catch
 
