@@ -91,13 +91,17 @@ namespace com.alvovio.scanengine.api
 					//---Streaming the file (512 bytes on network per chunk)------
 					long remainingBytes = length;
 					int toRead = file.Length;
-					do
+					while(remainingBytes > 0)
 					{
 						if (remainingBytes < toRead)
 							toRead = Convert.ToInt32(remainingBytes);
 	
 						file = new byte[toRead];
 						returnValue = streamOfFileBytes.Read(file,0,toRead);
+						if (returnValue <= 0)
+							break;
+						if (returnValue < toRead)
+							Array.Resize(ref file, returnValue);
 						//sending file data!!!!
 						//scan server reads read buffer as per their requirement...so that
 						//restrict read call at one byte
@@ -106,7 +110,7 @@ namespace com.alvovio.scanengine.api
 						conn.Write(file);
 						conn.Write(Encoding.ASCII.GetBytes(ICAPProvider.CRLF));
 						remainingBytes = remainingBytes - returnValue;
-					}while(remainingBytes > 0);
+					}
 					//---Streaming------Done------
 
 					//--Write end of Stream just like have been done for file
@@ -141,6 +145,7 @@ namespace com.alvovio.scanengine.api
 				
 			catch(System.Exception e)
 			{
+				try { conn.Close(); } catch(Exception) {}
 				throw new ScanException(ErrorCode.ERR_SCAN_FAILED.ToString(), e);
 			}//--end of catch
 			finally
