@@ -1024,7 +1024,7 @@ namespace Garvidor.Enterprise.Mappers
 
             List<ComplexMutation> availableMutations = new List<ComplexMutation>(0);
 
-            ConfigManager.TryGet<int>("NumberOfRateDecimalPlaces", out m_NumberOfRateDecimalPlaces);
+            m_NumberOfRateDecimalPlaces = ConfigManager.Get<int>("NumberOfRateDecimalPlaces", m_NumberOfRateDecimalPlaces);
 
             bool MI_MutationCodeForCheck =false;
             bool SM_MutationCodeForCheck=false;
