@@ -1139,7 +1139,7 @@ namespace Garvidor.Enterprise.Mappers
                             }
                             if ((EM_MutationCodeForCheck || IM_MutationCodeForCheck || LM_MutationCodeForCheck) && !SM_MutationCodeForCheck)
                             {
-                                double.TryParse(xRecordMapperRepair.Attributes["MutationValue2"].Value.ToString(), out tmpValue2);
+                                double.TryParse(Convert.ToString(xRecordMapperRepair.Attributes["MutationValue2"].Value), out tmpValue2);
 
                                 if (m_NumberOfRateDecimalPlaces == 2)
                                 {
