@@ -506,7 +506,7 @@ namespace Garvidor.Enterprise.Mappers
             }
 
             //Remove the decimal separator
-            int splitPoint = TempsString.IndexOf(System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
+            int splitPoint = TempsString.IndexOf(System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 
             if (splitPoint > 0)
                 TempsString = TempsString.Remove(splitPoint, 1);
@@ -524,7 +524,7 @@ namespace Garvidor.Enterprise.Mappers
             inDouble.Value = Convert.ToDouble(converted);
 
             String TempdString = DoubleAsString(inDouble, aWidth + 1, decimals, aFiller);
-            string separator = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.CurrencyDecimalSeparator;
+            string separator = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             int splitPoint = TempdString.IndexOf(separator, 0, TempdString.Length);
 
             if (splitPoint > 0)
@@ -549,7 +549,7 @@ namespace Garvidor.Enterprise.Mappers
             inDouble.Value = Convert.ToDouble(converted);
 
             String TempdString = DoubleAsString(inDouble, aWidth, decimals, aFiller);
-            string separator = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.CurrencyDecimalSeparator;
+            string separator = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             int splitPoint = TempdString.IndexOf(separator, 0, TempdString.Length);
 
             if (splitPoint > 0)
@@ -618,7 +618,7 @@ namespace Garvidor.Enterprise.Mappers
                 TempdString = TempdString.PadRight(aWidth, aFiller);
             else
             {
-                String Separator = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.CurrencyDecimalSeparator;
+                String Separator = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
                 if (inDouble.Value < 0)
                 {
                     value = (inDouble.Value * -1).ToString("F" + decimals.ToString());
