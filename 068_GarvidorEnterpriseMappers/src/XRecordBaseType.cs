@@ -93,6 +93,8 @@ namespace Garvidor.Enterprise.Mappers
 
             if (inString.Length > 0)
             {
+                if (Count > inString.Length)
+                    Count = inString.Length;
                 String outData = inString.Substring(0, Count);
 
                 outData = outData.Trim();   // strip leading and trailing spaces
