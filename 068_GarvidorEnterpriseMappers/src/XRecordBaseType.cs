@@ -209,7 +209,7 @@ namespace Garvidor.Enterprise.Mappers
             }
             catch (Exception ex)
             {
-                throw new XRecordMapperException("Reading Double string " + inString.Substring(0, Count), ex);
+                throw new XRecordMapperException("Reading Double string " + inString.Substring(0, Math.Min(Count, inString.Length)), ex);
             }
 
             return outValue;
