@@ -1,5 +1,6 @@
 using System.IO;
 using System.Text;
+using Garvidor.Common.BaseEntities;
 using Garvidor.Common.Persistence;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Enterprise.Mappers;
@@ -87,5 +88,33 @@ namespace Garvidor.Tests.Mappers
             reader.ReadNewGraphics(doc, new MemoryStream(stream.ToArray()));
             Assert.Equal("123", assessment.DamageEstimate.Model.ManufDatCode);
         }
+
+        [Fact]
+        public void Write_ThenRead_WholeValuesAndLongRemarksStayWhole()
+        {
+            AssessmentDocument doc = Document();
+            Vehicle vehicle = ((Assessment)doc.Root).Vehicle;
+            vehicle.Salvage.PreAccidentValue = new Currency(5000);
+            foreach (VehicleCheck check in vehicle.VehicleCheck)
+                if (check.VCType == VehicleCheckEnum.StdConditionRemarks)
+                    ((VC_StringDesc)check).Description = "Scratched front bumper and dented wing";
+            MemoryStream stream = new MemoryStream();
+            new XRecordMapper(null).Write(doc, new StreamWriter(stream, Encoding.GetEncoding(1252)), 0);
+            string request = Encoding.GetEncoding(1252).GetString(stream.ToArray());
+
+            // the remarks go out in 20-character parts, in order
+            Assert.Contains("Scratched front bumper and dented wing  ", request);
+
+            // an answer may leave XG/A4's work-provider code blank
+            string answer = request.Replace("O3T TTT", "O3TFTTT");
+            int userCode = answer.IndexOf("XG    2A4") + 118;
+            answer = answer.Remove(userCode, 2).Insert(userCode, "  ");
+            vehicle.Salvage.PreAccidentValue = new Currency(1);
+            using (OraclePersistence lookup = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
+                new XRecordMapper(lookup).Read(doc, new MemoryStream(Encoding.GetEncoding(1252).GetBytes(answer)));
+            // the pre-accident value has no decimals, and no digit of it is lost
+            Assert.Equal(5000.0, (double)vehicle.Salvage.PreAccidentValue);
+        }
+
     }
 }
