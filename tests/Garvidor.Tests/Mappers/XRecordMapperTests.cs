@@ -116,5 +116,22 @@ namespace Garvidor.Tests.Mappers
             Assert.Equal(5000.0, (double)vehicle.Salvage.PreAccidentValue);
         }
 
+        [Fact]
+        public void Graphics_Write_KeepsTheRateDecimalsAndTheSubModelCode()
+        {
+            AssessmentDocument doc = Document();
+            DamageEstimate estimate = ((Assessment)doc.Root).DamageEstimate;
+            estimate.Rate.LabourRate = new Currency(35.5);
+            ((FullModel)estimate.Model).SModelCode = "07";
+            MemoryStream stream = new MemoryStream();
+            XRecordMapper writer = new XRecordMapper(null);
+            writer.MapType = XRecordMapTypeEnum.ZendarexGraphics;
+            writer.UseDefaultSubModelCode = false;
+            writer.WriteNewGraphics(doc, new StreamWriter(stream, Encoding.UTF8));
+
+            // with no NumberOfRateDecimalPlaces setting the rate keeps its default two decimals
+            Assert.Contains("X5    2  003550", Encoding.UTF8.GetString(stream.ToArray()));
+            Assert.Equal("07", ((FullModel)estimate.Model).SModelCode);
+        }
     }
 }
