@@ -366,7 +366,7 @@ namespace Garvidor.Enterprise.Mappers
                     bool foundExcess = false;
                     foreach (XRecord_PadX2Section section in sections)
                     {
-                        if (section.BoxCode.Value != "00") // 00 is used to finish the data
+                        if (section.BoxCode.Value != "00" && section.BoxCode.Value != "000") // 00 is used to finish the data
                         {
                             if (section.BoxCode.Value == "91")
                                 foundExcess = true;
