@@ -249,7 +249,7 @@ namespace Garvidor.Enterprise.Business
                     priceListCollection = (EntityList<AlternativePriceList>)PartPersistence.LoadEntity(condition.ToString(), "EFFECTIVEDATE DESC", typeof(AlternativePriceList), new List<string>(namedParams.Keys).ToArray(), new List<object>(namedParams.Values).ToArray());
 
                     int nbrDP = 2;
-                    ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out nbrDP);
+                    nbrDP = ConfigManager.Get("NumberOfPriceDecimalPlaces", nbrDP);
                     double factor = Math.Pow(10, nbrDP);
 
                     if (priceListCollection != null && priceListCollection.Count > 0)
