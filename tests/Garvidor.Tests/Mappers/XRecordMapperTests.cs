@@ -44,6 +44,7 @@ namespace Garvidor.Tests.Mappers
         public void Write_ThenRead_TheAnswerFillsTheAssessmentAgain()
         {
             AssessmentDocument doc = Document();
+            ((Assessment)doc.Root).VersionAssessment = 3;
             MemoryStream stream = new MemoryStream();
             new XRecordMapper(null).Write(doc, new StreamWriter(stream, Encoding.GetEncoding(1252)), 0);
             string request = Encoding.GetEncoding(1252).GetString(stream.ToArray());
@@ -56,6 +57,7 @@ namespace Garvidor.Tests.Mappers
             Assessment assessment = (Assessment)doc.Root;
             assessment.Vehicle.Registration = "X";
             assessment.DamageEstimate.Model.ManufDatCode = "999";
+            assessment.VersionAssessment = 9;
             // XG/O3's repairer-not-known flag is the one field the request leaves blank; the answer carries it
             string answer = request.Replace("O3T TTT", "O3TFTTT");
             using (OraclePersistence lookup = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
@@ -63,6 +65,7 @@ namespace Garvidor.Tests.Mappers
 
             Assert.Equal("AB12CDE", assessment.Vehicle.Registration);
             Assert.Equal("123", assessment.DamageEstimate.Model.ManufDatCode);
+            Assert.Equal(3, assessment.VersionAssessment);
             Assert.Equal(AuthorisationStatusEnum.Authorised, assessment.Authorisation.AuthorisationStatus);
             Assert.Equal(AssessmentStateEnum.Received, assessment.State);
         }
