@@ -136,5 +136,24 @@ namespace Garvidor.Tests.Mappers
             Assert.Contains("X5    2  003550", Encoding.UTF8.GetString(stream.ToArray()));
             Assert.Equal("07", ((FullModel)estimate.Model).SModelCode);
         }
+
+        [Fact]
+        public void Graphics_ReadAnAnswerWithSeveralInternalOptionCodes_FindsTheScratchResistCode()
+        {
+            AssessmentDocument doc = Document();
+            MemoryStream stream = new MemoryStream();
+            XRecordMapper writer = new XRecordMapper(null);
+            writer.MapType = XRecordMapTypeEnum.ZendarexGraphics;
+            writer.WriteNewGraphics(doc, new StreamWriter(stream, Encoding.UTF8));
+            string[] lines = Encoding.UTF8.GetString(stream.ToArray()).TrimStart('\uFEFF').Split(new[] { "\r\n" }, System.StringSplitOptions.RemoveEmptyEntries);
+            // the G0 record's internal options (column 46, 12 characters) carry two codes, the scratch-resist NL second
+            int g0 = System.Array.FindIndex(lines, line => line.StartsWith("G0"));
+            lines[g0] = lines[g0].Substring(0, 45) + "XXNL".PadRight(12) + lines[g0].Substring(57);
+
+            XRecordMapper reader = new XRecordMapper(null);
+            reader.MapType = XRecordMapTypeEnum.ZendarexGraphics;
+            reader.ReadNewGraphics(doc, new MemoryStream(Encoding.UTF8.GetBytes(string.Join("\r\n", lines))));
+            Assert.True(((FullModel)((Assessment)doc.Root).DamageEstimate.Model).AZTAddScratchResist);
+        }
     }
 }
