@@ -611,8 +611,10 @@ namespace Garvidor.Common.Persistence
                                     newEntity.Attributes[attrName].Value = (Guid)reader[currAttrName];
                                     break;
                                 case "Int32":
-                                case "Int64":
                                     newEntity.Attributes[attrName].Value = Convert.ToInt32(reader[currAttrName]);
+                                    break;
+                                case "Int64":
+                                    newEntity.Attributes[attrName].Value = Convert.ToInt64(reader[currAttrName]);
                                     break;
                                 default:
                                     if (AutoEnumDescriptions && (newEntity.Attributes[attrName].AttributeType.Name.IndexOf("Enum") > -1))
