@@ -1334,7 +1334,7 @@ namespace Garvidor.Common.Persistence
 						sb.Append(", ");
 					
 					if (bUpdate)
-						sb.Append(String.Format("{2}{3}{4}={1}{0}", fkParamName, sPrefix, tableDot, m_StoredProcParameterPrefix, assoc.ForeignKeyName));
+						sb.Append(String.Format("{2}{3}={1}{0}", fkParamName, sPrefix, tableDot, assoc.ForeignKeyName));
 					else
 					{
 						if (sPrefix == " ")
@@ -1383,7 +1383,7 @@ namespace Garvidor.Common.Persistence
 					strAttrName = DBParameterName(attr); 
 				
 				if (bUpdate)
-					expr = string.Format ("{2}{0}_FK={1}{0}", strAttrName, sPrefix, sTablePrefix); 
+					expr = string.Format ("{2}{3}={1}{0}", strAttrName, sPrefix, sTablePrefix, DBAttrName(attr)); 
 				else
 				{
 					if (sPrefix == " ")
