@@ -1447,9 +1447,9 @@ namespace Garvidor.Common.Persistence
                 if (attr.AttributeType.BaseType.Equals(enumType))
                 {
                     if (Alias != null)
-                        sb.Append(String.Format(", {0}.{1}_FK as {0}_{1}_FK", sNameAlias, attr.Name));
+                        sb.Append(String.Format(", {0}.{1} as {0}_{1}", sNameAlias, DBAttrName(attr)));
                     else
-                        sb.Append(String.Format(", {0}.{1}_FK", clsName, attr.Name));
+                        sb.Append(String.Format(", {0}.{1}", clsName, DBAttrName(attr)));
                 }
             }
 
