@@ -336,9 +336,11 @@ namespace Garvidor.Common.Persistence
 			AxTrace.TraceEnter();
 			string strClass = "";
 			IPersistenceConnection conn = OpenConnection();
+			bool enlisted = false;
 			try
 			{
 				Enlist(EnlistMethodEnum.SupportsTransaction);
+				enlisted = true;
 				EntityList entList = Entity.GetEntityGroupList();
 				foreach(DocumentEntity entChild in entList.DeletedEntities)
 				{
@@ -354,7 +356,8 @@ namespace Garvidor.Common.Persistence
 			}
 			catch(Exception ex)
 			{
-				Abort();
+				if (enlisted)
+					Abort();
 				throw new BaseDBPersistenceException("Saving entity " + strClass, ex);
 			}
 			finally
@@ -408,9 +411,11 @@ namespace Garvidor.Common.Persistence
 			bool retVal = true;
 			string strClass = "";
 			IPersistenceConnection conn = OpenConnection();
+			bool enlisted = false;
 			try
 			{
 				Enlist(EnlistMethodEnum.SupportsTransaction);				
+				enlisted = true;
 				EntityList entList = Document.GetEntityList();
 
 				foreach(DocumentEntity entry in entList)
@@ -422,7 +427,8 @@ namespace Garvidor.Common.Persistence
 			}
 			catch(Exception ex)
 			{
-				Abort();
+				if (enlisted)
+					Abort();
 				retVal = false;
 				throw new BaseDBPersistenceException("Saving entity " + strClass, ex);
 			}
@@ -724,10 +730,12 @@ namespace Garvidor.Common.Persistence
 			AxTrace.TraceEnter();	
 			string strClass = "";
 			IPersistenceConnection conn = OpenConnection();
+			bool enlisted = false;
 			try
 			{
 				int totalCount = lstSave.Count + lstSave.DeletedCount;
 				Enlist(EnlistMethodEnum.SupportsTransaction);
+				enlisted = true;
 				int CurrentIndex = 0;
 				foreach(DocumentEntity entry in lstSave.DeletedEntities)
 				{
@@ -753,7 +761,8 @@ namespace Garvidor.Common.Persistence
 			}
 			catch(Exception ex)
 			{
-				Abort();
+				if (enlisted)
+					Abort();
 				throw new BaseDBPersistenceException("Saving entity " + strClass, ex);
 			}
             finally
