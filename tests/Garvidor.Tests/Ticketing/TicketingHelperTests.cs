@@ -67,5 +67,18 @@ namespace Garvidor.Tests.Ticketing
                 Assert.Throws<CommonException>(() => TicketingHelper.LogActionGeneric(p, user, provider, "SiteSearch", new[] { "Query" }, null));
             }
         }
+
+        [Fact]
+        public void TicketInsert_WritesATicketWithoutTicketData()
+        {
+            Ticket ticket = new Ticket();
+            ticket.CompanyId = Guid.NewGuid().ToString();
+            ticket.Action = "SiteSearch";
+
+            TicketServiceReturn result = TicketInsert.WriteTicket(ticket);
+
+            Assert.Equal(TicketServiceResult.Success, result.ReturnCode);
+            Assert.Equal(1L, UserServicesTests.Scalar("SELECT count(*) FROM ticket WHERE companyid = @p0", ticket.CompanyId));
+        }
     }
 }
