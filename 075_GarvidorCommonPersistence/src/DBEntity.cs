@@ -607,8 +607,10 @@ namespace Garvidor.Common.Persistence
                                             DocEnt.Attributes[name].Value = new Currency((double)Reader[aliasName]);
                                             break;
                                         case "Int32":
-                                        case "Int64":
                                             DocEnt.Attributes[name].Value = Convert.ToInt32(Reader[aliasName]);
+                                            break;
+                                        case "Int64":
+                                            DocEnt.Attributes[name].Value = Convert.ToInt64(Reader[aliasName]);
                                             break;
                                         default:
                                             Boolean bProcessEnum;
