@@ -2046,7 +2046,7 @@ namespace Garvidor.Common.Persistence
                     break;
                 default:
 
-                    if (inAttr.AttributeType.Name.IndexOf("Enum") >= 0)
+                    if (inAttr.AttributeType.IsEnum || inAttr.AttributeType.Name.IndexOf("Enum") >= 0)
                         dbType = OracleDbType.Double; //Store Ordinal not string
                     else
                         throw new DBEntityException("Unmapped type " + inAttr.AttributeType.FullName);
