@@ -60,7 +60,7 @@ namespace Garvidor.Common.Persistence
             if(!ConfigManager.TryGet<int>("VistaDB.RetrySleep", out retrySleep))
                 retrySleep = 100;
 
-            for (int i = 0; i < retryCount; i++)
+            for (int i = 0; i < Math.Max(retryCount, 1); i++)
             {
                 try
                 {
