@@ -67,6 +67,21 @@ namespace Garvidor.Tests.Persistence
             }
         }
 
+        [Fact]
+        public void SearchDistinct_FillsOnlyTheListedColumns()
+        {
+            string area = NewArea();
+            using (OraclePersistence p = NewPersistence())
+            {
+                p.SaveEntity(NewEvent(area));
+                p.SaveEntity(NewEvent(area));
+                EntityList list = p.SearchDistinct("APPLICATIONAREA = :area", new[] { "APPLICATIONAREA" }, null, typeof(ApplicationEvent), new[] { "area" }, new object[] { area }, 0);
+                ApplicationEvent found = (ApplicationEvent)Assert.Single(list);
+                Assert.Equal(area, found.ApplicationArea);
+                Assert.Null(found.Attributes["EventSummary"].Value);
+            }
+        }
+
         internal static ApplicationEvent WithDetails(ApplicationEvent evt)
         {
             for (int i = 0; i < 3; i++)
