@@ -3,6 +3,7 @@ using System.IO;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.Persistence;
 using Garvidor.Common.Services.EventLogging.Entities;
+using Garvidor.Enterprise.Entities;
 using Microsoft.Data.Sqlite;
 using Xunit;
 
@@ -98,6 +99,11 @@ namespace Garvidor.Tests.Persistence
 
                 p.DeleteAllEntities(typeof(ApplicationEvent));
                 Assert.Equal(0, p.GetNumberOfEntities(typeof(ApplicationEvent)));
+
+                // a list whose table the file lacks is refused, not dropped
+                EntityList missing = new EntityList(0, typeof(NetworkDestination), null);
+                missing.Add(new NetworkDestination());
+                Assert.Throws<VistaPersistenceException>(() => p.SaveList(missing, true));
             }
         }
 
