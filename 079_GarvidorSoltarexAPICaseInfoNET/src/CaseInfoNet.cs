@@ -167,6 +167,7 @@ namespace Garvidor.SoltarexAPI.CaseInfoNET
                     }
                     finally
                     {
+                        command.Dispose();
                         ciPersistence.CloseConnection();
                     }
                 }
@@ -270,6 +271,7 @@ namespace Garvidor.SoltarexAPI.CaseInfoNET
                 }
                 finally
                 {
+                    command.Dispose();
                     ciPersistence.CloseConnection();
                 }
             }
