@@ -140,5 +140,42 @@ namespace Garvidor.Tests.Notifications
             Assert.NotNull(Sql("SELECT 1 FROM aocaselocation WHERE obid = @p0 AND lastnotifdate IS NOT NULL", location));
             Assert.NotNull(Sql("SELECT 1 FROM aocompromise WHERE obid = @p0 AND lastnotifdate IS NOT NULL", compromise));
         }
+
+        [Fact]
+        public void ExecuteProcess_LocationInventory_NotifiesAtALaterConfiguredPercentage()
+        {
+            int code = new Random().Next(800000, 899999);
+            if (Sql("SELECT 1 FROM aeecompanyoptions WHERE companycode = 'AUTO'") == null)
+            {
+                Guid auto = BusRole(AeeBusRoleTypeEnum.Company, "AO", null, Guid.Empty);
+                Sql("INSERT INTO aeecompanyoptions (obid, companycode, workprovidercode, company_fk) VALUES (@p0, 'AUTO', @p1, @p2)", Guid.NewGuid(), code, auto);
+                UserWithRole(auto, code, "AO - Supervisor", "super@ao.example");
+            }
+            Guid insurer = BusRole(AeeBusRoleTypeEnum.Company, "Seguros Tres", null, Guid.Empty);
+            Sql("INSERT INTO aeecompanyoptions (obid, companycode, workprovidercode, company_fk) VALUES (@p0, @p1, @p2, @p3)", Guid.NewGuid(), "S" + code, code + 1, insurer);
+            UserWithRole(insurer, code + 1, "INS - Total Loss Handler", "lot@seguros.example");
+            Guid expert = BusRole(AeeBusRoleTypeEnum.User, "Eva Experta", "eva@ao.example", insurer);
+            Guid status = Guid.NewGuid(), aoCase = NewCase(insurer, expert, BusRole(AeeBusRoleTypeEnum.User, "Ivan Seguro", "ivan@seguros.example", insurer), status);
+            Sql("INSERT INTO wfstatus (obid, code, description) VALUES (@p0, 'INV', 'En inventario')", status);
+            Guid lot = BusRole(AeeBusRoleTypeEnum.Company, "Lote Sur", null, Guid.Empty), terminal = Guid.NewGuid(), master = Guid.NewGuid(), site = Guid.NewGuid();
+            Sql("UPDATE aeebusrole SET terminalid_fk = @p0 WHERE obid = @p1", terminal, lot);
+            Sql("INSERT INTO terminalid (obid, isactive, aeebusrole_fk, masterterminalid_fk) VALUES (@p0, 1, @p1, @p2)", terminal, lot, master);
+            Sql("INSERT INTO masterlist_terminalid (obid, terminalid, siteid_fk) VALUES (@p0, 'T0079', @p1)", master, site);
+            Sql("INSERT INTO masterlist_siteid (obid, siteid) VALUES (@p0, 'S0079')", site);
+            // six days of ten allowed: the first percentage configured, 90, is not reached, the second, 50 (its description holds a colon), is
+            Guid location = Guid.NewGuid();
+            Sql("INSERT INTO aocaselocation (obid, entrydate, locationdaysallowed, vehiclelocation_fk, aoassessment_fk, lotcompany_fk) VALUES (@p0, localtimestamp - interval '6 days', 10, @p1, @p2, @p3)",
+                location, (int)AoVehicleLocationEnum.Lot, aoCase, lot);
+            Sql("INSERT INTO aocaseconfig (obid, configurationtype_fk, locationpctnotif, insurercompany_fk) VALUES (@p0, @p1, '1:Aviso final:90|2:Aviso: mitad del plazo:50|', @p2)",
+                Guid.NewGuid(), (int)AoConfigurationTypeEnum.Location, insurer);
+
+            using (AEPersistence persistence = new AEPersistence())
+            {
+                Notificator(persistence).ExecuteProcess(NotificationTypes.LocationInventory, insurer);
+            }
+
+            Assert.NotNull(Sql("SELECT 1 FROM agtpsh WHERE aeebusrole_fk = @p0 AND requestxml LIKE '%Lote Sur%'", insurer));
+            Assert.NotNull(Sql("SELECT 1 FROM aocaselocation WHERE obid = @p0 AND lastnotifdate IS NOT NULL", location));
+        }
     }
 }
