@@ -64,6 +64,9 @@ namespace Garvidor.Tests.Programs
 
             Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + key, "Version", "4.5.51209");
             Assert.Equal(0, RunStatic(validator, "PrerequisiteValidator.Program", "ValidateFramework4"));
+            // a later framework, 4.8, serves too
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + key, "Version", "4.8.04084");
+            Assert.Equal(0, RunStatic(validator, "PrerequisiteValidator.Program", "ValidateFramework4"));
         }
     }
 }
