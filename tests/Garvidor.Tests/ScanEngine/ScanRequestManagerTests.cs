@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading.Tasks;
 using com.alvovio.scanengine.api;
 using IcapScanServer;
 using Xunit;
@@ -28,10 +29,10 @@ namespace Garvidor.Tests.ScanEngine
         }
 
         // The scan server is a setting: this machine, the stand-in's port.
-        private static ScanRequestManager Prepare(int port)
+        private static ScanRequestManager Prepare(int port, int readWriteTimeout = 5000)
         {
             ScanRequestManager manager = new ScanRequestManager();
-            manager.PrepareForScan(new List<ScanEngineInfo> { new ScanEngineInfo(IPAddress.Loopback.ToString(), port) }, 5000, 1);
+            manager.PrepareForScan(new List<ScanEngineInfo> { new ScanEngineInfo(IPAddress.Loopback.ToString(), port) }, readWriteTimeout, 1);
             return manager;
         }
 
@@ -98,6 +99,27 @@ namespace Garvidor.Tests.ScanEngine
 
             Assert.Equal(FileScanStatus.SCANNING_PROBLEM, result.fileStatus);
             Assert.Equal(ErrorCode.ERR_SOCKET_ERROR, result.connTriesInfo[0].problemEncountered);
+        }
+
+        [Fact]
+        public void FileScan_ServerThatAcceptsButNeverAnswers_IsASocketErrorAfterTheTimeout()
+        {
+            TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            try
+            {
+                FileScanRequest request = null;
+                Task connect = Task.Run(() => request = Prepare(((IPEndPoint)silent.LocalEndpoint).Port, 500).CreateFileScanRequest(Policy.SCAN));
+                Assert.True(connect.Wait(30000));
+
+                ScanResult result = request.Scan(WriteFile("any.txt", "text"));
+                Assert.Equal(FileScanStatus.SCANNING_PROBLEM, result.fileStatus);
+                Assert.Equal(ErrorCode.ERR_SOCKET_ERROR, result.connTriesInfo[0].problemEncountered);
+            }
+            finally
+            {
+                silent.Stop();
+            }
         }
     }
 }
