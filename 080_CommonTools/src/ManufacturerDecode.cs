@@ -8,14 +8,15 @@ namespace CommonTools
     internal static class ManufacturerDecode
     {
         private static Dictionary<string, IVINManufacturer> _manufacturers;
+        private static readonly object _manufacturersLock = new object();
 
         private static Dictionary<string, IVINManufacturer> Manufacturers
         {
             get
             {
-                if (_manufacturers == null)
+                lock (_manufacturersLock)
                 {
-                    GenerateManufacturersList();
+                    if (_manufacturers == null) GenerateManufacturersList();
                 }
                 return _manufacturers;
             }
