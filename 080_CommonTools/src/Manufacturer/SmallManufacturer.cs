@@ -7,13 +7,14 @@ namespace CommonTools.Manufacturer
         static readonly private SmallManufacturer _instance = new SmallManufacturer();
 
         static private Dictionary<string, IVINManufacturer> _manufacturers;
+        static readonly private object _manufacturersLock = new object();
         private Dictionary<string, IVINManufacturer> Manufacturers
         {
             get 
             {
-                if (_manufacturers == null)
+                lock (_manufacturersLock)
                 {
-                    GenerateManufacturers();
+                    if (_manufacturers == null) GenerateManufacturers();
                 }
                 return _manufacturers; 
             }
