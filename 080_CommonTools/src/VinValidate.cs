@@ -32,7 +32,7 @@ namespace CommonTools
             //Primero que el largo del VIN sea el indicado
             if (VIN != null && VIN.Length == vinSize && !VIN.Equals("11111111111111111") && !VIN.Equals("00000000000000000"))
             {
-                Regex regex = new Regex(@"([a-zA-Z0-9])\1\1\1\1\1\1\1\1\1\1\1\1\1\1\1\1\1");
+                Regex regex = new Regex(@"([a-zA-Z0-9])\1\1\1\1\1\1\1\1\1\1\1\1\1\1\1\1");
                 Match match = regex.Match(VIN);
 
                 if (!match.Success)
@@ -106,7 +106,7 @@ namespace CommonTools
             //Primero que el largo del VIN sea el configurado
             if (VIN != null && VIN.Length == vinSize && !VIN.Equals("11111111111111111") && !VIN.Equals("00000000000000000"))
             {
-                Regex regex = new Regex(@"([a-zA-Z0-9])\1\1\1\1\1\1\1\1\1\1\1\1\1\1\1\1\1");
+                Regex regex = new Regex(@"([a-zA-Z0-9])\1\1\1\1\1\1\1\1\1\1\1\1\1\1\1\1");
                 Match match = regex.Match(VIN);
                 if (!match.Success)
                 {
@@ -200,7 +200,7 @@ namespace CommonTools
 
                 if (feature != null)
                 {
-                     Int32.TryParse(feature.CustomData, out vinSize);
+                     if (!Int32.TryParse(feature.CustomData, out vinSize)) vinSize = 17;
             
                 }
                 result = true;
