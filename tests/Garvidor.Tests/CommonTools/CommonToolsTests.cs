@@ -59,6 +59,14 @@ namespace Garvidor.Tests.CommonTools
         }
 
         [Fact]
+        public void Vin_OneCharacterRepeatedFails_ThoughItsCheckDigitWouldMatch()
+        {
+            // every weight times 2 sums to 178, and 178 % 11 gives the ninth character, 2
+            Assert.False(new VinValidate().IsValidVin("22222222222222222", 17));
+            Assert.False(new VinValidate().IsValidVin(Guid.NewGuid(), "22222222222222222"));
+        }
+
+        [Fact]
         public void CalculationConfigurationResolver_ReadsTheSettingsAndTheCompanyFeaturesOverTheirDefaults()
         {
             Dictionary<string, object> config = Utils.CalculationConfigurationResolver.GetCalculationConfig();
