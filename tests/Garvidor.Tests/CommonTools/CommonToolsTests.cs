@@ -67,6 +67,23 @@ namespace Garvidor.Tests.CommonTools
         }
 
         [Fact]
+        public void Vin_ACompanyVinLengthThatIsNoNumberKeeps17()
+        {
+            Guid company = Guid.NewGuid(), length = Guid.NewGuid();
+            Sql("INSERT INTO features (obid, code, isactive) VALUES (@p0, 'AcgVinMaxLengthForLookUp', 1)", length);
+            Sql("INSERT INTO featuresbycompany (obid, customdata, isactive, features_fk, aeebusrole_fk) VALUES (@p0, '', 1, @p1, @p2)", Guid.NewGuid(), length, company);
+            try
+            {
+                Assert.True(new VinValidate().IsValidVin(company, "1M8GDM9AXKP042788"));
+            }
+            finally
+            {
+                Sql("DELETE FROM featuresbycompany WHERE features_fk = @p0", length);
+                Sql("DELETE FROM features WHERE obid = @p0", length);
+            }
+        }
+
+        [Fact]
         public void CalculationConfigurationResolver_ReadsTheSettingsAndTheCompanyFeaturesOverTheirDefaults()
         {
             Dictionary<string, object> config = Utils.CalculationConfigurationResolver.GetCalculationConfig();
