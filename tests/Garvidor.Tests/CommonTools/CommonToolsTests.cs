@@ -172,6 +172,12 @@ namespace Garvidor.Tests.CommonTools
             Assert.Equal(2, second);
             Assert.Equal(2L, Sql("SELECT count(*) FROM aeeeventlog WHERE snapshotid = @p0 AND aeeeventtype_fk = @p1", snapshot, (int)AeeEventTypeEnum.ReportSnapShotSaved));
 
+            // the first report deleted, the next takes a number no report holds
+            Sql("UPDATE reportheader SET deletiondate = now() WHERE assessment_fk = @p0 AND sequencenumber = 1", assessment);
+            int third;
+            Assert.Equal(ReturnCode.Successful, new ReportUtilities().Save(Guid.Empty, snapshot, Header(), out third));
+            Assert.Equal(3, third);
+
             // a snapshot that does not exist saves nothing
             int none;
             Assert.Equal(ReturnCode.Failed, new ReportUtilities().Save(Guid.Empty, Guid.NewGuid(), Header(), out none));
