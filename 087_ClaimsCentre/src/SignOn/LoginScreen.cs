@@ -297,6 +297,7 @@ namespace ClaimsCentre.SignOn {
             signOnManager.OperationFailure += new FailureEventHandler(signOnManager_OperationFailure);
             signOnManager.ServiceFailure += new System.EventHandler(signOnManager_ServiceFailure);
             signOnManager.CommunicationsFailure += new CommunicationFailureEventHandler(signOnManager_CommunicationsFailure);
+            m_retryCount = 0;
             signOnManager.PerformLogin(signOnDetails);
 		}
 
@@ -320,6 +321,7 @@ namespace ClaimsCentre.SignOn {
             signOnManager.OperationFailure += new FailureEventHandler(signOnManager_OperationFailure);
             signOnManager.ServiceFailure += new System.EventHandler(signOnManager_ServiceFailure);
             signOnManager.CommunicationsFailure += new CommunicationFailureEventHandler(signOnManager_CommunicationsFailure);
+            m_retryCount = 0;
             signOnManager.ResetPassword(signOnDetails);
 		}
 
