@@ -147,6 +147,7 @@ namespace ClaimsCentre {
 				if (components != null) {
 					components.Dispose();
 				}
+				animateTimer.Dispose();
 			}
 			base.Dispose(disposing);
 		}
