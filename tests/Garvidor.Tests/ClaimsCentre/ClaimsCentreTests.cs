@@ -304,6 +304,9 @@ namespace Garvidor.Tests.ClaimsCentre
                 Call(main, "buttonControl_Click", buttons["Plugin" + tag], EventArgs.Empty);
                 Assert.IsType<HostedPluginTabPage>(tabs.SelectedTab);
                 Assert.Equal("Global Claims Centre - Test plugin in Plugin" + tag, main.Text);
+                // a plug-in's close reported again once it is no longer loaded brings back the main page
+                Call(main, "OnPluginClose", new TestPlugin(), EventArgs.Empty);
+                Assert.Equal("Main", tabs.SelectedTab.Text);
 
                 // the top links, the full-screen and pin preferences, the About dialog
                 Call(main, "VisitTopBarWebLink", Field(main, "newsLabel"), null);
