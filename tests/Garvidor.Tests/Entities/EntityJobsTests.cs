@@ -31,6 +31,18 @@ namespace Garvidor.Tests.Entities
         }
 
         [Fact]
+        public void DataObject_LeavesAnUnsetDateOrLockNullOnCopyBack()
+        {
+            AlternativePriceList priceList = new AlternativePriceList();
+            new AlternativePriceListDataObject(new AlternativePriceList()).CopyBack(priceList);
+            Assert.True(priceList.IsNull.EffectiveDate);
+
+            WFRules rule = new WFRules();
+            new WFRulesDataObject(new WFRules()).CopyBack(rule);
+            Assert.True(rule.IsNull.LockedForCompany);
+        }
+
+        [Fact]
         public void GeneralCostsIsNull_FollowsTheAttributeValue()
         {
             GeneralCosts costs = new GeneralCosts();
