@@ -220,9 +220,7 @@ namespace Garvidor.Enterprise.Business
                     rate.LabourVATRate = ConfigManager.Get<double>("LabourVATRate");
                     rate.MaterialVATRate = ConfigManager.Get<double>("MaterialVATRate");
                     double paintMatVATRate = rate.MaterialVATRate;
-                    double configuredPaintMatVATRate;
-                    if (ConfigManager.TryGet("PaintMatVATRate", out configuredPaintMatVATRate))
-                        paintMatVATRate = configuredPaintMatVATRate;
+                    paintMatVATRate = ConfigManager.Get("PaintMatVATRate", paintMatVATRate);
                     rate.PaintMatVATRate = paintMatVATRate;
                 }
 

@@ -50,9 +50,7 @@ namespace Garvidor.Enterprise.Mappers
             if (ConfigManager.TryGet<string>("CustomerNumber", out customerNumber) && !string.IsNullOrEmpty(customerNumber))
                 CustomerNumber = customerNumber;
 
-            int numberOfRateDecimalPlaces;
-            if (ConfigManager.TryGet<int>("NumberOfRateDecimalPlaces", out numberOfRateDecimalPlaces))
-                _NumberOfRateDecimalPlaces = numberOfRateDecimalPlaces;
+            _NumberOfRateDecimalPlaces = ConfigManager.Get<int>("NumberOfRateDecimalPlaces", _NumberOfRateDecimalPlaces);
             UseDefaultSubModelCode = ConfigManager.GetBoolean("UseDefaultSubModelCode", true);
             UseSimplePaintLogic = !ConfigManager.GetBoolean("UseFullPaintLogic", true);
             UseBMSModelOptions = ConfigManager.GetBoolean("UseBMSModelOptions", false);

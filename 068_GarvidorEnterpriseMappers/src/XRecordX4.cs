@@ -60,9 +60,7 @@ namespace Garvidor.Enterprise.Mappers
             xRecord = "";
 
             //Retrieve config variable to see if we are using 1 or 2 DP
-            int configuredDecimalPlaces;
-            if (ConfigManager.TryGet("NumberOfRateDecimalPlaces", out configuredDecimalPlaces))
-                m_NumberOfRateDecimalPlaces = configuredDecimalPlaces;
+            m_NumberOfRateDecimalPlaces = ConfigManager.Get("NumberOfRateDecimalPlaces", m_NumberOfRateDecimalPlaces);
             ConfigManager.TryGet("ChangeLC", out ChangeLC);
             ConfigManager.TryGet("ValueChangeForLC", out ValueChangeForLC);
         }

@@ -51,9 +51,7 @@ namespace Garvidor.Enterprise.Mappers
 			sections		            = new ArrayList() ;
 			xRecord		                = "" ;
 
-			int decimalPlaces;
-			if (ConfigManager.TryGet<int>("NumberOfPriceDecimalPlaces", out decimalPlaces))
-				m_NumberOfRateDecimalPlaces = decimalPlaces;
+			m_NumberOfRateDecimalPlaces = ConfigManager.Get<int>("NumberOfPriceDecimalPlaces", m_NumberOfRateDecimalPlaces);
 			ConfigManager.TryGet<bool>("ResetNSPtoDefaultInX6", out ResetNSPtoDefaultInX6);
 			ConfigManager.TryGet<int>("NSPDefaultNumber", out NSPDefaultNumber);
 		}

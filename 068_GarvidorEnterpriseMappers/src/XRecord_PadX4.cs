@@ -38,9 +38,7 @@ namespace Garvidor.Enterprise.Mappers
             sections = new ArrayList();
             xRecord = "";
 
-            Int32 xDecimalPlaces;
-            if (ConfigManager.TryGet<Int32>("NumberOfPriceDecimalPlaces", out xDecimalPlaces))
-                m_NumberOfRateDecimalPlaces = xDecimalPlaces;
+            m_NumberOfRateDecimalPlaces = ConfigManager.Get<Int32>("NumberOfPriceDecimalPlaces", m_NumberOfRateDecimalPlaces);
         }
         #endregion
         #region Class methods

@@ -17,9 +17,7 @@ namespace Garvidor.Enterprise.Mappers
 			aj = new XRecordString();
 			sections = new System.Collections.ArrayList(MAX_X6_SECTIONS);
 			xRecord = "";
-			int decimalPlaces;
-			if (ConfigManager.TryGet("NumberOfPriceDecimalPlaces", out decimalPlaces))
-				m_NumberOfRateDecimalPlaces = decimalPlaces;
+			m_NumberOfRateDecimalPlaces = ConfigManager.Get("NumberOfPriceDecimalPlaces", m_NumberOfRateDecimalPlaces);
 		}
 		public XRecordString recID;
 		public XRecordString filler;
