@@ -159,13 +159,13 @@ namespace Garvidor.Soltarex.Contracts.DataContracts.BridgeLibrary
             set { height = value; }
         }
 
-        private bool allowaargeramageCreation;
+        private bool allowLargerImageCreation;
 
         [DataMember]
         public bool AllowLargerImageCreation
         {
-            get { return allowaargeramageCreation; }
-            set { allowaargeramageCreation = value; }
+            get { return allowLargerImageCreation; }
+            set { allowLargerImageCreation = value; }
         }
 
         private string filename;
