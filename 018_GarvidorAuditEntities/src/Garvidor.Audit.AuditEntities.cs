@@ -146,7 +146,7 @@ namespace Garvidor.AuditEntities
 				{strBuilder3.Append(", Failed");}
 				buffer.Append(strBuilder3);
 			}
-			return buffer.Replace(": , ", ": ").ToString() as string;
+			return buffer.Replace(": , ", ": ").ToString();
 		}
 
 	}
