@@ -100,23 +100,23 @@ namespace Garvidor.AuditEntities
 			{
 				StringBuilder strBuilder = new StringBuilder("Mails are being sent to Repairers for the following Audit outcomes: ");
 				StringBuilder strBuilder1 = new StringBuilder(". Assessments are being sent to Repairers for the following Audit outcomes: " );					
-				if((RepNotificationMask & 1) == 1)
+				if((RepNotificationMask & (int)NotificationMaskEnum.SendAuthMail) != 0)
 				{strBuilder.Append("Authorised");}
-				if((RepNotificationMask & 4) == 4)
+				if((RepNotificationMask & (int)NotificationMaskEnum.SendPassMail) != 0)
 				{strBuilder.Append(", Pass");}
-				if((RepNotificationMask & 16) == 16)
+				if((RepNotificationMask & (int)NotificationMaskEnum.SendWarnMail) != 0)
 				{strBuilder.Append(", Warnings");}
-				if((RepNotificationMask & 64) == 64)
+				if((RepNotificationMask & (int)NotificationMaskEnum.SendFailMail) != 0)
 				{strBuilder.Append(", Failed"); }
 				buffer.Append(strBuilder);
 				
-				if((RepNotificationMask & 2) == 2)
+				if((RepNotificationMask & (int)NotificationMaskEnum.SendAuthAssessment) != 0)
 				{strBuilder1.Append("Authorised");}
-				if((RepNotificationMask & 8) == 8)
+				if((RepNotificationMask & (int)NotificationMaskEnum.SendPassAssessment) != 0)
 				{strBuilder1.Append(", Pass");}
-				if((RepNotificationMask & 32) == 32)
+				if((RepNotificationMask & (int)NotificationMaskEnum.SendWarnAssessment) != 0)
 				{strBuilder1.Append(", Warnings");}
-				if((RepNotificationMask & 128) == 128)
+				if((RepNotificationMask & (int)NotificationMaskEnum.SendFailAssessment) != 0)
 				{strBuilder1.Append(", Failed");}
 				buffer.Append(strBuilder1);
 			}
@@ -126,23 +126,23 @@ namespace Garvidor.AuditEntities
 			{
 				StringBuilder strBuilder2 = new StringBuilder(". Mails are being sent to Work Providers for the following Audit outcomes: ");
 				StringBuilder strBuilder3 = new StringBuilder(". Assessments are being sent to Work Providers for the following Audit outcomes: " );					
-				if((WpNotificationMask & 1) == 1)
+				if((WpNotificationMask & (int)NotificationMaskEnum.SendAuthMail) != 0)
 				{strBuilder2.Append("Authorised");}
-				if((WpNotificationMask & 4) == 4)
+				if((WpNotificationMask & (int)NotificationMaskEnum.SendPassMail) != 0)
 				{strBuilder2.Append(", Pass");}
-				if((WpNotificationMask & 16) == 16)
+				if((WpNotificationMask & (int)NotificationMaskEnum.SendWarnMail) != 0)
 				{strBuilder2.Append(", Warnings");}
-				if((WpNotificationMask & 64) == 64)
+				if((WpNotificationMask & (int)NotificationMaskEnum.SendFailMail) != 0)
 				{strBuilder2.Append(", Failed");}
 				buffer.Append(strBuilder2);
 				
-				if((WpNotificationMask & 2) == 2)
+				if((WpNotificationMask & (int)NotificationMaskEnum.SendAuthAssessment) != 0)
 				{strBuilder3.Append("Authorised");}
-				if((WpNotificationMask & 8) == 8)
+				if((WpNotificationMask & (int)NotificationMaskEnum.SendPassAssessment) != 0)
 				{strBuilder3.Append(", Pass");}
-				if((WpNotificationMask & 32) == 32)
+				if((WpNotificationMask & (int)NotificationMaskEnum.SendWarnAssessment) != 0)
 				{strBuilder3.Append(", Warnings");}
-				if((WpNotificationMask & 128) == 128)
+				if((WpNotificationMask & (int)NotificationMaskEnum.SendFailAssessment) != 0)
 				{strBuilder3.Append(", Failed");}
 				buffer.Append(strBuilder3);
 			}
