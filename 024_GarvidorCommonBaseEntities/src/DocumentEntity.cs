@@ -556,8 +556,7 @@ namespace Garvidor.Common.BaseEntities
 
         public string OIDToXml()
         {
-            string s = string.Format("<OID>{0}</OID>\n", OID.ToString());
-            return s;
+            return string.Format("<OID>{0}</OID>\n", OID.ToString());
         }
 
         public override void OnOIDChanged()
@@ -686,8 +685,7 @@ namespace Garvidor.Common.BaseEntities
         public Type GetAssociatedType(string aAssociation)
         {
             Association assoc = Associated[aAssociation];
-            Type tYype = EntityHelper.GetAssociatedType(assoc, this);
-            return tYype;
+            return EntityHelper.GetAssociatedType(assoc, this);
         }
 
         private bool ShouldSkipAssociation(Association AssocToTest, System.Collections.Hashtable skippableAssociations)

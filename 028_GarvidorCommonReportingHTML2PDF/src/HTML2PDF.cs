@@ -2057,14 +2057,12 @@ namespace Garvidor.Common.Reporting.HTML2PDF
 		#region "---------- Style and Font Methods ----------"
 		private Siberix.Report.Text.Style GetDefaultStyle()
 		{
-			Siberix.Report.Text.Style DefaultStyle = new Siberix.Report.Text.Style(GetDefaultFont(), GetDefaultBrush());
-			return DefaultStyle;
+			return new Siberix.Report.Text.Style(GetDefaultFont(), GetDefaultBrush());
 		}
 
 		private Siberix.Graphics.Font GetDefaultFont()
 		{
-			Siberix.Graphics.Font DefaultFont = new Siberix.Graphics.Fonts.Verdana(10);
-			return DefaultFont;
+			return new Siberix.Graphics.Fonts.Verdana(10);
 		}
 		private Siberix.Graphics.Color GetDefaultFontColor()
 		{

@@ -47,8 +47,7 @@ namespace Garvidor.Common.Services.Authentication
             byte[] pwBytes = encoding.GetBytes(Password);
             byte[] Data = sha1.ComputeHash(pwBytes);
             string hashedPw = "{SHA}" + Convert.ToBase64String(Data);
-            byte[] base64PwBytes = encoding.GetBytes(hashedPw);
-            return base64PwBytes;
+            return encoding.GetBytes(hashedPw);
         }
     }
 

@@ -368,8 +368,7 @@ namespace Garvidor.Common.UserManager
 				if (List.Count > 0)
 				{
 					AeeActiveSession ActiveSession = (AeeActiveSession)List[0];
-					AeeBusRole br = GetBusRole(ActiveSession.AeeBusRole.OID);
-					return br;
+					return GetBusRole(ActiveSession.AeeBusRole.OID);
 				}
 				return null;
 			}
@@ -391,8 +390,7 @@ namespace Garvidor.Common.UserManager
 				if (List.Count > 0)
 				{
 					AeeActiveSession ActiveSession = (AeeActiveSession)List[0];
-					AeeBusRole br = GetBusRole(ActiveSession.AeeBusRole.OID, Associations);
-					return br;
+					return GetBusRole(ActiveSession.AeeBusRole.OID, Associations);
 				}
 				return null;
 			}
@@ -421,8 +419,7 @@ namespace Garvidor.Common.UserManager
 					new object[] { br.Company.OID.OBID.ToByteArray() }, 0);
 				if (List.Count > 0)
 				{
-					AeeCompanyOptions CompanyOptions = (AeeCompanyOptions)List[0];
-					return CompanyOptions;
+					return (AeeCompanyOptions)List[0];
 				}
 				return null;
 			}
@@ -1182,8 +1179,7 @@ namespace Garvidor.Common.UserManager
 		[Obsolete("DoNT USE TYIS", true)]
 		public EnumDescriptor GetEnumDescriptions(Type EnumType)
 		{
-			EnumDescriptor ED = new EnumDescriptor(EnumType);
-			return ED;
+			return new EnumDescriptor(EnumType);
 		}
 
 		public System.Collections.Hashtable GetEnumerationDescriptions(Type enumType)
