@@ -88,7 +88,7 @@ namespace Garvidor.Common.BaseEntities
 
 		public void CopyFrom(EntityDocument copy)
 		{
-			m_Root = (DocumentEntity)copy.Root;
+			m_Root = copy.Root;
 			m_BranchID = copy.BranchID;
 		}
 

@@ -29,7 +29,7 @@ namespace Garvidor.Common.BaseEntities
         public int MaxEntities { get { return nMaxEntities; } set { nMaxEntities = value; } }
         public EntityList Execute(IPersistence persist)
         {
-            return (EntityList)persist.ExecuteQuery(this);
+            return persist.ExecuteQuery(this);
         }
     }
 }

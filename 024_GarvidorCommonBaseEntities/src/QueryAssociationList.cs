@@ -10,7 +10,7 @@ namespace Garvidor.Common.BaseEntities
         }
         public int Add(QueryAssociation inQueryAssociation)
         {
-            return (int)InnerList.Add(inQueryAssociation);
+            return InnerList.Add(inQueryAssociation);
         }
     }
 }

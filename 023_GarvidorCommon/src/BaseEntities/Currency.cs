@@ -82,7 +82,7 @@ namespace Garvidor.Common.BaseEntities
 
         public static explicit operator decimal(Currency value)
         {
-            if (value != null) return (decimal)(double)value.innerValue;
+            if (value != null) return (decimal)value.innerValue;
             else return 0;
         }
 

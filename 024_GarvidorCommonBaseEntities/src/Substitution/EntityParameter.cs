@@ -108,7 +108,7 @@ namespace Garvidor.Common.BaseEntities.Substitution
               if(result.HasWhereClause)
                 dest=dest.Associated[stExpression].AsList.FindEntity(result.WhereAttribute,result.WhereValue);
               else
-                dest=(DocumentEntity)(dest.Associated[stExpression].AsObject as DocumentEntity);
+                dest=dest.Associated[stExpression].AsObject as DocumentEntity;
 
             }
             else
