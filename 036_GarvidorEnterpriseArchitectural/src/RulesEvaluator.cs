@@ -223,7 +223,7 @@ namespace Garvidor.Enterprise.Architectural
 				// Check if image export rule set exists - if so run rules as necess
 
 				// Get the RuleIDs - for all image export rule types:
-				string ruleSetGroupIDs = (string)null;
+				string ruleSetGroupIDs = null;
 				DocumentCommands.GetCompanyRuleGroups(sessionID, (int)RulesTypeEnum.ImageExport, out ruleSetGroupIDs, persistence);
 
 				// Check if any rule sets configured

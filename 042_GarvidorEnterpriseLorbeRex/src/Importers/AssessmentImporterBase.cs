@@ -316,7 +316,7 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
             // If there is a network destination on the list
             if (networkDestinationList != null)
             {                
-                if ((bool)ConfigManager.GetBoolean(CONFIG_HUB_COMMUNICATION, true))
+                if (ConfigManager.GetBoolean(CONFIG_HUB_COMMUNICATION, true))
                 {
                     foreach (NetworkDestination nd in networkDestinationList)
                     {

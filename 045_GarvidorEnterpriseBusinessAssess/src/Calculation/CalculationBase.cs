@@ -196,7 +196,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Calculation
         protected virtual void SaveNewAssessment()
         {
             //Preciso pegar todos os calculation do OldAssessmentDocument e passa para o NewAssessmentDocument
-            Assessment current = (Assessment)OldAssessmentDocument.Root;
+            Assessment current = OldAssessmentDocument.Root;
             Assessment newDocument = (Assessment)NewAssessmentDocument.Root;
             newDocument.DamageEstimate.Calculation.Clear();
             foreach (Garvidor.Enterprise.Entities.Calculation calc in current.DamageEstimate.Calculation)

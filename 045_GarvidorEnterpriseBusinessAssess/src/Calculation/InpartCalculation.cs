@@ -170,7 +170,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Calculation
         {
             if (PartsSendsToInpart == null)
                 return;
-            var originalParts = ((Garvidor.Enterprise.Entities.Assessment) OldAssessmentDocument.Root).DamageEstimate.
+            var originalParts = OldAssessmentDocument.Root.DamageEstimate.
                 Calculation[0].Part.ToList();
 
             foreach (var inpartPart in PartsSendsToInpart)
@@ -220,10 +220,10 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Calculation
                     (partToCompare.IsNull.FamilySGN ? String.Empty : partToCompare.FamilySGN) +
                     (partToCompare.IsNull.VariantSGN ? String.Empty : partToCompare.VariantSGN);
                 if (String.IsNullOrEmpty(sgn))
-                    patPartKeyA = ((Garvidor.Enterprise.Entities.Assessment) OldAssessmentDocument.Root).DamageEstimate.Model.ManufDatCode.Trim() + partToCompare.GuideNumber.ToString().Trim() + ((Garvidor.Enterprise.Entities.Assessment) OldAssessmentDocument.Root).WAN.Trim();
+                    patPartKeyA = OldAssessmentDocument.Root.DamageEstimate.Model.ManufDatCode.Trim() + partToCompare.GuideNumber.ToString().Trim() + OldAssessmentDocument.Root.WAN.Trim();
                 else
-                patPartKeyA =((Garvidor.Enterprise.Entities.Assessment) OldAssessmentDocument.Root).DamageEstimate.Model.ManufDatCode.Trim() +                                    partToCompare.GuideNumber.ToString().Trim()
-                                  + sgn.Trim() + ((Garvidor.Enterprise.Entities.Assessment) OldAssessmentDocument.Root).WAN.Trim();
+                patPartKeyA =OldAssessmentDocument.Root.DamageEstimate.Model.ManufDatCode.Trim() +                                    partToCompare.GuideNumber.ToString().Trim()
+                                  + sgn.Trim() + OldAssessmentDocument.Root.WAN.Trim();
 
             }
 
@@ -244,7 +244,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Calculation
         {
             if (PartsReceivedFromInpart == null)
                 return;
-            var originalParts = ((Garvidor.Enterprise.Entities.Assessment) OldAssessmentDocument.Root).DamageEstimate.
+            var originalParts = OldAssessmentDocument.Root.DamageEstimate.
                 Calculation[0].Part.ToList();
 
             foreach (var inpartPart in PartsReceivedFromInpart)

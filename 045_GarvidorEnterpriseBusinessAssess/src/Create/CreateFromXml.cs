@@ -860,7 +860,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Create
 
                         if (i_comptype == 2) // Is Repairer.
                         {
-                            Assessment A = (Assessment)(newmailDoc.Root as Assessment);
+                            Assessment A = newmailDoc.Root as Assessment;
 
                             RepairerContact POC_NC = new RepairerContact();
                             POC_NC.ContactType = ContactTypeEnum.RepairerAdmin;

@@ -83,7 +83,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.WorkFlow
                     requestedUserObid = requestedUser.OBID;
                     Guid wfDefinitionId;
                     PackageWorkFlowNet.GetInfoForWFRules(assessmentToSave.Root.WorkProvider.OBID, requestedUser.Login_Name, lastUserRequested, aePersistence, out wfDefinitionId, out _companyModelTable, out _userModelTable, out _lastUserRequestedModelTable);
-                    sessionToUse = GetSessionToUse((int)assessmentToSave.Root.WorkProvider.Code, aePersistence);
+                    sessionToUse = GetSessionToUse(assessmentToSave.Root.WorkProvider.Code, aePersistence);
                 }
 
                 using (new PerformanceTesterCommon("using (AEPersistence persistance = new AEPersistence(sessionTouse))"))
@@ -219,7 +219,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.WorkFlow
                     requestedUser = GetRequestedUser(this._mSessionId, aePersistence);
                     requestedUserObid = requestedUser.OBID;
                     PackageWorkFlowNet.GetInfoForWFRules(docToSave.Root.WorkProvider.OBID, requestedUser.Login_Name, lastUserRequested, aePersistence, out wfDefinitionId, out _companyModelTable, out _userModelTable, out _lastUserRequestedModelTable);
-                    sessionToUse = GetSessionToUse((int)docToSave.Root.WorkProvider.Code, aePersistence);
+                    sessionToUse = GetSessionToUse(docToSave.Root.WorkProvider.Code, aePersistence);
                 }
 
                 using (new PerformanceTesterCommon("using (AEPersistence persistance = new AEPersistence(sessionTouse))"))
