@@ -24,8 +24,7 @@ namespace Garvidor.Enterprise.Architectural
             string expression = ExpandParameters(rule, varType.ToString());
 
             var rpnParser = new RPNParser();
-            bool result = (bool)rpnParser.EvaluateExpression(expression, varType, false, null);
-            return result;
+            return (bool)rpnParser.EvaluateExpression(expression, varType, false, null);
         }
     }
 }

@@ -139,8 +139,7 @@ namespace WorkFlowSaver
 
         private string GetWorkStationVersion()
         {
-            string workstationVersion = DocumentCommands.GetWorkstationVersionNumber(_assesmentToSave.OBID, _persistance);
-            return workstationVersion;
+            return DocumentCommands.GetWorkstationVersionNumber(_assesmentToSave.OBID, _persistance);
         }
 
         private void SaveBranch()

@@ -611,8 +611,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Create
                 
             }
            
-            var xml = messageXml.ToString();
-            return xml;
+            return messageXml.ToString();
         }
 
         public string GetMessageXMLUTC()
@@ -818,8 +817,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Create
                     )));
             }
 
-            var xml = messageXml.ToString();
-            return xml;
+            return messageXml.ToString();
         }
 
         private void WriteElement(XmlWriter xw, string name, string value)

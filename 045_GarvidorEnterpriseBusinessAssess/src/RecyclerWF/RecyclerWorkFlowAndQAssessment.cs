@@ -202,8 +202,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.QAssessment
             try
             {
                 Garvidor.Common.BaseEntities.EntityQuery query = new Garvidor.Common.BaseEntities.EntityQuery(typeof(Garvidor.Enterprise.Entities.QAssessmentControl), "OBID = :obid", new string[] { "obid" }, new object[] { QAssessmentControlId });
-                Garvidor.Enterprise.Entities.QAssessmentControl control = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<Garvidor.Enterprise.Entities.QAssessmentControl>((System.Collections.IEnumerable)query.Execute(persistence)));
-                return control;
+                return System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<Garvidor.Enterprise.Entities.QAssessmentControl>((System.Collections.IEnumerable)query.Execute(persistence)));
             }
             catch (System.Exception ex)
             {
@@ -231,8 +230,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.QAssessment
             try
             {
                 Garvidor.Common.BaseEntities.EntityQuery query = new Garvidor.Common.BaseEntities.EntityQuery(typeof(Garvidor.Enterprise.Entities.QAssessmentControl), "Company_FK = :company_fk", new string[] { "company_fk" }, new object[] { CompanyId });
-                Garvidor.Enterprise.Entities.QAssessmentControl control = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<Garvidor.Enterprise.Entities.QAssessmentControl>((System.Collections.IEnumerable)query.Execute(persistence)));
-                return control;
+                return System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<Garvidor.Enterprise.Entities.QAssessmentControl>((System.Collections.IEnumerable)query.Execute(persistence)));
             }
             catch (System.Exception ex)
             {

@@ -22,8 +22,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.WorkFlow{
         public bool ProcessValidation(string rule, Type varType) { 
             string ruleToProcess = ExpandParameters(rule, varType.ToString());
             RPNParser parser = new RPNParser();
-            bool doesConditionMet = (bool)parser.EvaluateExpression(ruleToProcess,varType);
-            return doesConditionMet;
+            return (bool)parser.EvaluateExpression(ruleToProcess,varType);
         }
     }
 }

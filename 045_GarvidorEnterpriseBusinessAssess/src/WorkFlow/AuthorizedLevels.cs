@@ -176,8 +176,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.WorkFlow {
         /// true if the rule has been successfully evaluated, or false if not.
         /// </returns>
         private bool ValidateRule(AeeRule rule) {
-            bool result = sEvaluator.ProcessValidation(rule.Expression, Type.GetType(rule.VariableType));
-            return result;
+            return sEvaluator.ProcessValidation(rule.Expression, Type.GetType(rule.VariableType));
         }
 
         /// <summary>
