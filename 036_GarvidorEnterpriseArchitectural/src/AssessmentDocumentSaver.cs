@@ -441,7 +441,7 @@ namespace Garvidor.Enterprise.Architectural
 			{
 				foreach(AeeBusRolePermission perm in perms)
 				{
-					if((int)perm.PermissionType == 202)
+					if(perm.PermissionType == PermissionTypeEnum.aeRemoteAssessor)
 					{
 						retval = true;
 						break;

@@ -858,7 +858,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Create
                         DataRow dr = dtContact.Rows[0];
                         int i_comptype = Convert.ToInt32(dr["COMPANYTYPE_FK"].ToString());
 
-                        if (i_comptype == 2) // Is Repairer.
+                        if (i_comptype == (int)CompanyTypeEnum.DamageRepairer) // Is Repairer.
                         {
                             Assessment A = newmailDoc.Root as Assessment;
 
