@@ -443,7 +443,7 @@ namespace Garvidor.Enterprise.Architectural
 
 		public static bool IsSnapshotIdParked(Guid inSnapshotId, OraclePersistence inPersistence)
 		{
-			bool isclsd = false;
+			bool isParked = false;
 			inPersistence.OpenConnection();
 
 			try
@@ -451,7 +451,7 @@ namespace Garvidor.Enterprise.Architectural
                 AssessmentSnapshot snapshot = inPersistence.Find(new OID(inSnapshotId), typeof(Garvidor.Enterprise.Entities.AssessmentSnapshot)) as AssessmentSnapshot;
 				if(snapshot != null)
 				{
-					isclsd = snapshot.Parked;
+					isParked = snapshot.Parked;
 				}
 			}
 			catch(Exception ex)
@@ -462,7 +462,7 @@ namespace Garvidor.Enterprise.Architectural
 			{
 				inPersistence.CloseConnection();  
 			}
-			return isclsd;
+			return isParked;
 		}
 
 		
