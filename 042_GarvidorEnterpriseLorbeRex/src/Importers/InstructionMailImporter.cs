@@ -421,11 +421,11 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
                     AxTrace.TraceVerbose("Getting impoter from factory.");
                     IDataImporter importer = (IDataImporter)DataImporterFactory.GetDataImporterInstance(ImporterDataType.MailDocument);
                     AxTrace.TraceVerbose(String.Format("Importer returned from factory is of type {0}, using it to import data.", importer.GetType().ToString()));
-                    object obj1 = null;
-                    object obj2 = null;
+                    object storedDataKey = null;
+                    object storedData = null;
 
-                    importer.ImportData(null, persistence, mailDocument, DocumentSaverSources.LorbeRex, "External Receive", Guid.Empty, Guid.Empty, out obj1, out obj2);
-                    snapshotId = (System.Guid)obj1;
+                    importer.ImportData(null, persistence, mailDocument, DocumentSaverSources.LorbeRex, "External Receive", Guid.Empty, Guid.Empty, out storedDataKey, out storedData);
+                    snapshotId = (System.Guid)storedDataKey;
 					}
 				catch (Exception ex)
 					{

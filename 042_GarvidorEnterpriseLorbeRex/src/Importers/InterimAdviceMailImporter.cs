@@ -87,8 +87,8 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
 
          if (result == ImportResultEnum.Completed)
          {
-            object inputList5 = null;
-            object inputList6 = null;
+            object storedDataKey = null;
+            object storedData = null;
             try
             {
                AxTrace.TraceVerbose("Getting impoter from factory.");
@@ -96,9 +96,9 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
                IDataImporter ei = DataImporterFactory.GetDataImporterInstance(ImporterDataType.MailDocument);
                AxTrace.TraceVerbose(string.Format("Importer returned from factory is of type {0}, using it to import data.", ei.GetType().ToString()));
                // store in the db
-               ei.ImportData(null, persistence, mailDoc, DocumentSaverSources.Importer, "External Receive", Guid.Empty, Guid.Empty, out inputList5, out inputList6);
+               ei.ImportData(null, persistence, mailDoc, DocumentSaverSources.Importer, "External Receive", Guid.Empty, Guid.Empty, out storedDataKey, out storedData);
                // keep the snapshot id so that the corresponding snapshot is sent out below
-               snapshotId = (Guid)inputList5;
+               snapshotId = (Guid)storedDataKey;
             }
             catch (Exception ex)
             {
