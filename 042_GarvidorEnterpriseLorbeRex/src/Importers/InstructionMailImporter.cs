@@ -419,7 +419,7 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
 				try
 					{
                     AxTrace.TraceVerbose("Getting impoter from factory.");
-                    IDataImporter importer = (IDataImporter)DataImporterFactory.GetDataImporterInstance(ImporterDataType.MailDocument);
+                    IDataImporter importer = DataImporterFactory.GetDataImporterInstance(ImporterDataType.MailDocument);
                     AxTrace.TraceVerbose(String.Format("Importer returned from factory is of type {0}, using it to import data.", importer.GetType().ToString()));
                     object storedDataKey = null;
                     object storedData = null;
