@@ -17,7 +17,7 @@ namespace Garvidor.Enterprise.Business
 {
     public abstract class AbstractPartList
     {
-        protected P8003Collection ah;
+        protected P8003Collection m_parts;
 
         protected Garvidor.Common.BaseEntities.IPersistence PartPersistence
         {
@@ -32,7 +32,7 @@ namespace Garvidor.Enterprise.Business
             }
         }
 
-        protected AmountIndicatorCharMapper ai = new AmountIndicatorCharMapper();
+        protected AmountIndicatorCharMapper m_amountIndicatorCharMapper = new AmountIndicatorCharMapper();
         protected Garvidor.Common.BaseEntities.IPersistence m_partPersistence = null;
         public AbstractPartList() {
             UseInpart = false;
@@ -47,10 +47,10 @@ namespace Garvidor.Enterprise.Business
 
 
         public P8003Collection GetParts() {
-            if (ah == null) {
+            if (m_parts == null) {
                 throw new InvalidOperationException("You need to call Load before calling GetParts()!");
             }
-            return ah;
+            return m_parts;
         }
 
         public Boolean UseInpart {

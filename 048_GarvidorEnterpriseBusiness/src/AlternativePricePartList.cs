@@ -48,7 +48,7 @@ namespace Garvidor.Enterprise.Business
         {
             AxTrace.TraceEnter();
 
-            ah = new P8003Collection();
+            m_parts = new P8003Collection();
             string mdc = ((Assessment)assessmentDoc.Root).DamageEstimate.Model.ManufDatCode.PadLeft(4, ' ');
             string shortDatCode = mdc.Substring(0, 2);
             bool bApplyDiscount = false;
@@ -122,8 +122,8 @@ namespace Garvidor.Enterprise.Business
                 AxTrace.TraceException("Loading AlternativePricePartList: " + ex.ToString());
                 throw;
             }
-            AxTrace.TraceExit(ah.Count.ToString());
-            return ah.Count;
+            AxTrace.TraceExit(m_parts.Count.ToString());
+            return m_parts.Count;
         }
 
         #endregion
@@ -160,7 +160,7 @@ namespace Garvidor.Enterprise.Business
                 record.PartPrice = priceList.PartPrice;
             }
 
-            ah.Add(record);
+            m_parts.Add(record);
         }
         private void MapP8003(string shortDatCode, string partNumber, double partPrice, bool useOEMPrices, int guideNumber)
         {
@@ -200,7 +200,7 @@ namespace Garvidor.Enterprise.Business
                 record.SupplierCode = Convert.ToInt32(Supplier.Code);
             }
 
-            ah.Add(record);
+            m_parts.Add(record);
         }
 
         private void MapP8003(string shortDatCode, string[] partNumbers, bool useOEMPrices, double[] partPrices, int[] guideNumbers)
@@ -348,7 +348,7 @@ namespace Garvidor.Enterprise.Business
                                 }
                             }
 
-                            ah.Add(record);
+                            m_parts.Add(record);
                         }
                     }
 
@@ -436,7 +436,7 @@ namespace Garvidor.Enterprise.Business
                             record.OEMPartPrice = record.PartPrice = apl.PartPrice;
                         }
 
-                        ah.Add(record);
+                        m_parts.Add(record);
                     }
                 }
             }

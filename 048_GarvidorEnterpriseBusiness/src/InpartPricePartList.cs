@@ -46,7 +46,7 @@ namespace Garvidor.Enterprise.Business
         {
 
             AxTrace.TraceEnter();
-            this.ah = new P8003Collection();
+            this.m_parts = new P8003Collection();
 
             string datCode = (assessmentDoc.Root as Assessment).DamageEstimate.Model.ManufDatCode.PadLeft(4, ' ');
             string shortDatCode = datCode.Substring(0, 2);
@@ -81,8 +81,8 @@ namespace Garvidor.Enterprise.Business
                 AxTrace.TraceException("Loading AlternativePricePartList: " + ex.ToString());
             }
 
-            AxTrace.TraceExit(this.ah.Count.ToString());
-            return this.ah.Count;
+            AxTrace.TraceExit(this.m_parts.Count.ToString());
+            return this.m_parts.Count;
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace Garvidor.Enterprise.Business
                 record.SupplierCode = Convert.ToInt32(this.Supplier.Code);
                 record.PartPrice = item.PartPrice;
             }
-            this.ah.Add(record);
+            this.m_parts.Add(record);
 
         }
 
@@ -173,7 +173,7 @@ namespace Garvidor.Enterprise.Business
             {
                 record.SupplierCode = Convert.ToInt32(this.Supplier.Code);
             }
-            this.ah.Add(record);
+            this.m_parts.Add(record);
 
         }
 
@@ -262,7 +262,7 @@ namespace Garvidor.Enterprise.Business
                     record.PartPrice = item.PartPrice;
                     record.GuideNumber = guide;
 
-                    this.ah.Add(record);
+                    this.m_parts.Add(record);
                 
                 }
             }
