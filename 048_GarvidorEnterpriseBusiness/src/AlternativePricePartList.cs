@@ -80,7 +80,7 @@ namespace Garvidor.Enterprise.Business
 
 
                 PartSupplier newSupplier = new PartSupplier();
-                newSupplier = (assessment != null && assessment.PriceList != null && assessment.PriceList.Code.Equals("999")) ? (PartSupplier)assessment.PriceList : null;
+                newSupplier = (assessment != null && assessment.PriceList != null && assessment.PriceList.Code.Equals("999")) ? assessment.PriceList : null;
 
                 Guid supplierGuid = (assessment != null && assessment.PriceList != null) ? assessment.PriceList.OBID : Guid.Empty;
                 if (supplierGuid != Guid.Empty)

@@ -53,7 +53,7 @@ namespace Garvidor.Enterprise.Business
                         {
                             if (repair.SalvagePart.Count > 0)
                             {
-                                SalvagePart test2 = (SalvagePart)repair.SalvagePart[0];
+                                SalvagePart test2 = repair.SalvagePart[0];
                                 if (test2.ReplacementType != PartTypeEnum.New &&
                                     test2.ReplacementType != PartTypeEnum.Used)
                                 {

@@ -299,7 +299,7 @@ namespace Garvidor.Enterprise.Business
                                             {
                                                 bettermentPercent = validpart.BettermentDeductionPcnt;
                                             }
-                                            Currency bettermentVal = (Currency)validpart.Amount * (Currency)(bettermentPercent / 100);
+                                            Currency bettermentVal = validpart.Amount * (Currency)(bettermentPercent / 100);
                                             totalBettermentOPF += bettermentVal;
                                         }
                                         
@@ -322,7 +322,7 @@ namespace Garvidor.Enterprise.Business
                                             validpart.PosIdSGN.Trim().Contains("ES") == false && validpart.IsNull.Amount == false && 
                                             validpart.IsNull.BettermentDeductionPcnt == false && validpart.BettermentDeductionPcnt > 0)
                                         {
-                                            Currency TotalBetterment = (Currency)validpart.Amount * (Currency)(validpart.BettermentDeductionPcnt / 100d);
+                                            Currency TotalBetterment = validpart.Amount * (Currency)(validpart.BettermentDeductionPcnt / 100d);
                                             totalBettermentFOPF += TotalBetterment;
                                         }
 
@@ -348,7 +348,7 @@ namespace Garvidor.Enterprise.Business
                                             {
                                                 bettermentPercent = validpart.BettermentDeductionPcnt;
                                             }
-                                            Currency bettermentVal = (Currency)validpart.Amount * (Currency)(bettermentPercent / 100);
+                                            Currency bettermentVal = validpart.Amount * (Currency)(bettermentPercent / 100);
                                             totalBettermentOPF += bettermentVal;
                                         }
 

@@ -225,7 +225,7 @@ namespace Garvidor.Enterprise.Business
                     break;
                 case CalculationType.TTS:
                     assessmenttype = "TTS";
-                    if ((((AssessmentDocument)document).Root as Assessment).DamageEstimate.Model is TTSModel)
+                    if ((document.Root as Assessment).DamageEstimate.Model is TTSModel)
                         throw new CalculationException("Legacy TTS Calculation no longer supported by ZendarexEnterprise, please upgrade the assessment to CyriTor");
                     result = DoCyriTorCalculation(document);
                     EventLogger.LogEvent(AeeEventTypeEnum.CalculateAssessment, m_snapshotID, m_sessionID, "Calculation Type", "CyriTor");

@@ -253,7 +253,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
                 foreach (string csvData in csvDataList)
                 {
                     string[] parsedData = ParseCSV(csvData);
-                    object entity = csvToCSV((string[])parsedData);
+                    object entity = csvToCSV(parsedData);
 
                     Debug.Assert(entity is DocumentEntity);
                     dataList.Add((DocumentEntity)entity);

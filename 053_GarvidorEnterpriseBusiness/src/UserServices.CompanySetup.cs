@@ -141,7 +141,7 @@ namespace Garvidor.Enterprise.Business
             Guid analystsSiteObid, Guid analystsTerminalIdObid)
         {
             AxTrace.TraceEnter();
-            using (AEPersistence persistence = (AEPersistence)new AEPersistence())
+            using (AEPersistence persistence = new AEPersistence())
             {
                 OPConnection cnn = persistence.OpenConnection();
                 try
@@ -395,7 +395,7 @@ namespace Garvidor.Enterprise.Business
 
         private static AeeCompanyOptions GetCompanyCode(Guid companyId)
         {
-            using (AEPersistence persistence = (AEPersistence)new AEPersistence())
+            using (AEPersistence persistence = new AEPersistence())
             {
                 OPConnection cnn = persistence.OpenConnection();
                 string query = "COMPANY_FK = :COMPANY_FK";
@@ -414,7 +414,7 @@ namespace Garvidor.Enterprise.Business
             out string companyCode)
         {
             companyCode = string.Empty;
-            using (AEPersistence persistence = (AEPersistence)new AEPersistence())
+            using (AEPersistence persistence = new AEPersistence())
             {
                 OPConnection cnn = persistence.OpenConnection();
                 string query = "COMPANY_FK = :COMPANY_FK";
@@ -432,7 +432,7 @@ namespace Garvidor.Enterprise.Business
         {
             loginName = string.Empty;
             busroleType = AeeBusRoleTypeEnum.None;
-            using (AEPersistence persistence = (AEPersistence)new AEPersistence())
+            using (AEPersistence persistence = new AEPersistence())
             {
                 OPConnection cnn = persistence.OpenConnection();
                 string query = "COMPANY_FK = :COMPANY_FK AND AEEBUSROLETYPE_FK IN (0,3) AND AEEBUSROLESTATUS_FK = 0";
@@ -451,7 +451,7 @@ namespace Garvidor.Enterprise.Business
         public static List<ConfigItem> LoadConfig(Guid sessionId)
         {
             List<ConfigItem> list = new List<ConfigItem>();
-            using (AEPersistence persistence = (AEPersistence)new AEPersistence())
+            using (AEPersistence persistence = new AEPersistence())
             {
                 OPConnection cnn = persistence.OpenConnection();
                 try
@@ -607,7 +607,7 @@ namespace Garvidor.Enterprise.Business
 
         public static void GetUsersByCompany(string CompanyCode, out DataTable dataTable)
         {
-            using (AEPersistence persistence = (AEPersistence)new AEPersistence(Guid.NewGuid()))
+            using (AEPersistence persistence = new AEPersistence(Guid.NewGuid()))
             {
                 OPConnection cnn = persistence.OpenConnection();
                 StringBuilder query = new StringBuilder();
