@@ -28,8 +28,7 @@ namespace Garvidor.Enterprise.Business
       private int GetSupplierCodeForCharacter(Char c)
       {
          int x = (c - 65);
-         int y = A + x;
-         return y ;
+         return A + x;
       }
 
       public int GetSupplierCodeForRepairType(PartTypeEnum partType)

@@ -48,8 +48,7 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 		
 		public ArrayList GetTable(string tableName)
 		{
-			ArrayList records = (ArrayList)htFiles[tableName];
-			return records;
+			return (ArrayList)htFiles[tableName];
 		}
 
 		public void MergeTTSProject(ProjectFile pfTTS)
