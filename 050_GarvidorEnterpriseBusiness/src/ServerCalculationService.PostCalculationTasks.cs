@@ -236,7 +236,7 @@ namespace Garvidor.Enterprise.Business
                         if (assessment.DamageEstimate.Calculation[0].IDBlockCode != null && assessment.DamageEstimate.Calculation[0].IDBlockCode.Count > 0)
                         {
                             //obtener betterment del IdentificationBlock
-                            idBlockCode = (IDBlockCode)assessment.DamageEstimate.Calculation[0].IDBlockCode.FindEntity("BlockCode", (object)22);
+                            idBlockCode = assessment.DamageEstimate.Calculation[0].IDBlockCode.FindEntity("BlockCode", (object)22);
 
                             if (idBlockCode != null)
                             {
@@ -512,7 +512,7 @@ namespace Garvidor.Enterprise.Business
                         {
                             calcSplitCode = "S" + i.ToString();
                             GCSplitCalc cscTemp;
-                            cscTemp = (GCSplitCalc)assessment.DamageEstimate.Calculation[0].GCSplitCalc.FindEntity("CalcSplitCode", (object)calcSplitCode);
+                            cscTemp = assessment.DamageEstimate.Calculation[0].GCSplitCalc.FindEntity("CalcSplitCode", (object)calcSplitCode);
                             if (cscTemp != null)
                             {
                                 GCSplitCalc gcsplit = new GCSplitCalc();
