@@ -62,10 +62,10 @@ namespace Garvidor.Enterprise.Common.WebReports
                     throw new ClientReportsException(Properties.Resources.TXT_REPORTS_EXECPTION_JOB_IS_NULL);
 
 
-                VersionCompareServer tacbob = new VersionCompareServer();
+                VersionCompareServer versionCompareServer = new VersionCompareServer();
                 DataTable dataTable = null;
 
-                ServerCompareResult result = tacbob.GetWhoAddedParts(reportData.Job.OriginalSessionId, reportData.Job.SnapshotId, out dataTable);
+                ServerCompareResult result = versionCompareServer.GetWhoAddedParts(reportData.Job.OriginalSessionId, reportData.Job.SnapshotId, out dataTable);
                 m_WhoAddedParts = dataTable;
                 m_checkedForWhoAddedParts = true;
             }
