@@ -934,8 +934,7 @@ namespace Garvidor.Enterprise.Common
                     }
                 }
 
-                MemoryStream retVal = Doc.ConvertHTML();
-                return retVal;
+                return Doc.ConvertHTML();
             }
             catch (Exception ex)
             {

@@ -24,20 +24,17 @@ namespace Garvidor.Enterprise.Common.WebReports
 
         public static string GetDescriptionForLoggedInUser()
         {
-            string type = "";
-            return type;
+            return "";
         }
 
         public static string GetUserNameForLoggedInUser()
         {
-            string user = string.Empty;
-            return user;
+            return string.Empty;
         }
 
         public static string GetLoginNameForLoggedInUser()
         {
-            string user = string.Empty;
-            return user;
+            return string.Empty;
         }
 
         public static string GetVehicleSubModel(EntityDocument doc)

@@ -324,8 +324,7 @@ namespace Garvidor.Enterprise.Features
 
                 if (entities != null && entities.Count > 0)
                 {
-                    RuleGroupFeatures ruleGroup = (RuleGroupFeatures)entities[0];
-                    return ruleGroup;
+                    return (RuleGroupFeatures)entities[0];
                 }
                 else
                     throw new NotImplementedException("RuleGroup not found.");

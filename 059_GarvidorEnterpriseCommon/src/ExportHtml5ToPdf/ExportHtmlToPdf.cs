@@ -311,8 +311,7 @@ namespace Garvidor.Enterprise.Common.ExportHtml5ToPdf
 
             bp1.Code = qrString;
 
-            var img = bp1.GetBarcodeImage();
-            return img;
+            return bp1.GetBarcodeImage();
 
         }
         /// <summary>

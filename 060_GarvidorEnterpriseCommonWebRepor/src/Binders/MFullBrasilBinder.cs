@@ -355,8 +355,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
                 }
             }
 
-            IEnumerable<PaintCostsModel> result = new[] { item };
-            return result;
+            return new[] { item };
         }
 
         private IEnumerable<CalculationItemModel> CreateCalculationItemModel(ReportsBuilder builder)

@@ -430,8 +430,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 				}
 			}
 
-			IEnumerable<CalculationItemModel> result = calculationItemModelList;
-			return result;
+			return calculationItemModelList;
 		}
 
 		private IEnumerable<RateModel> CreateRateModel(ReportsBuilder builder)
@@ -579,8 +578,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 				}
 			}
 
-			IEnumerable<GeneralCostsModel> result = generalCostModelList;
-			return result;
+			return generalCostModelList;
 		}
 
 		private IEnumerable<BlockCodeModel> CreateBlockCodeModel(ReportsBuilder builder)
@@ -743,8 +741,7 @@ namespace Garvidor.Enterprise.Common.WebReports.Binders
 				}
 			}
 
-			IEnumerable<ModelOptionModel> result = modelOptionModels;
-			return result;
+			return modelOptionModels;
 		}
 
 		private IEnumerable<CalculationModel> CreateCalculationModel(ReportsBuilder builder)

@@ -371,8 +371,7 @@ namespace Garvidor.Enterprise.Common.WebReports.RenderingEngines
 
 		public string GenerateHTMLReport(bool useMarginSettings)
 		{
-			string result = string.Empty;
-			return result;
+			return string.Empty;
 		}
 	}
 }

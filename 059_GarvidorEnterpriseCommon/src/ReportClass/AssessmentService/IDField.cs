@@ -109,8 +109,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.AssessmentService
         /// <param name="gByte">The g byte.</param>
         public static IDField CreateFromOracleByteArray(byte[] gByte)
         {
-            var hack = new IDField(gByte, false);
-            return hack;
+            return new IDField(gByte, false);
         }
 
         /// <summary>
@@ -119,8 +118,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.AssessmentService
         /// <param name="gByte">The g byte.</param>
         public static IDField CreateFromMicrosoftByteArray(byte[] gByte)
         {
-            var hack = new IDField(gByte, true);
-            return hack;
+            return new IDField(gByte, true);
         }
 
         /// <summary>
@@ -129,8 +127,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.AssessmentService
         /// <param name="g">The GUID.</param>
         public static IDField CreateFromMicrosoftGuid(Guid g)
         {
-            var hack = new IDField(g.ToByteArray(), true);
-            return hack;
+            return new IDField(g.ToByteArray(), true);
         }
 
         /// <summary>

@@ -120,8 +120,7 @@ namespace Garvidor.Enterprise.Common.ReportClass.Utils
 
 		internal static  string GetJobsFolder()  
 		{
-			string folderName = System.IO.Path.Combine(GetUserDataDirectory(), @"Jobs");
-			return folderName;
+			return System.IO.Path.Combine(GetUserDataDirectory(), @"Jobs");
 		}
 
 		internal static string GetImageDirectory(JobItem job, bool createDirectory)
