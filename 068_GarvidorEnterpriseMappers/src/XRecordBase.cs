@@ -19,17 +19,16 @@ namespace Garvidor.Enterprise.Mappers
 
         public abstract void Load(String xRecDataString);
 
-        protected XRecordString aj = new XRecordString();
+        protected XRecordString m_RecPos = new XRecordString();
 
-        // The position field (aj) under the names the record classes give it
-        protected XRecordString SequenceNumber { get { return aj; } set { aj = value; } }
-        protected XRecordString XRecordLineNo { get { return aj; } set { aj = value; } }
-        protected XRecordString m_RecCode { get { return aj; } set { aj = value; } }
-        protected XRecordString m_RecPos { get { return aj; } set { aj = value; } }
-        protected XRecordString m_Length { get { return aj; } set { aj = value; } }
-        protected XRecordString m_VIN { get { return aj; } set { aj = value; } }
-        protected XRecordString m_Gate { get { return aj; } set { aj = value; } }
-        protected XRecordString _sType { get { return aj; } set { aj = value; } }
+        // The position field (m_RecPos) under the other names the record classes give it
+        protected XRecordString SequenceNumber { get { return m_RecPos; } set { m_RecPos = value; } }
+        protected XRecordString XRecordLineNo { get { return m_RecPos; } set { m_RecPos = value; } }
+        protected XRecordString m_RecCode { get { return m_RecPos; } set { m_RecPos = value; } }
+        protected XRecordString m_Length { get { return m_RecPos; } set { m_RecPos = value; } }
+        protected XRecordString m_VIN { get { return m_RecPos; } set { m_RecPos = value; } }
+        protected XRecordString m_Gate { get { return m_RecPos; } set { m_RecPos = value; } }
+        protected XRecordString _sType { get { return m_RecPos; } set { m_RecPos = value; } }
 
         protected const int OneDecimalPlace = 1;
         protected const int TwoDecimalPlaces = 2;
@@ -39,8 +38,8 @@ namespace Garvidor.Enterprise.Mappers
         /// </summary>
         public String RecPos
         {
-            get { return aj.Value; }
-            set { aj.Value = value; }
+            get { return m_RecPos.Value; }
+            set { m_RecPos.Value = value; }
         }
 
         protected void DDX(XRecordString inString, EntityAttribute aAttribute, bool readXRecords)

@@ -25,7 +25,7 @@ namespace Garvidor.Enterprise.Mappers
         {
             recID = new XRecordString();
             filler = new XRecordString();
-            this.aj = new XRecordString();
+            this.m_RecPos = new XRecordString();
         }
 
 
@@ -43,7 +43,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 recID = XRecordString.ReadString(ref instring, LengthLookup[0]);
                 filler = XRecordString.ReadString(ref instring, LengthLookup[1]);
-                aj = XRecordString.ReadString(ref instring, LengthLookup[2]);
+                m_RecPos = XRecordString.ReadString(ref instring, LengthLookup[2]);
 
                 string sections = instring.Trim();
                 for (int i = 0; i < MAX_G4_SECTIONS; i++)
@@ -73,7 +73,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 XRecord.Append(StringAsString(this.recID, LengthLookup[0], '0'));
                 XRecord.Append(StringAsString(this.filler, LengthLookup[1], ' '));
-                XRecord.Append(StringAsString(this.aj, LengthLookup[2], ' '));
+                XRecord.Append(StringAsString(this.m_RecPos, LengthLookup[2], ' '));
 
                 for (int i = 0; i < sections.Count; i++)
                 {
@@ -96,7 +96,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 DDX(recID, "G4");
                 DDX(filler, String.Empty);
-                DDX(aj, "2");
+                DDX(m_RecPos, "2");
 
                 if (Mapper.IsReading)
                 {

@@ -188,7 +188,7 @@ namespace Garvidor.Enterprise.Mappers
         {
             this.recID = new XRecordString();
             this.filler = new XRecordString();
-            this.aj = new XRecordString();
+            this.m_RecPos = new XRecordString();
             this.customerNumber = new XRecordString();
             this.assessmentNumber = new XRecordString();
             this.manufDatCode = new XRecordString();
@@ -269,7 +269,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 recID = XRecordString.ReadString(ref instring, LengthLookup[0]);
                 filler = XRecordString.ReadString(ref instring, LengthLookup[1]);
-                aj = XRecordString.ReadString(ref instring, LengthLookup[2]);
+                m_RecPos = XRecordString.ReadString(ref instring, LengthLookup[2]);
                 customerNumber = XRecordString.ReadString(ref instring, LengthLookup[3]);
                 assessmentNumber = XRecordString.ReadString(ref instring, LengthLookup[4]);
                 manufDatCode = XRecordString.ReadString(ref instring, LengthLookup[5]);
@@ -341,7 +341,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 XRecord.Append(StringAsString(this.recID, LengthLookup[0], ' '));
                 XRecord.Append(StringAsString(this.filler, LengthLookup[1], ' '));
-                XRecord.Append(StringAsString(this.aj, LengthLookup[2], ' '));
+                XRecord.Append(StringAsString(this.m_RecPos, LengthLookup[2], ' '));
                 XRecord.Append(StringAsString(this.customerNumber, LengthLookup[3], ' '));
                 XRecord.Append(StringAsString(this.assessmentNumber, LengthLookup[4], ' '));
                 XRecord.Append(StringAsStringRightJS(this.manufDatCode, LengthLookup[5], ' '));
@@ -411,7 +411,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 DDX(this.recID, "X1");
                 DDX(this.filler, String.Empty);
-                DDX(this.aj, "1");
+                DDX(this.m_RecPos, "1");
                 DDX(this.customerNumber, Mapper.Assessment.Attributes["CustomerNumber"], Mapper.IsReading);
                 DDX(this.assessmentNumber, Mapper.Assessment.Attributes["AssessmentNumber"], Mapper.IsReading);
 

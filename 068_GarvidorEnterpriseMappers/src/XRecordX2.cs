@@ -79,7 +79,7 @@ namespace Garvidor.Enterprise.Mappers
         {
             recID     = new XRecordString();
             filler = new XRecordString();
-            this.aj = new XRecordString();
+            this.m_RecPos = new XRecordString();
 
             sections = new ArrayList();
             xRecord = "";
@@ -103,7 +103,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 this.recID = XRecordString.ReadString(ref XRecSlice, LengthLookup[0]);
                 this.filler = XRecordString.ReadString(ref XRecSlice, LengthLookup[1]);
-                this.aj = XRecordString.ReadString(ref XRecSlice, LengthLookup[2]);
+                this.m_RecPos = XRecordString.ReadString(ref XRecSlice, LengthLookup[2]);
 
                 this.sections.Clear();
                 XRecSlice = XRecSlice.Trim();
@@ -165,7 +165,7 @@ namespace Garvidor.Enterprise.Mappers
 
                     X2Record.Append(StringAsString(this.recID,      LengthLookup[0], ' '));
                     X2Record.Append(StringAsString(this.filler,    LengthLookup[1], ' '));
-                    X2Record.Append(StringAsString(this.aj,   LengthLookup[2], ' '));
+                    X2Record.Append(StringAsString(this.m_RecPos,   LengthLookup[2], ' '));
 
                     foreach (XRecordX2Section section in nLists[j])
                     {
@@ -236,7 +236,7 @@ namespace Garvidor.Enterprise.Mappers
             try
             {
                 this.DDX(this.recID, "X2");
-                this.DDX(this.aj, "2");
+                this.DDX(this.m_RecPos, "2");
 
                 string AUDCode = Mapper.Model.ManufDatCode;
                 string Make;

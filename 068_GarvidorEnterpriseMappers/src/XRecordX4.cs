@@ -54,7 +54,7 @@ namespace Garvidor.Enterprise.Mappers
             
             recID = new XRecordString();
             filler = new XRecordString();
-            aj = new XRecordString();
+            m_RecPos = new XRecordString();
 
             sections = new ArrayList();
             xRecord = "";
@@ -89,7 +89,7 @@ namespace Garvidor.Enterprise.Mappers
                 // Reads the strings from the record in their respective size pre-set within the class. 
                 recID = XRecordString.ReadString(ref src, LengthLookup[0]);
                 filler = XRecordString.ReadString(ref src, LengthLookup[1]);
-                aj = XRecordString.ReadString(ref src, LengthLookup[2]);
+                m_RecPos = XRecordString.ReadString(ref src, LengthLookup[2]);
 
 
                 sections.Clear();
@@ -123,7 +123,7 @@ namespace Garvidor.Enterprise.Mappers
 
                 builder.Append(StringAsString(recID, LengthLookup[0], ' '));
                 builder.Append(StringAsString(filler, LengthLookup[1], ' '));
-                builder.Append(StringAsString(aj, LengthLookup[2], ' '));
+                builder.Append(StringAsString(m_RecPos, LengthLookup[2], ' '));
              
                                                                   
                 XRecordX4Section section = new XRecordX4Section();
@@ -174,7 +174,7 @@ namespace Garvidor.Enterprise.Mappers
                 
                 //Do the RecID
                 DDX(recID, "X4");
-                DDX(aj, "2");
+                DDX(m_RecPos, "2");
                 bool isMaMi = false;
 
                 if (Mapper.IsReading)
@@ -506,7 +506,7 @@ namespace Garvidor.Enterprise.Mappers
                 //Create a string representation of the values retrieved from the database
                 builder.Append(StringAsString(recID, LengthLookup[0], ' '));
                 builder.Append(StringAsString(filler, LengthLookup[1], ' '));
-                builder.Append(StringAsString(aj, LengthLookup[2], ' '));
+                builder.Append(StringAsString(m_RecPos, LengthLookup[2], ' '));
 
                 XRecordX4Section section = new XRecordX4Section();
                 int sectionCounter = sections.Count;

@@ -70,7 +70,7 @@ namespace Garvidor.Enterprise.Mappers
 		{
 			m_RecID		            = new XRecordString() ;
 			m_system_kalk_nr	    = new XRecordString() ;
-			aj		                = new XRecordString() ;
+			m_RecPos		                = new XRecordString() ;
 			m_Filler		        = new XRecordString() ;
 			m_LabourRate1		    = new XRecordDouble() ;
 			m_LabourRate2		    = new XRecordDouble() ;
@@ -124,7 +124,7 @@ namespace Garvidor.Enterprise.Mappers
 
 			DDX(m_RecID		                             , "X5"                                                     );
 			DDX(m_system_kalk_nr		                 , ""                                                       );
-			DDX(aj		                                 , "2"                                                      );
+			DDX(m_RecPos		                                 , "2"                                                      );
 			DDX(m_Filler		                         , ""                                                       );
 			DDX(m_LabourRate1		                     , Mapper.Rate.Attributes["LabourRate"]                     , Mapper.IsReading);
 			DDX(m_LabourRate2		                     , Mapper.Rate.Attributes["LabourRate2"]                    , Mapper.IsReading);
@@ -180,7 +180,7 @@ namespace Garvidor.Enterprise.Mappers
 				// Sub Section m_recordID
                 xRecordString.Append(StringAsString(m_RecID, LengthLookup[0], ' '));
                 xRecordString.Append(StringAsString(m_system_kalk_nr, LengthLookup[1], ' '));
-                xRecordString.Append(StringAsString(aj, LengthLookup[2], ' '));
+                xRecordString.Append(StringAsString(m_RecPos, LengthLookup[2], ' '));
                 xRecordString.Append(StringAsString(m_Filler, LengthLookup[3], ' '));
 
 				// 01/09/2004 #3213. Added the following line.
@@ -261,7 +261,7 @@ namespace Garvidor.Enterprise.Mappers
 			{
 				m_RecID		                = XRecordString.ReadString(ref s, LengthLookup[0]);
 				m_system_kalk_nr	        = XRecordString.ReadString(ref s, LengthLookup[1]);
-				aj		                    = XRecordString.ReadString(ref s, LengthLookup[2]);
+				m_RecPos		                    = XRecordString.ReadString(ref s, LengthLookup[2]);
 				m_Filler		            = XRecordString.ReadString(ref s, LengthLookup[3]);
 
 				// 01/09/2004 #3213. Added the following lines related to

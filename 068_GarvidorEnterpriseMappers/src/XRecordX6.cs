@@ -47,7 +47,7 @@ namespace Garvidor.Enterprise.Mappers
 		{
 			recID				        = new XRecordString() ;
 			filler		                = new XRecordString() ;
-			aj		                    = new XRecordString() ;
+			m_RecPos		                    = new XRecordString() ;
 			sections		            = new ArrayList() ;
 			xRecord		                = "" ;
 
@@ -79,7 +79,7 @@ namespace Garvidor.Enterprise.Mappers
 			{
 				recID	= XRecordString.ReadString(ref s, LengthLookup[0]);
 				filler	= XRecordString.ReadString(ref s, LengthLookup[1]);
-				aj		= XRecordString.ReadString(ref s,  LengthLookup[2]);
+				m_RecPos		= XRecordString.ReadString(ref s,  LengthLookup[2]);
 
 				sections.Clear();
 				String repeatingXRecordPairs = s.Trim();
@@ -124,7 +124,7 @@ namespace Garvidor.Enterprise.Mappers
 			{
 				xRecordString.Append(StringAsString(recID, LengthLookup[0], '0'));
 				xRecordString.Append(StringAsString(filler, LengthLookup[1], ' '));
-				xRecordString.Append(StringAsString(aj, LengthLookup[2], ' '));
+				xRecordString.Append(StringAsString(m_RecPos, LengthLookup[2], ' '));
 
 				XRecordX6Section subsection = null;
 
@@ -169,7 +169,7 @@ namespace Garvidor.Enterprise.Mappers
 			{
 				// Map to a Database
 				DDX(recID		, "X6");
-				DDX(aj			, "2");
+				DDX(m_RecPos			, "2");
 
 			   	if (Mapper.IsReading == true)
 			   	{

@@ -46,7 +46,7 @@ namespace Garvidor.Enterprise.Mappers
 		{
 			recID = new XRecordString();
 			filler = new XRecordString();
-			aj = new XRecordString();
+			m_RecPos = new XRecordString();
 			vehicleDateCode = new XRecordString();
 			vehicleDoorsCode = new XRecordString();
 			vehicleEngineCode = new XRecordString();
@@ -88,7 +88,7 @@ namespace Garvidor.Enterprise.Mappers
 				// Get data from string input....
 				recID = XRecordString.ReadString(ref tempStr,LengthLookup[0]);
 				filler = XRecordString.ReadString(ref tempStr,LengthLookup[1]);
-				aj = XRecordString.ReadString(ref tempStr,LengthLookup[2]);
+				m_RecPos = XRecordString.ReadString(ref tempStr,LengthLookup[2]);
 				vehicleDateCode = XRecordString.ReadString(ref tempStr,LengthLookup[3]);
 				vehicleDoorsCode = XRecordString.ReadString(ref tempStr,LengthLookup[4]);
 				vehicleEngineCode = XRecordString.ReadString(ref tempStr,LengthLookup[5]);
@@ -116,7 +116,7 @@ namespace Garvidor.Enterprise.Mappers
 							{
 				returnString.Append(StringAsString(recID,LengthLookup[0],' '));
 				returnString.Append(StringAsString(filler,LengthLookup[1],' '));
-				returnString.Append(StringAsString(aj,LengthLookup[2],' '));
+				returnString.Append(StringAsString(m_RecPos,LengthLookup[2],' '));
 				returnString.Append(StringAsString(vehicleDateCode,LengthLookup[3],' '));
 				returnString.Append(StringAsString(vehicleDoorsCode,LengthLookup[4],' '));
 				returnString.Append(StringAsString(vehicleEngineCode,LengthLookup[5],' '));
@@ -142,7 +142,7 @@ namespace Garvidor.Enterprise.Mappers
             try
             {
                 DDX(recID, "X7");
-                DDX(aj, "2");
+                DDX(m_RecPos, "2");
 
                 DDX_DateCode(ref Mapper);
                 if (Mapper.IsFullVehicle)

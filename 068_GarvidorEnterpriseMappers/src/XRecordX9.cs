@@ -20,7 +20,7 @@ namespace Garvidor.Enterprise.Mappers
 		{
 			this.m_RecID					= new XRecordString();
 			this.m_CurrencyCodeISOOutput	= new XRecordString();
-			this.aj							= new XRecordString();
+			this.m_RecPos							= new XRecordString();
 			this.sections					= new ArrayList();
 			this.m_Filler					= new XRecordString();
 			this.m_PageNumberSpecification	= new XRecordString();
@@ -71,7 +71,7 @@ namespace Garvidor.Enterprise.Mappers
 			{
 				m_RecID						= XRecordString.ReadString(ref tempStr, LengthLookup[0] );
 				m_Filler					= XRecordString.ReadString(ref tempStr, LengthLookup[1] );
-				aj							= XRecordString.ReadString(ref tempStr, LengthLookup[2] );
+				m_RecPos							= XRecordString.ReadString(ref tempStr, LengthLookup[2] );
 				m_Filler1					= XRecordString.ReadString(ref tempStr, LengthLookup[3] );
 				sections.Clear();
 
@@ -109,7 +109,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 retString.Append(StringAsString(m_RecID, LengthLookup[0], ' '));
                 retString.Append(StringAsString(m_Filler, LengthLookup[1], ' '));
-                retString.Append(StringAsString(aj, LengthLookup[2], ' '));
+                retString.Append(StringAsString(m_RecPos, LengthLookup[2], ' '));
                 retString.Append(StringAsString(m_Filler1, LengthLookup[3], ' '));
                 XRecordX9Section section = new XRecordX9Section();
                 for (int i = 1; i <= sections.Count; i++)

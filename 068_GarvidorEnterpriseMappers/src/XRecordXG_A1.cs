@@ -91,7 +91,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                sb.Append(AsString(m_RecID, LengthLookup[0]));			// 1 JG/XR/XS/XG only 2 characters
                sb.Append(AsString(m_Filler, LengthLookup[1]));	        // 2 blank
-               sb.Append(AsString(aj, LengthLookup[2]));	            // 3 version
+               sb.Append(AsString(m_RecPos, LengthLookup[2]));	            // 3 version
                sb.Append(AsString(m_SubType, LengthLookup[3]));         // 4 CE_C2 /CE_C3  A1/ A2/ A3/ A4/ A5 
                sb.Append(AsString(m_ClaimReferenceNumber, LengthLookup[4]));	//5
 
@@ -141,7 +141,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 m_RecID = XRecordString.ReadString(ref xRecData, LengthLookup[0]);        // 1
                 m_Filler = XRecordString.ReadString(ref xRecData, LengthLookup[1]);	    //  2 blank
-                aj = XRecordString.ReadString(ref xRecData, LengthLookup[2]);            // 3
+                m_RecPos = XRecordString.ReadString(ref xRecData, LengthLookup[2]);            // 3
                 m_SubType = XRecordString.ReadString(ref xRecData, LengthLookup[3]);      // 4 CE_C2 /CE_C3
 
                 m_ClaimReferenceNumber = XRecordString.ReadString(ref xRecData, LengthLookup[4]);  // 5
@@ -187,7 +187,7 @@ namespace Garvidor.Enterprise.Mappers
                 // Blank 
                 DDX(m_Filler, "");                                                                                           // 2
                 // XG (valid for Garvidor exchange format version 2)
-                DDX(aj, "2");                                                                                               // 3
+                DDX(m_RecPos, "2");                                                                                               // 3
                 // A type
                 DDX(m_SubType, "A1");                                                                                                // 4
 

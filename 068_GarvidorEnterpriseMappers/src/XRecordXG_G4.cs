@@ -27,7 +27,7 @@ namespace Garvidor.Enterprise.Mappers
         {
             recID = new XRecordString();
             filler = new XRecordString();
-            aj = new XRecordString();
+            m_RecPos = new XRecordString();
             subType = new XRecordString();
             sections = new ArrayList();
         }
@@ -47,7 +47,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 this.recID = XRecordString.ReadString(ref data, this.LengthLookup[0]);
                 this.filler = XRecordString.ReadString(ref data, this.LengthLookup[1]);
-                this.aj = XRecordString.ReadString(ref data, this.LengthLookup[2]);
+                this.m_RecPos = XRecordString.ReadString(ref data, this.LengthLookup[2]);
                 this.subType = XRecordString.ReadString(ref data, this.LengthLookup[3]);
 
                 string trimed = data.Trim();
@@ -78,7 +78,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 xRecordXG_G4.Append(this.StringAsString(this.recID, this.LengthLookup[0], '0'));
                 xRecordXG_G4.Append(this.StringAsString(this.filler, this.LengthLookup[1], ' '));
-                xRecordXG_G4.Append(this.StringAsString(this.aj, this.LengthLookup[2], ' '));
+                xRecordXG_G4.Append(this.StringAsString(this.m_RecPos, this.LengthLookup[2], ' '));
                 xRecordXG_G4.Append(this.StringAsString(this.subType, this.LengthLookup[3], ' '));
 
                 XRecordXG_G4Section temp = new XRecordXG_G4Section();
@@ -103,7 +103,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 this.DDX(recID, "XG");
                 DDX(filler, "");
-                DDX(aj, "2");
+                DDX(m_RecPos, "2");
                 DDX(subType, "G4");
 
                 if (Mapper.IsReading)

@@ -63,7 +63,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 this.m_RecID = XRecordString.ReadString(ref data, this.LengthLookup[0]);
                 this.m_Filler = XRecordString.ReadString(ref data, this.LengthLookup[1]);
-                this.aj = XRecordString.ReadString(ref data, this.LengthLookup[2]);
+                this.m_RecPos = XRecordString.ReadString(ref data, this.LengthLookup[2]);
                 this.m_SubType = XRecordString.ReadString(ref data, this.LengthLookup[3]);
                 this.m_VehicleAssessmentType = XRecordInt.ReadInt(ref data, this.LengthLookup[4]);
                 this.m_VehicleType = XRecordInt.ReadInt(ref data, this.LengthLookup[5]);
@@ -90,7 +90,7 @@ namespace Garvidor.Enterprise.Mappers
 			{
 				DDX(this.m_RecID, "XG");
 				DDX(this.m_Filler, "");
-				DDX(aj, "2");
+				DDX(m_RecPos, "2");
 				DDX(m_SubType, "O1");
 				DDX(this.m_UnusedFiller1, "");
 				DDX(this.m_InspectionSiteVehPresent, Mapper.Claim.Attributes["InspectionSiteVehPresent"], Mapper.IsReading);
@@ -123,7 +123,7 @@ namespace Garvidor.Enterprise.Mappers
 			{
                 xRecordXG_O1.Append(this.AsString(this.m_RecID, LengthLookup[0]));
                 xRecordXG_O1.Append(this.AsString(this.m_Filler, LengthLookup[1]));
-                xRecordXG_O1.Append(this.AsString(this.aj, LengthLookup[2]));
+                xRecordXG_O1.Append(this.AsString(this.m_RecPos, LengthLookup[2]));
                 xRecordXG_O1.Append(this.AsString(this.m_SubType, LengthLookup[3]));
 				xRecordXG_O1.Append(this.AsString(this.m_VehicleAssessmentType, LengthLookup[4], '0'));
 				xRecordXG_O1.Append(this.AsString(this.m_VehicleType, LengthLookup[5], '0'));

@@ -47,7 +47,7 @@ namespace Garvidor.Enterprise.Mappers
             try
             {
                 m_Filler = XRecordString.ReadString(ref data, LengthLookup[1]);
-                this.aj = XRecordString.ReadString(ref data, LengthLookup[2]);
+                this.m_RecPos = XRecordString.ReadString(ref data, LengthLookup[2]);
                 m_SubType = XRecordString.ReadString(ref data, LengthLookup[3]);
 
                 m_VersionStandard = XRecordString.ReadString(ref data, LengthLookup[4]);
@@ -73,7 +73,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 xRecordXG_O2.Append(this.AsString(this.m_RecID, LengthLookup[0]));
                 xRecordXG_O2.Append(this.AsString(this.m_Filler, LengthLookup[1]));
-                xRecordXG_O2.Append(this.AsString(this.aj, LengthLookup[2]));
+                xRecordXG_O2.Append(this.AsString(this.m_RecPos, LengthLookup[2]));
                 xRecordXG_O2.Append(this.AsString(this.m_SubType, LengthLookup[3]));
 
                 xRecordXG_O2.Append(this.AsString(this.m_VersionStandard, LengthLookup[4]));
@@ -101,7 +101,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 DDX(this.m_RecID, "XG");
                 DDX(this.m_Filler, "");
-                DDX(this.aj, "2");
+                DDX(this.m_RecPos, "2");
                 DDX(this.m_SubType, "O2");
                 DDX(this.m_VersionStandard, "");
                 DDX(this.m_WorkstationVersion, "E 2.00");

@@ -50,7 +50,7 @@ namespace Garvidor.Enterprise.Mappers
 			{
 				xRecordXG_O3.Append(this.AsString(this.m_RecID, LengthLookup[0]));
 				xRecordXG_O3.Append(this.AsString(this.m_Filler, LengthLookup[1]));
-                xRecordXG_O3.Append(this.AsString(this.aj, LengthLookup[2]));
+                xRecordXG_O3.Append(this.AsString(this.m_RecPos, LengthLookup[2]));
 				xRecordXG_O3.Append(this.AsString(this.m_SubType, LengthLookup[3]));
 
 				xRecordXG_O3.Append(this.BoolTFAsString(this.m_NotesPresentFlag,	LengthLookup[4],	' '));
@@ -91,7 +91,7 @@ namespace Garvidor.Enterprise.Mappers
 			{
 				m_RecID						= XRecordString.ReadString(ref data, LengthLookup[0]);
 				m_Filler					= XRecordString.ReadString(ref data, LengthLookup[1]);
-                aj							= XRecordString.ReadString(ref data, LengthLookup[2]);
+                m_RecPos							= XRecordString.ReadString(ref data, LengthLookup[2]);
 				m_SubType					= XRecordString.ReadString(ref data, LengthLookup[3]);
                 m_NotesPresentFlag			= XRecordBool.ReadBool(ref data, LengthLookup[4]);
                 m_RepairerNotKnown			= XRecordBool.ReadBool(ref data, LengthLookup[5]);
@@ -125,7 +125,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 DDX(this.m_RecID, "XG");
                 DDX(this.m_Filler, "");
-                DDX(this.aj, "2");
+                DDX(this.m_RecPos, "2");
                 DDX(this.m_SubType, "O3");
 
                 DDX(this.m_NotesPresentFlag, "Y");

@@ -51,7 +51,7 @@ namespace Garvidor.Enterprise.Mappers
             recID = new XRecordString();
 
             filler = new XRecordString();
-            aj = new XRecordString();
+            m_RecPos = new XRecordString();
 
             modelOptionCodes = new XRecordString();
             vehicleAddModOpsCode01 = new XRecordString();
@@ -84,7 +84,7 @@ namespace Garvidor.Enterprise.Mappers
                 
          
                 filler = XRecordString.ReadString(ref work, LengthLookup[1]);
-                aj = XRecordString.ReadString(ref work, LengthLookup[2]);
+                m_RecPos = XRecordString.ReadString(ref work, LengthLookup[2]);
 
                 modelOptionCodes = XRecordString.ReadString(ref work, LengthLookup[3]);
                 vehicleAddModOpsCode01 = XRecordString.ReadString(ref work, LengthLookup[4]);
@@ -125,7 +125,7 @@ namespace Garvidor.Enterprise.Mappers
                 XRecord.Append(StringAsString(recID,       Lengths[0], ' '));
 
                 XRecord.Append(StringAsString(filler,  Lengths[1], ' '));
-                XRecord.Append(StringAsString(aj,          Lengths[2], ' '));
+                XRecord.Append(StringAsString(m_RecPos,          Lengths[2], ' '));
 
                 XRecord.Append(StringAsString(modelOptionCodes,     Lengths[3], ' '));
                 XRecord.Append(StringAsString(vehicleAddModOpsCode01,  Lengths[4], ' '));
@@ -150,7 +150,7 @@ namespace Garvidor.Enterprise.Mappers
             try
             {
                 DDX(recID, "X7");
-                DDX(aj, "2");
+                DDX(m_RecPos, "2");
 
                 EntityAttribute modelAttribute = Mapper.Model.Attributes["ModelOptions"];
                 if (Mapper.IsReading)

@@ -33,7 +33,7 @@ namespace Garvidor.Enterprise.Mappers
 			{
 				2,	
 				4,	
-				1,	// aj
+				1,	// m_RecPos
 			};
 
         int[] SectionLookup = 
@@ -49,7 +49,7 @@ namespace Garvidor.Enterprise.Mappers
             recID = new XRecordString();
 
             filler = new XRecordString();
-            aj = new XRecordString();
+            m_RecPos = new XRecordString();
 
             sections = new ArrayList();
             xRecord = "";
@@ -76,7 +76,7 @@ namespace Garvidor.Enterprise.Mappers
                 recID = XRecordString.ReadString(ref work, LengthLookup[0]);
 
                 filler = XRecordString.ReadString(ref work, LengthLookup[1]);
-                aj = XRecordString.ReadString(ref work, LengthLookup[2]);
+                m_RecPos = XRecordString.ReadString(ref work, LengthLookup[2]);
                 string temp = work.Trim();
 
                 for (int i = 0; i < MAX_G4_SECTIONS; ++i)
@@ -111,7 +111,7 @@ namespace Garvidor.Enterprise.Mappers
 
                 XRecord.Append(StringAsString(filler, LengthLookup[1], ' '));
 
-                XRecord.Append(StringAsString(aj, LengthLookup[2], ' '));
+                XRecord.Append(StringAsString(m_RecPos, LengthLookup[2], ' '));
 
                 foreach (XRecord_PadG4Section section in sections)
                     XRecord.Append(StringAsString(section.gxCoordinates, SectionLookup[0], ' '));
@@ -135,7 +135,7 @@ namespace Garvidor.Enterprise.Mappers
                 DDX(recID, "G4");
                 DDX(filler, "");
 
-                DDX(aj, "2");
+                DDX(m_RecPos, "2");
 
 
                 #region Reading

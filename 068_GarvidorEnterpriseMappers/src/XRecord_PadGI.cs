@@ -31,7 +31,7 @@ namespace Garvidor.Enterprise.Mappers
         {
             recID = new XRecordString();
             filler = new XRecordString();
-            aj = new XRecordString();
+            m_RecPos = new XRecordString();
             sections = new ArrayList();
             xRecord = "";
         }
@@ -48,7 +48,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 recID = XRecordString.ReadString(ref TempString, LengthLookup[0]);
                 filler = XRecordString.ReadString(ref TempString, LengthLookup[1]);
-                aj = XRecordString.ReadString(ref TempString, LengthLookup[2]);
+                m_RecPos = XRecordString.ReadString(ref TempString, LengthLookup[2]);
 
                 string TrimmedString = TempString.Trim();
                 for (int i = 0; i < MAX_GI_SECTIONS; i++)
@@ -75,7 +75,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 sb.Append(StringAsString(recID, LengthLookup[0], '0'));
                 sb.Append(StringAsString(filler, LengthLookup[1], ' '));
-                sb.Append(StringAsString(aj, LengthLookup[2], ' '));
+                sb.Append(StringAsString(m_RecPos, LengthLookup[2], ' '));
                 foreach (XRecord_PadGISection section in sections)
                 {
                     sb.Append(StringAsString(section.IREPointsValue, SectionLookup[0], ' '));
@@ -95,7 +95,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 DDX(recID, "GI");
                 DDX(filler, "");
-                DDX(aj, "2");
+                DDX(m_RecPos, "2");
 
                 if (Mapper.IsReading)
                 {

@@ -40,7 +40,7 @@ namespace Garvidor.Enterprise.Mappers
         {
             recID = new XRecordString();
             filler = new XRecordString();
-            aj = new XRecordString();
+            m_RecPos = new XRecordString();
             sections = new ArrayList();
             xRecord = "";
         }
@@ -191,7 +191,7 @@ namespace Garvidor.Enterprise.Mappers
                     xr = isNewXrecordFormat ? xr.Remove(127, 1) : xr;
                     recID = XRecordString.ReadString(ref xr, LengthLookup[0]);
                     filler = XRecordString.ReadString(ref xr, LengthLookup[1]);
-                    aj = XRecordString.ReadString(ref xr, LengthLookup[2]);
+                    m_RecPos = XRecordString.ReadString(ref xr, LengthLookup[2]);
 
                     sections.Clear();
 
@@ -265,7 +265,7 @@ namespace Garvidor.Enterprise.Mappers
                     sb.Length = 0;
                     sb.Append(StringAsString(recID, LengthLookup[0], ' '));
                     sb.Append(StringAsString(filler, LengthLookup[1], ' '));
-                    sb.Append(StringAsString(aj, LengthLookup[2], ' '));
+                    sb.Append(StringAsString(m_RecPos, LengthLookup[2], ' '));
 
                     foreach (XRecord_PadX2Section section in colsOfSections[j])
                     {
@@ -340,7 +340,7 @@ namespace Garvidor.Enterprise.Mappers
             try
             {
                 DDX(recID, "X2");
-                DDX(aj, "2");
+                DDX(m_RecPos, "2");
                 // Map ManufDat
                 // Breakup of ManufDat into sub 2 digit sections
                 // Example: For Chrysler it is present as 12

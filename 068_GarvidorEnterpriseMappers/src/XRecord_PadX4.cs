@@ -33,7 +33,7 @@ namespace Garvidor.Enterprise.Mappers
         {
             recID = new XRecordString();
             filler = new XRecordString();
-            aj = new XRecordString();
+            m_RecPos = new XRecordString();
 
             sections = new ArrayList();
             xRecord = "";
@@ -62,7 +62,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 this.recID = XRecordString.ReadString(ref xXRec, LengthLookup[0]);
                 this.filler = XRecordString.ReadString(ref xXRec, LengthLookup[1]);
-                this.aj = XRecordString.ReadString(ref xXRec, LengthLookup[2]);
+                this.m_RecPos = XRecordString.ReadString(ref xXRec, LengthLookup[2]);
                 this.sections.Clear();
                 string remStr = xXRec.Trim();
                 for (int i = 1; i <= MAX_X4_SECTIONS; i++)
@@ -96,7 +96,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 xX4Rec.Append(StringAsString(this.recID, LengthLookup[0], ' '));
                 xX4Rec.Append(StringAsString(this.filler, LengthLookup[1], ' '));
-                xX4Rec.Append(StringAsString(this.aj, LengthLookup[2], ' '));
+                xX4Rec.Append(StringAsString(this.m_RecPos, LengthLookup[2], ' '));
 
                 XRecordX4Section xX4Sec = new XRecordX4Section();
                 for (int i = 1; i <= sections.Count; i++)
@@ -138,7 +138,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 xX4Rec.Append(StringAsString(this.recID, LengthLookup[0], ' '));
                 xX4Rec.Append(StringAsString(this.filler, LengthLookup[1], ' '));
-                xX4Rec.Append(StringAsString(this.aj, LengthLookup[2], ' '));
+                xX4Rec.Append(StringAsString(this.m_RecPos, LengthLookup[2], ' '));
 
                 XRecordX4Section xX4Sec = new XRecordX4Section();
 
@@ -233,7 +233,7 @@ namespace Garvidor.Enterprise.Mappers
                 bool IsMutation = false;
 
                 this.DDX(this.recID, "X4");
-                this.DDX(this.aj, "2");
+                this.DDX(this.m_RecPos, "2");
 
                 if (Mapper.IsReading)
                 {

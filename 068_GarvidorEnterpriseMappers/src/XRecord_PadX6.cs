@@ -14,7 +14,7 @@ namespace Garvidor.Enterprise.Mappers
 		{
 			recID = new XRecordString();
 			filler = new XRecordString();
-			aj = new XRecordString();
+			m_RecPos = new XRecordString();
 			sections = new System.Collections.ArrayList(MAX_X6_SECTIONS);
 			xRecord = "";
 			m_NumberOfRateDecimalPlaces = ConfigManager.Get("NumberOfPriceDecimalPlaces", m_NumberOfRateDecimalPlaces);
@@ -76,7 +76,7 @@ namespace Garvidor.Enterprise.Mappers
 			{
 				recID = XRecordString.ReadString(ref s, LengthLookup[0]);
 				filler = XRecordString.ReadString(ref s, LengthLookup[1]);
-				aj = XRecordString.ReadString(ref s, LengthLookup[2]);
+				m_RecPos = XRecordString.ReadString(ref s, LengthLookup[2]);
 				sections.Clear();
 
 				string temp = s.Trim();
@@ -151,7 +151,7 @@ namespace Garvidor.Enterprise.Mappers
 			{
 				sbStr.Append(StringAsString(recID, LengthLookup[0], '0'));
 				sbStr.Append(StringAsString(filler, LengthLookup[1], ' '));
-				sbStr.Append(StringAsString(aj, LengthLookup[2], ' '));
+				sbStr.Append(StringAsString(m_RecPos, LengthLookup[2], ' '));
 
 				XRecord_PadX6Section section = null;
 
@@ -203,7 +203,7 @@ namespace Garvidor.Enterprise.Mappers
 			{
 				DDX(recID, "X6");
 
-				DDX(aj, "2");
+				DDX(m_RecPos, "2");
 
 				if  (Mapper.IsReading)
 				{

@@ -93,7 +93,7 @@ namespace Garvidor.Enterprise.Mappers
         {
             recID = new XRecordString();
             filler = new XRecordString();
-            aj = new XRecordString();
+            m_RecPos = new XRecordString();
             vehicleDateCode = new XRecordString();
             vehicleDoorsCode = new XRecordString();
             vehicleEngineCode = new XRecordString();
@@ -168,7 +168,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 recID = XRecordString.ReadString(ref stringFromDoc, LengthLookup[0]);
                 filler = XRecordString.ReadString(ref stringFromDoc, LengthLookup[1]);
-                aj = XRecordString.ReadString(ref stringFromDoc, LengthLookup[2]);
+                m_RecPos = XRecordString.ReadString(ref stringFromDoc, LengthLookup[2]);
                 vehicleDateCode = XRecordString.ReadString(ref stringFromDoc, LengthLookup[3]);
                 vehicleDoorsCode = XRecordString.ReadString(ref stringFromDoc, LengthLookup[4]);
                 vehicleEngineCode = XRecordString.ReadString(ref stringFromDoc, LengthLookup[5]);
@@ -201,7 +201,7 @@ namespace Garvidor.Enterprise.Mappers
                 // Filler
                 XRecord.Append(StringAsString(this.filler, LengthLookup[1], ' '));
                 // Save AJ
-                XRecord.Append(StringAsString(this.aj, LengthLookup[2], ' '));
+                XRecord.Append(StringAsString(this.m_RecPos, LengthLookup[2], ' '));
                 // ManufacturersDateCode
                 XRecord.Append(StringAsString(this.vehicleDateCode, LengthLookup[3], ' '));
                 // DoorsCode
@@ -234,7 +234,7 @@ namespace Garvidor.Enterprise.Mappers
             try
             {
                 this.DDX(this.recID, "X7");
-                this.DDX(this.aj, "2");
+                this.DDX(this.m_RecPos, "2");
 
                 // double check in case ie. not adhering to mac2v402
                 this.DDX_DateCode(ref Mapper);

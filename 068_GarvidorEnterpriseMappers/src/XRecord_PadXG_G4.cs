@@ -23,7 +23,7 @@ namespace Garvidor.Enterprise.Mappers
         // constants
         public const int MAX_XG_G4_SECTIONS = 9;
 
-        // field name length array - record, filler, aj, subtype
+        // field name length array - record, filler, m_RecPos, subtype
         int[] LengthLookup = { 2, 4, 1, 2 };
         // sectionFormat[0] = gxCoordinates
         int[] SectionLookup = { 12 };
@@ -34,7 +34,7 @@ namespace Garvidor.Enterprise.Mappers
         {
             recID = new XRecordString();
             filler = new XRecordString();
-            aj = new XRecordString();
+            m_RecPos = new XRecordString();
             subType = new XRecordString();
             sections = new ArrayList();
 
@@ -63,8 +63,8 @@ namespace Garvidor.Enterprise.Mappers
                 // ignore filler (4 spaces)
                 filler = XRecordString.ReadString(ref stringFromDoc, LengthLookup[1]);
 
-                // copy aj
-                aj = XRecordString.ReadString(ref stringFromDoc, LengthLookup[2]);
+                // copy m_RecPos
+                m_RecPos = XRecordString.ReadString(ref stringFromDoc, LengthLookup[2]);
 
                 // copy subType (G4)
                 subType = XRecordString.ReadString(ref stringFromDoc, LengthLookup[3]);
@@ -108,7 +108,7 @@ namespace Garvidor.Enterprise.Mappers
                 XRecord.Append(StringAsString(filler, LengthLookup[1], ' '));
 
                 // Save AJ
-                XRecord.Append(StringAsString(aj, LengthLookup[2], ' '));
+                XRecord.Append(StringAsString(m_RecPos, LengthLookup[2], ' '));
 
                 // subType
                 XRecord.Append(StringAsString(subType, LengthLookup[3], ' '));
@@ -138,7 +138,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 DDX(this.recID, "XG");
                 DDX(this.filler, "");
-                DDX(this.aj, "2");
+                DDX(this.m_RecPos, "2");
                 DDX(this.subType, "G4");
 
                 if (Mapper.IsReading)

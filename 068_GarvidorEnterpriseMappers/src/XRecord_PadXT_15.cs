@@ -29,7 +29,7 @@ namespace Garvidor.Enterprise.Mappers
         {
             DDX(m_RecID, "XT");
             DDX(m_Filler, "");
-            DDX(aj, "2");
+            DDX(m_RecPos, "2");
             DDX(m_SubType, "15");
 
             if (Mapper.IsReading)
@@ -49,7 +49,7 @@ namespace Garvidor.Enterprise.Mappers
             {
                 sb.Append(AsString(m_RecID, LengthLookup[0]));
                 sb.Append(AsString(m_Filler, LengthLookup[1]));
-                sb.Append(AsString(aj, LengthLookup[2]));
+                sb.Append(AsString(m_RecPos, LengthLookup[2]));
                 sb.Append(AsString(m_SubType, LengthLookup[3]));
                 sb.Append(AsString(m_Filler1, LengthLookup[4]));
                 sb.Append(AsString(m_HailSystemId, LengthLookup[5]));
@@ -74,7 +74,7 @@ namespace Garvidor.Enterprise.Mappers
 			{
 				m_RecID = XRecordString.ReadString(ref TempString, LengthLookup[0]);
                 m_Filler = XRecordString.ReadString(ref TempString, LengthLookup[1]);
-                aj = XRecordString.ReadString(ref TempString, LengthLookup[2]);
+                m_RecPos = XRecordString.ReadString(ref TempString, LengthLookup[2]);
                 m_SubType = XRecordString.ReadString(ref TempString, LengthLookup[3]);
                 m_Filler1 = XRecordString.ReadString(ref TempString, LengthLookup[4]);
                 m_HailSystemId = XRecordString.ReadString(ref TempString, LengthLookup[5]);
