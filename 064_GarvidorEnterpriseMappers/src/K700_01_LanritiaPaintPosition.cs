@@ -73,8 +73,8 @@ namespace Garvidor.Enterprise.Mappers
                 
                 paint.DescriptionText = paintPartDescription + " " + paintRepairMethodDescription;
                 paint.WUCount = (double)numberWU;
-                paint.WUIndicator = (string)wuPaintFlag;
-                paint.AmountIndicator = (string)paintLabourFlag;
+                paint.WUIndicator = wuPaintFlag;
+                paint.AmountIndicator = paintLabourFlag;
                 paint.Amount = (Currency)paintLabourAmount;
 
                 paint.WHCount = System.Math.Round(paint.WUCount / 10, 2, MidpointRounding.AwayFromZero);

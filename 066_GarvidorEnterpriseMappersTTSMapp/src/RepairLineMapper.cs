@@ -458,7 +458,7 @@ namespace Garvidor.Enterprise.Mappers.TTSMappers
         {
             if (sourceRepair.Attributes["BettermentPcnt"].Value != null)
             {
-                repairLine.BettermentPercent = (double)sourceRepair.BettermentPcnt;
+                repairLine.BettermentPercent = sourceRepair.BettermentPcnt;
             }
         }
 
@@ -466,7 +466,7 @@ namespace Garvidor.Enterprise.Mappers.TTSMappers
         {
             if (sourceRepair.Attributes["PanelSize"].Value != null)
             {
-                repairLine.OpinionPanelSize = (double)sourceRepair.PanelSize;
+                repairLine.OpinionPanelSize = sourceRepair.PanelSize;
             }
         }
 

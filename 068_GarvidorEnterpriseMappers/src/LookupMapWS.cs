@@ -72,7 +72,7 @@ namespace Garvidor.Enterprise.Mappers
                         pVehicleGearBoxEnum = (Entities.VehicleGearBoxEnum)eeEnum.Value;
                     VehicleGearBox(ref pVehicleGearBoxEnum, ref ChVal, mapper.IsReading);
                     if (mapper.IsReading)
-                        eeEnum.Value = (Entities.VehicleGearBoxEnum)pVehicleGearBoxEnum;
+                        eeEnum.Value = pVehicleGearBoxEnum;
                     else
                         wsEnum.Value = ChVal.ToString();
                     break;
@@ -84,7 +84,7 @@ namespace Garvidor.Enterprise.Mappers
                         pRepairerApprovalValue = (Entities.RepairerApprovalTypeEnum)eeEnum.Value;
                     RepairerApprovalType(ref pRepairerApprovalValue, ref ChVal, mapper.IsReading);
                     if (mapper.IsReading)
-                        eeEnum.Value = (Entities.RepairerApprovalTypeEnum)pRepairerApprovalValue;
+                        eeEnum.Value = pRepairerApprovalValue;
                     else
                         wsEnum.Value = ChVal.ToString();
                     break;
@@ -96,7 +96,7 @@ namespace Garvidor.Enterprise.Mappers
                         pNewForOldVal = (Entities.NewForOldEnum)eeEnum.Value;
                     AVNewForOld(ref pNewForOldVal, ref ChVal, mapper.IsReading);
                     if (mapper.IsReading)
-                        eeEnum.Value = (Entities.NewForOldEnum)pNewForOldVal;
+                        eeEnum.Value = pNewForOldVal;
                     else
                         wsEnum.Value = ChVal.ToString();
                     break;
@@ -108,7 +108,7 @@ namespace Garvidor.Enterprise.Mappers
                         pBidsObtainedVal = (Entities.BidsObtainedEnum)eeEnum.Value;
                     AVBidsObtained(ref pBidsObtainedVal, ref ChVal, mapper.IsReading);
                     if (mapper.IsReading)
-                        eeEnum.Value = (Entities.BidsObtainedEnum)pBidsObtainedVal;
+                        eeEnum.Value = pBidsObtainedVal;
                     else
                         wsEnum.Value = ChVal.ToString();
                     break;
@@ -120,7 +120,7 @@ namespace Garvidor.Enterprise.Mappers
                         pDriverLicenceEnum = (Entities.DriverLicenceEnum)eeEnum.Value;
                     DriverLicenceType(ref pDriverLicenceEnum, ref ChVal, mapper.IsReading);
                     if (mapper.IsReading)
-                        eeEnum.Value = (Entities.DriverLicenceEnum)pDriverLicenceEnum;
+                        eeEnum.Value = pDriverLicenceEnum;
                     else
                         wsEnum.Value = ChVal.ToString();
                     break;
@@ -133,7 +133,7 @@ namespace Garvidor.Enterprise.Mappers
                         pContactTypeEnum = (Entities.ContactTypeEnum)eeEnum.Value;
                     ContactType(ref pContactTypeEnum, ref aWSVal, mapper.IsReading);
                     if (mapper.IsReading)
-                        eeEnum.Value = (Entities.ContactTypeEnum)pContactTypeEnum;
+                        eeEnum.Value = pContactTypeEnum;
                     else
                         wsEnum.Value = aWSVal;
                     break;
@@ -145,7 +145,7 @@ namespace Garvidor.Enterprise.Mappers
                         pSalvageCategoryEnum = (Entities.SalvageCategoryEnum)eeEnum.Value;
                     AVSalvageCategory(ref pSalvageCategoryEnum, ref ChVal, mapper.IsReading);
                     if (mapper.IsReading)
-                        eeEnum.Value = (Entities.SalvageCategoryEnum)pSalvageCategoryEnum;
+                        eeEnum.Value = pSalvageCategoryEnum;
                     else
                         wsEnum.Value = ChVal.ToString();
                     break;
@@ -158,7 +158,7 @@ namespace Garvidor.Enterprise.Mappers
                     string aWSStringVal = wsEnum.Value;
                     RepairMethod(ref pRepairMethodEnum, ref aWSStringVal, mapper.IsReading);
                     if (mapper.IsReading)
-                        eeEnum.Value = (Entities.RepairMethodEnum)pRepairMethodEnum;
+                        eeEnum.Value = pRepairMethodEnum;
                     else
                         wsEnum.Value = aWSStringVal;
                     break;
@@ -179,7 +179,7 @@ namespace Garvidor.Enterprise.Mappers
                         pDamageSeverityEnum = (Entities.DamageSeverityEnum)eeEnum.Value;
                     DamageSeverity(ref pDamageSeverityEnum, ref nVal, mapper.IsReading);
                     if (mapper.IsReading)
-                        eeEnum.Value = (Entities.DamageSeverityEnum)pDamageSeverityEnum;
+                        eeEnum.Value = pDamageSeverityEnum;
                     else
                         wsEnum.Value = nVal;
                     break;
@@ -191,7 +191,7 @@ namespace Garvidor.Enterprise.Mappers
                         pCalculationTypeEnum = (Entities.CalculationTypeEnum)eeEnum.Value;
                     CalculationType(ref pCalculationTypeEnum, ref nVal, mapper.IsReading);
                     if (mapper.IsReading)
-                        eeEnum.Value = (Entities.CalculationTypeEnum)pCalculationTypeEnum;
+                        eeEnum.Value = pCalculationTypeEnum;
                     else
                         wsEnum.Value = nVal;
                     

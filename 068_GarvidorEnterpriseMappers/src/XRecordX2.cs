@@ -322,7 +322,7 @@ namespace Garvidor.Enterprise.Mappers
                                         {
                                             if (Mapper.Rate.Attributes[Item.Field].Value.GetType() == typeof(double))
                                                 Mapper.Rate.Attributes[Item.Field].Value =
-                                                    (double)(Convert.ToDouble(Mapper.Rate.Attributes[Item.Field].Value));
+                                                    Convert.ToDouble(Mapper.Rate.Attributes[Item.Field].Value);
                                             else
                                                 Mapper.Rate.Attributes[Item.Field].Value =
                                                     (Currency)(Convert.ToDouble(Mapper.Rate.Attributes[Item.Field].Value)/100);

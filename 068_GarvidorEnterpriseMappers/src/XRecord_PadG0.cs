@@ -128,9 +128,9 @@ namespace Garvidor.Enterprise.Mappers
                 {
                     Nest.FullModel FModel = (Nest.FullModel)Mapper.Model;
 
-                    if (((object)FModel.Attributes["AZTAddScratchResist"].Value) != null)
+                    if (FModel.Attributes["AZTAddScratchResist"].Value != null)
                     {
-                        if (bool.Parse(((object)FModel.Attributes["AZTAddScratchResist"].Value).ToString()))
+                        if (bool.Parse(FModel.Attributes["AZTAddScratchResist"].Value.ToString()))
                             DDX(avCodesInternal, "NL");
                         else
                             DDX(avCodesInternal, "");

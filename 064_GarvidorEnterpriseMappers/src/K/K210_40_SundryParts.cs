@@ -51,18 +51,18 @@ namespace Garvidor.Enterprise.Mappers.K
 
                 GeneralCosts gc = calculation.GeneralCosts;
 
-                gc.SundryPartsAmt = (Currency)sundryPartsAmount;
+                gc.SundryPartsAmt = sundryPartsAmount;
                 gc.SundryPartsPcnt = Convert.ToDouble(sundryPartsPercentage);
 
                 if (calculation.IDBlockCode != null)
                 {
                     if (calculation.IDBlockCode.Exists(p => (p.BlockCode == 29)))
                     {
-                        calculation.IDBlockCode.FindEntity("BlockCode", 29).Amount = (Currency)sundryPartsAmount;
+                        calculation.IDBlockCode.FindEntity("BlockCode", 29).Amount = sundryPartsAmount;
                     }
                     if (calculation.IDBlockCode.Exists(p => (p.BlockCode == 92)))
                     {
-                        calculation.IDBlockCode.FindEntity("BlockCode", 92).Amount = (Currency)sundryPartsAmount;
+                        calculation.IDBlockCode.FindEntity("BlockCode", 92).Amount = sundryPartsAmount;
                     }
                 }
             }

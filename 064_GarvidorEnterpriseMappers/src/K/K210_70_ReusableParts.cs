@@ -52,10 +52,10 @@ namespace Garvidor.Enterprise.Mappers.K
                 GeneralCosts gc = calculation.GeneralCosts;
 
                 if (deductionReusablePartsCompleteBodyShell != (Currency)0)
-                    gc.DeductionReusePartsAmt = (Currency)deductionReusablePartsCompleteBodyShell;
+                    gc.DeductionReusePartsAmt = deductionReusablePartsCompleteBodyShell;
 
                 if (deductionReusableParts != (Currency)0)
-                    gc.DeductionReusePartsAmt = (Currency)deductionReusableParts;
+                    gc.DeductionReusePartsAmt = deductionReusableParts;
             }
         }
 

@@ -39,7 +39,7 @@ namespace Garvidor.Enterprise.Mappers.K
             Calculation calculation = GetOrCreateCalculation(assessment);
 
             if ((calculation.IDBlockCode != null) && (calculation.IDBlockCode.Exists(p => (p.BlockCode == 54))))
-                calculation.IDBlockCode.FindEntity("BlockCode",54).Amount = (Currency)amount;
+                calculation.IDBlockCode.FindEntity("BlockCode",54).Amount = amount;
         }
 
         public BaseOutput90Record HandlerInstance

@@ -51,16 +51,16 @@ namespace Garvidor.Enterprise.Mappers.K
             gc.WasteCollectionPctPaintMat = Convert.ToDouble(wasteDisposalPctOfPaintMaterial);
             gc.WasteCollectionSpareParts = wasteDisposalCostAsPctOfSpareParts;
             gc.WasteCollectionPctSpareParts = Convert.ToDouble(wasteDisposalPctOfSpareParts);
-            gc.WasteCollectionTotalAmt = (Currency)wasteDisposalTotalAmount;
+            gc.WasteCollectionTotalAmt = wasteDisposalTotalAmount;
 
             if (calculation.IDBlockCode != null)
             {
                 if (calculation.IDBlockCode.Exists(p => ((p.BlockCode == 76)) || ((p.BlockCode == 78))))
                 {
                     if (calculation.IDBlockCode.Exists(p => (p.BlockCode == 76)))
-                        calculation.IDBlockCode.FindEntity("BlockCode", 76).Amount = (Currency)wasteDisposalCostAsPctOfSpareParts;
+                        calculation.IDBlockCode.FindEntity("BlockCode", 76).Amount = wasteDisposalCostAsPctOfSpareParts;
                     if (calculation.IDBlockCode.Exists(p => (p.BlockCode == 78)))
-                        calculation.IDBlockCode.FindEntity("BlockCode", 78).Amount = (Currency)wasteDisposalCostAsPctOfPaintMaterial;
+                        calculation.IDBlockCode.FindEntity("BlockCode", 78).Amount = wasteDisposalCostAsPctOfPaintMaterial;
                 }
             }
         }
