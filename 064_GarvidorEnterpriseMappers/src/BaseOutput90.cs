@@ -118,8 +118,7 @@ namespace Garvidor.Enterprise.Mappers
         {
             if (!string.IsNullOrEmpty(number.Trim()))
             {
-                int returnvalue = int.Parse(number);
-                return returnvalue;
+                return int.Parse(number);
             }
             else
                 return 0;

@@ -148,8 +148,7 @@ namespace Garvidor.Enterprise.Mappers
             //checking if the number is empty
             if (!String.IsNullOrEmpty(number.Trim()))
             {
-                int result = int.Parse(number);
-                return result;
+                return int.Parse(number);
             }
 
             return 0;

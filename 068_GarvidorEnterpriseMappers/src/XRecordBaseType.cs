@@ -319,8 +319,7 @@ namespace Garvidor.Enterprise.Mappers
         
         protected static DateTime EncodeDate(int year, int month, int day) // leap year hour set to noon
         {
-            DateTime Value = new DateTime(year, month, day, 12, 0, 0);
-            return Value;
+            return new DateTime(year, month, day, 12, 0, 0);
         }
 
         protected static void DecodeDate(DateTime date, out int year, out int month, out int day)

@@ -54,8 +54,7 @@ namespace Garvidor.Enterprise.Server.Business.MUAssign
 
 		public static BusRoleResultSet AssignmentOptions(MUAssignRuleSet ruleSet, EntityDocument document, string terminalID)
 		{
-			BusRoleResultSet lrr_BusRoleResultSet = MUAssignRuleSetHelper.Evaluate(ruleSet, document, terminalID);
-			return lrr_BusRoleResultSet;
+			return MUAssignRuleSetHelper.Evaluate(ruleSet, document, terminalID);
 		}
 
 	}

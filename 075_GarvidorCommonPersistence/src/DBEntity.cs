@@ -1949,8 +1949,7 @@ namespace Garvidor.Common.Persistence
         {
             get 
             {
-                string tblName = (m_dbTableName == null) ? m_EntityType.Name : m_dbTableName;
-                return tblName;
+                return (m_dbTableName == null) ? m_EntityType.Name : m_dbTableName;
             }
         }
 
@@ -2447,9 +2446,7 @@ namespace Garvidor.Common.Persistence
             if (attributeName.StartsWith("_"))
                 attributeName = attributeName.Remove(0, 1);
 
-            string result = "in" + attributeName;
-
-            return result;
+            return "in" + attributeName;
         }
 
         private void PopulateKeyParameters(OracleCommand cmd)

@@ -42,8 +42,7 @@ namespace Garvidor.Common.Persistence
         public IPersistenceTransaction BeginTransaction()
         {
             VistaDBTransaction trans = m_DBConnection.BeginTransaction();
-            VistaPersistenceTransaction vpt = new VistaPersistenceTransaction(trans);
-            return vpt;
+            return new VistaPersistenceTransaction(trans);
         }
 
         public void Open()

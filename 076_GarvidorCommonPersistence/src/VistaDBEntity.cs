@@ -100,8 +100,7 @@ namespace Garvidor.Common.Persistence
                     break;
             }
 
-            VistaDBParameter param = cmd.Parameters.Add(paramName, paramType);
-            return param;
+            return cmd.Parameters.Add(paramName, paramType);
         }
 
 
@@ -109,8 +108,7 @@ namespace Garvidor.Common.Persistence
         {
             VistaDBCommand cmd = command as VistaDBCommand;
 
-            VistaDBParameter param = cmd.Parameters.Add(paramName, paramValue);
-            return param;
+            return cmd.Parameters.Add(paramName, paramValue);
         }
 
         protected override IDataParameter AddParameter(IDbCommand command, string paramName, DbType dataType)
@@ -139,8 +137,7 @@ namespace Garvidor.Common.Persistence
 
         protected override IDbCommand CreateCommand(string sSQL, IPersistenceConnection conn)
         {
-            VistaDBCommand cmd = new VistaDBCommand(sSQL, (conn as VistaConnection).InnerConnection);
-            return cmd;
+            return new VistaDBCommand(sSQL, (conn as VistaConnection).InnerConnection);
         }
 
         protected override string InsertSQL

@@ -24,20 +24,17 @@ namespace Garvidor.Common.Persistence
 
         protected override BaseDBEntity CreateDBEntity(DocumentEntity innerEntity)
         {
-            VistaDBEntity dbEntity = new VistaDBEntity(innerEntity);
-            return dbEntity;
+            return new VistaDBEntity(innerEntity);
         }
 
         protected override BaseDBEntity CreateDBEntity(string AssemblyName, string NameSpace, string ClassName)
         {
-            VistaDBEntity dbEntity = new VistaDBEntity(AssemblyName, NameSpace, ClassName);
-            return dbEntity;
+            return new VistaDBEntity(AssemblyName, NameSpace, ClassName);
         }
 
         protected override BaseDBEntity CreateDBEntity(Type InnerEntityType)
         {
-            VistaDBEntity dbEntity = new VistaDBEntity(InnerEntityType);
-            return dbEntity;
+            return new VistaDBEntity(InnerEntityType);
         }
 
         protected override IPersistenceConnection CreateNewConnection()
