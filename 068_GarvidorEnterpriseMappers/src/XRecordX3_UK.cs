@@ -409,8 +409,8 @@ namespace Garvidor.Enterprise.Mappers
                                     string carDerivative = GetCarDerivative(m_SpecialModelOption3.Value);
                                     DDX(ref carDerivative, Mapper.Model.Attributes["Derivative"], Mapper.IsReading);
 
-                                    int joycarDoors = GetDoors(m_SpecialModelOption4.Value);
-                                    DDX(ref joycarDoors, Mapper.Model.Attributes["NumDoors"], Mapper.IsReading);
+                                    int carDoors = GetDoors(m_SpecialModelOption4.Value);
+                                    DDX(ref carDoors, Mapper.Model.Attributes["NumDoors"], Mapper.IsReading);
                                     break;
                                 case VehicleTypeEnum.Truck:
                                     double tonnes = GetTonnes(m_SpecialModelOption2.Value);
