@@ -182,7 +182,7 @@ namespace Garvidor.Enterprise.Mappers
                 int numberOfDecimalPlaces = 2;
                 Garvidor.Common.Configuration.ConfigManager.TryGet("NumberOfIDBCAdjustmentDecimalPlaces", out numberOfDecimalPlaces);
                 int index;
-                double iztvNDP = Math.Pow(10, numberOfDecimalPlaces);
+                double powerOfTenNDP = Math.Pow(10, numberOfDecimalPlaces);
                 try
                 {
                     //Added as a fix to handle internal xrecord format
@@ -217,7 +217,7 @@ namespace Garvidor.Enterprise.Mappers
 							{
 								if (validBoxCodes[index].BoxCodeType == BoxCodeTypeEnum.FixedAmount || validBoxCodes[index].BoxCodeType == BoxCodeTypeEnum.SystemReserved)
 								{
-									section.BoxCodeValue.Value = section.BoxCodeValue.Value * iztvNDP;
+									section.BoxCodeValue.Value = section.BoxCodeValue.Value * powerOfTenNDP;
 								}
 							}
 
@@ -240,7 +240,7 @@ namespace Garvidor.Enterprise.Mappers
             int numberOfDecimalPlaces = 2;
             Garvidor.Common.Configuration.ConfigManager.TryGet("NumberOfIDBCAdjustmentDecimalPlaces", out numberOfDecimalPlaces);
             int index;
-            double iztvNDP = Math.Pow(10, numberOfDecimalPlaces);
+            double powerOfTenNDP = Math.Pow(10, numberOfDecimalPlaces);
             try
             {
                 System.Collections.Generic.List<System.Collections.Generic.List<XRecord_PadX2Section>> colsOfSections = new System.Collections.Generic.List<System.Collections.Generic.List<XRecord_PadX2Section>>();
@@ -278,9 +278,9 @@ namespace Garvidor.Enterprise.Mappers
                             if (validBoxCodes[index].BoxCodeType == BoxCodeTypeEnum.FixedAmount ||
                                 validBoxCodes[index].BoxCodeType == BoxCodeTypeEnum.SystemReserved)
                             {
-                                if (iztvNDP > 0)
+                                if (powerOfTenNDP > 0)
                                 {
-                                    section.BoxCodeValue.Value = section.BoxCodeValue.Value / iztvNDP;
+                                    section.BoxCodeValue.Value = section.BoxCodeValue.Value / powerOfTenNDP;
                                 }
                             }
                         }
