@@ -154,7 +154,7 @@ namespace Garvidor.Enterprise.Mappers
                             {
                                 Repair repair = (Mapper.Repair_List[itemx]) as Repair;
 
-                                if (repair.OperationType == 71 && repair.GuideNumber == oper_seq_no)
+                                if (repair.OperationType == (int)RepairOperationTypeEnum.ORIGINAL_REPAIR && repair.GuideNumber == oper_seq_no)
                                     repair.GXCoordinates = (sections[i] as XRecord_PadG4Section).gxCoordinates.Value;
 
                             }

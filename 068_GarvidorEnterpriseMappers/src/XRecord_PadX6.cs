@@ -225,7 +225,7 @@ namespace Garvidor.Enterprise.Mappers
 								Mapper.Repair = new Entities.Repair();
 
 								// set the REPAIRMETHOD type this will be changed later as we look at the repairType 
-								Mapper.Repair.Attributes["OperationType"].Value = 72;
+								Mapper.Repair.Attributes["OperationType"].Value = (int)Entities.RepairOperationTypeEnum.RepairLine;
 								//Map the RepairMethod
 
 								DDX_Enum(Mapper, Sec.repairType,
@@ -316,7 +316,7 @@ namespace Garvidor.Enterprise.Mappers
 					{
                                              
 						Mapper.Repair = Mapper.Repair_List[Mapper.Repair_List_Index] as Entities.Repair;
-						if ((int)Mapper.Repair.Attributes["OperationType"].Value == 72 && 
+						if ((int)Mapper.Repair.Attributes["OperationType"].Value == (int)Entities.RepairOperationTypeEnum.RepairLine && 
 														!string.IsNullOrEmpty((string)Mapper.Repair.Attributes["Description"].Value)	)
 						{
 							XRecord_PadX6.XRecord_PadX6Section Sec = new XRecord_PadX6Section();

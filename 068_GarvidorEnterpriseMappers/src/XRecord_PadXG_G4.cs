@@ -157,7 +157,7 @@ namespace Garvidor.Enterprise.Mappers
                             {
                                 Repair repair = Mapper.Repair_List[j] as Repair;
 
-                                if (repair.OperationType == 71 && repair.GuideNumber == cictNo)
+                                if (repair.OperationType == (int)RepairOperationTypeEnum.ORIGINAL_REPAIR && repair.GuideNumber == cictNo)
                                 {
                                     //matching repair found
                                     repair.GXCoordinates = ((XRecord_PadXG_G4Section)this.sections[i]).gxCoordinates.Value;
