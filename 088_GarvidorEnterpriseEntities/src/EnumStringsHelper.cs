@@ -22,8 +22,7 @@ namespace Garvidor.Enterprise.Entities
 
 		public static EnumValueText GetEnumValueText(Enum enumVal)
 		{
-			EnumValueText newEnumText = new EnumValueText(enumVal);
-			return newEnumText;
+			return new EnumValueText(enumVal);
 		}
 	}
 	#endregion
