@@ -440,7 +440,7 @@ namespace ZendarexClaimsGold.ZendarexPad2kLauncher
                 }
 
                 memoryStream.Close();
-                return (byte[])Garvidor.Common.Compression.SerialiseAndCompressObject(decompressedData);
+                return Garvidor.Common.Compression.SerialiseAndCompressObject(decompressedData);
             }
         }
 

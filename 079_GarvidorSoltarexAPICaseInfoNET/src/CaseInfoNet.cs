@@ -79,7 +79,7 @@ namespace Garvidor.SoltarexAPI.CaseInfoNET
                         OracleParameter parA4 = new OracleParameter("inAssessmentVerKey", OracleDbType.NVarchar2, System.Data.ParameterDirection.Input);
                         parA1.Value = Guid.Empty != assessment.OBID ? assessment.OBID.ToByteArray() : Guid.Empty.ToByteArray();
                         parA2.Value = assessment.IsNull.AssessmentNumber ? "N/A" : assessment.AssessmentNumber;
-                        assessmentxml = GetAssessmentAsXml(assessment) as string;
+                        assessmentxml = GetAssessmentAsXml(assessment);
 
                         // "No info Available" was hard coded to ensure that assessmentxml is atleast not null or an empty string.
                         assessmentxml = string.IsNullOrEmpty(assessmentxml) ? "No info Available" : assessmentxml;

@@ -840,7 +840,7 @@ namespace CommonTools
                                     if (entitiesMasterTerminal != null && entitiesMasterTerminal.Count > 0)
                                     {
 
-                                        mlTerminalId = (MasterList_TerminalId)entitiesMasterTerminal[0] as MasterList_TerminalId;
+                                        mlTerminalId = (MasterList_TerminalId)entitiesMasterTerminal[0];
                                         objWorkProviderAdminInfo.DateAdded = mlTerminalId.DateAdded;
                                         objWorkProviderAdminInfo.HexId = mlTerminalId.HexId;
                                         objWorkProviderAdminInfo.TerminalId = mlTerminalId.TerminalId;

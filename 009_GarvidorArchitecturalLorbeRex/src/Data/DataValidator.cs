@@ -136,7 +136,7 @@ namespace Garvidor.Architectural.LorbeRex.Data
 				query.AddAssociation( new QueryAssociation(typeof (DataTypeDefQueueDef), "DTDQD", "QueueDefinition", "QUEDEF") );
 				query.AddAssociation( new QueryAssociation(typeof (QueueDefinition), "QUEDEF", "QueueProviderType", "QUEPRV") );
 
-				EntityList results = (EntityList) persistence.ExecuteQuery(query);
+				EntityList results = persistence.ExecuteQuery(query);
 
 				result = ((results != null) && (results.Count > 0));
 

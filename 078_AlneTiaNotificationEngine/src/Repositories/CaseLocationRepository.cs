@@ -279,18 +279,18 @@ namespace AlneTia.NotificationEngine.Repositories
             var businessRoleEntity = searchList[0];
 
             var terminalOid = new OID(businessRoleEntity.Associated["TerminalId"].AssociationKey.OBID);
-            var terminalEntity = (TerminalId)((EntityList<TerminalId>)_motorPersistence.Search("TerminalId.OBID = :OBID", null, typeof(TerminalId), new[] { "MasterTerminalId" }, new[] { "OBID" }, new object[] { terminalOid.OBID.ToByteArray() }, 1))[0]; // retorna o terminal que contem os dados do site
+            var terminalEntity = ((EntityList<TerminalId>)_motorPersistence.Search("TerminalId.OBID = :OBID", null, typeof(TerminalId), new[] { "MasterTerminalId" }, new[] { "OBID" }, new object[] { terminalOid.OBID.ToByteArray() }, 1))[0]; // retorna o terminal que contem os dados do site
 
             var masterTerminalOid = new OID(terminalEntity.Associated["MasterTerminalId"].AssociationKey.OBID);
 
             var masterTerminalEntity =
-                (MasterList_TerminalId)((EntityList<MasterList_TerminalId>)_motorPersistence.Search("MasterList_TerminalId.OBID = :OBID", null, typeof(MasterList_TerminalId), new[] { "SiteId", "CustomerNumber" }, new[] { "OBID" }, new object[] { masterTerminalOid.OBID.ToByteArray() }, 1))[0]; // retorna a master que vai conter o endereco 
+                ((EntityList<MasterList_TerminalId>)_motorPersistence.Search("MasterList_TerminalId.OBID = :OBID", null, typeof(MasterList_TerminalId), new[] { "SiteId", "CustomerNumber" }, new[] { "OBID" }, new object[] { masterTerminalOid.OBID.ToByteArray() }, 1))[0]; // retorna a master que vai conter o endereco 
 
             var siteOid = new OID(masterTerminalEntity.Associated["SiteId"].AssociationKey.OBID);
 
             // procura o site id, que contem os dados do endereco e contato
             var masterSiteEntity =
-                (MasterList_SiteId)((EntityList<MasterList_SiteId>)_motorPersistence.Search("MasterList_SiteId.OBID = :OBID", null, typeof(MasterList_SiteId), new[] { "Address", "Contact" }, new[] { "OBID" }, new object[] { siteOid.OBID.ToByteArray() }, 1))[0];
+                ((EntityList<MasterList_SiteId>)_motorPersistence.Search("MasterList_SiteId.OBID = :OBID", null, typeof(MasterList_SiteId), new[] { "Address", "Contact" }, new[] { "OBID" }, new object[] { siteOid.OBID.ToByteArray() }, 1))[0];
 
             var model = new VehicleLocationInfo()
                             {
