@@ -12,8 +12,7 @@ namespace ZendarexClaimsGold.ZendarexPad2kLauncher
             string VehicleData_Path = ConfigManager.Get("VehicleDataLocation", @"C:\ProgramData\Garvidor\ZendarexEnterprise3");
             string MS_DB_Name = ConfigManager.Get("ModelSelectionDatabaseName", "MS_02.vdb");
             string MS_DB_Connection = Path.Combine(VehicleData_Path, MS_DB_Name);
-            string MS_DB_ConnectionStr = string.Format("AccessMode=Local;Cypher=None;Exclusive=False;ReadOnly=True;DataSource={0};Min Pool Size=1; Max Pool Size=100;Pooling=true", MS_DB_Connection);
-            return MS_DB_ConnectionStr;
+            return string.Format("AccessMode=Local;Cypher=None;Exclusive=False;ReadOnly=True;DataSource={0};Min Pool Size=1; Max Pool Size=100;Pooling=true", MS_DB_Connection);
         }
 
         public static IPersistence CreatePersistence()

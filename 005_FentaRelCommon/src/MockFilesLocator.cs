@@ -189,9 +189,7 @@ namespace FentaRel.Common
                 string[] files = Directory.GetFiles(path, fileName);
                 if (files.Length > 0)
                 {
-                    FileInfo file = new FileInfo(files[0]);
-                                        
-                    return file;
+                    return new FileInfo(files[0]);
                 }
             }
             return null;

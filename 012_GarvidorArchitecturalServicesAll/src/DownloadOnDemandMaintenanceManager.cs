@@ -310,8 +310,7 @@ namespace Garvidor.Architectural.Services.AllaTia.Client
                 {
                     if (keyCheck != null)
                     {
-                        string defaultValue = (string)keyCheck.GetValue("");
-                        return defaultValue;
+                        return (string)keyCheck.GetValue("");
                     }
                 }
             }

@@ -114,8 +114,7 @@ namespace Garvidor.Architectural.Services.AllaTia.Client
             if (null == Details) Details = string.Empty;
 
             string encodedXML = Convert.ToBase64String(Garvidor.Common.Compression.CompressString(Details));
-            string toString = string.Format("{0},{1},{2},{3}", OBID, Decision, DateExpiry.ToString("s"), encodedXML);
-            return toString;
+            return string.Format("{0},{1},{2},{3}", OBID, Decision, DateExpiry.ToString("s"), encodedXML);
         }
     }
 }

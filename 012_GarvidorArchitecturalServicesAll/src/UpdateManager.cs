@@ -54,9 +54,7 @@ namespace Garvidor.Architectural.Services.AllaTia.Client
 		public string GetUnzippedDataString(Guid UpdateId)
 		{
 			byte[] compressedData = GetRawUpdateData(UpdateId); 
-			string unzippedData = Garvidor.Common.Compression.UncompressString(compressedData);
-
-			return unzippedData;
+			return Garvidor.Common.Compression.UncompressString(compressedData);
 		} 
 
 		public UpdateInfoDataObject[] GetAvailableUpdates(string ComponentName)

@@ -19,8 +19,7 @@ namespace CommonTools
 
             DateTime dtm = ConfigManager.GetBoolean("useEasternStTime", true) ? dtmEastern : dtmUTC;
 
-            DateTime dtmLocal = TimeZoneInfo.ConvertTimeFromUtc(DateTime.SpecifyKind(dtm, DateTimeKind.Utc), TimeZoneInfo.FindSystemTimeZoneById(timeZoneID));
-            return dtmLocal;
+            return TimeZoneInfo.ConvertTimeFromUtc(DateTime.SpecifyKind(dtm, DateTimeKind.Utc), TimeZoneInfo.FindSystemTimeZoneById(timeZoneID));
         }
 
         public static Nullable<DateTime> LocaltoUTC(DateTime dtmLocal)

@@ -203,8 +203,7 @@ namespace com.alvovio.scanengine.api
 			int year = Int32.Parse(revDate.Substring(0,4));
 			int month = Int32.Parse(revDate.Substring(4,2));
 			int day = Int32.Parse(revDate.Substring(6,2));
-			DateTime dateToReturn = new DateTime(year,month,day);
-			return dateToReturn;
+			return new DateTime(year,month,day);
 		}
 
 	}

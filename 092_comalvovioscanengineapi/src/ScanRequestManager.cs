@@ -25,21 +25,17 @@ namespace com.alvovio.scanengine.api
 
 		public  FileScanRequest CreateFileScanRequest(Policy scanPolicy)
 		{
-			FileScanRequest fileScanReq = new FileScanRequestImpl(listOfScanEngines, socReadWriteTimeout, scIPRetryTime, scanPolicy);
-			return fileScanReq;
+			return new FileScanRequestImpl(listOfScanEngines, socReadWriteTimeout, scIPRetryTime, scanPolicy);
 		}
 
 		public  StreamScanRequest CreateStreamScanRequest(Policy scanPolicy)
 		{
-			StreamScanRequest streamScanRequest = new StreamScanRequestImpl(listOfScanEngines, socReadWriteTimeout, scIPRetryTime, scanPolicy);
-
-			return streamScanRequest;
+			return new StreamScanRequestImpl(listOfScanEngines, socReadWriteTimeout, scIPRetryTime, scanPolicy);
 		}
 
 		public Utility CreateLocalStreamScanRequest(Policy scanPolicy)
 		{
-			Utility utility = new UtilityImpl(listOfScanEngines, socReadWriteTimeout, scIPRetryTime,scanPolicy);
-			return utility;
+			return new UtilityImpl(listOfScanEngines, socReadWriteTimeout, scIPRetryTime,scanPolicy);
 		}
 	}
 }

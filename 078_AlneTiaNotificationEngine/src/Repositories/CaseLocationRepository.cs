@@ -141,8 +141,7 @@ namespace AlneTia.NotificationEngine.Repositories
                 throw new ApplicationException("AoAssessment does not exists for aoCaseId: " + aoCaseId);
             }
 
-            var entity = list[0];
-            return entity;
+            return list[0];
         }
 
         public AoCaseLocation GetEntity(Guid aoCaseId, bool failIfNotExists)

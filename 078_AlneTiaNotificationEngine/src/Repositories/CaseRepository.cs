@@ -126,8 +126,7 @@ namespace AlneTia.NotificationEngine.Repositories
             }
             else
             {
-                AoAssessment aoAssessment = aoAssessments[0];
-                return aoAssessment;
+                return aoAssessments[0];
             }
         }
 

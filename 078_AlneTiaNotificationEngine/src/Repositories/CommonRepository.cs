@@ -343,8 +343,7 @@ namespace AlneTia.NotificationEngine.Repositories
                 throw;
             }
 
-            var orderedResult = result.OrderBy(x => x.Name).ToList();
-            return orderedResult;
+            return result.OrderBy(x => x.Name).ToList();
         }
 
 

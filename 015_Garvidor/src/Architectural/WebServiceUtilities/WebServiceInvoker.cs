@@ -373,8 +373,7 @@ namespace Garvidor.Architectural.WebServiceUtilities
         public MethodInfo GetMethodInfo(string serviceName, string methodName)
         {
             Type service = _availableTypes[serviceName];
-            MethodInfo memberInfo = service.GetMethod(methodName);
-            return memberInfo;
+            return service.GetMethod(methodName);
 
         }
 
