@@ -1,4 +1,4 @@
--- Business parts of issue 11 part A.
+-- What the business parts 003, 027/070 and 079 keep in the database.
 -- 003 PelveVo: the AGTPush queue (entity AGTPush, DSL package GalvoVan_NET).
 CREATE SCHEMA IF NOT EXISTS galvovan_net;
 CREATE TABLE agtpsh (obid bytea PRIMARY KEY, assessmentnumber varchar(8), claimreferencenumber varchar(50), created timestamp,
