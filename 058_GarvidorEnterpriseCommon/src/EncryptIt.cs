@@ -47,26 +47,22 @@ namespace Garvidor.Enterprise.Common
         /// Method to produce a new password for a user
         /// Of particular note - does not return any special chars at all!
         /// </summary>
-        /// <param name="rndRandomiser">A radmo object - same for all calls - upon which random alpha numeric chars can be picked</param>
+        /// <param name="rndRandomiser">Not used: the chars are picked from a cryptographic generator</param>
         /// <returns>Newly minted password</returns>
         public static string GenerateNewPassword(Random rndRandomiser)
         {
 
-            Random rndToUse = null;
-            if (rndRandomiser == null)
-                rndToUse = new Random();
-            else
-                rndToUse = rndRandomiser;
+            var rndToUse = new RNGCryptoServiceProvider();
 
             String returnedPassword = "";
-            returnedPassword += ((char)('0' + rndToUse.Next(10))).ToString();
-            returnedPassword += ((char)('a' + rndToUse.Next(10))).ToString();
-            returnedPassword += ((char)('0' + rndToUse.Next(10))).ToString();
-            returnedPassword += ((char)('a' + rndToUse.Next(10))).ToString();
-            returnedPassword += ((char)('0' + rndToUse.Next(10))).ToString();
-            returnedPassword += ((char)('a' + rndToUse.Next(10))).ToString();
-            returnedPassword += ((char)('0' + rndToUse.Next(10))).ToString();
-            returnedPassword += ((char)('a' + rndToUse.Next(10))).ToString();
+            returnedPassword += ((char)('0' + NextSecureIndex(rndToUse, 10))).ToString();
+            returnedPassword += ((char)('a' + NextSecureIndex(rndToUse, 26))).ToString();
+            returnedPassword += ((char)('0' + NextSecureIndex(rndToUse, 10))).ToString();
+            returnedPassword += ((char)('a' + NextSecureIndex(rndToUse, 26))).ToString();
+            returnedPassword += ((char)('0' + NextSecureIndex(rndToUse, 10))).ToString();
+            returnedPassword += ((char)('a' + NextSecureIndex(rndToUse, 26))).ToString();
+            returnedPassword += ((char)('0' + NextSecureIndex(rndToUse, 10))).ToString();
+            returnedPassword += ((char)('a' + NextSecureIndex(rndToUse, 26))).ToString();
 
             return returnedPassword;
         }

@@ -42,6 +42,21 @@ namespace Garvidor.Tests.EnterpriseCommon
         }
 
         [Fact]
+        public void EncryptIt_NewPasswordsAreUnpredictableOverTheWholeAlphabet()
+        {
+            // Two resets whose Random objects share a seed (created in the same tick) must not share a password.
+            Assert.NotEqual(EncryptIt.GenerateNewPassword(new Random(42)), EncryptIt.GenerateNewPassword(new Random(42)));
+            string letters = "";
+            for (int i = 0; i < 20; i++)
+            {
+                string password = EncryptIt.GenerateNewPassword(new Random());
+                Assert.Matches("^([0-9][a-z]){4}$", password);
+                letters += password;
+            }
+            Assert.Matches("[k-z]", letters);
+        }
+
+        [Fact]
         public void CountryCodeResolver_MapsTheConfiguredCountryCode()
         {
             // Garvidor.Tests.Settings.xml: Tests.CountryCode = Y (Mexico)
@@ -52,6 +67,7 @@ namespace Garvidor.Tests.EnterpriseCommon
 
             Assert.Equal(CountryCodeEnum.UnitedKingdom, new CountryCodeResolver("Tests.NoCountryCode").GetCountryCode());
             Assert.Throws<Garvidor.Common.ConfigException>(() => new CountryCodeResolver("ProductShortName").GetCountryCode());
+
         }
 
         [System.Web.Services.WebServiceBinding(Name = "Test", Namespace = "http://tests.example/")]
