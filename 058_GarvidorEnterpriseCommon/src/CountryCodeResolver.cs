@@ -142,6 +142,11 @@ namespace Garvidor.Enterprise.Common
             {
                 switch (m_configCountryCode)
                 {
+                    case "G":
+                    case "GB":
+                    case "UK":
+                        isoCountryCode = IsoCountryEnum.UnitedKingdom;
+                        break;
                     case "K":
                     case "ZA":
                         isoCountryCode = IsoCountryEnum.SouthAfrica;
@@ -173,6 +178,9 @@ namespace Garvidor.Enterprise.Common
                     case ")":
                         isoCountryCode = IsoCountryEnum.ColombiaSP;
                         break;
+                    case "5":
+                        isoCountryCode = IsoCountryEnum.ColombiaEN;
+                        break;
                     case "|":
                         isoCountryCode = IsoCountryEnum.ArgentinaSP;
                         break;
@@ -188,6 +196,9 @@ namespace Garvidor.Enterprise.Common
                         break;
                     case "%":
                         isoCountryCode = IsoCountryEnum.UAE;
+                        break;
+                    case "!":
+                        isoCountryCode = IsoCountryEnum.Netherlands;
                         break;
                     default:
                         throw new ConfigException(string.Format("Unknown {0} value of {1} defined in the config file.", m_configName, m_configCountryCode));

@@ -22,6 +22,8 @@ namespace Garvidor.Common.EnumFiltering
         SG = 702,
         PE = 604,
         EC = 218,
+        GB = 826,
+        NL = 528,
         // The names that the callers use for the codes above.
         SouthAfrica = ZA,
         India = IN,
@@ -34,6 +36,9 @@ namespace Garvidor.Common.EnumFiltering
         UAE = AE,
         Ireland = IE,
         ColombiaSP = CO,
+        ColombiaEN = CO,
+        UnitedKingdom = GB,
+        Netherlands = NL,
         ArgentinaSP = AR,
         ArgentinaEN = AR
     }

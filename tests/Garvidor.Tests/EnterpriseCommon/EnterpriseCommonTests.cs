@@ -68,6 +68,10 @@ namespace Garvidor.Tests.EnterpriseCommon
             Assert.Equal(CountryCodeEnum.UnitedKingdom, new CountryCodeResolver("Tests.NoCountryCode").GetCountryCode());
             Assert.Throws<Garvidor.Common.ConfigException>(() => new CountryCodeResolver("ProductShortName").GetCountryCode());
 
+            // CountryCodeForWAN = GB; Tests.CountryCodeNL = ! (Netherlands); Tests.CountryCodeCOEN = 5 (Colombia, English)
+            Assert.Equal(826, new CountryCodeResolver("CountryCodeForWAN").GetIsoCountryCode());
+            Assert.Equal(528, new CountryCodeResolver("Tests.CountryCodeNL").GetIsoCountryCode());
+            Assert.Equal((int)IsoCountryEnum.CO, new CountryCodeResolver("Tests.CountryCodeCOEN").GetIsoCountryCode());
         }
 
         [System.Web.Services.WebServiceBinding(Name = "Test", Namespace = "http://tests.example/")]
