@@ -171,14 +171,14 @@ namespace Garvidor.Common.UserManager
 					AeeBusRole Effector = GetBusRoleForSession(SessionId); //Person carrying out activity.
 					WriteAuditLog(Effector, Old, "Reassigned jobs for " + Old.Firstname
 						+ " " + Old.Lastname + " to " + New.Firstname + " " + New.Lastname);
-					m_OraclePersistence.Commit();
 				}
+				m_OraclePersistence.Commit();
 			}
 			catch (Exception)
 			{
 				if (m_OraclePersistence.IsInTransaction())
 				{
-					m_OraclePersistence.CloseConnection();
+					m_OraclePersistence.Abort();
 				}
 				throw;
 			}

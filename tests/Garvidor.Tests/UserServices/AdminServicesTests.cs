@@ -1,4 +1,5 @@
 using System;
+using Garvidor.Common.BaseEntities;
 using Garvidor.Common.Persistence;
 using Garvidor.Enterprise.Database;
 using Garvidor.Enterprise.Entities;
@@ -78,6 +79,22 @@ namespace Garvidor.Tests.UserServicesJobs
             admin.SuspendUser(session, created.OID);
             Assert.Equal(AeeBusRoleStatusEnum.Inactive, admin.GetBusRole(created.OID).AeeBusRoleStatus);
             Assert.True(Convert.ToInt64(UserServicesTests.Scalar("SELECT count(*) FROM aeebusroleaudit WHERE description = @p0", "Suspended user Bob " + code)) > 0);
+        }
+
+        [Fact]
+        public void ReassignAssessments_OfAUserWithNoAssessments_LeavesLaterChangesWorking()
+        {
+            string code = "AS" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Guid adminId;
+            Guid company = UserServicesTests.NewCompanyWithUser(code, "admin", AeeBusRoleTypeEnum.User, out adminId);
+            Guid session = Guid.NewGuid();
+            UserServicesTests.Sql("INSERT INTO aeeactivesession (obid, datecreated, lastaccessed, system_fk, aeebusrole_fk, company_fk) VALUES (@p0, now(), now(), @p1, @p2, @p3)",
+                session.ToByteArray(), (int)SystemEnum.AE, adminId.ToByteArray(), company.ToByteArray());
+            AdminServices admin = new AdminServices(new AEPersistence());
+
+            admin.ReassignAssessments(session, new OID(adminId), new OID(adminId), false);
+            admin.SuspendUser(session, new OID(adminId));
+            Assert.Equal(AeeBusRoleStatusEnum.Inactive, new AdminServices(new AEPersistence()).GetBusRole(new OID(adminId)).AeeBusRoleStatus);
         }
     }
 }
