@@ -443,6 +443,8 @@ namespace Garvidor.Enterprise.Business
                     return ReturnCode.Inactive;
                 case AeeBusRoleStatusEnum.Deleted:
                     return ReturnCode.InvalidUsernameOrPassword;
+                case AeeBusRoleStatusEnum.Locked:
+                    return ReturnCode.UserLocked;
             }
 
             return ReturnCode.Authenticated;

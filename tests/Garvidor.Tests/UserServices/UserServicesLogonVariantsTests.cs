@@ -66,6 +66,11 @@ namespace Garvidor.Tests.UserServicesJobs
             Assert.Equal(ReturnCode.ExternalEnvironmentFailure, UserServicesSSO.LogonSSO(login, "Wrong1234", "127.0.0.1", "client", false, SystemEnum.Ace, ref sessionId, out logon, out message));
             Assert.Equal(ReturnCode.InvalidUsernameOrPassword, UserServicesSSO.LogonSSO("nobody" + login, AXAuthServicesTests.GoodPassword, "127.0.0.1", "client", false, SystemEnum.Ace, ref sessionId, out logon, out message));
             Assert.Equal(Guid.Empty, sessionId);
+            // a user whose account stands locked gets no session
+            Sql("UPDATE aeebusrole SET aeebusrolestatus_fk = @p0 WHERE obid = @p1", (int)AeeBusRoleStatusEnum.Locked, userId.ToByteArray());
+            Assert.Equal(ReturnCode.UserLocked, UserServicesSSO.LogonSSO(login, AXAuthServicesTests.GoodPassword, "127.0.0.1", "client", false, SystemEnum.Ace, ref sessionId, out logon, out message));
+            Assert.Equal(0L, Count("SELECT count(*) FROM aeeactivesession WHERE aeebusrole_fk = @p0", userId.ToByteArray()));
+            Sql("UPDATE aeebusrole SET aeebusrolestatus_fk = @p0 WHERE obid = @p1", (int)AeeBusRoleStatusEnum.Active, userId.ToByteArray());
 
             Assert.Equal(ReturnCode.Success, UserServicesSSO.LogonSSO(login, AXAuthServicesTests.GoodPassword, "127.0.0.1", "client", false, SystemEnum.Ace, ref sessionId, out logon, out message));
             Assert.Equal(1L, Count("SELECT count(*) FROM aeeactivesession WHERE obid = @p0 AND system_fk = @p1 AND clientip = '127.0.0.1'", sessionId.ToByteArray(), (int)SystemEnum.Ace));
