@@ -408,28 +408,22 @@ namespace Garvidor.Tests.Architectural
             Sql("DELETE FROM ammodel WHERE country = {0}", country);
             Sql("INSERT INTO ammanufacturer VALUES ({0}, {1}, localtimestamp, NULL, 'VW', 'Volkswagen')", maker, country);
             Sql("INSERT INTO ammodel VALUES ({0}, {1}, {2}, localtimestamp, NULL, 'GOLF', 'Golf')", Guid.NewGuid(), Garvidor.Common.DataConversions.ConvertGuidToOracleRaw(maker).ToUpper(), country);
-            using (AEPersistence p = new AEPersistence())
-            {
-                DataTable makers = new PackageSylaRia(p.OpenConnection().OracleConnection).ExtractAxManufacturer(new SoltarexGetAxManufacturerRequest { Country = country });
-                Assert.Equal("Volkswagen", One(makers)["DESCRIPTION"]);
-            }
-            using (AEPersistence p = new AEPersistence())
-            {
-                DataTable models = new PackageSylaRia(p.OpenConnection().OracleConnection).ExtractAxModels(new SoltarexGetAxModelRequest { Country = country, Manufacturer = maker });
-                Assert.Equal("GOLF", One(models)["MODELCODE"]);
-            }
             // a model's versions, parts and equipment, found by the model's key as text
             Guid model = Guid.NewGuid();
             string modelKey = Garvidor.Common.DataConversions.ConvertGuidToOracleRaw(model).ToUpper();
             Sql("INSERT INTO amversion VALUES ({0}, {1}, {2}, localtimestamp, NULL, 'GTI', 'Golf GTI')", Guid.NewGuid(), modelKey, country);
             Sql("INSERT INTO amparts VALUES ({0}, {1}, {2}, localtimestamp, NULL, 'FL', 'P-100', 'Front bumper')", Guid.NewGuid(), modelKey, country);
             Sql("INSERT INTO amequipment VALUES ({0}, NULL, {1}, {2}, localtimestamp, NULL, 'AC', 'Air conditioning')", Guid.NewGuid(), modelKey, country);
+            // one package over the caller's connection serves every call in turn
             using (AEPersistence p = new AEPersistence())
-                Assert.Equal("GTI", One(new PackageSylaRia(p.OpenConnection().OracleConnection).ExtractAxVersion(new SoltarexGetAxVersionRequest { Country = country, Model = model }))["VERSIONCODE"]);
-            using (AEPersistence p = new AEPersistence())
-                Assert.Equal("P-100", One(new PackageSylaRia(p.OpenConnection().OracleConnection).ExtractParts(new SoltarexGetAxPartsRequest { Country = country, Model = model }))["REFERENCECODE"]);
-            using (AEPersistence p = new AEPersistence())
-                Assert.Equal("AC", One(new PackageSylaRia(p.OpenConnection().OracleConnection).ExtractAxEquipment(new SoltarexGetAxEquipmentRequest { Country = country, Model = model }))["EQUIPMENTCODE"]);
+            {
+                PackageSylaRia sylaRia = new PackageSylaRia(p.OpenConnection().OracleConnection);
+                Assert.Equal("Volkswagen", One(sylaRia.ExtractAxManufacturer(new SoltarexGetAxManufacturerRequest { Country = country }))["DESCRIPTION"]);
+                Assert.Equal("GOLF", One(sylaRia.ExtractAxModels(new SoltarexGetAxModelRequest { Country = country, Manufacturer = maker }))["MODELCODE"]);
+                Assert.Equal("GTI", One(sylaRia.ExtractAxVersion(new SoltarexGetAxVersionRequest { Country = country, Model = model }))["VERSIONCODE"]);
+                Assert.Equal("P-100", One(sylaRia.ExtractParts(new SoltarexGetAxPartsRequest { Country = country, Model = model }))["REFERENCECODE"]);
+                Assert.Equal("AC", One(sylaRia.ExtractAxEquipment(new SoltarexGetAxEquipmentRequest { Country = country, Model = model }))["EQUIPMENTCODE"]);
+            }
         }
     }
 }

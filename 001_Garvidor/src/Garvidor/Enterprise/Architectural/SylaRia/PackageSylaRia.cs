@@ -1057,9 +1057,8 @@ namespace Garvidor.Enterprise.Architectural.SylaRia
             string query = @"SELECT OBID, COUNTRY, DATECREATED, DATEUPDATED, MANUFACTURERCODE,DESCRIPTION FROM AMMANUFACTURER WHERE COUNTRY=:inCountry";
             try
             {
-                using (orclConn)
+                using (OracleCommand dbCommand = orclConn.CreateCommand())
                 {
-                    OracleCommand dbCommand = orclConn.CreateCommand();
                     dbCommand.CommandType = CommandType.Text;
                     dbCommand.CommandText = query;
                     dbCommand.Parameters.Add(new OracleParameter("inCountry", OracleDbType.Varchar2)).Value = request.Country;
@@ -1071,11 +1070,6 @@ namespace Garvidor.Enterprise.Architectural.SylaRia
             {
                 throw new Exception(ex.Message);
             }
-            finally
-            {
-                orclConn.Dispose();
-                orclConn.Close();
-            }
             return dt;
         }
 
@@ -1086,9 +1080,8 @@ namespace Garvidor.Enterprise.Architectural.SylaRia
             string query = @"SELECT OBID,AMMANUFACTURER_FK, COUNTRY, DATECREATED, DATEUPDATED, MODELCODE,DESCRIPTION FROM AMMODEL WHERE COUNTRY=:inCountry AND AMMANUFACTURER_FK = :inManufacturer";
             try
             {
-                using (orclConn)
+                using (OracleCommand dbCommand = orclConn.CreateCommand())
                 {
-                    OracleCommand dbCommand = orclConn.CreateCommand();
                     dbCommand.CommandType = CommandType.Text;
                     dbCommand.CommandText = query;
                     dbCommand.Parameters.Add(new OracleParameter("inCountry", OracleDbType.Varchar2)).Value = request.Country;
@@ -1101,11 +1094,6 @@ namespace Garvidor.Enterprise.Architectural.SylaRia
             {
                 throw new Exception(ex.Message);
             }
-            finally
-            {
-                orclConn.Dispose();
-                orclConn.Close();
-            }
             return dt;
         }
 
@@ -1115,9 +1103,8 @@ namespace Garvidor.Enterprise.Architectural.SylaRia
             string query = @"SELECT OBID, AMMODEL_FK, COUNTRY, DATECREATED, DATEUPDATED, POSITION, REFERENCECODE, DESCRIPTION FROM AMPARTS WHERE COUNTRY=:inCountry AND AMMODEL_FK =:inModel";
             try
             {
-                using (orclConn)
+                using (OracleCommand dbCommand = orclConn.CreateCommand())
                 {
-                    OracleCommand dbCommand = orclConn.CreateCommand();
                     dbCommand.CommandType = CommandType.Text;
                     dbCommand.CommandText = query;
                     dbCommand.Parameters.Add(new OracleParameter("inCountry", OracleDbType.Varchar2)).Value = request.Country;
@@ -1129,11 +1116,6 @@ namespace Garvidor.Enterprise.Architectural.SylaRia
             catch (Exception ex)
             {
                 throw new Exception(ex.Message);
-            }
-            finally
-            {
-                orclConn.Dispose();
-                orclConn.Close();
             }
             return dt;
         }
@@ -1145,9 +1127,8 @@ namespace Garvidor.Enterprise.Architectural.SylaRia
             string query = @"SELECT OBID, AMMODEL_FK, COUNTRY, DATECREATED, DATEUPDATED, VERSIONCODE,DESCRIPTION FROM AMVERSION WHERE COUNTRY=:inCountry AND AMMODEL_FK =:inModel";
             try
             {
-                using (orclConn)
+                using (OracleCommand dbCommand = orclConn.CreateCommand())
                 {
-                    OracleCommand dbCommand = orclConn.CreateCommand();
                     dbCommand.CommandType = CommandType.Text;
                     dbCommand.CommandText = query;
                     dbCommand.Parameters.Add(new OracleParameter("inCountry", OracleDbType.Varchar2)).Value = request.Country;
@@ -1159,11 +1140,6 @@ namespace Garvidor.Enterprise.Architectural.SylaRia
             catch (Exception ex)
             {
                 throw new Exception(ex.Message);
-            }
-            finally
-            {
-                orclConn.Dispose();
-                orclConn.Close();
             }
             return dt;
         }
@@ -1174,9 +1150,8 @@ namespace Garvidor.Enterprise.Architectural.SylaRia
             string query = @"SELECT OBID,AMEQGROUP_FK, AMMODEL_FK,  COUNTRY, DATECREATED, DATEUPDATED, EQUIPMENTCODE,DESCRIPTION FROM AMEQUIPMENT WHERE COUNTRY=:inCountry AND AMMODEL_FK =:inModel";
             try
             {
-                using (orclConn)
+                using (OracleCommand dbCommand = orclConn.CreateCommand())
                 {
-                    OracleCommand dbCommand = orclConn.CreateCommand();
                     dbCommand.CommandType = CommandType.Text;
                     dbCommand.CommandText = query;
                     dbCommand.Parameters.Add(new OracleParameter("inCountry", OracleDbType.Varchar2)).Value = request.Country;
@@ -1188,11 +1163,6 @@ namespace Garvidor.Enterprise.Architectural.SylaRia
             catch (Exception ex)
             {
                 throw new Exception(ex.Message);
-            }
-            finally
-            {
-                orclConn.Dispose();
-                orclConn.Close();
             }
             return dt;
         }
@@ -1232,11 +1202,6 @@ namespace Garvidor.Enterprise.Architectural.SylaRia
             {
                 throw new Exception(ex.Message);
             }
-            finally
-            {
-                orclConn.Dispose();
-                orclConn.Close();
-            }
             return dt;
         }
 
@@ -1267,11 +1232,6 @@ namespace Garvidor.Enterprise.Architectural.SylaRia
             {
                 throw new Exception(ex.Message);
             }
-            finally
-            {
-                orclConn.Dispose();
-                orclConn.Close();
-            }
             return dt;
         }
         
@@ -1300,11 +1260,6 @@ namespace Garvidor.Enterprise.Architectural.SylaRia
             catch (Exception ex)
             {
                 throw new Exception(ex.Message);
-            }
-            finally
-            {
-                orclConn.Dispose();
-                orclConn.Close();
             }
             return dt;
         }
@@ -1347,11 +1302,6 @@ namespace Garvidor.Enterprise.Architectural.SylaRia
             catch (Exception ex)
             {
                 throw new Exception(ex.Message);
-            }
-            finally
-            {
-                orclConn.Dispose();
-                orclConn.Close();
             }
             return dt;
         }
