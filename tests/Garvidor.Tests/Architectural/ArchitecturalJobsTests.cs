@@ -383,6 +383,19 @@ namespace Garvidor.Tests.Architectural
         }
 
         [Fact]
+        public void SylaRia_AssessmentObidFromWan_LeavesTheCallersPersistenceInService()
+        {
+            Guid a = Guid.NewGuid();
+            string wan = "W" + Unique();
+            Sql("INSERT INTO assessment (obid, assessmentnumber, wan, creationdate) VALUES ({0}, {1}, {2}, localtimestamp)", a, "N" + Unique(), wan);
+            using (AEPersistence p = new AEPersistence())
+            {
+                Assert.Equal(a, new PackageSylaRia().GetAssessmentObidFromWan(wan, p));
+                Assert.Equal(Guid.Empty, new PackageSylaRia().GetAssessmentObidFromWan("X" + wan, p));
+            }
+        }
+
+        [Fact]
         public void SylaRia_BackOfficeLock_AcquireAndRelease()
         {
             Guid doc = Guid.NewGuid(), mine = Guid.NewGuid(), other = Guid.NewGuid();

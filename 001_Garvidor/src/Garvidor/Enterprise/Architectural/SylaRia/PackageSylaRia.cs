@@ -822,7 +822,6 @@ namespace Garvidor.Enterprise.Architectural.SylaRia
             }
             finally
             {
-                persistence.Dispose();
                 persistence.CloseConnection();
             }
             return assessmentOBID;
