@@ -277,17 +277,19 @@ namespace PelveVo
                     }
                 }
             }
+            else
+            {
+                basicHttpBinding = new BasicHttpBinding();
+                basicHttpBinding.Security.Mode = BasicHttpSecurityMode.Transport;
+                basicHttpBinding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
+                basicHttpBinding.Security.Message.ClientCredentialType = BasicHttpMessageCredentialType.UserName;
+                basicHttpBinding.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.None;
+                basicHttpBinding.Security.Transport.Realm = string.Empty;
 
-            basicHttpBinding = new BasicHttpBinding();
-            basicHttpBinding.Security.Mode = BasicHttpSecurityMode.Transport;
-            basicHttpBinding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
-            basicHttpBinding.Security.Message.ClientCredentialType = BasicHttpMessageCredentialType.UserName;
-            basicHttpBinding.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.None;
-            basicHttpBinding.Security.Transport.Realm = string.Empty;
-
-            basicHttpBinding.OpenTimeout = new TimeSpan(0, 5, 0);
-            basicHttpBinding.CloseTimeout = new TimeSpan(0, 5, 0);
-            basicHttpBinding.SendTimeout = new TimeSpan(0, 5, 0);
+                basicHttpBinding.OpenTimeout = new TimeSpan(0, 5, 0);
+                basicHttpBinding.CloseTimeout = new TimeSpan(0, 5, 0);
+                basicHttpBinding.SendTimeout = new TimeSpan(0, 5, 0);
+            }
 
             webServiceInvokerCompany = new WebServiceInvoker(endpoint, clientCredentials, basicHttpBinding);
 

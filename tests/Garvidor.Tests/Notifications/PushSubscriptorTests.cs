@@ -140,6 +140,20 @@ namespace Garvidor.Tests.Notifications
         }
 
         [Fact]
+        public void GenerateConfigurationByRule_CallsTheInsurerWithTheStoredBinding()
+        {
+            Guid insurer, ruleGroup;
+            Uri address = ConfiguredInsurer("<GalvoVanBasicHttpBinding><binding><security mode=\"None\" /></binding></GalvoVanBasicHttpBinding>",
+                null, out insurer, out ruleGroup);
+
+            HttpListener service = InsurerService(address);
+            WebServiceInvoker invoker = new PushSubscriptorHelper().GenerateConfigurationByRule(insurer, ruleGroup, AGTTypeWebServicesEnum.CustomWebServices, AGTActionEnum.SendWebServices).WebServiceInvoker;
+
+            Assert.Equal("received A1", invoker.InvokeMethod(invoker.AvailableServices[0], "Notify", "A1"));
+            service.Close();
+        }
+
+        [Fact]
         public void Enqueve_QueuesAPendingAGTPushRowForAConfiguredSystemOnly()
         {
             Guid company = Guid.NewGuid();
