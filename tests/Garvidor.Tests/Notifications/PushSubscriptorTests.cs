@@ -154,7 +154,7 @@ namespace Garvidor.Tests.Notifications
         }
 
         [Fact]
-        public void Enqueve_QueuesAPendingAGTPushRowForAConfiguredSystemOnly()
+        public void Enqueve_QueuesAPendingAGTPushRowWithTheSystemsRuleGroupForAConfiguredSystemOnly()
         {
             Guid company = Guid.NewGuid();
             PushSubscriptor.PushNotification notification = new PushSubscriptor.PushNotification
@@ -172,10 +172,11 @@ namespace Garvidor.Tests.Notifications
             {
                 Guid obid = PushSubscriptor.Enqueve(notification, persistence);
 
-                object[] row = persistence.ExecuteQuery("select assessmentnumber, pushstatus from agtpsh where obid = :inObid",
+                object[] row = persistence.ExecuteQuery("select assessmentnumber, pushstatus, aeerulegroup_fk from agtpsh where obid = :inObid",
                     new[] { "inObid" }, new object[] { obid.ToByteArray() }).Rows[0].ItemArray;
                 Assert.Equal("A0000001", row[0]);
                 Assert.Equal((int)AGTPushStatusEnum.Pending, Convert.ToInt32(row[1]));
+                Assert.Equal(Guid.Parse("84E1658E-2C53-470C-BD43-02452D1411CA").ToByteArray(), (byte[])row[2]);
             }
 
             notification.System = SystemEnum.ZendarexEnterprise;
