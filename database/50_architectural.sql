@@ -126,6 +126,14 @@ CREATE FUNCTION drep_net.insertdrep_import_batch(inobid bytea, indataimportstatu
 RETURNS void LANGUAGE sql AS $$ INSERT INTO drep_import_batch VALUES (inobid, indataimportstatus, inhubclientmachine, inhubclientthreadid,
     inhubconnectionend, inhubconnectionstart, inhubconnectionstatus, inimportclientmachine, inimportclientthread, inimportend, inimportstart,
     interminalid, indrep_import_data, incompany, insession) $$;
+CREATE FUNCTION drep_net.updatedrep_import_batch(inobid bytea, indataimportstatus integer, inhubclientmachine varchar, inhubclientthreadid varchar,
+    inhubconnectionend timestamp, inhubconnectionstart timestamp, inhubconnectionstatus integer, inimportclientmachine varchar,
+    inimportclientthread varchar, inimportend timestamp, inimportstart timestamp, interminalid varchar, indrep_import_data bytea, incompany bytea, insession bytea)
+RETURNS void LANGUAGE sql AS $$ UPDATE drep_import_batch SET dataimportstatus_fk = indataimportstatus, hubclientmachine = inhubclientmachine,
+    hubclientthreadid = inhubclientthreadid, hubconnectionend = inhubconnectionend, hubconnectionstart = inhubconnectionstart,
+    hubconnectionstatus_fk = inhubconnectionstatus, importclientmachine = inimportclientmachine, importclientthread = inimportclientthread,
+    importend = inimportend, importstart = inimportstart, terminalid = interminalid, drep_import_data_fk = indrep_import_data,
+    company_fk = incompany, session_fk = insession WHERE obid = inobid $$;
 CREATE FUNCTION drep_net.insertdrep_import_data(inobid bytea, inaee_datatype varchar, increationdate timestamp, indata bytea, indrep_status integer,
     inhub_datatype varchar, inimportendtime timestamp, inimportstarttime timestamp, insequencenumber integer, instatisticsrecorded integer,
     instoreddatakey bytea, interminalid varchar, indrep_import_log bytea, inbatch bytea)
