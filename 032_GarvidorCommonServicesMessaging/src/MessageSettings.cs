@@ -69,7 +69,8 @@ namespace Garvidor.Common.Services.Messaging
          parsedbodytext = System.Web.HttpUtility.HtmlDecode(parsedbodytext).Trim();
 
          bodytext = RemoveAllXmlns(bodytext);
-         bodytext = WebUtility.HtmlDecode(bodytext);
+         // Decode the entities one by one, escaping again those that stand for XML markup, so LoadXml still reads the body
+         bodytext = Regex.Replace(bodytext, "&(#\\d+|#x[0-9a-fA-F]+|\\w+);", m => System.Security.SecurityElement.Escape(WebUtility.HtmlDecode(m.Value)));
          AlternateView m_PlainView = null;
          AlternateView m_HTMLView = null;
 

@@ -42,6 +42,18 @@ namespace Garvidor.Tests.Messaging
         }
 
         [Fact]
+        public void SendMessage_HtmlEmailWithEscapedCharacters_KeepsThemEscapedInTheHtml()
+        {
+            using (SmtpReceiver.SmtpReceiver receiver = StartReceiver())
+            {
+                MessagingService.SendMessage("Tests", MessageType.HTMLEmail, new[] { "claims@garage.example" }, "support@helpdesk.example",
+                    "Assessment ready", "<html><body><p>Smith &amp; Sons &lt;Body shop&gt;</p></body></html>", null);
+
+                Assert.Contains("Smith &amp; Sons &lt;Body shop&gt;", receiver.Mails.Single().Data.Replace("=\r\n", ""));
+            }
+        }
+
+        [Fact]
         public void SendMessage_WithDispatchList_CollectsInsteadOfSending()
         {
             List<BaseMessage> sent = new List<BaseMessage>();
