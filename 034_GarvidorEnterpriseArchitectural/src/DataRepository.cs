@@ -558,9 +558,9 @@ namespace Garvidor.Enterprise.Architectural
 		}
 
 		/// <summary>
-		/// Finds the oldest New PadMigration data row, loads its batch, and claims that batch for
-		/// this machine and managed thread. It returns null when there is no such row. Only New
-		/// rows count here, so RetryLater rows are not picked up.
+		/// Finds the oldest New PadMigration data row of a batch that no worker has claimed, loads
+		/// its batch, and claims that batch for this machine and managed thread. It returns null
+		/// when there is no such row. Only New rows count here, so RetryLater rows are not picked up.
 		/// </summary>
 		public static DREP_Import_Batch GetNextMigrationBatch()
 		{
@@ -570,9 +570,9 @@ namespace Garvidor.Enterprise.Architectural
 			{
 				Guid batchID = Guid.Empty;
 
-				EntityList<DREP_Import_Data> data = (EntityList<DREP_Import_Data>)p.Search("DREP_Status_fk=:status and AEE_DATATYPE=:datatype",
-					"CreationDate asc", typeof(DREP_Import_Data), new string[]{"status", "datatype"},
-					new object[] {(int)DREPStatusEnum.New, PADMIGRATION_DATATYPE}, 1);
+				EntityList<DREP_Import_Data> data = (EntityList<DREP_Import_Data>)p.Search("DREP_Status_fk=:status and AEE_DATATYPE=:datatype and Batch_fk not in (select obid from drep_import_batch where dataimportstatus_fk=:batchstatus)",
+					"CreationDate asc", typeof(DREP_Import_Data), new string[]{"status", "datatype", "batchstatus"},
+					new object[] {(int)DREPStatusEnum.New, PADMIGRATION_DATATYPE, (int)DREPStatusEnum.InProgress}, 1);
 
 				// Only the batch id is taken from the row, and the row itself stays New, so
 				// GetNextImportDataForBatch can claim it afterwards.

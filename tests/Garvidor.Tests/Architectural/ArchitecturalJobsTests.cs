@@ -306,6 +306,35 @@ namespace Garvidor.Tests.Architectural
         }
 
         [Fact]
+        public void DataRepository_HandsAMigrationBatchToOneWorkerOnly()
+        {
+            Sql("UPDATE drep_import_data SET drep_status_fk = 2 WHERE aee_datatype = 'PadMigration'");
+            DREP_Import_Batch batch = new DREP_Import_Batch();
+            batch.HubConnectionStatus = DREPStatusEnum.New;
+            batch.DataImportStatus = DREPStatusEnum.New;
+            using (AEPersistence p = new AEPersistence())
+            {
+                p.SaveEntity(batch);
+                for (int i = 0; i < 2; i++)
+                {
+                    DREP_Import_Data data = new DREP_Import_Data();
+                    data.AEE_DataType = DataRepository.PADMIGRATION_DATATYPE;
+                    data.CreationDate = DateTime.Now;
+                    data.DREP_Status = DREPStatusEnum.New;
+                    data.SequenceNumber = i;
+                    data.Batch = batch;
+                    p.SaveEntity(data);
+                }
+            }
+
+            DREP_Import_Batch claimed = DataRepository.GetNextMigrationBatch();
+            Assert.Equal(batch.OID.OBID, claimed.OID.OBID);
+            Assert.NotNull(DataRepository.GetNextImportDataForBatch(claimed));
+            // the batch's other row is still New, but the batch is the first worker's
+            Assert.Null(DataRepository.GetNextMigrationBatch());
+        }
+
+        [Fact]
         public void LorsaFen_BatchProcessServiceOrderRepairProgressAndVehicleLookups()
         {
             Guid batch = Guid.NewGuid(), status = Guid.NewGuid();
