@@ -175,6 +175,7 @@ namespace WorkFlowSaver.Utils
 
                 //Executa a procedure
                 cmd.ExecuteNonQuery();
+                returnValue = true;
                 }
                 finally
                 {
