@@ -77,13 +77,15 @@ namespace WorkFlowSaver
         public DocumentSaverResult ExecuteSave()
         {
             DocumentSaverResult returnValue = DocumentSaverResult.Ok;
+            bool locked = false;
             PreValidations();
 
 
             try
             {
                 //try to lock 
-                if (utilities.ValidateItCouldSave(_internalPersistance, _assesmentToSave, _doctToSave.Root.OID.BranchID, out _newBranchId))
+                locked = utilities.ValidateItCouldSave(_internalPersistance, _assesmentToSave, _doctToSave.Root.OID.BranchID, out _newBranchId);
+                if (locked)
                 {
                     UpdateWorkStationVersion();
                     UpdateLastUpdatedDate();
@@ -97,7 +99,9 @@ namespace WorkFlowSaver
             }
             finally
             {
-                utilities.UnlockSave(_internalPersistance, _assesmentToSave);
+                // Only this save's own block is released; a refused save leaves another session's block
+                if (locked)
+                    utilities.UnlockSave(_internalPersistance, _assesmentToSave);
             }
             return returnValue;
         }

@@ -3,6 +3,7 @@ using Garvidor.Enterprise.Database;
 using Garvidor.Enterprise.Entities;
 using Garvidor.Tests.Persistence;
 using WorkFlowSaver;
+using WorkFlowSaver.Utils;
 using Xunit;
 
 namespace Garvidor.Tests.DocumentSaver
@@ -46,6 +47,29 @@ namespace Garvidor.Tests.DocumentSaver
                 // saving again from the first branch is refused, and the save is unblocked after
                 assessment.OID.BranchID = 0;
                 Assert.Throws<WorkFlowSaverException>(() => new WfSaverBase(persistence.SessionID, persistence, document, true, user).ExecuteSave());
+                Assert.Equal(0L, DocumentSaverTests.Sql("SELECT count(*) FROM wfsaveblock WHERE assessment_fk = @p0", assessment.OBID));
+            }
+        }
+
+        [Fact]
+        public void WfSaverBase_ASaveWhileAnotherHoldsTheBlockIsRefusedAndLeavesItsBlock()
+        {
+            AeeBusRole user = new AeeBusRole();
+            user.Description = "Workflow user";
+            using (AEPersistence persistence = new AEPersistence())
+            using (AEPersistence other = new AEPersistence())
+            {
+                AssessmentDocument document = DocumentSaverTests.StoredAssessment(persistence);
+                Assessment assessment = (Assessment)document.Root;
+                ((AeeBusRole)assessment.AddAssociated("Owner")).Description = "Insurer";
+                Utilities holder = new Utilities();
+                int branch;
+                Assert.True(holder.ValidateItCouldSave(other, assessment, 0, out branch));
+
+                Assert.Throws<WorkFlowSaverException>(() => new WfSaverBase(persistence.SessionID, persistence, document, false, user).ExecuteSave());
+                Assert.Equal(1L, DocumentSaverTests.Sql("SELECT count(*) FROM wfsaveblock WHERE assessment_fk = @p0", assessment.OBID));
+                // its holder releases it
+                Assert.True(holder.UnlockSave(other, assessment));
                 Assert.Equal(0L, DocumentSaverTests.Sql("SELECT count(*) FROM wfsaveblock WHERE assessment_fk = @p0", assessment.OBID));
             }
         }
