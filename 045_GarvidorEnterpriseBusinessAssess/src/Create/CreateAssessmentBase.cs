@@ -216,6 +216,10 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Create
 
                                     WorkFlowSaver.DocumentSaverResult docWFResult = docWF.ExecuteSave();
                                     NewSnapshotId = docWF.NewSnapshotId;
+                                    if (docWFResult != WorkFlowSaver.DocumentSaverResult.Ok)
+                                    {
+                                        result = ReturnCode.SaveFailed;
+                                    }
                                 }
                                 else
                                 {
