@@ -20,6 +20,9 @@ CREATE TABLE aeerulegroup (obid bytea PRIMARY KEY, description varchar(255), pre
     rulegroupreport_fk bytea, agtpush_fk bytea, ruleresultfailed_fk bytea, ruleresultpassed_fk bytea);
 CREATE TABLE aeerule (obid bytea PRIMARY KEY, aeebusrole bytea, authorisationstatus integer, description varchar(255),
     expression varchar(2000), locked integer, sequence integer, variabletype varchar(30), aeerulegroup_fk bytea);
+-- and the role relations, where an approval after a rejection finds the parent role of its requester
+CREATE TABLE aeebusrolerelations (obid bytea, canseeuserfilters integer, isadministrator integer, reltype text, parent_fk bytea,
+    child_fk bytea);
 
 -- 035 DocumentCommands.UpdateParkedAssessment: a saved version parked or not (the snapshot and its summary)
 CREATE FUNCTION documentcommands.updateassessmentparked(insnapshotid bytea, inparked integer)

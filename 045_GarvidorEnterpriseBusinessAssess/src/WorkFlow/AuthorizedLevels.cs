@@ -439,7 +439,7 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.WorkFlow {
                             }
                         }
                         if (indexWhereParentIs > -1) {
-                            authorisationStatusEnum = (AuthorisationStatusEnum)ruleg.AeeRule[indexWhereParentIs - 1].AuthorisationStatus;
+                            authorisationStatusEnum = (AuthorisationStatusEnum)ruleg.AeeRule[Math.Max(indexWhereParentIs - 1, 0)].AuthorisationStatus;
                             break;
                         } else { //this is for when Options already erasing manager
                             indexWhereParentIs = (ruleg.AeeRule.Count) - 1;

@@ -239,5 +239,38 @@ namespace Garvidor.Tests.Business
             Assert.Equal("Manager", levels.GetAuthorizedLevelsRule(Estimate(workProvider, 1000m)).Description);
             Assert.Null(levels.GetAuthorizedLevelsRule(Estimate(new WorkProvider(), 9000m)));
         }
+
+        [Fact]
+        public void AuthorizedLevels_ChangeStatus_ApprovingARejectedEstimate_PassesItToTheLevelOfTheRequestersParent()
+        {
+            Guid requester = Guid.NewGuid(), manager = Guid.NewGuid(), session = Guid.NewGuid(), ruleSet = Guid.NewGuid();
+            Sql("INSERT INTO aeebusrole (obid, login_name, description) VALUES (@p0, 'requester', 'Requester'), (@p1, 'manager', 'Manager')", requester, manager);
+            Sql("INSERT INTO aeeactivesession (obid, aeebusrole_fk) VALUES (@p0, @p1)", session, requester);
+            Sql("INSERT INTO aeesessionhistory (obid, starttime, aeebusrole_fk) VALUES (@p0, localtimestamp, @p1)", session, requester);
+            Sql("INSERT INTO aeebusrolerelations (obid, parent_fk, child_fk) VALUES (@p0, @p1, @p2)", Guid.NewGuid(), manager, requester);
+            Sql("INSERT INTO eventtype (obid, code, eventname) SELECT @p0, 'APV', 'Approve' WHERE NOT EXISTS (SELECT 1 FROM eventtype WHERE code = 'APV')", Guid.NewGuid());
+            AssessmentDocument document;
+            using (AEPersistence p = new AEPersistence(session))
+            {
+                document = DocumentSaverTests.StoredAssessment(p);
+                ((Authorisation)document.Root.AddAssociated("Authorisation")).AuthorisationStatus = AuthorisationStatusEnum.NotAuthorized;
+                DamageEstimate estimate = (DamageEstimate)document.Root.AddAssociated("DamageEstimate");
+                ((Calculation)estimate.AddAssociated("Calculation")).GrandTotalIncludingVAT = new Garvidor.Common.BaseEntities.Currency(1000d);
+                Assert.True(p.Save(document));
+                Assert.Equal(DocumentLockStatus.LockAcquired, DocumentCommands.AcquireLock(document.Root.OBID, session, false, p));
+            }
+            // the requester's parent holds the first (and only) approval level of the work provider
+            Sql("INSERT INTO aeeruleset (obid, datakey, description, ruletype_fk, workprovider_fk) VALUES (@p0, 'AUTH', 'Authorisation levels', 25, @p1)",
+                ruleSet, document.Root.WorkProvider.OBID);
+            Level(ruleSet, "Manager", (int)AuthorisationStatusEnum.NeedsManagerApproval, "$Document.Root.DamageEstimate.Calculation[1==1].GrandTotalIncludingVAT>0");
+            Sql("UPDATE aeerule SET aeebusrole = @p0 WHERE aeerulegroup_fk IN (SELECT aeerulegroup_fk FROM rulesetgroup WHERE aeeruleset_fk = @p1)", manager, ruleSet);
+
+            document.Root.Owner = new AeeBusRole();
+            document.Root.AddAssociated("AssessmentTag", new AssessmentTag());
+            Assert.True(new AuthorizedLevels().ChangeStatus(session, Garvidor.Common.Persistence.XmlPersistence.PackageDocumentToString(document), true));
+
+            Assert.Equal((int)AuthorisationStatusEnum.NeedsManagerApproval, Convert.ToInt32(Sql(
+                "SELECT s.authorisationstatus_fk FROM snapshotassessmentsummary s JOIN assessmentsnapshot a ON a.vid = s.obid WHERE a.documentid = @p0 ORDER BY a.dvc DESC LIMIT 1", document.Root.OBID)));
+        }
     }
 }
