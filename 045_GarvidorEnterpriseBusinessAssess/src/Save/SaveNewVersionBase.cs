@@ -590,6 +590,8 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Save
                         var wfn = new WorkFlowSaver.WfSaverBase(lockingSessionId, persist, docToSave, ChangeWfStatus, busRole);
                         var returnVal = wfn.ExecuteSave();
                         newSnapshotId = wfn.NewSnapshotId;
+                        if (returnVal != WorkFlowSaver.DocumentSaverResult.Ok)
+                            returnCode = ReturnCode.SaveFailed;
                     }
 
                     NewAfterUploadAssessment(returnCode
@@ -684,6 +686,8 @@ namespace Garvidor.Enterprise.Business.AssessmentStorageCommon.Save
 
 
                     newSnapshotId = wfn.NewSnapshotId;
+                    if (returnVal != WorkFlowSaver.DocumentSaverResult.Ok)
+                        returnCode = ReturnCode.SaveFailed;
                    
                 }
 
