@@ -211,8 +211,8 @@ namespace Garvidor.Enterprise.Business.TTSEngine
 			foreach(ValidationItem validationItem in validationItems) 
 			{
 				RepairList repairList = new RepairList((EntityList) estimate.RepairLine);
-				while (validationItem.RemoveRepairs.Count > 0) 
-					repairList.RemoveRepair(validationItem.RemoveRepairs[0] as RepairLine);
+				foreach(RepairLine removeRepairLine in validationItem.RemoveRepairs)
+					repairList.RemoveRepair(removeRepairLine);
 
 				foreach(RepairLine newRepairLine in validationItem.AddRepairs)
 					repairList.AddRepairLine(newRepairLine);

@@ -30,6 +30,20 @@ namespace Garvidor.Tests.Business.TTSEngine
         }
 
         [Fact]
+        public void ProcessValidationItems_RemovesTheListedRepairsFromTheEstimate()
+        {
+            RepairLine door = TTSData.Line("DOOR01", RepairActionEnum.Renew);
+            RepairLine skin = TTSData.Line("SKIN01", RepairActionEnum.Renew);
+            TTSEstimate estimate = TTSData.NewEstimate(door, skin);
+            ValidationItem item = new ValidationItem(door, ValidationReason.AssemblySubPanel);
+            item.RemoveRepairs.Add(skin);
+
+            new TTSCalculator(TTSData.Directory).ProcessValidationItems(estimate, new[] { item });
+
+            Assert.Same(door, estimate.RepairLine.Cast<RepairLine>().Single());
+        }
+
+        [Fact]
         public void Calculate_ComputesRepairPaintAndBlendTimesAndTotals()
         {
             RepairLine door = TTSData.Line("DOOR01", RepairActionEnum.Renew);
