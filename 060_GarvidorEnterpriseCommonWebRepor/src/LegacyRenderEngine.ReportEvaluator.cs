@@ -171,7 +171,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                 default:
 
                     documentRule = new DocumentRuleParameter("$ClaimDocument", reportData.Mail.MailDoc, Guid.Empty);
-                    StringParameter companyName = new StringParameter("$CompanyName", "ClientReportsHelper.GetDescriptionForLoggedInUser()");
+                    StringParameter companyName = new StringParameter("$CompanyName", ClientReportsHelper.GetDescriptionForLoggedInUser());
                     BettermentTotalRuleParameter bettermentTotalRule = new BettermentTotalRuleParameter("$BettermentTotal", reportData.Mail.MailDoc);
                     BodyStyleRuleParameter bodyStyleRuleParameter = new BodyStyleRuleParameter("$BodyStyle", reportData.Mail.MailDoc);
 

@@ -135,6 +135,22 @@ namespace Garvidor.Tests.Reports
         }
 
         [Fact]
+        public void GenerateHTMLReport_FillsAMailsCompanyNameFromTheLoggedInUser()
+        {
+            ReportDefinition definition = new ReportDefinition();
+            ReportElement element = (ReportElement)definition.AddAssociated("ReportElement");
+            element.SequenceNumber = 1;
+            SystemReport report = (SystemReport)element.AddAssociated("SystemReport");
+            report.ReportCode = "M_BODY";
+            report.BodyTemplate = "<p>From $CompanyName</p>";
+            Garvidor.Enterprise.Common.WebReports.ClientReportsData data = new Garvidor.Enterprise.Common.WebReports.ClientReportsData(null, new Garvidor.Enterprise.Common.WebReports.Utils.MailDetails { MailDoc = new MailDocument() });
+
+            string html = new LegacyRenderEngine(ReportTypeEnum.Mail, data).GenerateHTMLReport(definition, 0, data);
+
+            Assert.Equal("<p>From " + ClientReportsHelper.GetDescriptionForLoggedInUser() + "</p>", html);
+        }
+
+        [Fact]
         public void GeneratePdfReport_PrintsTheClaimsFixedDeductibleWithoutLeadingZeros()
         {
             AssessmentDocument document = new AssessmentDocument();
