@@ -36,6 +36,7 @@ namespace Garvidor.Enterprise.Common.WebReports
                 ReportUtilities ru = new ReportUtilities();
 
                 innerResult = ru.Save(sessionId, model.SnapshotId, rh, out sequenceNumber);
+                result = innerResult;
             }
             catch (Exception ex)
             {

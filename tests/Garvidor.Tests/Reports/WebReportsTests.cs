@@ -77,6 +77,16 @@ namespace Garvidor.Tests.Reports
         }
 
         [Fact]
+        public void ReportServices_Save_ReportsAFailureForASnapshotThatHoldsNoAssessment()
+        {
+            ReportModel model = new ReportModel { SnapshotId = Guid.NewGuid(), FileName = "mobilefull.pdf", Data = "JVBERi0xLjQ=", ReportType = ReportTypeEnum.Assessment };
+
+            int sequenceNumber;
+            Assert.NotEqual(ReturnCode.OK, new ReportServices().Save(Guid.Empty, model, out sequenceNumber));
+            Assert.Equal(-1, sequenceNumber);
+        }
+
+        [Fact]
         public void GeneratePdfReport_RendersTheAssessmentThroughTheLegacyEngine()
         {
             string number = "WR" + Guid.NewGuid().ToString("N").Substring(0, 8);
