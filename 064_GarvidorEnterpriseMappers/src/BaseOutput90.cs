@@ -86,10 +86,10 @@ namespace Garvidor.Enterprise.Mappers
 
         internal static decimal ParseSignedNumber(string number, int decimals)
         {
-            string val = number.Substring(0, number.Length - 1);
-
             if (string.IsNullOrEmpty(number.Trim()))
                 return 0.0M;
+
+            string val = number.Substring(0, number.Length - 1);
 
             string sign = number.Substring(number.Length - 1, 1);
             decimal returnvalue = decimal.Parse(val);
