@@ -301,10 +301,10 @@ namespace Garvidor.Enterprise.Mappers
 
         internal static double ParseSignedDoubleNumber(string number, int decimals)
         {
-            string val = number.Substring(0, number.Length - 1);
-
             if (string.IsNullOrEmpty(number.Trim()))
                 return 0.00;
+
+            string val = number.Substring(0, number.Length - 1);
 
             string sign = number.Substring(number.Length - 1, 1);
             Double returnvalue = double.Parse(val);
