@@ -252,7 +252,7 @@ namespace Garvidor.Enterprise.Mappers
 							else
 								year = year - 2000;
 
-							string result = String.Format("{0:D2}{1:D2}", month, year);
+							string result = String.Format("01{0:D2}{1:D2}", month, year);
 							DDX(m_EditionDate, result);
 						}
 					}

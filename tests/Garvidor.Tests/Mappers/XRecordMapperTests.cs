@@ -71,6 +71,30 @@ namespace Garvidor.Tests.Mappers
         }
 
         [Fact]
+        public void Write_ThenRead_AValuationKeepsItsEditionMonthAndYear()
+        {
+            AssessmentDocument doc = Document();
+            Vehicle vehicle = ((Assessment)doc.Root).Vehicle;
+            Valuation valuation = (Valuation)vehicle.AddAssociated("Valuation");
+            valuation.ValuationGuide = ValuationGuideEnum.Glasses;
+            valuation.EditionMonth = 3;
+            valuation.EditionYear = 2023;
+            MemoryStream stream = new MemoryStream();
+            new XRecordMapper(null).Write(doc, new StreamWriter(stream, Encoding.GetEncoding(1252)), 0);
+            string answer = Encoding.GetEncoding(1252).GetString(stream.ToArray()).Replace("O3T TTT", "O3TFTTT");
+            // the answer names the guide by its code, 1 to 4
+            int guide = answer.IndexOf("XG    2A7") + 9;
+            answer = answer.Remove(guide, 1).Insert(guide, "1");
+            valuation.EditionMonth = 1;
+            using (OraclePersistence lookup = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
+                new XRecordMapper(lookup).Read(doc, new MemoryStream(Encoding.GetEncoding(1252).GetBytes(answer)));
+
+            valuation = vehicle.Valuation[vehicle.Valuation.Count - 1];
+            Assert.Equal(3, valuation.EditionMonth);
+            Assert.Equal(2023, valuation.EditionYear);
+        }
+
+        [Fact]
         public void Graphics_WriteThenRead_TheModelComesBack()
         {
             AssessmentDocument doc = Document();
