@@ -100,7 +100,7 @@ namespace Garvidor.Enterprise.Mappers
 						{
 							//TFS:50177-Incorrect parsing of description 
 							if ((string.IsNullOrEmpty(section.workText.Value) && (section.repairType.Value.ToString().Trim() == "E"
-							  || (section.repairType.Value.ToString().Trim() == "ET") || (section.repairType.Value.ToString().Trim() == "TE"))) || (IsDate(section.workText.Value) == false))
+							  || (section.repairType.Value.ToString().Trim() == "ET") || (section.repairType.Value.ToString().Trim() == "TE"))) && (IsDate(section.workText.Value) == false))
 							{
 								temp = strTempId + temp;
 								section.workText = XRecordString.ReadString(ref temp, SectionLookup[5]);

@@ -144,6 +144,28 @@ namespace Garvidor.Tests.Mappers
         }
 
         [Fact]
+        public void Graphics_WriteThenRead_ARepairKeepsItsWorkText()
+        {
+            AssessmentDocument doc = Document();
+            Repair repair = (Repair)((Assessment)doc.Root).DamageEstimate.AddAssociated("Repair");
+            repair.OperationType = (int)RepairOperationTypeEnum.RepairLine;
+            repair.RepairMethod = RepairMethodEnum.Repair_I;
+            repair.GuideNumber = 1234;
+            repair.Description = "Front bumper";
+            repair.WorkText = "PN12345";
+            MemoryStream stream = new MemoryStream();
+            XRecordMapper writer = new XRecordMapper(null);
+            writer.MapType = XRecordMapTypeEnum.ZendarexGraphics;
+            writer.WriteNewGraphics(doc, new StreamWriter(stream, Encoding.UTF8));
+
+            XRecordMapper reader = new XRecordMapper(null);
+            reader.MapType = XRecordMapTypeEnum.ZendarexGraphics;
+            reader.ReadNewGraphics(doc, new MemoryStream(stream.ToArray()));
+            // with split calculation off, ordinary work text (a part number here) is kept
+            Assert.Equal("PN12345", ((Assessment)doc.Root).DamageEstimate.Repair[0].WorkText);
+        }
+
+        [Fact]
         public void Graphics_Write_KeepsTheRateDecimalsAndTheSubModelCode()
         {
             AssessmentDocument doc = Document();
