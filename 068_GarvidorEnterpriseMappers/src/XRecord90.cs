@@ -245,7 +245,7 @@ namespace Garvidor.Enterprise.Mappers
                     DDX(corrProtIntAmount, Mapper.GeneralCosts.Attributes["CorrProtection02Amt"], Mapper.IsReading);
                     DDX(totalExtrasAmount, Mapper.GeneralCosts.Attributes["TotalExtrasAmt"], Mapper.IsReading);
                     DDX(totalAdditionalAmount, Mapper.GeneralCosts.Attributes["TotalAdditionalAmt"], Mapper.IsReading);
-                    DDX(paintMaterialAmount, Mapper.GeneralCosts.Attributes["TotalPaintMaterialAmt"], Mapper.IsReading);
+                    DDX(paintMaterialAmount, Mapper.PaintCosts.Attributes["PaintMaterialAmt"], Mapper.IsReading);
                     DDX(fixedPaintMaterialAmount, Mapper.PaintCosts.Attributes["FixedPaintMaterialAmt"], Mapper.IsReading);
                     DDX(totalPaintMatAmt, Mapper.GeneralCosts.Attributes["TotalPaintMaterialAmt"], Mapper.IsReading);
                     DDX(partsAmount, Mapper.GeneralCosts.Attributes["PartsAmt"], Mapper.IsReading);

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using Garvidor.Common.BaseEntities;
 using Garvidor.Common.Persistence;
 using Garvidor.Enterprise.Entities;
@@ -92,6 +93,24 @@ namespace Garvidor.Tests.Mappers
             valuation = vehicle.Valuation[vehicle.Valuation.Count - 1];
             Assert.Equal(3, valuation.EditionMonth);
             Assert.Equal(2023, valuation.EditionYear);
+        }
+
+        [Fact]
+        public void Read_ARecord90_KeepsThePaintMaterialAmountBesideItsTotal()
+        {
+            AssessmentDocument doc = Document();
+            MemoryStream stream = new MemoryStream();
+            new XRecordMapper(null).Write(doc, new StreamWriter(stream, Encoding.GetEncoding(1252)), 0);
+            string request = Encoding.GetEncoding(1252).GetString(stream.ToArray()).Replace("O3T TTT", "O3TFTTT");
+            // record 90's amounts are signed, 9 digits, two decimals: paint material (12.34) is the 17th, its total (56.78) the 19th
+            string amounts = new string(' ', 144) + "+00001234" + new string(' ', 9) + "+00005678";
+            string answer = Regex.Replace(request, ".{128}", "$0\r\n") + "90" + amounts.Substring(0, 126) + "\r\n19" + amounts.Substring(126) + "\r\n99\r\n";
+            using (OraclePersistence lookup = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
+                new XRecordMapper(lookup).Read(doc, new MemoryStream(Encoding.GetEncoding(1252).GetBytes(answer)));
+
+            Calculation calculation = ((Assessment)doc.Root).DamageEstimate.Calculation[0];
+            Assert.Equal(12.34, (double)calculation.PaintCosts.PaintMaterialAmt, 2);
+            Assert.Equal(56.78, (double)calculation.GeneralCosts.TotalPaintMaterialAmt, 2);
         }
 
         [Fact]
