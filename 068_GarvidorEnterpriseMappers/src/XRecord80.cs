@@ -58,7 +58,7 @@ namespace Garvidor.Enterprise.Mappers
                 XRecord.Append(AsString(recID, LengthLookup[0]));
                 XRecord.Append(AsString(descriptionText, LengthLookup[1]));
                 XRecord.Append(AsString(labourText, LengthLookup[2]));
-                XRecord.Append(AsString(extraAmount, LengthLookup[3], 2, '0'));
+                XRecord.Append(SignDoubleNDAsString(extraAmount, LengthLookup[3], 2, '0'));
             }
             catch (Exception e)
             {
