@@ -76,13 +76,13 @@ namespace Garvidor.Enterprise.Mappers
             rec30Sb.Append(AsString(this.sumSubModelText, LengthLookup[3]));
             rec30Sb.Append(AsString(this.sumEngineTypeText, LengthLookup[4]));
             rec30Sb.Append(AsString(this.sumTyreSizeText, LengthLookup[5]));
-            rec30Sb.Append(AsString(this.sumRepairCostAmt, LengthLookup[6], 2, '0'));
-            rec30Sb.Append(AsString(this.sumBettermentDeductionAmt, LengthLookup[7], 2, '0'));
-            rec30Sb.Append(AsString(this.sumGrandTotalAmt, LengthLookup[8], 2, '0'));
-            rec30Sb.Append(AsString(this.sumVATPcntAmt, LengthLookup[9], 1, '0'));
-            rec30Sb.Append(AsString(this.sumVATAmt, LengthLookup[10], 2, '0'));
-            rec30Sb.Append(AsString(this.sumGrandTotalIncVAT, LengthLookup[11], 2, '0'));
-            rec30Sb.Append(AsString(this.sumSubjectToCheckAmt, LengthLookup[12], 2, '0'));
+            rec30Sb.Append(SignDoubleNDAsString(this.sumRepairCostAmt, LengthLookup[6], 2, '0'));
+            rec30Sb.Append(SignDoubleNDAsString(this.sumBettermentDeductionAmt, LengthLookup[7], 2, '0'));
+            rec30Sb.Append(SignDoubleNDAsString(this.sumGrandTotalAmt, LengthLookup[8], 2, '0'));
+            rec30Sb.Append(SignDoubleNDAsString(this.sumVATPcntAmt, LengthLookup[9], 1, '0'));
+            rec30Sb.Append(SignDoubleNDAsString(this.sumVATAmt, LengthLookup[10], 2, '0'));
+            rec30Sb.Append(SignDoubleNDAsString(this.sumGrandTotalIncVAT, LengthLookup[11], 2, '0'));
+            rec30Sb.Append(SignDoubleNDAsString(this.sumSubjectToCheckAmt, LengthLookup[12], 2, '0'));
 
          }
          catch (Exception exBase)
