@@ -363,26 +363,26 @@ namespace Garvidor.Enterprise.LorbeRex.Importers
                         }
                     }
                 }
-
-                // Export
-                if (canExport)
-                {
-                    try
-                    {
-                        AxTrace.TraceVerbose("Using the XMLDataExporter to export the mail confirmation message.");
-                        XMLDataExporter exporter = new XMLDataExporter();
-                        exporter.ExportMailConfirmation(m_sessionId, aeDoc==null ? null : ((Assessment)aeDoc.Root).AssessmentNumber, aeDoc==null ? null : ((Assessment)aeDoc.Root).Originator, m_header==null ? null : m_header.Reference, errorCode, errors, persistence);
-                    }
-                    catch (Exception exc)
-                    {
-                        errors = String.Format("Exception exporting mail confirmation - {0}", exc);
-                        result = ImportResultEnum.Error;
-                        AxTrace.TraceException(exc);
-                    }
-                }
-
-                AxTrace.TraceExit();
             }
+
+            // Export
+            if (canExport)
+            {
+                try
+                {
+                    AxTrace.TraceVerbose("Using the XMLDataExporter to export the mail confirmation message.");
+                    XMLDataExporter exporter = new XMLDataExporter();
+                    exporter.ExportMailConfirmation(m_sessionId, aeDoc==null ? null : ((Assessment)aeDoc.Root).AssessmentNumber, aeDoc==null ? null : ((Assessment)aeDoc.Root).Originator, m_header==null ? null : m_header.Reference, errorCode, errors, persistence);
+                }
+                catch (Exception exc)
+                {
+                    errors = String.Format("Exception exporting mail confirmation - {0}", exc);
+                    result = ImportResultEnum.Error;
+                    AxTrace.TraceException(exc);
+                }
+            }
+
+            AxTrace.TraceExit();
             
             return result;
 

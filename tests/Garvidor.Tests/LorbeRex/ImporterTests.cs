@@ -273,12 +273,13 @@ namespace Garvidor.Tests.LorbeRex
         }
 
         [Fact]
-        public void SAXIFAssessment_WithoutAClaimReference_IsRefused()
+        public void SAXIFAssessment_WithoutAClaimReference_IsRefusedAndTheRefusalConfirmed()
         {
             Tuple<int, string, object> result = Import(Message("MSGTYPE_MAIL_SAXIF", "SX1",
                 "<Assessment><WorkProvider><Code>" + m_workProviderCode + "</Code></WorkProvider><Claim><OtherReference>7</OtherReference></Claim></Assessment>"));
             Assert.Equal(3, result.Item1);
             Assert.Equal("Invalid Claim Reference Number (null) supplied.", result.Item2);
+            Assert.Contains("<Reference>SX1</Reference><InstrResultCode>4353</InstrResultCode>", Confirmation().Message);
         }
 
         [Fact]
