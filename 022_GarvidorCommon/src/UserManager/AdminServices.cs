@@ -483,7 +483,6 @@ namespace Garvidor.Common.UserManager
 			AuditLog.EntryDate = DateTime.UtcNow;
 			AuditLog.Description = Description;
 			m_OraclePersistence.SaveEntity(AuditLog);
-			m_OraclePersistence.Commit();
 		}
 
 		/// <summary>
@@ -802,7 +801,7 @@ namespace Garvidor.Common.UserManager
 				if (!KillMe)
 				{
 					if (CurrentUser != null)
-						if (CurrentUser.OID.OBID.ToString() == UserId.OBID.ToString()) return;
+						if (CurrentUser.OID.OBID.ToString() == UserId.OBID.ToString()) { m_OraclePersistence.Commit(); return; }
 				}
 				EntityList List = m_OraclePersistence.Search("AEEBUSROLE_FK = :AEEBUSROLE_FK", "",
 					typeof(AeeActiveSession), new string[] { "AeeBusRole" },

@@ -96,5 +96,29 @@ namespace Garvidor.Tests.UserServicesJobs
             admin.SuspendUser(session, new OID(adminId));
             Assert.Equal(AeeBusRoleStatusEnum.Inactive, new AdminServices(new AEPersistence()).GetBusRole(new OID(adminId)).AeeBusRoleStatus);
         }
+
+        [Fact]
+        public void SuspendUser_InsideTheCallersTransaction_IsUndoneWhenTheCallerAborts()
+        {
+            string code = "AS" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Guid adminId;
+            Guid company = UserServicesTests.NewCompanyWithUser(code, "admin", AeeBusRoleTypeEnum.User, out adminId);
+            Guid session = Guid.NewGuid();
+            UserServicesTests.Sql("INSERT INTO aeeactivesession (obid, datecreated, lastaccessed, system_fk, aeebusrole_fk, company_fk) VALUES (@p0, now(), now(), @p1, @p2, @p3)",
+                session.ToByteArray(), (int)SystemEnum.AE, adminId.ToByteArray(), company.ToByteArray());
+            AEPersistence persistence = new AEPersistence();
+            AdminServices admin = new AdminServices(persistence);
+
+            persistence.OpenConnection();
+            persistence.Enlist();
+            admin.SuspendUser(session, new OID(adminId));
+            persistence.Abort();
+            persistence.CloseConnection();
+            Assert.Equal(AeeBusRoleStatusEnum.Active, admin.GetBusRole(new OID(adminId)).AeeBusRoleStatus);
+
+            // deleting oneself skips one's own sessions and still keeps the deletion
+            admin.DeleteUser(session, new OID(adminId));
+            Assert.Equal(AeeBusRoleStatusEnum.Deleted, new AdminServices(new AEPersistence()).GetBusRole(new OID(adminId)).AeeBusRoleStatus);
+        }
     }
 }
