@@ -3,9 +3,9 @@
  * approve, authorisation and decline dates, notes and codes, and three enum states. The copying
  * constructor always takes the identifier. It takes every other value only when the entity's
  * IsNull flag for it is false, so skipped members keep their type defaults. CopyBack later writes
- * every member back, defaults included, and the identifier goes into the entity's OID. Between
- * those two calls the public properties can be read or changed freely, and nothing here validates
- * them.
+ * every member back except a date or enum still at its default, and the identifier goes into the
+ * entity's OID. Between those two calls the public properties can be read or changed freely,
+ * and nothing here validates them.
  */
 using System;
 using Garvidor.Common.BaseEntities;
@@ -68,9 +68,9 @@ namespace Garvidor.Enterprise.Entities
 		}
 
 		/// <summary>
-		/// Writes every field without consulting any null flag, so a value the constructor skipped
-		/// comes back as its default. A DeclineDate that was null on the source therefore arrives
-		/// on copyTo as DateTime.MinValue.
+		/// Writes every field without consulting any null flag, except a date still at
+		/// DateTime.MinValue or an enum still Uninitialised. A DeclineDate that was null on the
+		/// source therefore stays null on copyTo.
 		/// </summary>
 		public void CopyBack( Authorisation copyTo)
 		{
@@ -78,17 +78,17 @@ namespace Garvidor.Enterprise.Entities
             // copyFrom.OBID.
             copyTo.OID.OBID = this.m_OBID;
 	
-            copyTo.ApproveDate = this.m_ApproveDate;
+            if ( this.m_ApproveDate != DateTime.MinValue ) copyTo.ApproveDate = this.m_ApproveDate;
             copyTo.AuthNotes = this.m_AuthNotes;
             copyTo.AuthorisationCode = this.m_AuthorisationCode;
-            copyTo.AuthorisationDate = this.m_AuthorisationDate;
-                copyTo.AuthorisationStatus = this.m_AuthorisationStatus;
-            copyTo.AuthorisationTime = this.m_AuthorisationTime;
-            copyTo.DeclineDate = this.m_DeclineDate;
+            if ( this.m_AuthorisationDate != DateTime.MinValue ) copyTo.AuthorisationDate = this.m_AuthorisationDate;
+                if ( this.m_AuthorisationStatus != AuthorisationStatusEnum.Uninitialised ) copyTo.AuthorisationStatus = this.m_AuthorisationStatus;
+            if ( this.m_AuthorisationTime != DateTime.MinValue ) copyTo.AuthorisationTime = this.m_AuthorisationTime;
+            if ( this.m_DeclineDate != DateTime.MinValue ) copyTo.DeclineDate = this.m_DeclineDate;
             copyTo.DeclineNotes = this.m_DeclineNotes;
-                copyTo.DeclineReason = this.m_DeclineReason;
+                if ( this.m_DeclineReason != DeclineReasonEnum.Uninitialised ) copyTo.DeclineReason = this.m_DeclineReason;
             copyTo.EngineerReference = this.m_EngineerReference;
-                copyTo.RepairsAuthorised = this.m_RepairsAuthorised;
+                if ( this.m_RepairsAuthorised != RepairsAuthorisedEnum.Uninitialised ) copyTo.RepairsAuthorised = this.m_RepairsAuthorised;
 		}
         /// <summary>
         /// ApproveDate
@@ -129,8 +129,8 @@ namespace Garvidor.Enterprise.Entities
         /// </summary>
 		private AuthorisationStatusEnum m_AuthorisationStatus;
         /// <summary>
-        /// When the source flags this as null, the field holds the enum's zero value, and CopyBack
-        /// writes that value out like any other.
+        /// When the source flags this as null, the field holds the enum's zero value, which CopyBack
+        /// does not write out.
         /// </summary>
         public AuthorisationStatusEnum	     AuthorisationStatus       { get { return m_AuthorisationStatus;  }
                                                     set { m_AuthorisationStatus  = value; }}							
@@ -180,7 +180,7 @@ namespace Garvidor.Enterprise.Entities
 		private RepairsAuthorisedEnum m_RepairsAuthorised;
         /// <summary>
         /// Like the other two enum fields, this takes the enum's zero value when the source is
-        /// null, and CopyBack writes it back unchanged.
+        /// null, and CopyBack does not write it back.
         /// </summary>
         public RepairsAuthorisedEnum	     RepairsAuthorised       { get { return m_RepairsAuthorised;  }
                                                     set { m_RepairsAuthorised  = value; }}							

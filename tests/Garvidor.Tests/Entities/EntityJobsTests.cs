@@ -31,7 +31,7 @@ namespace Garvidor.Tests.Entities
         }
 
         [Fact]
-        public void DataObject_LeavesAnUnsetDateOrLockNullOnCopyBack()
+        public void DataObject_LeavesAnUnsetDateOrStateNullOnCopyBack()
         {
             AlternativePriceList priceList = new AlternativePriceList();
             new AlternativePriceListDataObject(new AlternativePriceList()).CopyBack(priceList);
@@ -40,6 +40,14 @@ namespace Garvidor.Tests.Entities
             WFRules rule = new WFRules();
             new WFRulesDataObject(new WFRules()).CopyBack(rule);
             Assert.True(rule.IsNull.LockedForCompany);
+
+            Authorisation approved = new Authorisation();
+            approved.AuthorisationStatus = AuthorisationStatusEnum.Approved;
+            Authorisation authorisation = new Authorisation();
+            new AuthorisationDataObject(approved).CopyBack(authorisation);
+            Assert.Equal(AuthorisationStatusEnum.Approved, authorisation.AuthorisationStatus);
+            Assert.True(authorisation.IsNull.DeclineDate);
+            Assert.True(authorisation.IsNull.DeclineReason);
         }
 
         [Fact]
