@@ -47,15 +47,19 @@ namespace Garvidor.Enterprise.Entities
         {
             copyTo.OID.OBID = m_OBID;
 			copyTo.AEE_DataType = m_AEE_DataType;
-			copyTo.CreationDate = m_CreationDate;
+			if (m_CreationDate != System.DateTime.MinValue)
+				copyTo.CreationDate = m_CreationDate;
 			copyTo.Data = m_Data;
 			copyTo.DREP_Status = m_DREP_Status;
 			copyTo.Hub_DataType = m_Hub_DataType;
-			copyTo.ImportEndTime = m_ImportEndTime;
-			copyTo.ImportStartTime = m_ImportStartTime;
+			if (m_ImportEndTime != System.DateTime.MinValue)
+				copyTo.ImportEndTime = m_ImportEndTime;
+			if (m_ImportStartTime != System.DateTime.MinValue)
+				copyTo.ImportStartTime = m_ImportStartTime;
 			copyTo.SequenceNumber = m_SequenceNumber;
 			copyTo.StatisticsRecorded = m_StatisticsRecorded;
-			copyTo.StoredDataKey = m_StoredDataKey;
+			if (m_StoredDataKey != System.Guid.Empty)
+				copyTo.StoredDataKey = m_StoredDataKey;
 			copyTo.TerminalID = m_TerminalID;
         }
 

@@ -48,6 +48,14 @@ namespace Garvidor.Tests.Entities
             Assert.Equal(AuthorisationStatusEnum.Approved, authorisation.AuthorisationStatus);
             Assert.True(authorisation.IsNull.DeclineDate);
             Assert.True(authorisation.IsNull.DeclineReason);
+
+            DREP_Import_Data failed = new DREP_Import_Data();
+            failed.ImportStartTime = new DateTime(2024, 2, 3);
+            DREP_Import_Data import = new DREP_Import_Data();
+            new DREP_Import_DataDataObject(failed).CopyBack(import);
+            Assert.Equal(new DateTime(2024, 2, 3), import.ImportStartTime);
+            Assert.True(import.IsNull.ImportEndTime);
+            Assert.True(import.IsNull.StoredDataKey);
         }
 
         [Fact]
