@@ -59,7 +59,7 @@ namespace Garvidor.Enterprise.Common
         public const Int32 IV_CLEARCOMMENTS = 0x5005;
         public const Int32 IV_SAVENOTES = 0x5006;
         public const Int32 IV_NOTES = 0x5007;
-        public const Int32 IV_DELETEIMAGE = 0x5007;
+        public const Int32 IV_DELETEIMAGE = 0x5008;
 
         public const Int32 IV_LABEL_ADD = 0x5224;
         public const Int32 IV_LABEL_DELETE = 0x5225;
