@@ -1025,7 +1025,7 @@ namespace Garvidor.Enterprise.Architectural
 							if (item.RuleSetGroup.Count > 0)
 							{
 								RulesEvaluator eval = new RulesEvaluator();
-								bool sendNotification = eval.EvaluateVersionCompareRules(m_SessionId, m_CurrentDocument, m_PendingDocument, (RuleSetGroup)item.RuleSetGroup[0]);
+								bool sendNotification = eval.EvaluateVersionCompareRules(m_SessionId, m_CurrentDocument, m_PendingDocument, (RuleSetGroup)item.RuleSetGroup[0], (OraclePersistence)m_Persistence);
 								if (sendNotification)
 								{
 									OID aeeRuleGroupId = ((Entity)item.RuleSetGroup[0].AeeRuleGroup).OID;

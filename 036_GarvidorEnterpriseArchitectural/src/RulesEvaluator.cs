@@ -245,7 +245,7 @@ namespace Garvidor.Enterprise.Architectural
 		#endregion
 		#region Version Compare Rules
 		public bool EvaluateVersionCompareRules(Guid SessionID, EntityDocument inDocBefore, EntityDocument inDocAfter,
-			RuleSetGroup compRuleGroup)
+			RuleSetGroup compRuleGroup, OraclePersistence Persistence)
 		{
 			AxTrace.TraceEnter();
 
@@ -273,6 +273,10 @@ namespace Garvidor.Enterprise.Architectural
 				}
 				r.AddParameter(new DocumentRuleParameter("$DocumentA", inDocBefore, SessionID));
 				r.AddParameter(new DocumentRuleParameter("$DocumentB", inDocAfter, SessionID));
+				EntityList doccsummaries = Persistence.Search("Assessment_FK = :OBID", null, typeof(AssessmentSummary), null,
+					new string[] { "OBID" },
+					new object[] { inDocAfter.Root.OID.OBID.ToByteArray() }, 0);
+				r.AddParameter(new EntityParameter("$Summary", doccsummaries != null && doccsummaries.Count > 0 ? doccsummaries[0] as AssessmentSummary : null, SessionID));
 
 				// Evaluate the rule
 				bool RuleResult = r.EvaluateComparison();

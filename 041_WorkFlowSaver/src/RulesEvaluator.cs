@@ -185,7 +185,7 @@ namespace WorkFlowSaver
             return returnValue;
         }
 
-        public bool EvaluateVersionCompareRules(Guid SessionID, EntityDocument inDocBefore, EntityDocument inDocAfter, RuleSetGroup compRuleGroup)
+        public bool EvaluateVersionCompareRules(Guid SessionID, EntityDocument inDocBefore, EntityDocument inDocAfter, RuleSetGroup compRuleGroup, OraclePersistence Persistence)
         {
             AxTrace.TraceEnter();
 
@@ -213,6 +213,9 @@ namespace WorkFlowSaver
                 }
                 ruleGroup.AddParameter(new DocumentRuleParameter("$DocumentA", inDocBefore, SessionID));
                 ruleGroup.AddParameter(new DocumentRuleParameter("$DocumentB", inDocAfter, SessionID));
+                EntityList assSumList = Persistence.Search("Assessment_FK = :OBID", null, typeof(AssessmentSummary),
+                    null, new string[] { "OBID" }, new object[] { inDocAfter.Root.OID.OBID.ToByteArray() }, 0);
+                ruleGroup.AddParameter(new EntityParameter("$Summary", assSumList != null && assSumList.Count > 0 ? assSumList[0] as AssessmentSummary : null, SessionID));
                 bool result = ruleGroup.EvaluateComparison();
                 AxTrace.TraceMessage(string.Format("Rule '{0}' resolved to {1}", ruleGroup.Description, result.ToString()));
                 returnValue = returnValue || result;

@@ -480,7 +480,7 @@ namespace WorkFlowSaver
                             if (ruleSet.RuleSetGroup.Count > 0)
                             {
                                 RulesEvaluator rulesEvaluator = new RulesEvaluator();
-                                bool isEvaluated = rulesEvaluator.EvaluateVersionCompareRules(_sessionId, _currentDocument, _doctToSave, ruleSet.RuleSetGroup[0]);
+                                bool isEvaluated = rulesEvaluator.EvaluateVersionCompareRules(_sessionId, _currentDocument, _doctToSave, ruleSet.RuleSetGroup[0], _persistance);
 
                                 if (isEvaluated)
                                 {

@@ -359,8 +359,10 @@ namespace Garvidor.Tests.DocumentSaver
             }
         }
 
-        [Fact]
-        public void AssessmentDocumentSaver_AVersionCompareRuleOfTheWorkProvider_ComparesTheSaveWithTheCurrentVersionAndQueuesAPush()
+        [Theory]
+        [InlineData("$DocumentA.Root.AssessmentNumber==$DocumentB.Root.AssessmentNumber")]
+        [InlineData("$DocumentA.Summary.AssessmentNumber==$DocumentB.Root.AssessmentNumber")]
+        public void AssessmentDocumentSaver_AVersionCompareRuleOfTheWorkProvider_ComparesTheSaveWithTheCurrentVersionAndQueuesAPush(string expression)
         {
             Guid company = Guid.NewGuid(), ruleSet = Guid.NewGuid(), setGroup = Guid.NewGuid(), group = Guid.NewGuid(), rule = Guid.NewGuid(), snapshot;
             using (AEPersistence persistence = new AEPersistence())
@@ -378,8 +380,7 @@ namespace Garvidor.Tests.DocumentSaver
                     ruleSet, (int)RulesTypeEnum.CompareRule, workProvider);
                 Sql("INSERT INTO rulesetgroup (obid, aeeruleset_fk, aeerulegroup_fk) VALUES (@p0, @p1, @p2)", setGroup, ruleSet, group);
                 Sql("INSERT INTO aeerulegroup (obid, description, rulesetgroup_fk, aeerule_fk) VALUES (@p0, 'Same case', @p1, @p2)", group, setGroup, rule);
-                Sql("INSERT INTO aeerule VALUES (@p0, NULL, 0, 'Same case', @p1, 0, 1, 'System.String', @p2)",
-                    rule, "$DocumentA.Root.AssessmentNumber==$DocumentB.Root.AssessmentNumber", group);
+                Sql("INSERT INTO aeerule VALUES (@p0, NULL, 0, 'Same case', @p1, 0, 1, 'System.String', @p2)", rule, expression, group);
                 DocumentCommands.AcquireLock(assessment.OBID, persistence.SessionID, false, persistence);
 
                 DocumentSaverParameters parameters = new DocumentSaverParameters();
