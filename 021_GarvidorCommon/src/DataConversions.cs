@@ -201,7 +201,7 @@ namespace Garvidor.Common
 		///<summary>
 		///Converts v.v.v.v (version) string to number for comparision.
 		///</summary>
-		public static int AxVersionNumberStringToInt(string version)
+		public static long AxVersionNumberStringToInt(string version)
 		{
 			string[] parts = version.Split('.');
 			int major, minor, build, revision;
@@ -220,7 +220,7 @@ namespace Garvidor.Common
 				revision = 0;
 			}
 
-			return int.Parse(string.Format("{0:00}{1:00}{2:00}{3:00}", major, minor, build, revision));
+			return long.Parse(string.Format("{0:00}{1:00000}{2:00000}{3:00000}", major, minor, build, revision));
 		}
 	}
 }
