@@ -41,14 +41,27 @@ namespace Garvidor.Tests.Mappers
             return doc;
         }
 
+        // the x-record request the mapper writes for doc
+        private static string Request(AssessmentDocument doc)
+        {
+            MemoryStream stream = new MemoryStream();
+            new XRecordMapper(null).Write(doc, new StreamWriter(stream, Encoding.GetEncoding(1252)), 0);
+            return Encoding.GetEncoding(1252).GetString(stream.ToArray());
+        }
+
+        // reads an answer into doc, as the engine's answer is read
+        private static void Read(AssessmentDocument doc, string answer)
+        {
+            using (OraclePersistence lookup = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
+                new XRecordMapper(lookup).Read(doc, new MemoryStream(Encoding.GetEncoding(1252).GetBytes(answer)));
+        }
+
         [Fact]
         public void Write_ThenRead_TheAnswerFillsTheAssessmentAgain()
         {
             AssessmentDocument doc = Document();
             ((Assessment)doc.Root).VersionAssessment = 3;
-            MemoryStream stream = new MemoryStream();
-            new XRecordMapper(null).Write(doc, new StreamWriter(stream, Encoding.GetEncoding(1252)), 0);
-            string request = Encoding.GetEncoding(1252).GetString(stream.ToArray());
+            string request = Request(doc);
 
             Assert.Equal(0, request.Length % 128);
             Assert.StartsWith("X1", request);
@@ -61,8 +74,7 @@ namespace Garvidor.Tests.Mappers
             assessment.VersionAssessment = 9;
             // XG/O3's repairer-not-known flag is the one field the request leaves blank; the answer carries it
             string answer = request.Replace("O3T TTT", "O3TFTTT");
-            using (OraclePersistence lookup = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
-                new XRecordMapper(lookup).Read(doc, new MemoryStream(Encoding.GetEncoding(1252).GetBytes(answer)));
+            Read(doc, answer);
 
             Assert.Equal("AB12CDE", assessment.Vehicle.Registration);
             Assert.Equal("123", assessment.DamageEstimate.Model.ManufDatCode);
@@ -80,15 +92,12 @@ namespace Garvidor.Tests.Mappers
             valuation.ValuationGuide = ValuationGuideEnum.Glasses;
             valuation.EditionMonth = 3;
             valuation.EditionYear = 2023;
-            MemoryStream stream = new MemoryStream();
-            new XRecordMapper(null).Write(doc, new StreamWriter(stream, Encoding.GetEncoding(1252)), 0);
-            string answer = Encoding.GetEncoding(1252).GetString(stream.ToArray()).Replace("O3T TTT", "O3TFTTT");
+            string answer = Request(doc).Replace("O3T TTT", "O3TFTTT");
             // the answer names the guide by its code, 1 to 4
             int guide = answer.IndexOf("XG    2A7") + 9;
             answer = answer.Remove(guide, 1).Insert(guide, "1");
             valuation.EditionMonth = 1;
-            using (OraclePersistence lookup = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
-                new XRecordMapper(lookup).Read(doc, new MemoryStream(Encoding.GetEncoding(1252).GetBytes(answer)));
+            Read(doc, answer);
 
             valuation = vehicle.Valuation[vehicle.Valuation.Count - 1];
             Assert.Equal(3, valuation.EditionMonth);
@@ -99,14 +108,11 @@ namespace Garvidor.Tests.Mappers
         public void Read_ARecord90_KeepsThePaintMaterialAmountBesideItsTotal()
         {
             AssessmentDocument doc = Document();
-            MemoryStream stream = new MemoryStream();
-            new XRecordMapper(null).Write(doc, new StreamWriter(stream, Encoding.GetEncoding(1252)), 0);
-            string request = Encoding.GetEncoding(1252).GetString(stream.ToArray()).Replace("O3T TTT", "O3TFTTT");
+            string request = Request(doc).Replace("O3T TTT", "O3TFTTT");
             // record 90's amounts are signed, 9 digits, two decimals: paint material (12.34) is the 17th, its total (56.78) the 19th
             string amounts = new string(' ', 144) + "+00001234" + new string(' ', 9) + "+00005678";
             string answer = Regex.Replace(request, ".{128}", "$0\r\n") + "90" + amounts.Substring(0, 126) + "\r\n19" + amounts.Substring(126) + "\r\n99\r\n";
-            using (OraclePersistence lookup = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
-                new XRecordMapper(lookup).Read(doc, new MemoryStream(Encoding.GetEncoding(1252).GetBytes(answer)));
+            Read(doc, answer);
 
             Calculation calculation = ((Assessment)doc.Root).DamageEstimate.Calculation[0];
             Assert.Equal(12.34, (double)calculation.PaintCosts.PaintMaterialAmt, 2);
@@ -144,9 +150,7 @@ namespace Garvidor.Tests.Mappers
             foreach (VehicleCheck check in vehicle.VehicleCheck)
                 if (check.VCType == VehicleCheckEnum.StdConditionRemarks)
                     ((VC_StringDesc)check).Description = "Scratched front bumper and dented wing";
-            MemoryStream stream = new MemoryStream();
-            new XRecordMapper(null).Write(doc, new StreamWriter(stream, Encoding.GetEncoding(1252)), 0);
-            string request = Encoding.GetEncoding(1252).GetString(stream.ToArray());
+            string request = Request(doc);
 
             // the remarks go out in 20-character parts, in order
             Assert.Contains("Scratched front bumper and dented wing  ", request);
@@ -156,8 +160,7 @@ namespace Garvidor.Tests.Mappers
             int userCode = answer.IndexOf("XG    2A4") + 118;
             answer = answer.Remove(userCode, 2).Insert(userCode, "  ");
             vehicle.Salvage.PreAccidentValue = new Currency(1);
-            using (OraclePersistence lookup = new OraclePersistenceWrapper(OraclePersistenceTests.ConnectionString, "DSL_NET"))
-                new XRecordMapper(lookup).Read(doc, new MemoryStream(Encoding.GetEncoding(1252).GetBytes(answer)));
+            Read(doc, answer);
             // the pre-accident value has no decimals, and no digit of it is lost
             Assert.Equal(5000.0, (double)vehicle.Salvage.PreAccidentValue);
         }
