@@ -364,7 +364,7 @@ namespace Garvidor.Tests.DocumentSaver
         [InlineData("$DocumentA.Summary.AssessmentNumber==$DocumentB.Root.AssessmentNumber")]
         public void AssessmentDocumentSaver_AVersionCompareRuleOfTheWorkProvider_ComparesTheSaveWithTheCurrentVersionAndQueuesAPush(string expression)
         {
-            Guid company = Guid.NewGuid(), ruleSet = Guid.NewGuid(), setGroup = Guid.NewGuid(), group = Guid.NewGuid(), rule = Guid.NewGuid(), snapshot;
+            Guid company = Guid.NewGuid(), snapshot;
             using (AEPersistence persistence = new AEPersistence())
             {
                 AssessmentDocument document = StoredAssessment(persistence);
@@ -376,11 +376,7 @@ namespace Garvidor.Tests.DocumentSaver
                 Guid workProvider = new Guid((byte[])Sql("SELECT obid FROM workprovider WHERE code = @p0", assessment.WorkProvider.Code));
                 Sql("INSERT INTO aeebusrole (obid, description) VALUES (@p0, 'Body shop')", company);
                 Sql("INSERT INTO aeebusrole_workprovider VALUES (@p0, @p1)", company, workProvider);
-                Sql("INSERT INTO aeeruleset (obid, datakey, description, ruletype_fk, workprovider_fk) VALUES (@p0, 'VS', 'Same case', @p1, @p2)",
-                    ruleSet, (int)RulesTypeEnum.CompareRule, workProvider);
-                Sql("INSERT INTO rulesetgroup (obid, aeeruleset_fk, aeerulegroup_fk) VALUES (@p0, @p1, @p2)", setGroup, ruleSet, group);
-                Sql("INSERT INTO aeerulegroup (obid, description, rulesetgroup_fk, aeerule_fk) VALUES (@p0, 'Same case', @p1, @p2)", group, setGroup, rule);
-                Sql("INSERT INTO aeerule VALUES (@p0, NULL, 0, 'Same case', @p1, 0, 1, 'System.String', @p2)", rule, expression, group);
+                Guid group = VersionCompareRule(workProvider, expression);
                 DocumentCommands.AcquireLock(assessment.OBID, persistence.SessionID, false, persistence);
 
                 DocumentSaverParameters parameters = new DocumentSaverParameters();
@@ -392,6 +388,18 @@ namespace Garvidor.Tests.DocumentSaver
                 // the new branch was compared with the current version loaded from the database, and the push queued for the company
                 Assert.Equal("CLAIM01", Sql("SELECT claimreferencenumber FROM agtpsh WHERE aeerulegroup_fk = @p0 AND aeebusrole_fk = @p1 AND workprovider_fk = @p2", group, company, workProvider));
             }
+        }
+
+        // a version compare rule set of the work provider holding one rule group with one rule; returns the group
+        internal static Guid VersionCompareRule(Guid workProvider, string expression)
+        {
+            Guid ruleSet = Guid.NewGuid(), setGroup = Guid.NewGuid(), group = Guid.NewGuid(), rule = Guid.NewGuid();
+            Sql("INSERT INTO aeeruleset (obid, datakey, description, ruletype_fk, workprovider_fk) VALUES (@p0, 'VS', 'Same case', @p1, @p2)",
+                ruleSet, (int)RulesTypeEnum.CompareRule, workProvider);
+            Sql("INSERT INTO rulesetgroup (obid, aeeruleset_fk, aeerulegroup_fk) VALUES (@p0, @p1, @p2)", setGroup, ruleSet, group);
+            Sql("INSERT INTO aeerulegroup (obid, description, rulesetgroup_fk, aeerule_fk) VALUES (@p0, 'Same case', @p1, @p2)", group, setGroup, rule);
+            Sql("INSERT INTO aeerule VALUES (@p0, NULL, 0, 'Same case', @p1, 0, 1, 'System.String', @p2)", rule, expression, group);
+            return group;
         }
     }
 }

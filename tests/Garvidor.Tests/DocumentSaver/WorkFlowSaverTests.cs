@@ -77,7 +77,6 @@ namespace Garvidor.Tests.DocumentSaver
         [Fact]
         public void WfSaverBase_AVersionCompareRuleOnTheCurrentVersionsSummaryQueuesAPush()
         {
-            Guid ruleSet = Guid.NewGuid(), setGroup = Guid.NewGuid(), group = Guid.NewGuid(), rule = Guid.NewGuid();
             using (AEPersistence persistence = new AEPersistence())
             {
                 AssessmentDocument document = DocumentSaverTests.StoredAssessment(persistence);
@@ -86,12 +85,7 @@ namespace Garvidor.Tests.DocumentSaver
                 ((Claim)assessment.AddAssociated("Claim")).ClaimReferenceNumber = "CLAIM01";
                 // the push queue keeps 8 characters of the number
                 assessment.AssessmentNumber = assessment.AssessmentNumber.Substring(0, 8);
-                DocumentSaverTests.Sql("INSERT INTO aeeruleset (obid, datakey, description, ruletype_fk, workprovider_fk) VALUES (@p0, 'VS', 'Same case', @p1, @p2)",
-                    ruleSet, (int)RulesTypeEnum.CompareRule, assessment.WorkProvider.OBID);
-                DocumentSaverTests.Sql("INSERT INTO rulesetgroup (obid, aeeruleset_fk, aeerulegroup_fk) VALUES (@p0, @p1, @p2)", setGroup, ruleSet, group);
-                DocumentSaverTests.Sql("INSERT INTO aeerulegroup (obid, description, rulesetgroup_fk, aeerule_fk) VALUES (@p0, 'Same case', @p1, @p2)", group, setGroup, rule);
-                DocumentSaverTests.Sql("INSERT INTO aeerule VALUES (@p0, NULL, 0, 'Same case', @p1, 0, 1, 'System.String', @p2)",
-                    rule, "$DocumentA.Summary.Originator==$DocumentB.Root.Originator", group);
+                Guid group = DocumentSaverTests.VersionCompareRule(assessment.WorkProvider.OBID, "$DocumentA.Summary.Originator==$DocumentB.Root.Originator");
 
                 Assert.Equal(DocumentSaverResult.Ok, new WfSaverBase(persistence.SessionID, persistence, document, false, new AeeBusRole()).ExecuteSave());
                 Assert.Equal("CLAIM01", DocumentSaverTests.Sql("SELECT claimreferencenumber FROM agtpsh WHERE aeerulegroup_fk = @p0", group));
