@@ -1436,7 +1436,7 @@ namespace Garvidor.Common.RulesEngine
             // Both files are opened before the try block, and the finally block closes both even
             // when EvaluateStream throws.
             System.IO.FileStream fsInput = System.IO.File.OpenRead( sTemplateFilename);
-            System.IO.FileStream fsOut = System.IO.File.OpenWrite( sOutFilename);
+            System.IO.FileStream fsOut = System.IO.File.Create( sOutFilename);
             try
             {
                 EvaluateStream(fsInput, fsOut);

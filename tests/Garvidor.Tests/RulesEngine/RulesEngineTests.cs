@@ -59,6 +59,7 @@ namespace Garvidor.Tests.RulesEngine
             string template = Path.GetTempFileName();
             string report = Path.GetTempFileName();
             File.WriteAllText(template, "{\\rtf1 Assessment $Document.Root.AssessmentNumber}");
+            File.WriteAllText(report, "{\\rtf1 An older report of another assessment, longer than the new one}");
             new ReportEngine().GenerateReportFromTemplate(Document("R-7"), template, report);
             Assert.Equal("{\\rtf1 Assessment R.7}", File.ReadAllText(report).TrimEnd());
             File.Delete(template);
