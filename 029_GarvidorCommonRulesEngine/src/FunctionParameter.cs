@@ -78,11 +78,11 @@ namespace Garvidor.Common.RulesEngine
                             // When the span holds a plain '(' but no '$', the end moves on to the
                             // next ')'. Example: in "$NVL(a(b),c)" the name ends at index 4 and
                             // the first ')' is at 8, giving span "a(b)". Here nStartSubstr becomes
-                            // 1+4+2=7 and the next ')' is at 11, so the span becomes "b),c)" and
+                            // 1+5+1=7 and the next ')' is at 11, so the span becomes "b),c)" and
                             // the loop stops. The call then covers the whole text and the
                             // arguments are "a(b)" and "c". A span containing '$' keeps the first
                             // ')'.
-                            nStartSubstr = ntempStr.IndexOf("(") + nEndIndex + 2;
+                            nStartSubstr = ntempStr.IndexOf("(") + nStartSubstr + 1;
                             n2ndIndex = expression.IndexOf(')', n2ndIndex + 1);
                             ntempStr = expression.Substring(nStartSubstr, n2ndIndex - nStartSubstr + 1);
                         }

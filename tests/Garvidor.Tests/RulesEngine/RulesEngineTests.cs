@@ -54,6 +54,14 @@ namespace Garvidor.Tests.RulesEngine
         }
 
         [Fact]
+        public void RuleGroup_ExpandsAFunctionWhoseArgumentNestsParenthesesTwoDeep()
+        {
+            RuleGroup group = new RuleGroup();
+            FunctionParameter.AddAllStringFunctions(group);
+            Assert.True(group.EvaluateRules(new[] { new Rule("$StringLength(a(b(c)))==7", 1, TypeCode.Int32) }));
+        }
+
+        [Fact]
         public void ReportEngine_WritesTheReportFile()
         {
             string template = Path.GetTempFileName();
