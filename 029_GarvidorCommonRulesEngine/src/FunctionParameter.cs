@@ -675,11 +675,11 @@ namespace Garvidor.Common.RulesEngine
                     // if the parameters is xdd, where dd is the number of digits after the
                     // decimal point, we just truncate the string
                     string retVal=Args[0];
-                    // The fraction must have at least nDigits characters, or Substring throws.
+                    // A fraction shorter than nDigits is kept whole, so "x2" on "12.3" gives "12.3".
                     Int16 nDigits = Convert.ToInt16(Args[1].Substring(1));
                     string[] strValArray = Args[0].Split('.');
                     if (strValArray.Length>1)
-                        retVal = strValArray[0] + "." + strValArray[1].Substring(0,nDigits);
+                        retVal = strValArray[0] + "." + strValArray[1].Substring(0,Math.Min(nDigits,strValArray[1].Length));
                     return retVal;
                 }
                 else

@@ -39,6 +39,12 @@ namespace Garvidor.Tests.RulesEngine
         }
 
         [Fact]
+        public void NumberToStr_TruncatingToMoreDigitsThanTheFractionHasKeepsTheNumber()
+        {
+            Assert.Equal("12.3", Evaluator(Document("A100")).EvaluateString("$NumberToStr(12.3,x2)"));
+        }
+
+        [Fact]
         public void RuleGroup_GivesTrueForAMetRuleAndFalseForAnUnmetOne()
         {
             RuleGroup group = new RuleGroup();
