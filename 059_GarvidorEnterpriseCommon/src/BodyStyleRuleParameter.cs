@@ -30,12 +30,12 @@ namespace Garvidor.Enterprise.Common
         public override string Substitute(string sParameter, string sVarType, ref string outError)
         {
             DocumentEntity assessment = FAssessmentDocument.Root;
-            string _bodyStyle = "";
+            string _bodyStyle = sParameter.Replace(FBodyStyle, "");
 
             if (assessment.Associated["DamageEstimate"].AsObject != null)
             {
                 Model _model = (Model)((DocumentEntity)((Garvidor.Enterprise.Entities.DamageEstimate)assessment.Associated["DamageEstimate"].AsObject)).Associated["Model"].AsObject;
-                _bodyStyle = FBodyStyle;
+                _bodyStyle = sParameter.Replace(FBodyStyle, "");
 
                 // convert bodystyle charcode to string according to the model type
 

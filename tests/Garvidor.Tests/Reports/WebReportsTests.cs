@@ -161,6 +161,24 @@ namespace Garvidor.Tests.Reports
         }
 
         [Fact]
+        public void GenerateHTMLReport_KeepsTheTextAfterTheBodyStyleOfAMailWithNoModelKnown()
+        {
+            ReportDefinition definition = new ReportDefinition();
+            ReportElement element = (ReportElement)definition.AddAssociated("ReportElement");
+            element.SequenceNumber = 1;
+            SystemReport report = (SystemReport)element.AddAssociated("SystemReport");
+            report.ReportCode = "M_BODY";
+            report.BodyTemplate = "<p>Body $BodyStyle.</p>";
+            MailDocument mail = new MailDocument();
+            Garvidor.Enterprise.Common.WebReports.ClientReportsData data = new Garvidor.Enterprise.Common.WebReports.ClientReportsData(null, new Garvidor.Enterprise.Common.WebReports.Utils.MailDetails { MailDoc = mail });
+
+            // no estimate, then an estimate whose vehicle model is not yet known
+            Assert.Equal("<p>Body .</p>", new LegacyRenderEngine(ReportTypeEnum.Mail, data).GenerateHTMLReport(definition, 0, data));
+            ((Assessment)mail.Root).AddAssociated("DamageEstimate");
+            Assert.Equal("<p>Body .</p>", new LegacyRenderEngine(ReportTypeEnum.Mail, data).GenerateHTMLReport(definition, 0, data));
+        }
+
+        [Fact]
         public void GeneratePdfReport_PrintsTheClaimsFixedDeductibleWithoutLeadingZeros()
         {
             AssessmentDocument document = new AssessmentDocument();
