@@ -594,7 +594,14 @@ namespace Garvidor.Common.UserManager
 		public LoginResultStruct ValidateUser(string CompanyCode, string UserName, out AeeBusRole br,
 					SystemEnum ThisSystem, string Password, PermissionTypeEnum SystemAccess)
 		{
-			return ValidateUser(CompanyCode, UserName, out br, ThisSystem, null, true, Password, SystemAccess);
+			try
+			{
+				return ValidateUser(CompanyCode, UserName, out br, ThisSystem, null, true, Password, SystemAccess);
+			}
+			finally
+			{
+				m_OraclePersistence.CloseConnection();
+			}
 		}
 
 		private LoginResultStruct ValidateUser(string CompanyCode, string UserName, out AeeBusRole br,

@@ -25,7 +25,8 @@ namespace Garvidor.Tests.UserServicesJobs
             string code = "AS" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Guid userId;
             Guid company = UserServicesTests.NewCompanyWithUser(code, "ann", AeeBusRoleTypeEnum.User, out userId);
-            AdminServices admin = new AdminServices(new AEPersistence());
+            AEPersistence persistence = new AEPersistence();
+            AdminServices admin = new AdminServices(persistence);
             AeeBusRole br;
 
             Assert.Equal(LoginResultEnum.LoginUnknown, admin.ValidateUser("NO" + code, "ann", out br, SystemEnum.AE, "pw", PermissionTypeEnum.aeHasAccess).LoginResult);
@@ -37,6 +38,7 @@ namespace Garvidor.Tests.UserServicesJobs
 
             UserServicesTests.Sql("UPDATE aeebusrole SET aeebusrolestatus_fk = @p0 WHERE obid = @p1", (int)AeeBusRoleStatusEnum.Inactive, company.ToByteArray());
             Assert.Equal(LoginResultEnum.LoginCompanyNoAccess, admin.ValidateUser(code, "ann", out br, SystemEnum.AE, "pw", PermissionTypeEnum.aeHasAccess).LoginResult);
+            Assert.Equal(System.Data.ConnectionState.Closed, persistence.State);
         }
 
         [Fact]
