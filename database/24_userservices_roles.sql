@@ -9,6 +9,8 @@ CREATE TABLE entities_permission (obid bytea, allow integer, permission_fk bytea
 -- A role's control set: attributes of screen elements, each under a permission given to the role.
 CREATE TABLE cselement (obid bytea, elementtype_fk integer, label text, parenturl text, selector text, system_fk integer);
 CREATE TABLE csattributes (obid bytea, attributename text, attributevalue text, condition text, csdefinition_fk bytea, cselement_fk bytea, permission_fk bytea, entities_permission_fk bytea);
+-- 022 AdminServices: the permissions that a user role type has in a system, which a user update reads.
+CREATE TABLE permissiontype (obid bytea, busroletype_fk integer, issystemaccess integer, permission_fk integer, system_fk integer);
 
 -- The persistence hands no key for the history row's AeeBusRole link (as with AEEACTIVESESSION), so aeebusrole_fk stays empty.
 CREATE TABLE aeepasswordhistory (obid bytea, datecreated timestamp, password text, aeebusrole_fk bytea);

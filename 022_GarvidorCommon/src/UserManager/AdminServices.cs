@@ -946,26 +946,23 @@ namespace Garvidor.Common.UserManager
 					br.Associated["AeeBusRolePermission"].AsList.Add(brp);
 				}
 			}
-			using (AEPersistence Persistence = new AEPersistence(SessionId))
+			m_OraclePersistence.OpenConnection();
+			try
 			{
-				Persistence.OpenConnection();
-				try
-				{
-					Persistence.Enlist();
-					Persistence.SaveEntityGroup(br);
-					AeeBusRole Effector = GetBusRoleForSession(SessionId);	//Person carrying out activity.
-					WriteAuditLog(Effector, br, "Updated user " + br.Firstname + " " + br.Lastname);
-					Persistence.Commit();
-				}
-				catch (Exception)
-				{
-					if (Persistence.IsInTransaction()) Persistence.Abort();
-					throw;
-				}
-				finally
-				{
-					Persistence.CloseConnection();
-				}
+				m_OraclePersistence.Enlist();
+				m_OraclePersistence.SaveEntityGroup(br);
+				AeeBusRole Effector = GetBusRoleForSession(SessionId);	//Person carrying out activity.
+				WriteAuditLog(Effector, br, "Updated user " + br.Firstname + " " + br.Lastname);
+				m_OraclePersistence.Commit();
+			}
+			catch (Exception)
+			{
+				if (m_OraclePersistence.IsInTransaction()) m_OraclePersistence.Abort();
+				throw;
+			}
+			finally
+			{
+				m_OraclePersistence.CloseConnection();
 			}
 			return br;
 		}

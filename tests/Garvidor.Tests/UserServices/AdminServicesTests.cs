@@ -122,5 +122,32 @@ namespace Garvidor.Tests.UserServicesJobs
             admin.DeleteUser(session, new OID(adminId));
             Assert.Equal(AeeBusRoleStatusEnum.Deleted, new AdminServices(new AEPersistence()).GetBusRole(new OID(adminId)).AeeBusRoleStatus);
         }
+
+        [Fact]
+        public void UpdateUser_InsideTheCallersTransaction_IsUndoneWithItsAuditEntryWhenTheCallerAborts()
+        {
+            string code = "AS" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Guid adminId;
+            Guid company = UserServicesTests.NewCompanyWithUser(code, "admin", AeeBusRoleTypeEnum.User, out adminId);
+            Guid session = Guid.NewGuid();
+            UserServicesTests.Sql("INSERT INTO aeeactivesession (obid, datecreated, lastaccessed, system_fk, aeebusrole_fk, company_fk) VALUES (@p0, now(), now(), @p1, @p2, @p3)",
+                session.ToByteArray(), (int)SystemEnum.AE, adminId.ToByteArray(), company.ToByteArray());
+            AEPersistence persistence = new AEPersistence();
+            AdminServices admin = new AdminServices(persistence);
+            BusRoleStruct ann = new BusRoleStruct { UserOID = new OID(adminId), FirstName = "Annie", LastName = code, Email = "annie@garage.example",
+                Permissions = new[] { PermissionTypeEnum.aeHasAccess } };
+
+            persistence.OpenConnection();
+            persistence.Enlist();
+            admin.UpdateUser(session, ann, SystemEnum.AE);
+            persistence.Abort();
+            persistence.CloseConnection();
+            Assert.Equal("ann@garage.example", admin.GetBusRole(new OID(adminId)).Email);
+            Assert.Equal(0L, UserServicesTests.Scalar("SELECT count(*) FROM aeebusroleaudit WHERE description = @p0", "Updated user Annie " + code));
+
+            admin.UpdateUser(session, ann, SystemEnum.AE);
+            Assert.Equal("annie@garage.example", admin.GetBusRole(new OID(adminId)).Email);
+            Assert.Equal(1L, UserServicesTests.Scalar("SELECT count(*) FROM aeebusroleaudit WHERE description = @p0", "Updated user Annie " + code));
+        }
     }
 }
