@@ -404,6 +404,7 @@ namespace Garvidor.Common.UserManager
 		{
 			if (SessionId == Guid.Empty) return null;
 			AeeBusRole br = this.GetBusRoleForSession(SessionId, new string[] { "Company" });
+			if (br == null) return null;
 			return br.Company;
 		}
 

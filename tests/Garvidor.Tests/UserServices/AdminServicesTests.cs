@@ -84,6 +84,21 @@ namespace Garvidor.Tests.UserServicesJobs
         }
 
         [Fact]
+        public void GetCompanyForSession_IsTheSessionUsersCompany_AndNullForAnUnknownSession()
+        {
+            string code = "AS" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Guid adminId;
+            Guid company = UserServicesTests.NewCompanyWithUser(code, "admin", AeeBusRoleTypeEnum.User, out adminId);
+            Guid session = Guid.NewGuid();
+            UserServicesTests.Sql("INSERT INTO aeeactivesession (obid, datecreated, lastaccessed, system_fk, aeebusrole_fk, company_fk) VALUES (@p0, now(), now(), @p1, @p2, @p3)",
+                session.ToByteArray(), (int)SystemEnum.AE, adminId.ToByteArray(), company.ToByteArray());
+            AdminServices admin = new AdminServices(new AEPersistence());
+
+            Assert.Equal(company, admin.GetCompanyForSession(session).OBID);
+            Assert.Null(admin.GetCompanyForSession(Guid.NewGuid()));
+        }
+
+        [Fact]
         public void ReassignAssessments_OfAUserWithNoAssessments_LeavesLaterChangesWorking()
         {
             string code = "AS" + Guid.NewGuid().ToString("N").Substring(0, 8);
