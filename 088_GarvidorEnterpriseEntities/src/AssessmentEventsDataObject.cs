@@ -1,7 +1,7 @@
 /*
  * Holds an AssessmentEvents entity's OBID, BranchId and two dates in a serializable object. The
- * copying constructor takes each field the source does not flag null, and CopyBack assigns all of
- * them to a target entity.
+ * copying constructor takes each field the source does not flag null, and CopyBack assigns them
+ * to a target entity, except a date still at DateTime.MinValue.
  */
 using System;
 using Garvidor.Enterprise.Entities;
@@ -34,8 +34,8 @@ namespace Garvidor.Enterprise.Entities
 		{
 			copyTo.OID.OBID = m_OBID;
 			copyTo.BranchId = m_BranchId;
-			copyTo.LastUpdatedDate = m_LastUpdatedDate;
-			copyTo.RequestedDate = m_RequestedDate;
+			if (m_LastUpdatedDate != DateTime.MinValue) copyTo.LastUpdatedDate = m_LastUpdatedDate;
+			if (m_RequestedDate != DateTime.MinValue) copyTo.RequestedDate = m_RequestedDate;
 		}
 
 

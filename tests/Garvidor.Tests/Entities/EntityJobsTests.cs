@@ -56,6 +56,13 @@ namespace Garvidor.Tests.Entities
             Assert.Equal(new DateTime(2024, 2, 3), import.ImportStartTime);
             Assert.True(import.IsNull.ImportEndTime);
             Assert.True(import.IsNull.StoredDataKey);
+
+            AssessmentEvents requested = new AssessmentEvents();
+            requested.RequestedDate = new DateTime(2024, 2, 3);
+            AssessmentEvents events = new AssessmentEvents();
+            new AssessmentEventsDataObject(requested).CopyBack(events);
+            Assert.Equal(new DateTime(2024, 2, 3), events.RequestedDate);
+            Assert.True(events.IsNull.LastUpdatedDate);
         }
 
         [Fact]
