@@ -454,6 +454,11 @@ namespace Garvidor.Enterprise.Common.WebReports
             WorkProviderOptions workProvider = new WorkProviderOptions();
             if (assessment.Claim != null)
             {
+                workProvider = (assessment.WorkProvider == null ? null : new CommonTools.AssessmentUtilities().GetWorkProviderOptions(assessment.WorkProvider.Code)) ?? workProvider;
+                adminAFieldLbl = workProvider.IsNull.LabelAdminA ? "Admin 1" : HttpUtility.HtmlEncode(workProvider.LabelAdminA).Replace("*", "&#42;");
+                adminBFieldLbl = workProvider.IsNull.LabelAdminB ? "Admin 2" : HttpUtility.HtmlEncode(workProvider.LabelAdminB).Replace("*", "&#42;");
+                adminCFieldLbl = workProvider.IsNull.LabelAdminC ? "Admin 3" : HttpUtility.HtmlEncode(workProvider.LabelAdminC).Replace("*", "&#42;");
+                adminDFieldLbl = workProvider.IsNull.LabelAdminD ? "Admin 4" : HttpUtility.HtmlEncode(workProvider.LabelAdminD).Replace("*", "&#42;");
                 adminInfoLines += "<tr><td width=*50%*  class=*PromptText*></td><tr><td width=*10%*  class=*PromptText*></td>" +
                                   "<tr><td width=*20%*  class=*FieldText*>" + adminAFieldLbl + ":</td><td width=*80%*  class=*FieldText* align=*left*>" + HttpUtility.HtmlEncode(assessment.Claim.AdminDataA).Replace("*", "&#42;") + "</td></tr>" +
                                   "<tr><td width=*20%*  class=*FieldText*>" + adminBFieldLbl + ":</td><td width=*80%*  class=*FieldText* align=*left*>" + HttpUtility.HtmlEncode(assessment.Claim.AdminDataB).Replace("*", "&#42;") + "</td></tr>" +

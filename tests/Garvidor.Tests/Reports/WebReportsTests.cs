@@ -179,6 +179,27 @@ namespace Garvidor.Tests.Reports
         }
 
         [Fact]
+        public void GenAdminDataInfo_LabelsTheClaimsAdminDataAsItsWorkProviderNamesThem()
+        {
+            Guid workProvider = Guid.NewGuid();
+            int code = new Random().Next(100000, 999999);
+            Sql("INSERT INTO workprovider (obid, code) VALUES (@p0, @p1)", workProvider, code);
+            Sql("INSERT INTO workprovideroptions (obid, labeladmina, workprovider_fk) VALUES (@p0, 'Policy', @p1)", Guid.NewGuid(), workProvider);
+            Assessment assessment = (Assessment)new AssessmentDocument().Root;
+            ((WorkProvider)assessment.AddAssociated("WorkProvider")).Code = code;
+            Claim claim = (Claim)assessment.AddAssociated("Claim");
+            claim.AdminDataA = "P-17";
+            claim.AdminDataB = "B-2";
+            claim.AdminDataC = "C-3";
+            claim.AdminDataD = "D-4";
+
+            string html = ClientReportsHelper.GenAdminDataInfo(assessment);
+
+            Assert.Contains(">Policy:</td><td width=\"80%\"  class=\"FieldText\" align=\"left\">P-17</td>", html);
+            Assert.Contains(">Admin 2:</td><td width=\"80%\"  class=\"FieldText\" align=\"left\">B-2</td>", html);
+        }
+
+        [Fact]
         public void GeneratePdfReport_PrintsTheClaimsFixedDeductibleWithoutLeadingZeros()
         {
             AssessmentDocument document = new AssessmentDocument();
