@@ -460,10 +460,10 @@ namespace Garvidor.Enterprise.Common.WebReports
                 adminCFieldLbl = workProvider.IsNull.LabelAdminC ? "Admin 3" : HttpUtility.HtmlEncode(workProvider.LabelAdminC).Replace("*", "&#42;");
                 adminDFieldLbl = workProvider.IsNull.LabelAdminD ? "Admin 4" : HttpUtility.HtmlEncode(workProvider.LabelAdminD).Replace("*", "&#42;");
                 adminInfoLines += "<tr><td width=*50%*  class=*PromptText*></td><tr><td width=*10%*  class=*PromptText*></td>" +
-                                  "<tr><td width=*20%*  class=*FieldText*>" + adminAFieldLbl + ":</td><td width=*80%*  class=*FieldText* align=*left*>" + HttpUtility.HtmlEncode(assessment.Claim.AdminDataA).Replace("*", "&#42;") + "</td></tr>" +
-                                  "<tr><td width=*20%*  class=*FieldText*>" + adminBFieldLbl + ":</td><td width=*80%*  class=*FieldText* align=*left*>" + HttpUtility.HtmlEncode(assessment.Claim.AdminDataB).Replace("*", "&#42;") + "</td></tr>" +
-                                  "<tr><td width=*20%*  class=*FieldText* >" + adminCFieldLbl + ":</td><td width=*80%*  class=*FieldText* align=*left*>" + HttpUtility.HtmlEncode(assessment.Claim.AdminDataC).Replace("*", "&#42;") + "</td></tr>" +
-                                  "<tr><td width=*20%*  class=*FieldText*>" + adminDFieldLbl + ":</td><td width=*80%*  class=*FieldText* align=*left*>" + HttpUtility.HtmlEncode(assessment.Claim.AdminDataD).Replace("*", "&#42;") + "</td></tr>";
+                                  "<tr><td width=*20%*  class=*FieldText*>" + adminAFieldLbl + ":</td><td width=*80%*  class=*FieldText* align=*left*>" + HttpUtility.HtmlEncode(assessment.Claim.AdminDataA ?? string.Empty).Replace("*", "&#42;") + "</td></tr>" +
+                                  "<tr><td width=*20%*  class=*FieldText*>" + adminBFieldLbl + ":</td><td width=*80%*  class=*FieldText* align=*left*>" + HttpUtility.HtmlEncode(assessment.Claim.AdminDataB ?? string.Empty).Replace("*", "&#42;") + "</td></tr>" +
+                                  "<tr><td width=*20%*  class=*FieldText* >" + adminCFieldLbl + ":</td><td width=*80%*  class=*FieldText* align=*left*>" + HttpUtility.HtmlEncode(assessment.Claim.AdminDataC ?? string.Empty).Replace("*", "&#42;") + "</td></tr>" +
+                                  "<tr><td width=*20%*  class=*FieldText*>" + adminDFieldLbl + ":</td><td width=*80%*  class=*FieldText* align=*left*>" + HttpUtility.HtmlEncode(assessment.Claim.AdminDataD ?? string.Empty).Replace("*", "&#42;") + "</td></tr>";
             }
 
             return (adminInfoLines + "</table>").Replace('*', '"');

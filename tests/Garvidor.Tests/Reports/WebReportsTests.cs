@@ -200,6 +200,18 @@ namespace Garvidor.Tests.Reports
         }
 
         [Fact]
+        public void GenAdminDataInfo_ShowsAnAdminDataFieldTheClaimLeavesUnsetAsEmpty()
+        {
+            Assessment assessment = (Assessment)new AssessmentDocument().Root;
+            ((Claim)assessment.AddAssociated("Claim")).AdminDataA = "P-17";
+
+            string html = ClientReportsHelper.GenAdminDataInfo(assessment);
+
+            Assert.Contains(">Admin 1:</td><td width=\"80%\"  class=\"FieldText\" align=\"left\">P-17</td>", html);
+            Assert.Contains(">Admin 2:</td><td width=\"80%\"  class=\"FieldText\" align=\"left\"></td>", html);
+        }
+
+        [Fact]
         public void GeneratePdfReport_PrintsTheClaimsFixedDeductibleWithoutLeadingZeros()
         {
             AssessmentDocument document = new AssessmentDocument();
