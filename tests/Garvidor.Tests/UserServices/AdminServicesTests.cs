@@ -59,12 +59,9 @@ namespace Garvidor.Tests.UserServicesJobs
         [Fact]
         public void CreateUser_ThenSuspend_ByTheAdministratorsSession()
         {
-            string code = "AS" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Guid adminId;
-            Guid company = UserServicesTests.NewCompanyWithUser(code, "admin", AeeBusRoleTypeEnum.User, out adminId);
-            Guid session = Guid.NewGuid();
-            UserServicesTests.Sql("INSERT INTO aeeactivesession (obid, datecreated, lastaccessed, system_fk, aeebusrole_fk, company_fk) VALUES (@p0, now(), now(), @p1, @p2, @p3)",
-                session.ToByteArray(), (int)SystemEnum.AE, adminId.ToByteArray(), company.ToByteArray());
+            string code;
+            Guid adminId, company;
+            Guid session = AdminSession(out code, out adminId, out company);
             AdminServices admin = new AdminServices(new AEPersistence());
 
             BusRoleStruct bob = new BusRoleStruct { LoginName = "bobjones", FirstName = "Bob", LastName = code, Email = "bob@garage.example", Password = "Secret12ab",
@@ -86,12 +83,9 @@ namespace Garvidor.Tests.UserServicesJobs
         [Fact]
         public void GetCompanyForSession_IsTheSessionUsersCompany_AndNullForAnUnknownSession()
         {
-            string code = "AS" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Guid adminId;
-            Guid company = UserServicesTests.NewCompanyWithUser(code, "admin", AeeBusRoleTypeEnum.User, out adminId);
-            Guid session = Guid.NewGuid();
-            UserServicesTests.Sql("INSERT INTO aeeactivesession (obid, datecreated, lastaccessed, system_fk, aeebusrole_fk, company_fk) VALUES (@p0, now(), now(), @p1, @p2, @p3)",
-                session.ToByteArray(), (int)SystemEnum.AE, adminId.ToByteArray(), company.ToByteArray());
+            string code;
+            Guid adminId, company;
+            Guid session = AdminSession(out code, out adminId, out company);
             AdminServices admin = new AdminServices(new AEPersistence());
 
             Assert.Equal(company, admin.GetCompanyForSession(session).OBID);
@@ -101,12 +95,9 @@ namespace Garvidor.Tests.UserServicesJobs
         [Fact]
         public void ReassignAssessments_OfAUserWithNoAssessments_LeavesLaterChangesWorking()
         {
-            string code = "AS" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Guid adminId;
-            Guid company = UserServicesTests.NewCompanyWithUser(code, "admin", AeeBusRoleTypeEnum.User, out adminId);
-            Guid session = Guid.NewGuid();
-            UserServicesTests.Sql("INSERT INTO aeeactivesession (obid, datecreated, lastaccessed, system_fk, aeebusrole_fk, company_fk) VALUES (@p0, now(), now(), @p1, @p2, @p3)",
-                session.ToByteArray(), (int)SystemEnum.AE, adminId.ToByteArray(), company.ToByteArray());
+            string code;
+            Guid adminId, company;
+            Guid session = AdminSession(out code, out adminId, out company);
             AdminServices admin = new AdminServices(new AEPersistence());
 
             admin.ReassignAssessments(session, new OID(adminId), new OID(adminId), false);
@@ -117,12 +108,9 @@ namespace Garvidor.Tests.UserServicesJobs
         [Fact]
         public void SuspendUser_InsideTheCallersTransaction_IsUndoneWhenTheCallerAborts()
         {
-            string code = "AS" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Guid adminId;
-            Guid company = UserServicesTests.NewCompanyWithUser(code, "admin", AeeBusRoleTypeEnum.User, out adminId);
-            Guid session = Guid.NewGuid();
-            UserServicesTests.Sql("INSERT INTO aeeactivesession (obid, datecreated, lastaccessed, system_fk, aeebusrole_fk, company_fk) VALUES (@p0, now(), now(), @p1, @p2, @p3)",
-                session.ToByteArray(), (int)SystemEnum.AE, adminId.ToByteArray(), company.ToByteArray());
+            string code;
+            Guid adminId, company;
+            Guid session = AdminSession(out code, out adminId, out company);
             AEPersistence persistence = new AEPersistence();
             AdminServices admin = new AdminServices(persistence);
 
@@ -141,12 +129,9 @@ namespace Garvidor.Tests.UserServicesJobs
         [Fact]
         public void UpdateUser_InsideTheCallersTransaction_IsUndoneWithItsAuditEntryWhenTheCallerAborts()
         {
-            string code = "AS" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Guid adminId;
-            Guid company = UserServicesTests.NewCompanyWithUser(code, "admin", AeeBusRoleTypeEnum.User, out adminId);
-            Guid session = Guid.NewGuid();
-            UserServicesTests.Sql("INSERT INTO aeeactivesession (obid, datecreated, lastaccessed, system_fk, aeebusrole_fk, company_fk) VALUES (@p0, now(), now(), @p1, @p2, @p3)",
-                session.ToByteArray(), (int)SystemEnum.AE, adminId.ToByteArray(), company.ToByteArray());
+            string code;
+            Guid adminId, company;
+            Guid session = AdminSession(out code, out adminId, out company);
             AEPersistence persistence = new AEPersistence();
             AdminServices admin = new AdminServices(persistence);
             BusRoleStruct ann = new BusRoleStruct { UserOID = new OID(adminId), FirstName = "Annie", LastName = code, Email = "annie@garage.example",
@@ -163,6 +148,19 @@ namespace Garvidor.Tests.UserServicesJobs
             admin.UpdateUser(session, ann, SystemEnum.AE);
             Assert.Equal("annie@garage.example", admin.GetBusRole(new OID(adminId)).Email);
             Assert.Equal(1L, UserServicesTests.Scalar("SELECT count(*) FROM aeebusroleaudit WHERE description = @p0", "Updated user Annie " + code));
+        }
+
+        /// <summary>
+        /// A new company whose user "admin" has an open AE session; returns the session.
+        /// </summary>
+        private static Guid AdminSession(out string code, out Guid adminId, out Guid company)
+        {
+            code = "AS" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            company = UserServicesTests.NewCompanyWithUser(code, "admin", AeeBusRoleTypeEnum.User, out adminId);
+            Guid session = Guid.NewGuid();
+            UserServicesTests.Sql("INSERT INTO aeeactivesession (obid, datecreated, lastaccessed, system_fk, aeebusrole_fk, company_fk) VALUES (@p0, now(), now(), @p1, @p2, @p3)",
+                session.ToByteArray(), (int)SystemEnum.AE, adminId.ToByteArray(), company.ToByteArray());
+            return session;
         }
     }
 }
