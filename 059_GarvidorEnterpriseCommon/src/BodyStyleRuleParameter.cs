@@ -35,7 +35,6 @@ namespace Garvidor.Enterprise.Common
             if (assessment.Associated["DamageEstimate"].AsObject != null)
             {
                 Model _model = (Model)((DocumentEntity)((Garvidor.Enterprise.Entities.DamageEstimate)assessment.Associated["DamageEstimate"].AsObject)).Associated["Model"].AsObject;
-                _bodyStyle = sParameter.Replace(FBodyStyle, "");
 
                 // convert bodystyle charcode to string according to the model type
 
